@@ -1,0 +1,25 @@
+using RenneLia.BusinessEntities; 
+using RenneLia.Common; 
+using RenneLia.Common.Resources; 
+using System;
+using System.Collections.Generic; 
+using System.Linq;
+
+ namespace RenneLia.UI { public class clsVoucherPrintConfirmation { public static List<PrintVoucherConfigurationEntity> LstPrintVoucherConfiguration { get; set; } public static List<PrintConfigurationEntity> LstPrintConfiguration { get; set; } static clsVoucherPrintConfirmation() { LstPrintVoucherConfiguration = new List<PrintVoucherConfigurationEntity>(); LstPrintConfiguration = new List<PrintConfigurationEntity>(); } public static void ClearCache() { LstPrintVoucherConfiguration.Clear(); LstPrintConfiguration.Clear(); } public static Tuple<PrintConfigurationEntity, PrintVoucherConfigurationEntity> GetVoucherPrintConfiguration(Gist.Enums.VoucherTypeEnum parentVoucherType, short voucherTypeId) { bool loadConfiguration = false; var printConfiguration = default(PrintConfigurationEntity); var pvc = default(PrintVoucherConfigurationEntity); var query = (from w in LstPrintVoucherConfiguration where w.VoucherTypeId == voucherTypeId select w); if (query == null || query.Count() == 0) { loadConfiguration = true; var pp = new Gist.BAL.BusinessConfigBAL.PrintConfigurationOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId); printConfiguration = pp.GetPrintConfiguration((short)parentVoucherType); pvc = pp.GetVoucherPrintConfiguration(voucherTypeId); } else { printConfiguration = (from w in LstPrintConfiguration where w.ParentVoucherTypeId == (short)parentVoucherType select w).FirstOrDefault(); pvc = query.FirstOrDefault(); } if (printConfiguration == null || pvc == null) { printConfiguration = new PrintConfigurationEntity { PrintConfirmationType = (short)PrintConfigurationEntity.PrintConfirmationTypesEnum.DontAskShowOptions, ParentVoucherTypeId = (short)parentVoucherType }; pvc = new PrintVoucherConfigurationEntity { ShowPrintDate = true, BodyLines = 20, VoucherTypeId = voucherTypeId }; } pvc.HeaderExtraNote = string.IsNullOrWhiteSpace(pvc.HeaderExtraNote) ? null : pvc.HeaderExtraNote; pvc.FooterNote = string.IsNullOrWhiteSpace(pvc.FooterNote) ? null : pvc.FooterNote;
+
+            // Only a cache miss reaches the store, so only loaded values, including built
+            // defaults, are cached; a hit is never added again.
+            if (loadConfiguration)
+            {
+                // Both entries go in together, so a later hit on this voucher type expects a print
+                // configuration keyed by the parent type; a missing one still falls back to
+                // defaults.
+                LstPrintVoucherConfiguration.Add(pvc);
+                LstPrintConfiguration.Add(printConfiguration);
+            }
+            // Defaults replace both halves together when either is missing, e.g. 20 body lines
+            // with print date shown, and whitespace-only notes are already turned into null.
+            return new Tuple<PrintConfigurationEntity, PrintVoucherConfigurationEntity>(printConfiguration, pvc);
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Data.Entity.Validation;
+using System.Data.Entity.Infrastructure;
+using System.Reflection;
+using System.Text;
+using RenneLia.DAL.AccMasterData.AccMasterEntities;
+using RenneLia.DAL.SystemData;
+using RenneLia.DAL;
+
+namespace RenneLia.BusinessLayer
+{
+    /// <summary>
+    /// Hides back end database context class
+    /// </summary>
+    public class AccMasterBaseClass : IDisposable
+    {
+
+        #region fields
+
+        string strCononnectionString;
+
+        bool saveChanges;
+
+        GistAccountMasterDataExtension gistDataParentExtension;
+        #endregion
+
+        #region properties
+
+        public Guid BusinessId { get; set; }
+
+        public Guid UserId { get; set; }
+
+        public Guid YearId { get; set; }
+
+        public GistDBAccMasterEntities DataEntity { get; private set; }
+
+        #endregion
+
+        #region functionalitymethods
+
+        /// <summary>
+        /// Create's a new data entity object for the AccMasterDB
+        /// </summary>
+        /// <returns>Initliazied data entity object</returns>
+        public GistAccountMasterDataExtension InitDataEntity()
+        {
+            GistAccountMasterDataExtension gistData = new GistAccountMasterDataExtension();
+            if (saveChanges)
+            {
+                // A new context is made only when none exists or the tracked wrapper was disposed.
+                // Otherwise the wrapper comes back with no entities.
+                if (DataEntity == null || (gistDataParentExtension != null && gistDataParentExtension.IsDisposed))
+                {
+
+                    if (BaseClass.ConnectionStringInfo.DatabaseProvider == (int)DatabaseProvider.SqlServer)
+                    {
+                        // Multiple active result sets allow nested queries on one SQL Server
+                        // connection.
+                        strCononnectionString = string.Format("metadata=res://*/AccMasterEntities.AccMasterModel.csdl|res://*/AccMasterEntities.AccMasterModel.ssdl|res://*/AccMasterEntities.AccMasterModel.msl;provider=System.Data.SqlClient;provider connection string=\"{0};multipleactiveresultsets=True;application name=EntityFramework\"", BaseClass.ConnectionStringInfo.ConnectionString);
+                    }
+                    else
+                    {
+                        strCononnectionString = string.Format("metadata=res://*/AccMasterEntities.AccMasterModel.csdl|res://*/AccMasterEntities.AccMasterModel.ssdl|res://*/AccMasterEntities.AccMasterModel.msl;provider=System.Data.SqlServerCe.4.0;provider connection string=\"{0};\"", BaseClass.ConnectionStringInfo.ConnectionString);
+                    }
+
+                    gistData.GistEntities = new GistDBAccMasterEntities(strCononnectionString);
+                    DataEntity = gistData.GistEntities;
+
+                    this.gistDataParentExtension = gistData;
+                }
+            }
+            return gistData;
+        }
+
+        public AccMasterBaseClass()
+        {
+            saveChanges = true;
+        }
+
+        public AccMasterBaseClass(Guid userId, Guid businessId, Guid yearId)
+            : this()
+        {
+            this.BusinessId = businessId;
+            this.UserId = userId;
+            this.YearId = yearId;
+        }
+
+        /// <summary>
+        /// Borrows a caller's context. SaveChanges returns false and leaves committing to that
+        /// caller.
+        /// </summary>
+        public AccMasterBaseClass(GistDBAccMasterEntities gistEntities, Guid userId, Guid businessId, Guid yearId)
+        {
+            this.DataEntity = gistEntities;
+            this.BusinessId = businessId;
+            this.UserId = userId;
+            this.YearId = yearId;
+            saveChanges = false;
+        }
+
+        /// <summary>
+        /// Used to save context changes
+        /// </summary>
+        /// <param name="callingMethod"></param>
+        /// <returns></returns>
+        public bool SaveChanges(MethodBase callingMethod)
+        {
+            try
+            {
+                // false means the save was skipped for a borrowed context, not that it failed.
+                if (saveChanges)
+                {
+                    DataEntity.SaveChanges();
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch (DbUpdateException ex)
+            {
+                // Collects up to two levels of inner messages, where the database error text
+                // usually sits. The original type is not kept.
+                StringBuilder errMessage = new StringBuilder();
+                errMessage.AppendLine(ex.Message);
+                if (ex.InnerException != null)
+                {
+                    errMessage.AppendLine(ex.InnerException.Message);
+                    if (ex.InnerException.InnerException != null)
+                    {
+                        errMessage.AppendLine(ex.InnerException.InnerException.Message);
+                    }
+                }
+
+                throw new Exception(errMessage.ToString());
+
+            }
+            catch (DbEntityValidationException ex)
+            {
+                StringBuilder errMessage = new StringBuilder();
+                // One line per validation error for every failing entity.
+                foreach (var items in ex.EntityValidationErrors)
+                {
+                    foreach (var item in items.ValidationErrors)
+                    {
+                        errMessage.AppendLine(item.ErrorMessage);
+                    }
+                }
+                throw new Exception(errMessage.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Checsk any null or empty input
+        /// </summary>
+        /// <param name="input"></param>
+        /// <param name="fieldName"></param>
+        /// <returns></returns>
+        public bool ValidateInputEmpty(string input, string fieldName)
+        {
+            if (string.IsNullOrEmpty(input))
+            {
+
+                return false;
+
+            }
+            else
+            {
+                return true;
+            }
+        }
+
+
+        #endregion
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+            return;
+        }
+
+        #endregion
+    }
+}

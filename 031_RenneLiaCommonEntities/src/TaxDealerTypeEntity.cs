@@ -1,0 +1,9 @@
+namespace RenneLia.CommonEntities
+{
+    public class TaxDealerTypeEntity
+    {
+        public short TypeId { get; set; }
+
+        public string TypeName { get; set; }
+    }
+}

@@ -1,0 +1,893 @@
+namespace RenneLia.CommonUserControls
+{
+    partial class ctlAccountShipAddress
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ctlAccountShipAddress));
+            this.pnlEditShipAddress = new RenneLia.CustomControls.NormalPanel();
+            this.pnlShipGST = new RenneLia.CustomControls.NormalPanel();
+            this.txtShipPAN = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtShipGSTIN = new RenneLia.CustomControls.ctlGistTextBox();
+            this.pnlShipContact = new RenneLia.CustomControls.NormalPanel();
+            this.txtShipPhone = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtShipMobile = new RenneLia.CustomControls.ctlGistTextBox();
+            this.normalPanel1 = new RenneLia.CustomControls.NormalPanel();
+            this.txtShipPinCode = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtShipState = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtShipCity = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtShipAddress2 = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtShipAddress1 = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtShipDisplayName = new RenneLia.CustomControls.ctlGistTextBox();
+            this.txtIsDefault = new RenneLia.CustomControls.ctlGistTextBox();
+            this.pnlFooter = new RenneLia.CustomControls.NormalPanel();
+            this.btnSave = new RenneLia.CustomControls.SaveButton();
+            this.pnlEditShipAddress.SuspendLayout();
+            this.pnlShipGST.SuspendLayout();
+            this.pnlShipContact.SuspendLayout();
+            this.normalPanel1.SuspendLayout();
+            this.pnlFooter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlEditShipAddress
+            // 
+            this.pnlEditShipAddress.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlEditShipAddress.Controls.Add(this.pnlShipGST);
+            this.pnlEditShipAddress.Controls.Add(this.pnlShipContact);
+            this.pnlEditShipAddress.Controls.Add(this.normalPanel1);
+            this.pnlEditShipAddress.Controls.Add(this.txtIsDefault);
+            this.pnlEditShipAddress.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlEditShipAddress.Location = new System.Drawing.Point(0, 0);
+            this.pnlEditShipAddress.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnlEditShipAddress.Name = "pnlEditShipAddress";
+            this.pnlEditShipAddress.Size = new System.Drawing.Size(1040, 377);
+            this.pnlEditShipAddress.TabIndex = 0;
+            // 
+            // pnlShipGST
+            // 
+            this.pnlShipGST.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlShipGST.Controls.Add(this.txtShipPAN);
+            this.pnlShipGST.Controls.Add(this.txtShipGSTIN);
+            this.pnlShipGST.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlShipGST.Location = new System.Drawing.Point(0, 217);
+            this.pnlShipGST.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnlShipGST.Name = "pnlShipGST";
+            this.pnlShipGST.Size = new System.Drawing.Size(1038, 39);
+            this.pnlShipGST.TabIndex = 3;
+            // 
+            // txtShipPAN
+            // 
+            this.txtShipPAN.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipPAN.AddEndOfList = false;
+            this.txtShipPAN.ColumnIndex = 0;
+            this.txtShipPAN.ColumnName = null;
+            this.txtShipPAN.ControlInGrid = false;
+            this.txtShipPAN.DoNotClearListViewItems = false;
+            this.txtShipPAN.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipPAN.HideSelection = true;
+            this.txtShipPAN.IsAllowNegativeValue = false;
+            this.txtShipPAN.IsBooleanValue = false;
+            this.txtShipPAN.IsDate = false;
+            this.txtShipPAN.IsDeal = false;
+            this.txtShipPAN.IsDrCr = false;
+            this.txtShipPAN.IsEmailField = false;
+            this.txtShipPAN.IsExpDate = false;
+            this.txtShipPAN.IsFirstObject = false;
+            this.txtShipPAN.IsNotValidateFinancialYear = false;
+            this.txtShipPAN.IsNumericOnlyField = false;
+            this.txtShipPAN.IsSpecialCharsNotAllowed = false;
+            this.txtShipPAN.IsURLField = false;
+            this.txtShipPAN.IsValidControl = false;
+            this.txtShipPAN.KeepListVisible = false;
+            this.txtShipPAN.Label = "PAN/IT Number";
+            this.txtShipPAN.ListDataHeaders = null;
+            this.txtShipPAN.ListDataIdField = null;
+            this.txtShipPAN.ListDataRows = null;
+            this.txtShipPAN.ListviewControl = null;
+            this.txtShipPAN.ListviewControlHeight = 0;
+            this.txtShipPAN.ListviewControlWidth = 0;
+            this.txtShipPAN.ListviewOnFocus = false;
+            this.txtShipPAN.Location = new System.Drawing.Point(0, 5);
+            this.txtShipPAN.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipPAN.MaxLength = 20;
+            this.txtShipPAN.Name = "txtShipPAN";
+            this.txtShipPAN.NextFocusControl = null;
+            this.txtShipPAN.NoProperCasing = false;
+            this.txtShipPAN.ParentGrid = null;
+            this.txtShipPAN.PasswordChar = '\0';
+            this.txtShipPAN.PutCursorToEndOnfocus = false;
+            this.txtShipPAN.ReadOnly = false;
+            this.txtShipPAN.ReplacementValueOfSpaceKey = null;
+            this.txtShipPAN.RequiredField = false;
+            this.txtShipPAN.SearchByCode = false;
+            this.txtShipPAN.SearchCode = null;
+            this.txtShipPAN.SelectedId = null;
+            this.txtShipPAN.SelectionLength = 0;
+            this.txtShipPAN.SelectionStart = 0;
+            this.txtShipPAN.ShowLabel = true;
+            this.txtShipPAN.ShowListviewActualSize = false;
+            this.txtShipPAN.Size = new System.Drawing.Size(498, 28);
+            this.txtShipPAN.StopEnterKey = false;
+            this.txtShipPAN.SupressValidation = false;
+            this.txtShipPAN.TabIndex = 8;
+            this.txtShipPAN.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipPAN.TextBoxBoolean = false;
+            this.txtShipPAN.TextBoxDate = null;
+            this.txtShipPAN.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipPAN.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipPAN.TextBoxExpDateFormat = null;
+            this.txtShipPAN.ToolTipOnFocus = null;
+            this.txtShipPAN.ValidValue = null;
+            this.txtShipPAN.WordWrap = true;
+            // 
+            // txtShipGSTIN
+            // 
+            this.txtShipGSTIN.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipGSTIN.AddEndOfList = false;
+            this.txtShipGSTIN.ColumnIndex = 0;
+            this.txtShipGSTIN.ColumnName = null;
+            this.txtShipGSTIN.ControlInGrid = false;
+            this.txtShipGSTIN.DoNotClearListViewItems = false;
+            this.txtShipGSTIN.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipGSTIN.HideSelection = true;
+            this.txtShipGSTIN.IsAllowNegativeValue = false;
+            this.txtShipGSTIN.IsBooleanValue = false;
+            this.txtShipGSTIN.IsDate = false;
+            this.txtShipGSTIN.IsDeal = false;
+            this.txtShipGSTIN.IsDrCr = false;
+            this.txtShipGSTIN.IsEmailField = false;
+            this.txtShipGSTIN.IsExpDate = false;
+            this.txtShipGSTIN.IsFirstObject = false;
+            this.txtShipGSTIN.IsNotValidateFinancialYear = false;
+            this.txtShipGSTIN.IsNumericOnlyField = false;
+            this.txtShipGSTIN.IsSpecialCharsNotAllowed = false;
+            this.txtShipGSTIN.IsURLField = false;
+            this.txtShipGSTIN.IsValidControl = false;
+            this.txtShipGSTIN.KeepListVisible = false;
+            this.txtShipGSTIN.Label = "GSTIN/ Tax #";
+            this.txtShipGSTIN.ListDataHeaders = null;
+            this.txtShipGSTIN.ListDataIdField = null;
+            this.txtShipGSTIN.ListDataRows = null;
+            this.txtShipGSTIN.ListviewControl = null;
+            this.txtShipGSTIN.ListviewControlHeight = 0;
+            this.txtShipGSTIN.ListviewControlWidth = 0;
+            this.txtShipGSTIN.ListviewOnFocus = false;
+            this.txtShipGSTIN.Location = new System.Drawing.Point(500, 5);
+            this.txtShipGSTIN.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipGSTIN.MaxLength = 20;
+            this.txtShipGSTIN.Name = "txtShipGSTIN";
+            this.txtShipGSTIN.NextFocusControl = null;
+            this.txtShipGSTIN.NoProperCasing = false;
+            this.txtShipGSTIN.ParentGrid = null;
+            this.txtShipGSTIN.PasswordChar = '\0';
+            this.txtShipGSTIN.PutCursorToEndOnfocus = false;
+            this.txtShipGSTIN.ReadOnly = false;
+            this.txtShipGSTIN.ReplacementValueOfSpaceKey = null;
+            this.txtShipGSTIN.RequiredField = false;
+            this.txtShipGSTIN.SearchByCode = false;
+            this.txtShipGSTIN.SearchCode = null;
+            this.txtShipGSTIN.SelectedId = null;
+            this.txtShipGSTIN.SelectionLength = 0;
+            this.txtShipGSTIN.SelectionStart = 0;
+            this.txtShipGSTIN.ShowLabel = true;
+            this.txtShipGSTIN.ShowListviewActualSize = false;
+            this.txtShipGSTIN.Size = new System.Drawing.Size(496, 28);
+            this.txtShipGSTIN.StopEnterKey = false;
+            this.txtShipGSTIN.SupressValidation = false;
+            this.txtShipGSTIN.TabIndex = 9;
+            this.txtShipGSTIN.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipGSTIN.TextBoxBoolean = false;
+            this.txtShipGSTIN.TextBoxDate = null;
+            this.txtShipGSTIN.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipGSTIN.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipGSTIN.TextBoxExpDateFormat = null;
+            this.txtShipGSTIN.ToolTipOnFocus = null;
+            this.txtShipGSTIN.ValidValue = null;
+            this.txtShipGSTIN.WordWrap = true;
+            // 
+            // pnlShipContact
+            // 
+            this.pnlShipContact.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlShipContact.Controls.Add(this.txtShipPhone);
+            this.pnlShipContact.Controls.Add(this.txtShipMobile);
+            this.pnlShipContact.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlShipContact.Location = new System.Drawing.Point(0, 177);
+            this.pnlShipContact.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnlShipContact.Name = "pnlShipContact";
+            this.pnlShipContact.Size = new System.Drawing.Size(1038, 40);
+            this.pnlShipContact.TabIndex = 2;
+            // 
+            // txtShipPhone
+            // 
+            this.txtShipPhone.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipPhone.AddEndOfList = false;
+            this.txtShipPhone.ColumnIndex = 0;
+            this.txtShipPhone.ColumnName = null;
+            this.txtShipPhone.ControlInGrid = false;
+            this.txtShipPhone.DoNotClearListViewItems = false;
+            this.txtShipPhone.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipPhone.HideSelection = true;
+            this.txtShipPhone.IsAllowNegativeValue = false;
+            this.txtShipPhone.IsBooleanValue = false;
+            this.txtShipPhone.IsDate = false;
+            this.txtShipPhone.IsDeal = false;
+            this.txtShipPhone.IsDrCr = false;
+            this.txtShipPhone.IsEmailField = false;
+            this.txtShipPhone.IsExpDate = false;
+            this.txtShipPhone.IsFirstObject = false;
+            this.txtShipPhone.IsNotValidateFinancialYear = false;
+            this.txtShipPhone.IsNumericOnlyField = false;
+            this.txtShipPhone.IsSpecialCharsNotAllowed = false;
+            this.txtShipPhone.IsURLField = false;
+            this.txtShipPhone.IsValidControl = false;
+            this.txtShipPhone.KeepListVisible = false;
+            this.txtShipPhone.Label = "Phone#";
+            this.txtShipPhone.ListDataHeaders = null;
+            this.txtShipPhone.ListDataIdField = null;
+            this.txtShipPhone.ListDataRows = null;
+            this.txtShipPhone.ListviewControl = null;
+            this.txtShipPhone.ListviewControlHeight = 0;
+            this.txtShipPhone.ListviewControlWidth = 0;
+            this.txtShipPhone.ListviewOnFocus = false;
+            this.txtShipPhone.Location = new System.Drawing.Point(500, 5);
+            this.txtShipPhone.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipPhone.MaxLength = 20;
+            this.txtShipPhone.Name = "txtShipPhone";
+            this.txtShipPhone.NextFocusControl = null;
+            this.txtShipPhone.NoProperCasing = false;
+            this.txtShipPhone.ParentGrid = null;
+            this.txtShipPhone.PasswordChar = '\0';
+            this.txtShipPhone.PutCursorToEndOnfocus = false;
+            this.txtShipPhone.ReadOnly = false;
+            this.txtShipPhone.ReplacementValueOfSpaceKey = null;
+            this.txtShipPhone.RequiredField = false;
+            this.txtShipPhone.SearchByCode = false;
+            this.txtShipPhone.SearchCode = null;
+            this.txtShipPhone.SelectedId = null;
+            this.txtShipPhone.SelectionLength = 0;
+            this.txtShipPhone.SelectionStart = 0;
+            this.txtShipPhone.ShowLabel = true;
+            this.txtShipPhone.ShowListviewActualSize = false;
+            this.txtShipPhone.Size = new System.Drawing.Size(496, 28);
+            this.txtShipPhone.StopEnterKey = false;
+            this.txtShipPhone.SupressValidation = false;
+            this.txtShipPhone.TabIndex = 7;
+            this.txtShipPhone.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipPhone.TextBoxBoolean = false;
+            this.txtShipPhone.TextBoxDate = null;
+            this.txtShipPhone.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipPhone.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipPhone.TextBoxExpDateFormat = null;
+            this.txtShipPhone.ToolTipOnFocus = null;
+            this.txtShipPhone.ValidValue = null;
+            this.txtShipPhone.WordWrap = true;
+            // 
+            // txtShipMobile
+            // 
+            this.txtShipMobile.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipMobile.AddEndOfList = false;
+            this.txtShipMobile.ColumnIndex = 0;
+            this.txtShipMobile.ColumnName = null;
+            this.txtShipMobile.ControlInGrid = false;
+            this.txtShipMobile.DoNotClearListViewItems = false;
+            this.txtShipMobile.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipMobile.HideSelection = true;
+            this.txtShipMobile.IsAllowNegativeValue = false;
+            this.txtShipMobile.IsBooleanValue = false;
+            this.txtShipMobile.IsDate = false;
+            this.txtShipMobile.IsDeal = false;
+            this.txtShipMobile.IsDrCr = false;
+            this.txtShipMobile.IsEmailField = false;
+            this.txtShipMobile.IsExpDate = false;
+            this.txtShipMobile.IsFirstObject = false;
+            this.txtShipMobile.IsNotValidateFinancialYear = false;
+            this.txtShipMobile.IsNumericOnlyField = false;
+            this.txtShipMobile.IsSpecialCharsNotAllowed = false;
+            this.txtShipMobile.IsURLField = false;
+            this.txtShipMobile.IsValidControl = false;
+            this.txtShipMobile.KeepListVisible = false;
+            this.txtShipMobile.Label = "Mobile#";
+            this.txtShipMobile.ListDataHeaders = null;
+            this.txtShipMobile.ListDataIdField = null;
+            this.txtShipMobile.ListDataRows = null;
+            this.txtShipMobile.ListviewControl = null;
+            this.txtShipMobile.ListviewControlHeight = 0;
+            this.txtShipMobile.ListviewControlWidth = 0;
+            this.txtShipMobile.ListviewOnFocus = false;
+            this.txtShipMobile.Location = new System.Drawing.Point(0, 5);
+            this.txtShipMobile.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipMobile.MaxLength = 20;
+            this.txtShipMobile.Name = "txtShipMobile";
+            this.txtShipMobile.NextFocusControl = null;
+            this.txtShipMobile.NoProperCasing = false;
+            this.txtShipMobile.ParentGrid = null;
+            this.txtShipMobile.PasswordChar = '\0';
+            this.txtShipMobile.PutCursorToEndOnfocus = false;
+            this.txtShipMobile.ReadOnly = false;
+            this.txtShipMobile.ReplacementValueOfSpaceKey = null;
+            this.txtShipMobile.RequiredField = false;
+            this.txtShipMobile.SearchByCode = false;
+            this.txtShipMobile.SearchCode = null;
+            this.txtShipMobile.SelectedId = null;
+            this.txtShipMobile.SelectionLength = 0;
+            this.txtShipMobile.SelectionStart = 0;
+            this.txtShipMobile.ShowLabel = true;
+            this.txtShipMobile.ShowListviewActualSize = false;
+            this.txtShipMobile.Size = new System.Drawing.Size(498, 28);
+            this.txtShipMobile.StopEnterKey = false;
+            this.txtShipMobile.SupressValidation = false;
+            this.txtShipMobile.TabIndex = 6;
+            this.txtShipMobile.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipMobile.TextBoxBoolean = false;
+            this.txtShipMobile.TextBoxDate = null;
+            this.txtShipMobile.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipMobile.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipMobile.TextBoxExpDateFormat = null;
+            this.txtShipMobile.ToolTipOnFocus = null;
+            this.txtShipMobile.ValidValue = null;
+            this.txtShipMobile.WordWrap = true;
+            // 
+            // normalPanel1
+            // 
+            this.normalPanel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.normalPanel1.Controls.Add(this.txtShipPinCode);
+            this.normalPanel1.Controls.Add(this.txtShipState);
+            this.normalPanel1.Controls.Add(this.txtShipCity);
+            this.normalPanel1.Controls.Add(this.txtShipAddress2);
+            this.normalPanel1.Controls.Add(this.txtShipAddress1);
+            this.normalPanel1.Controls.Add(this.txtShipDisplayName);
+            this.normalPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.normalPanel1.Location = new System.Drawing.Point(0, 0);
+            this.normalPanel1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.normalPanel1.Name = "normalPanel1";
+            this.normalPanel1.Size = new System.Drawing.Size(1038, 177);
+            this.normalPanel1.TabIndex = 1;
+            // 
+            // txtShipPinCode
+            // 
+            this.txtShipPinCode.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipPinCode.AddEndOfList = false;
+            this.txtShipPinCode.ColumnIndex = 0;
+            this.txtShipPinCode.ColumnName = null;
+            this.txtShipPinCode.ControlInGrid = false;
+            this.txtShipPinCode.DoNotClearListViewItems = false;
+            this.txtShipPinCode.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipPinCode.HideSelection = true;
+            this.txtShipPinCode.IsAllowNegativeValue = false;
+            this.txtShipPinCode.IsBooleanValue = false;
+            this.txtShipPinCode.IsDate = false;
+            this.txtShipPinCode.IsDeal = false;
+            this.txtShipPinCode.IsDrCr = false;
+            this.txtShipPinCode.IsEmailField = false;
+            this.txtShipPinCode.IsExpDate = false;
+            this.txtShipPinCode.IsFirstObject = false;
+            this.txtShipPinCode.IsNotValidateFinancialYear = false;
+            this.txtShipPinCode.IsNumericOnlyField = false;
+            this.txtShipPinCode.IsSpecialCharsNotAllowed = false;
+            this.txtShipPinCode.IsURLField = false;
+            this.txtShipPinCode.IsValidControl = false;
+            this.txtShipPinCode.KeepListVisible = false;
+            this.txtShipPinCode.Label = "Pin Code";
+            this.txtShipPinCode.ListDataHeaders = null;
+            this.txtShipPinCode.ListDataIdField = null;
+            this.txtShipPinCode.ListDataRows = null;
+            this.txtShipPinCode.ListviewControl = null;
+            this.txtShipPinCode.ListviewControlHeight = 0;
+            this.txtShipPinCode.ListviewControlWidth = 0;
+            this.txtShipPinCode.ListviewOnFocus = false;
+            this.txtShipPinCode.Location = new System.Drawing.Point(500, 138);
+            this.txtShipPinCode.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipPinCode.MaxLength = 20;
+            this.txtShipPinCode.Name = "txtShipPinCode";
+            this.txtShipPinCode.NextFocusControl = null;
+            this.txtShipPinCode.NoProperCasing = false;
+            this.txtShipPinCode.ParentGrid = null;
+            this.txtShipPinCode.PasswordChar = '\0';
+            this.txtShipPinCode.PutCursorToEndOnfocus = false;
+            this.txtShipPinCode.ReadOnly = false;
+            this.txtShipPinCode.ReplacementValueOfSpaceKey = null;
+            this.txtShipPinCode.RequiredField = false;
+            this.txtShipPinCode.SearchByCode = false;
+            this.txtShipPinCode.SearchCode = null;
+            this.txtShipPinCode.SelectedId = null;
+            this.txtShipPinCode.SelectionLength = 0;
+            this.txtShipPinCode.SelectionStart = 0;
+            this.txtShipPinCode.ShowLabel = true;
+            this.txtShipPinCode.ShowListviewActualSize = false;
+            this.txtShipPinCode.Size = new System.Drawing.Size(496, 31);
+            this.txtShipPinCode.StopEnterKey = false;
+            this.txtShipPinCode.SupressValidation = false;
+            this.txtShipPinCode.TabIndex = 5;
+            this.txtShipPinCode.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipPinCode.TextBoxBoolean = false;
+            this.txtShipPinCode.TextBoxDate = null;
+            this.txtShipPinCode.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipPinCode.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipPinCode.TextBoxExpDateFormat = null;
+            this.txtShipPinCode.ToolTipOnFocus = null;
+            this.txtShipPinCode.ValidValue = null;
+            this.txtShipPinCode.WordWrap = true;
+            // 
+            // txtShipState
+            // 
+            this.txtShipState.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipState.AddEndOfList = false;
+            this.txtShipState.ColumnIndex = 0;
+            this.txtShipState.ColumnName = null;
+            this.txtShipState.ControlInGrid = false;
+            this.txtShipState.DoNotClearListViewItems = false;
+            this.txtShipState.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipState.HideSelection = true;
+            this.txtShipState.IsAllowNegativeValue = false;
+            this.txtShipState.IsBooleanValue = false;
+            this.txtShipState.IsDate = false;
+            this.txtShipState.IsDeal = false;
+            this.txtShipState.IsDrCr = false;
+            this.txtShipState.IsEmailField = false;
+            this.txtShipState.IsExpDate = false;
+            this.txtShipState.IsFirstObject = false;
+            this.txtShipState.IsNotValidateFinancialYear = false;
+            this.txtShipState.IsNumericOnlyField = false;
+            this.txtShipState.IsSpecialCharsNotAllowed = false;
+            this.txtShipState.IsURLField = false;
+            this.txtShipState.IsValidControl = false;
+            this.txtShipState.KeepListVisible = false;
+            this.txtShipState.Label = "State";
+            this.txtShipState.ListDataHeaders = null;
+            this.txtShipState.ListDataIdField = null;
+            this.txtShipState.ListDataRows = null;
+            this.txtShipState.ListviewControl = null;
+            this.txtShipState.ListviewControlHeight = 0;
+            this.txtShipState.ListviewControlWidth = 0;
+            this.txtShipState.ListviewOnFocus = false;
+            this.txtShipState.Location = new System.Drawing.Point(0, 138);
+            this.txtShipState.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipState.MaxLength = 50;
+            this.txtShipState.Name = "txtShipState";
+            this.txtShipState.NextFocusControl = null;
+            this.txtShipState.NoProperCasing = false;
+            this.txtShipState.ParentGrid = null;
+            this.txtShipState.PasswordChar = '\0';
+            this.txtShipState.PutCursorToEndOnfocus = false;
+            this.txtShipState.ReadOnly = false;
+            this.txtShipState.ReplacementValueOfSpaceKey = null;
+            this.txtShipState.RequiredField = false;
+            this.txtShipState.SearchByCode = false;
+            this.txtShipState.SearchCode = null;
+            this.txtShipState.SelectedId = null;
+            this.txtShipState.SelectionLength = 0;
+            this.txtShipState.SelectionStart = 0;
+            this.txtShipState.ShowLabel = true;
+            this.txtShipState.ShowListviewActualSize = false;
+            this.txtShipState.Size = new System.Drawing.Size(502, 28);
+            this.txtShipState.StopEnterKey = false;
+            this.txtShipState.SupressValidation = false;
+            this.txtShipState.TabIndex = 4;
+            this.txtShipState.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipState.TextBoxBoolean = false;
+            this.txtShipState.TextBoxDate = null;
+            this.txtShipState.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipState.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipState.TextBoxExpDateFormat = null;
+            this.txtShipState.ToolTipOnFocus = null;
+            this.txtShipState.ValidValue = null;
+            this.txtShipState.WordWrap = true;
+            // 
+            // txtShipCity
+            // 
+            this.txtShipCity.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipCity.AddEndOfList = false;
+            this.txtShipCity.ColumnIndex = 0;
+            this.txtShipCity.ColumnName = null;
+            this.txtShipCity.ControlInGrid = false;
+            this.txtShipCity.DoNotClearListViewItems = false;
+            this.txtShipCity.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipCity.HideSelection = true;
+            this.txtShipCity.IsAllowNegativeValue = false;
+            this.txtShipCity.IsBooleanValue = false;
+            this.txtShipCity.IsDate = false;
+            this.txtShipCity.IsDeal = false;
+            this.txtShipCity.IsDrCr = false;
+            this.txtShipCity.IsEmailField = false;
+            this.txtShipCity.IsExpDate = false;
+            this.txtShipCity.IsFirstObject = false;
+            this.txtShipCity.IsNotValidateFinancialYear = false;
+            this.txtShipCity.IsNumericOnlyField = false;
+            this.txtShipCity.IsSpecialCharsNotAllowed = false;
+            this.txtShipCity.IsURLField = false;
+            this.txtShipCity.IsValidControl = false;
+            this.txtShipCity.KeepListVisible = false;
+            this.txtShipCity.Label = "City";
+            this.txtShipCity.ListDataHeaders = null;
+            this.txtShipCity.ListDataIdField = null;
+            this.txtShipCity.ListDataRows = null;
+            this.txtShipCity.ListviewControl = null;
+            this.txtShipCity.ListviewControlHeight = 0;
+            this.txtShipCity.ListviewControlWidth = 0;
+            this.txtShipCity.ListviewOnFocus = false;
+            this.txtShipCity.Location = new System.Drawing.Point(0, 103);
+            this.txtShipCity.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipCity.MaxLength = 50;
+            this.txtShipCity.Name = "txtShipCity";
+            this.txtShipCity.NextFocusControl = null;
+            this.txtShipCity.NoProperCasing = false;
+            this.txtShipCity.ParentGrid = null;
+            this.txtShipCity.PasswordChar = '\0';
+            this.txtShipCity.PutCursorToEndOnfocus = false;
+            this.txtShipCity.ReadOnly = false;
+            this.txtShipCity.ReplacementValueOfSpaceKey = null;
+            this.txtShipCity.RequiredField = false;
+            this.txtShipCity.SearchByCode = false;
+            this.txtShipCity.SearchCode = null;
+            this.txtShipCity.SelectedId = null;
+            this.txtShipCity.SelectionLength = 0;
+            this.txtShipCity.SelectionStart = 0;
+            this.txtShipCity.ShowLabel = true;
+            this.txtShipCity.ShowListviewActualSize = false;
+            this.txtShipCity.Size = new System.Drawing.Size(992, 28);
+            this.txtShipCity.StopEnterKey = false;
+            this.txtShipCity.SupressValidation = false;
+            this.txtShipCity.TabIndex = 3;
+            this.txtShipCity.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipCity.TextBoxBoolean = false;
+            this.txtShipCity.TextBoxDate = null;
+            this.txtShipCity.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipCity.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipCity.TextBoxExpDateFormat = null;
+            this.txtShipCity.ToolTipOnFocus = null;
+            this.txtShipCity.ValidValue = null;
+            this.txtShipCity.WordWrap = true;
+            // 
+            // txtShipAddress2
+            // 
+            this.txtShipAddress2.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipAddress2.AddEndOfList = false;
+            this.txtShipAddress2.ColumnIndex = 0;
+            this.txtShipAddress2.ColumnName = null;
+            this.txtShipAddress2.ControlInGrid = false;
+            this.txtShipAddress2.DoNotClearListViewItems = false;
+            this.txtShipAddress2.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipAddress2.HideSelection = true;
+            this.txtShipAddress2.IsAllowNegativeValue = false;
+            this.txtShipAddress2.IsBooleanValue = false;
+            this.txtShipAddress2.IsDate = false;
+            this.txtShipAddress2.IsDeal = false;
+            this.txtShipAddress2.IsDrCr = false;
+            this.txtShipAddress2.IsEmailField = false;
+            this.txtShipAddress2.IsExpDate = false;
+            this.txtShipAddress2.IsFirstObject = false;
+            this.txtShipAddress2.IsNotValidateFinancialYear = false;
+            this.txtShipAddress2.IsNumericOnlyField = false;
+            this.txtShipAddress2.IsSpecialCharsNotAllowed = false;
+            this.txtShipAddress2.IsURLField = false;
+            this.txtShipAddress2.IsValidControl = false;
+            this.txtShipAddress2.KeepListVisible = false;
+            this.txtShipAddress2.Label = "Address (2)";
+            this.txtShipAddress2.ListDataHeaders = null;
+            this.txtShipAddress2.ListDataIdField = null;
+            this.txtShipAddress2.ListDataRows = null;
+            this.txtShipAddress2.ListviewControl = null;
+            this.txtShipAddress2.ListviewControlHeight = 0;
+            this.txtShipAddress2.ListviewControlWidth = 0;
+            this.txtShipAddress2.ListviewOnFocus = false;
+            this.txtShipAddress2.Location = new System.Drawing.Point(0, 69);
+            this.txtShipAddress2.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipAddress2.MaxLength = 50;
+            this.txtShipAddress2.Name = "txtShipAddress2";
+            this.txtShipAddress2.NextFocusControl = null;
+            this.txtShipAddress2.NoProperCasing = false;
+            this.txtShipAddress2.ParentGrid = null;
+            this.txtShipAddress2.PasswordChar = '\0';
+            this.txtShipAddress2.PutCursorToEndOnfocus = false;
+            this.txtShipAddress2.ReadOnly = false;
+            this.txtShipAddress2.ReplacementValueOfSpaceKey = null;
+            this.txtShipAddress2.RequiredField = false;
+            this.txtShipAddress2.SearchByCode = false;
+            this.txtShipAddress2.SearchCode = null;
+            this.txtShipAddress2.SelectedId = null;
+            this.txtShipAddress2.SelectionLength = 0;
+            this.txtShipAddress2.SelectionStart = 0;
+            this.txtShipAddress2.ShowLabel = true;
+            this.txtShipAddress2.ShowListviewActualSize = false;
+            this.txtShipAddress2.Size = new System.Drawing.Size(992, 28);
+            this.txtShipAddress2.StopEnterKey = false;
+            this.txtShipAddress2.SupressValidation = false;
+            this.txtShipAddress2.TabIndex = 2;
+            this.txtShipAddress2.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipAddress2.TextBoxBoolean = false;
+            this.txtShipAddress2.TextBoxDate = null;
+            this.txtShipAddress2.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipAddress2.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipAddress2.TextBoxExpDateFormat = null;
+            this.txtShipAddress2.ToolTipOnFocus = null;
+            this.txtShipAddress2.ValidValue = null;
+            this.txtShipAddress2.WordWrap = true;
+            // 
+            // txtShipAddress1
+            // 
+            this.txtShipAddress1.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipAddress1.AddEndOfList = false;
+            this.txtShipAddress1.ColumnIndex = 0;
+            this.txtShipAddress1.ColumnName = null;
+            this.txtShipAddress1.ControlInGrid = false;
+            this.txtShipAddress1.DoNotClearListViewItems = false;
+            this.txtShipAddress1.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipAddress1.HideSelection = true;
+            this.txtShipAddress1.IsAllowNegativeValue = false;
+            this.txtShipAddress1.IsBooleanValue = false;
+            this.txtShipAddress1.IsDate = false;
+            this.txtShipAddress1.IsDeal = false;
+            this.txtShipAddress1.IsDrCr = false;
+            this.txtShipAddress1.IsEmailField = false;
+            this.txtShipAddress1.IsExpDate = false;
+            this.txtShipAddress1.IsFirstObject = false;
+            this.txtShipAddress1.IsNotValidateFinancialYear = false;
+            this.txtShipAddress1.IsNumericOnlyField = false;
+            this.txtShipAddress1.IsSpecialCharsNotAllowed = false;
+            this.txtShipAddress1.IsURLField = false;
+            this.txtShipAddress1.IsValidControl = false;
+            this.txtShipAddress1.KeepListVisible = false;
+            this.txtShipAddress1.Label = "Address (1)";
+            this.txtShipAddress1.ListDataHeaders = null;
+            this.txtShipAddress1.ListDataIdField = null;
+            this.txtShipAddress1.ListDataRows = null;
+            this.txtShipAddress1.ListviewControl = null;
+            this.txtShipAddress1.ListviewControlHeight = 0;
+            this.txtShipAddress1.ListviewControlWidth = 0;
+            this.txtShipAddress1.ListviewOnFocus = false;
+            this.txtShipAddress1.Location = new System.Drawing.Point(0, 35);
+            this.txtShipAddress1.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipAddress1.MaxLength = 50;
+            this.txtShipAddress1.Name = "txtShipAddress1";
+            this.txtShipAddress1.NextFocusControl = null;
+            this.txtShipAddress1.NoProperCasing = false;
+            this.txtShipAddress1.ParentGrid = null;
+            this.txtShipAddress1.PasswordChar = '\0';
+            this.txtShipAddress1.PutCursorToEndOnfocus = false;
+            this.txtShipAddress1.ReadOnly = false;
+            this.txtShipAddress1.ReplacementValueOfSpaceKey = null;
+            this.txtShipAddress1.RequiredField = true;
+            this.txtShipAddress1.SearchByCode = false;
+            this.txtShipAddress1.SearchCode = null;
+            this.txtShipAddress1.SelectedId = null;
+            this.txtShipAddress1.SelectionLength = 0;
+            this.txtShipAddress1.SelectionStart = 0;
+            this.txtShipAddress1.ShowLabel = true;
+            this.txtShipAddress1.ShowListviewActualSize = false;
+            this.txtShipAddress1.Size = new System.Drawing.Size(992, 28);
+            this.txtShipAddress1.StopEnterKey = false;
+            this.txtShipAddress1.SupressValidation = false;
+            this.txtShipAddress1.TabIndex = 1;
+            this.txtShipAddress1.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipAddress1.TextBoxBoolean = false;
+            this.txtShipAddress1.TextBoxDate = null;
+            this.txtShipAddress1.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipAddress1.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipAddress1.TextBoxExpDateFormat = null;
+            this.txtShipAddress1.ToolTipOnFocus = null;
+            this.txtShipAddress1.ValidValue = null;
+            this.txtShipAddress1.WordWrap = true;
+            // 
+            // txtShipDisplayName
+            // 
+            this.txtShipDisplayName.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipDisplayName.AddEndOfList = false;
+            this.txtShipDisplayName.ColumnIndex = 0;
+            this.txtShipDisplayName.ColumnName = null;
+            this.txtShipDisplayName.ControlInGrid = false;
+            this.txtShipDisplayName.DoNotClearListViewItems = false;
+            this.txtShipDisplayName.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtShipDisplayName.HideSelection = true;
+            this.txtShipDisplayName.IsAllowNegativeValue = false;
+            this.txtShipDisplayName.IsBooleanValue = false;
+            this.txtShipDisplayName.IsDate = false;
+            this.txtShipDisplayName.IsDeal = false;
+            this.txtShipDisplayName.IsDrCr = false;
+            this.txtShipDisplayName.IsEmailField = false;
+            this.txtShipDisplayName.IsExpDate = false;
+            this.txtShipDisplayName.IsFirstObject = false;
+            this.txtShipDisplayName.IsNotValidateFinancialYear = false;
+            this.txtShipDisplayName.IsNumericOnlyField = false;
+            this.txtShipDisplayName.IsSpecialCharsNotAllowed = false;
+            this.txtShipDisplayName.IsURLField = false;
+            this.txtShipDisplayName.IsValidControl = false;
+            this.txtShipDisplayName.KeepListVisible = false;
+            this.txtShipDisplayName.Label = "Display Name";
+            this.txtShipDisplayName.ListDataHeaders = null;
+            this.txtShipDisplayName.ListDataIdField = null;
+            this.txtShipDisplayName.ListDataRows = null;
+            this.txtShipDisplayName.ListviewControl = null;
+            this.txtShipDisplayName.ListviewControlHeight = 0;
+            this.txtShipDisplayName.ListviewControlWidth = 0;
+            this.txtShipDisplayName.ListviewOnFocus = false;
+            this.txtShipDisplayName.Location = new System.Drawing.Point(0, 3);
+            this.txtShipDisplayName.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtShipDisplayName.MaxLength = 100;
+            this.txtShipDisplayName.Name = "txtShipDisplayName";
+            this.txtShipDisplayName.NextFocusControl = null;
+            this.txtShipDisplayName.NoProperCasing = false;
+            this.txtShipDisplayName.ParentGrid = null;
+            this.txtShipDisplayName.PasswordChar = '\0';
+            this.txtShipDisplayName.PutCursorToEndOnfocus = false;
+            this.txtShipDisplayName.ReadOnly = false;
+            this.txtShipDisplayName.ReplacementValueOfSpaceKey = null;
+            this.txtShipDisplayName.RequiredField = false;
+            this.txtShipDisplayName.SearchByCode = false;
+            this.txtShipDisplayName.SearchCode = null;
+            this.txtShipDisplayName.SelectedId = null;
+            this.txtShipDisplayName.SelectionLength = 0;
+            this.txtShipDisplayName.SelectionStart = 0;
+            this.txtShipDisplayName.ShowLabel = true;
+            this.txtShipDisplayName.ShowListviewActualSize = false;
+            this.txtShipDisplayName.Size = new System.Drawing.Size(992, 28);
+            this.txtShipDisplayName.StopEnterKey = false;
+            this.txtShipDisplayName.SupressValidation = false;
+            this.txtShipDisplayName.TabIndex = 0;
+            this.txtShipDisplayName.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtShipDisplayName.TextBoxBoolean = false;
+            this.txtShipDisplayName.TextBoxDate = null;
+            this.txtShipDisplayName.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtShipDisplayName.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtShipDisplayName.TextBoxExpDateFormat = null;
+            this.txtShipDisplayName.ToolTipOnFocus = null;
+            this.txtShipDisplayName.ValidValue = null;
+            this.txtShipDisplayName.WordWrap = true;
+            // 
+            // txtIsDefault
+            // 
+            this.txtIsDefault.ActualValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtIsDefault.AddEndOfList = false;
+            this.txtIsDefault.ColumnIndex = 0;
+            this.txtIsDefault.ColumnName = null;
+            this.txtIsDefault.ControlInGrid = false;
+            this.txtIsDefault.DoNotClearListViewItems = false;
+            this.txtIsDefault.F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.None;
+            this.txtIsDefault.HideSelection = true;
+            this.txtIsDefault.IsAllowNegativeValue = false;
+            this.txtIsDefault.IsBooleanValue = true;
+            this.txtIsDefault.IsDate = false;
+            this.txtIsDefault.IsDeal = false;
+            this.txtIsDefault.IsDrCr = false;
+            this.txtIsDefault.IsEmailField = false;
+            this.txtIsDefault.IsExpDate = false;
+            this.txtIsDefault.IsFirstObject = false;
+            this.txtIsDefault.IsNotValidateFinancialYear = false;
+            this.txtIsDefault.IsNumericOnlyField = false;
+            this.txtIsDefault.IsSpecialCharsNotAllowed = false;
+            this.txtIsDefault.IsURLField = false;
+            this.txtIsDefault.IsValidControl = false;
+            this.txtIsDefault.KeepListVisible = false;
+            this.txtIsDefault.Label = "Is Default?";
+            this.txtIsDefault.ListDataHeaders = null;
+            this.txtIsDefault.ListDataIdField = null;
+            this.txtIsDefault.ListDataRows = null;
+            this.txtIsDefault.ListviewControl = null;
+            this.txtIsDefault.ListviewControlHeight = 0;
+            this.txtIsDefault.ListviewControlWidth = 0;
+            this.txtIsDefault.ListviewOnFocus = false;
+            this.txtIsDefault.Location = new System.Drawing.Point(2, 269);
+            this.txtIsDefault.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.txtIsDefault.MaxLength = 20;
+            this.txtIsDefault.Name = "txtIsDefault";
+            this.txtIsDefault.NextFocusControl = null;
+            this.txtIsDefault.NoProperCasing = false;
+            this.txtIsDefault.ParentGrid = null;
+            this.txtIsDefault.PasswordChar = '\0';
+            this.txtIsDefault.PutCursorToEndOnfocus = false;
+            this.txtIsDefault.ReadOnly = false;
+            this.txtIsDefault.ReplacementValueOfSpaceKey = null;
+            this.txtIsDefault.RequiredField = true;
+            this.txtIsDefault.SearchByCode = false;
+            this.txtIsDefault.SearchCode = null;
+            this.txtIsDefault.SelectedId = null;
+            this.txtIsDefault.SelectionLength = 0;
+            this.txtIsDefault.SelectionStart = 0;
+            this.txtIsDefault.ShowLabel = true;
+            this.txtIsDefault.ShowListviewActualSize = false;
+            this.txtIsDefault.Size = new System.Drawing.Size(498, 28);
+            this.txtIsDefault.StopEnterKey = false;
+            this.txtIsDefault.SupressValidation = false;
+            this.txtIsDefault.TabIndex = 10;
+            this.txtIsDefault.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtIsDefault.TextBoxBoolean = false;
+            this.txtIsDefault.TextBoxDate = null;
+            this.txtIsDefault.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
+            this.txtIsDefault.TextBoxDrCr = Enums.AmountTypeEnum.Dr;
+            this.txtIsDefault.TextBoxExpDateFormat = null;
+            this.txtIsDefault.ToolTipOnFocus = null;
+            this.txtIsDefault.ValidValue = null;
+            this.txtIsDefault.WordWrap = true;
+            // 
+            // pnlFooter
+            // 
+            this.pnlFooter.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlFooter.Controls.Add(this.btnSave);
+            this.pnlFooter.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlFooter.Location = new System.Drawing.Point(0, 377);
+            this.pnlFooter.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.pnlFooter.Name = "pnlFooter";
+            this.pnlFooter.Size = new System.Drawing.Size(1040, 59);
+            this.pnlFooter.TabIndex = 1;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
+            this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnSave.Location = new System.Drawing.Point(529, 5);
+            this.btnSave.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(128, 43);
+            this.btnSave.TabIndex = 2;
+            this.btnSave.Text = "&Save";
+            this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // ctlAccountShipAddress
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.pnlEditShipAddress);
+            this.Controls.Add(this.pnlFooter);
+            this.Name = "ctlAccountShipAddress";
+            this.Size = new System.Drawing.Size(1040, 436);
+            this.Load += new System.EventHandler(this.ctlAccountShipAddress_Load);
+            this.Controls.SetChildIndex(this.ListViewCtl, 0);
+            this.Controls.SetChildIndex(this.pnlFooter, 0);
+            this.Controls.SetChildIndex(this.pnlEditShipAddress, 0);
+            this.pnlEditShipAddress.ResumeLayout(false);
+            this.pnlShipGST.ResumeLayout(false);
+            this.pnlShipContact.ResumeLayout(false);
+            this.normalPanel1.ResumeLayout(false);
+            this.pnlFooter.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private RenneLia.CustomControls.NormalPanel pnlEditShipAddress;
+        private RenneLia.CustomControls.NormalPanel pnlFooter;
+        private RenneLia.CustomControls.SaveButton btnSave;
+        private RenneLia.CustomControls.NormalPanel normalPanel1;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipPinCode;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipState;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipCity;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipAddress2;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipAddress1;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipDisplayName;
+        private RenneLia.CustomControls.NormalPanel pnlShipContact;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipPhone;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipMobile;
+        private RenneLia.CustomControls.NormalPanel pnlShipGST;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipPAN;
+        private RenneLia.CustomControls.ctlGistTextBox txtShipGSTIN;
+        private RenneLia.CustomControls.ctlGistTextBox txtIsDefault;
+    }
+}

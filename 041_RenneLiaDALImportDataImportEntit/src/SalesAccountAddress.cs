@@ -1,0 +1,49 @@
+using System;
+
+namespace RenneLia.DAL.ImportData.ImportEntities
+{
+    /// <summary>
+    /// Billing and shipping address of one invoice; SalesId is both its key and the link to the
+    /// Sale.
+    /// </summary>
+    public class SalesAccountAddress
+    {
+
+        public System.Guid SalesId { get; set; }
+        public string Address1 { get; set; }
+        public string Address2 { get; set; }
+        public string City { get; set; }
+        public Nullable<int> StateId { get; set; }
+        public string Phone1 { get; set; }
+        public string Phone2 { get; set; }
+        public string CashName { get; set; }
+        public string PanITNumber { get; set; }
+        public string RegistrationNumber { get; set; }
+        public string LstVatNumber { get; set; }
+        public string CSTNumber { get; set; }
+        public Nullable<short> DealerTypeId { get; set; }
+        public string PinCode { get; set; }
+        public string ShipDisplayName { get; set; }
+        public string ShipAddress1 { get; set; }
+        public string ShipAddress2 { get; set; }
+        public string ShipCity { get; set; }
+        /// <summary>
+        /// Ship fields are used when SeperateShipAddress is true; otherwise billing fields apply.
+        /// </summary>
+        public Nullable<int> ShipStateId { get; set; }
+        public string ShipPhone1 { get; set; }
+        public string ShipPhone2 { get; set; }
+        public string ShipPinCode { get; set; }
+        public string ShipGSTIN { get; set; }
+        public string ShipPAN { get; set; }
+        public Nullable<bool> SeperateShipAddress { get; set; }
+        public string License1 { get; set; }
+        public string License2 { get; set; }
+        public virtual Sale Sale { get; set; }
+        /// <summary>
+        /// State follows StateId and State1 follows ShipStateId.
+        /// </summary>
+        public virtual State State { get; set; }
+        public virtual State State1 { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace RenneLia.DAL.SystemData.SystemEntities
+{
+	public class Module
+	{
+		public short ModuleId { get; set; }
+
+		public string ModuleName { get; set; }
+	}
+}
