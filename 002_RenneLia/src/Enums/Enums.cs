@@ -6,8 +6,6 @@ namespace RenneLia.Enums
     /// Nested enums are reached as Enums.XxxEnum. Every member has an explicit value, so reordering
     /// members never changes a number, but renumbering one does.
     /// </summary>
-    public class Enums
-    {
         /// <summary>
         /// The values are not contiguous or sorted (SalesReturn = 16 sits between 14 and 20), so
         /// never derive them from a member's position or walk them as a range.
@@ -96,7 +94,9 @@ namespace RenneLia.Enums
             Transport = 11,
             Clothes = 12,
             School=13,
-            Restaurant=14
+            Restaurant=14,
+            Mantra=15,
+            TapiOur=16
         }
 
         public enum BusinessTaxTypeEnum
@@ -529,5 +529,4 @@ namespace RenneLia.Enums
             Repaire=31
 
         }
-    }
 }
