@@ -14,7 +14,6 @@ namespace RenneLia.AccountControls
     using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
-    using Enums;
     using RenneLia.Common;
     #endregion
     /// <summary>

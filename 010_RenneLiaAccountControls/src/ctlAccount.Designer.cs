@@ -1,4 +1,3 @@
-using Enums;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CustomControls;
 using System;

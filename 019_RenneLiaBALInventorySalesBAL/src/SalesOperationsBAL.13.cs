@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace RenneLia.BAL.Inventory.SalesBAL
 {
-    public partial class SalesOperationsBAL : Gist.BusinessLayer.SalesBaseClass
+    public partial class SalesOperationsBAL : BusinessLayer.SalesBaseClass
     {
 
         public List<Vouchers.InventoryEntities.TaxReconcileHSNCodeEntity> GetTaxReconciliationEntries(Guid salesId)

@@ -10,7 +10,7 @@ using RenneLia.Master.Account.Entities;
 
 namespace RenneLia.BAL.Inventory.SalesBAL
 {
-    public class SalesOperationsBAL : BusinessLayer.SalesBaseClass
+    public partial class SalesOperationsBAL : BusinessLayer.SalesBaseClass
     {
         #region Add & Update Operations
 

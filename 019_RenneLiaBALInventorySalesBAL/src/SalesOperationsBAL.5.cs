@@ -15,7 +15,7 @@ using RenneLia.Vouchers.InventoryEntities;
 
 namespace RenneLia.BAL.Inventory.SalesBAL
 {
-    public class SalesOperationsBAL : SalesBaseClass
+    public partial class SalesOperationsBAL : SalesBaseClass
     {
          #region Sales
         public Guid AddUpdateSales(SalesSaveEntity salesSaveEntity)

@@ -21,7 +21,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
     /// SqlHelperDAL. BusinessId, YearId and UserId come from the base class and stamp every row
     /// written here.
     /// </summary>
-    public class SalesOperationsSqlHelperBAL : SqlHelperDALBase
+    public partial class SalesOperationsSqlHelperBAL : SqlHelperDALBase
     {
         /// <summary>
         /// Keys into GlobalVariables.UserPermissions. When a key is present and set to true, the

@@ -13,7 +13,7 @@ using RenneLia.Vouchers.InventoryEntities;
 
 namespace RenneLia.BAL.Inventory.SalesBAL
 {
-    public class SalesOperationsSqlHelperBAL : SqlHelperDALBase
+    public partial class SalesOperationsSqlHelperBAL : SqlHelperDALBase
     {
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
     /// Reads sales vouchers through the base class column helpers; each query opens its own
     /// SqlHelperDAL and reader.
     /// </summary>
-    public class SalesOperationsSqlHelperBAL : SqlHelperDALBase
+    public partial class SalesOperationsSqlHelperBAL : SqlHelperDALBase
     {
         /// <summary>
         /// single all join queries, fetch all the info and immediately map the data 

@@ -7,7 +7,6 @@ using System.Linq;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.DAL.GistData;
 using FastMapper;
-using Enums;
 using RenneLia.BusinessLayer;
 using RenneLia.BAL.CommonOperations;
 using RenneLia.Vouchers.AccountEntities;

@@ -10,7 +10,6 @@ using System.Reflection;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.BAL.CommonOperations;
 using System.Globalization;
-using Enums;
 using RenneLia.CommonEntities;
 using System.Collections.ObjectModel;
 

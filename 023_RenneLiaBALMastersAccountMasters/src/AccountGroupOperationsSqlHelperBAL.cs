@@ -1,4 +1,3 @@
-using Enums;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.DAL.SqlHelperDAL.Entities;
 using RenneLia.Master.AccountMasterEntities;

@@ -1,4 +1,3 @@
-using Enums;
 using FastMapper;
 using RenneLia.BusinessLayer;
 using RenneLia.Common;

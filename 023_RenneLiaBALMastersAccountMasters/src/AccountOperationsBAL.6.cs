@@ -8,7 +8,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 namespace RenneLia.BAL.Masters.AccountMastersBAL
 {
-    public class AccountOperationsBAL : AccMasterBaseClass
+    public partial class AccountOperationsBAL : AccMasterBaseClass
     {
         /// <summary>
         /// Returns active accounts of this business that have a mapping row for the current YearId,

@@ -9,7 +9,6 @@ using RenneLia.CommonEntities;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.SystemData;
 using RenneLia.DAL.SystemData.SystemEntities;
-using Enums;
 using FastMapper;
 using ReportBuilder.Entities;
 namespace RenneLia.BAL.SystemBAL

@@ -7,7 +7,6 @@ namespace RenneLia.CommonUserControls
     using CustomControls;
     using EventArguments;
     using Common;
-    using Enums;
     using BAL.Masters.AccountMastersBAL;
     using Master.AccountMasterEntities;
     using CoreControls.CoreControls.InputControls;

@@ -32,7 +32,7 @@ namespace RenneLia.CommonUserControls
 
             this.txtAgainstForm.Text = invoiceOtherDetailEntity.AgainstForm;
             // A missing amount shows as an empty box rather than a formatted zero.
-            this.txtAmount.Text = invoiceOtherDetailEntity.Amount.HasValue ? invoiceOtherDetailEntity.Amount.Value.ToString(Gist.Common.Settings.SettingVariables.Business.AmountFormat) : string.Empty;
+            this.txtAmount.Text = invoiceOtherDetailEntity.Amount.HasValue ? invoiceOtherDetailEntity.Amount.Value.ToString(RenneLia.Common.Settings.SettingVariables.Business.AmountFormat) : string.Empty;
             this.txtCertificate.Text = invoiceOtherDetailEntity.Certificate;
             this.txtForm38.Text = invoiceOtherDetailEntity.FormNumber;
             this.txtIssueTime.Text = invoiceOtherDetailEntity.IssueTime;

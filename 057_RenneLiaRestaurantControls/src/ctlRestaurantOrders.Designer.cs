@@ -737,31 +737,31 @@ namespace RenneLia.RestaurantControls
 
         #endregion
 
-        private Gist.CustomControls.NormalPanel pnlMain;
-        private Gist.CustomControls.NormalPanel pnlHeader;
-        private Gist.CustomControls.NormalPanel pnlFooter;
-        private Gist.CustomControls.CloseButton closeButton1;
-        private Gist.CustomControls.SaveButton saveButton1;
-        private Gist.CustomControls.ctlGistTextBox txtDate;
-        private Gist.CustomControls.BigBoldLabel lblTableName;
-        private Gist.CustomControls.NormalLabel lblDelete;
-        private Gist.CustomControls.BoldLabel lblOrderNumber;
-        private Gist.CustomControls.ctlGistTextBox txtMobileNumber;
-        private Gist.CustomControls.ctlGistTextBox txtCustomerName;
-        private Gist.CustomControls.ctlGistTextBox txtAddress1;
-        private Gist.CustomControls.ctlGistTextBox txtAddress2;
-        private Gist.CustomControls.ctlGistTextBox txtIsHomeDelivery;
-        private Gist.CustomControls.BoldLabel lblOrderValue;
-        private Gist.CustomControls.NormalLabel lblCancelOrder;
-        private Gist.CustomControls.GistListView listViewProducts;
-        private Gist.CustomControls.BoldLabel lblAdvanceBooking;
-        private Gist.CustomControls.BoldLabel boldLabel2;
-        private Gist.CustomControls.BoldLabel lblTaxTotal;
-        private Gist.CustomControls.BoldLabel lblOrderTotal;
+        private RenneLia.CustomControls.NormalPanel pnlMain;
+        private RenneLia.CustomControls.NormalPanel pnlHeader;
+        private RenneLia.CustomControls.NormalPanel pnlFooter;
+        private RenneLia.CustomControls.CloseButton closeButton1;
+        private RenneLia.CustomControls.SaveButton saveButton1;
+        private RenneLia.CustomControls.ctlGistTextBox txtDate;
+        private RenneLia.CustomControls.BigBoldLabel lblTableName;
+        private RenneLia.CustomControls.NormalLabel lblDelete;
+        private RenneLia.CustomControls.BoldLabel lblOrderNumber;
+        private RenneLia.CustomControls.ctlGistTextBox txtMobileNumber;
+        private RenneLia.CustomControls.ctlGistTextBox txtCustomerName;
+        private RenneLia.CustomControls.ctlGistTextBox txtAddress1;
+        private RenneLia.CustomControls.ctlGistTextBox txtAddress2;
+        private RenneLia.CustomControls.ctlGistTextBox txtIsHomeDelivery;
+        private RenneLia.CustomControls.BoldLabel lblOrderValue;
+        private RenneLia.CustomControls.NormalLabel lblCancelOrder;
+        private RenneLia.CustomControls.GistListView listViewProducts;
+        private RenneLia.CustomControls.BoldLabel lblAdvanceBooking;
+        private RenneLia.CustomControls.BoldLabel boldLabel2;
+        private RenneLia.CustomControls.BoldLabel lblTaxTotal;
+        private RenneLia.CustomControls.BoldLabel lblOrderTotal;
         private System.Windows.Forms.DateTimePicker txtTime;
-        private Gist.CustomControls.SaveButton btnSaveDraft;
-        private Gist.CustomControls.BoldLabel btnPrintKOT;
-        private Gist.CustomControls.BoldLabel lblListOrders;
+        private RenneLia.CustomControls.SaveButton btnSaveDraft;
+        private RenneLia.CustomControls.BoldLabel btnPrintKOT;
+        private RenneLia.CustomControls.BoldLabel lblListOrders;
 
 
     }

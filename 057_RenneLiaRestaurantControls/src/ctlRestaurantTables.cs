@@ -268,7 +268,7 @@ namespace RenneLia.RestaurantControls
             this.restaurantTableOrder.AddProduct(Guid.Empty, -1, (vwProductBatckStockEntity)e.AdditionalInfo, selectedProductEntity.ProductName, qty, selectedProductEntity.SalesTaxPercentage.HasValue ? selectedProductEntity.SalesTaxPercentage.Value : decimal.Zero, remarks);
             ((BaseWindow)this.ParentForm).HidePopup();
 
-            Gist.CustomControls.ctlGistTextBox searchControl = searchRestaurantProduct.SearchBox();
+            RenneLia.CustomControls.ctlGistTextBox searchControl = searchRestaurantProduct.SearchBox();
             searchControl.SetFocus();
             searchControl.Text = string.Empty;
         }

@@ -21,7 +21,6 @@ using SourceGrid;
 using System.Linq;
 using DevAge.ComponentModel;
 using System.Collections.Generic;
-using Enums;
 
 namespace RenneLia.AccountControls
 {

@@ -16,8 +16,8 @@ namespace RenneLia.AccountForms
 
         public Guid GroupId { get; set; }
 
-        public event EventHandler<Gist.EventArguments.WindowCloseEventArgs> ControlCloseEvent;
-        public event EventHandler<Gist.EventArguments.SaveEventArgs> SaveAccountEvent;
+        public event EventHandler<RenneLia.EventArguments.WindowCloseEventArgs> ControlCloseEvent;
+        public event EventHandler<RenneLia.EventArguments.SaveEventArgs> SaveAccountEvent;
 
         public frmAccount()
         {
@@ -43,8 +43,8 @@ namespace RenneLia.AccountForms
         public frmAccount(Enums.AccountTypeEnum accountType) : this()
         {
             ctlAccount1.SelectedAccountType = accountType;
-            ctlAccount1.ControlCloseEvent += new EventHandler<Gist.EventArguments.WindowCloseEventArgs>(ctlAccount1_ControlCloseEvent);
-            ctlAccount1.SaveAccountEvent += new EventHandler<Gist.EventArguments.SaveEventArgs>(ctlAccount1_SaveAccountEvent);
+            ctlAccount1.ControlCloseEvent += new EventHandler<RenneLia.EventArguments.WindowCloseEventArgs>(ctlAccount1_ControlCloseEvent);
+            ctlAccount1.SaveAccountEvent += new EventHandler<RenneLia.EventArguments.SaveEventArgs>(ctlAccount1_SaveAccountEvent);
             // Conversion is offered only between debtors and creditors; other account types keep
             // the button hidden, as the parameterless constructor leaves it.
             tsbConvertDebtorCreditors.Visible = (accountType == AccountTypeEnum.Debtors || accountType == AccountTypeEnum.Creditors);
@@ -64,7 +64,7 @@ namespace RenneLia.AccountForms
         /// DialogResult is set before subscribers are raised, so they can read the outcome from
         /// this window.
         /// </summary>
-        void ctlAccount1_SaveAccountEvent(object sender, Gist.EventArguments.SaveEventArgs e)
+        void ctlAccount1_SaveAccountEvent(object sender, RenneLia.EventArguments.SaveEventArgs e)
         {
             this.DialogResult = e.DialogAnswer;
 
@@ -84,7 +84,7 @@ namespace RenneLia.AccountForms
             }
         }
 
-        void ctlAccount1_ControlCloseEvent(object sender, Gist.EventArguments.WindowCloseEventArgs e)
+        void ctlAccount1_ControlCloseEvent(object sender, RenneLia.EventArguments.WindowCloseEventArgs e)
         {
             this.DialogResult = e.Result;
 
@@ -118,16 +118,16 @@ namespace RenneLia.AccountForms
         {
             switch (ctlAccount1.SelectedAccountType)
             {
-                case Gist.Enums.AccountTypeEnum.Other:
+                case RenneLia.Enums.AccountTypeEnum.Other:
                     WindowManager.WindowClosed(WindowManager.WindowInstances.Other_Accounts);
                     break;
-                case Gist.Enums.AccountTypeEnum.Debtors:
+                case RenneLia.Enums.AccountTypeEnum.Debtors:
                     WindowManager.WindowClosed(WindowManager.WindowInstances.Sundry_Debtors);
                     break;
-                case Gist.Enums.AccountTypeEnum.Creditors:
+                case RenneLia.Enums.AccountTypeEnum.Creditors:
                     WindowManager.WindowClosed(WindowManager.WindowInstances.Sundry_Creditors);
                     break;
-                case Gist.Enums.AccountTypeEnum.Transporter:
+                case RenneLia.Enums.AccountTypeEnum.Transporter:
                     WindowManager.WindowClosed(WindowManager.WindowInstances.TransporterMaster);
                     break;
                 case RenneLia.Enums.AccountTypeEnum.Bank:
@@ -137,8 +137,8 @@ namespace RenneLia.AccountForms
 
             // Removing with a new delegate works because delegate equality compares target and
             // method; this detaches the handlers that the typed constructor attached.
-            ctlAccount1.ControlCloseEvent -= new EventHandler<Gist.EventArguments.WindowCloseEventArgs>(ctlAccount1_ControlCloseEvent);
-            ctlAccount1.SaveAccountEvent -= new EventHandler<Gist.EventArguments.SaveEventArgs>(ctlAccount1_SaveAccountEvent);
+            ctlAccount1.ControlCloseEvent -= new EventHandler<RenneLia.EventArguments.WindowCloseEventArgs>(ctlAccount1_ControlCloseEvent);
+            ctlAccount1.SaveAccountEvent -= new EventHandler<RenneLia.EventArguments.SaveEventArgs>(ctlAccount1_SaveAccountEvent);
         }
 
         private void frmAccount_Enter(object sender, EventArgs e)
@@ -229,22 +229,22 @@ namespace RenneLia.AccountForms
 
         private void BindSearch()
         {
-            searchSingleEntry1.FormClosedCompleted += new EventHandler<Gist.EventArguments.WindowCloseEventArgs>(searchSingleEntry1_FormClosedCompleted);
-            searchSingleEntry1.SearchingEvent += new EventHandler<Gist.EventArguments.SearchEventArgs>(searchSingleEntry1_SearchingEvent);
+            searchSingleEntry1.FormClosedCompleted += new EventHandler<RenneLia.EventArguments.WindowCloseEventArgs>(searchSingleEntry1_FormClosedCompleted);
+            searchSingleEntry1.SearchingEvent += new EventHandler<RenneLia.EventArguments.SearchEventArgs>(searchSingleEntry1_SearchingEvent);
 
-            System.Collections.Generic.List<Gist.CustomControls.SearchField> fieldList = new System.Collections.Generic.List<Gist.CustomControls.SearchField>();
-            Gist.CustomControls.SearchField field = new Gist.CustomControls.SearchField();
+            System.Collections.Generic.List<RenneLia.CustomControls.SearchField> fieldList = new System.Collections.Generic.List<RenneLia.CustomControls.SearchField>();
+            RenneLia.CustomControls.SearchField field = new RenneLia.CustomControls.SearchField();
             field.FieldName = "Account Name";
             fieldList.Add(field);
             searchSingleEntry1.SearchFields = fieldList;
         }
 
-        private void searchSingleEntry1_SearchingEvent(object sender, Gist.EventArguments.SearchEventArgs e)
+        private void searchSingleEntry1_SearchingEvent(object sender, RenneLia.EventArguments.SearchEventArgs e)
         {
             // This local is unused; each case calls ToString again on the search value.
             string searchValue = e.SearchValue.ToString();
 
-            RenneLia.BAL.Masters.AccountMastersBAL.AccountOperationsBAL bal = new Gist.BAL.Masters.AccountMastersBAL.AccountOperationsBAL(Gist.Common.GlobalVariables.UserId, Common.GlobalVariables.BusinessId, Gist.Common.GlobalVariables.YearId);
+            RenneLia.BAL.Masters.AccountMastersBAL.AccountOperationsBAL bal = new RenneLia.BAL.Masters.AccountMastersBAL.AccountOperationsBAL(RenneLia.Common.GlobalVariables.UserId, Common.GlobalVariables.BusinessId, RenneLia.Common.GlobalVariables.YearId);
             ReadOnlyCollection<AccountEntity> entityList;
             switch (e.SearchOperator)
             {
@@ -293,7 +293,7 @@ namespace RenneLia.AccountForms
             }
         }
 
-        private void searchSingleEntry1_FormClosedCompleted(object sender, Gist.EventArguments.WindowCloseEventArgs e)
+        private void searchSingleEntry1_FormClosedCompleted(object sender, RenneLia.EventArguments.WindowCloseEventArgs e)
         {
             // The account loads only when an id came back and the user confirmed with OK; the
             // panel hides either way.
@@ -315,16 +315,16 @@ namespace RenneLia.AccountForms
         private void tsbAccountGroup_Click(object sender, EventArgs e)
         {
             groupForm = (frmAccountGroup)WindowManager.OpenWindow(WindowManager.WindowInstances.Account_Group, true, false, null, false);
-            groupForm.FormClosedCompleted += new EventHandler<Gist.EventArguments.WindowCloseEventArgs>(groupForm_FormClosedCompleted);
+            groupForm.FormClosedCompleted += new EventHandler<RenneLia.EventArguments.WindowCloseEventArgs>(groupForm_FormClosedCompleted);
         }
 
         /// <summary>
         /// The handler detaches itself first, so a group window reopened later does not fire it
         /// twice.
         /// </summary>
-        private void groupForm_FormClosedCompleted(object sender, Gist.EventArguments.WindowCloseEventArgs e)
+        private void groupForm_FormClosedCompleted(object sender, RenneLia.EventArguments.WindowCloseEventArgs e)
         {
-            groupForm.FormClosedCompleted -= new EventHandler<Gist.EventArguments.WindowCloseEventArgs>(groupForm_FormClosedCompleted);
+            groupForm.FormClosedCompleted -= new EventHandler<RenneLia.EventArguments.WindowCloseEventArgs>(groupForm_FormClosedCompleted);
             // Groups are reloaded only for OK or Yes, so the control's group list reflects groups
             // added or changed in that window.
             if (e.Result == DialogResult.OK || e.Result == DialogResult.Yes)

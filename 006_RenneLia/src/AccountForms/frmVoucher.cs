@@ -11,7 +11,6 @@ using RenneLia.BusinessLayer.FinancialManagement.Vouchers;
 using RenneLia.AccountControls;
 using RenneLia.Common;
 using RenneLia.ConfigurationForms;
-using Enums;
 using RenneLia.WindowManager;
 using RenneLia.ReportForms;
 using RenneLia.ReportForms.Invoices;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.BusinessLayer.AccountManagement.Vouchers;
 using RenneLia.BusinessLayer.BAL.MasterBAL;
-using Enums;
 using RenneLia.BusinessEntities;
 using System.Configuration;
 using RenneLia.VouchersEntities;

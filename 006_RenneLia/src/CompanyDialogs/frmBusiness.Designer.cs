@@ -150,7 +150,7 @@ namespace RenneLia.CompanyDialogs
             this.txtBusinessName.TextBoxBoolean = false;
             this.txtBusinessName.TextBoxDate = null;
             this.txtBusinessName.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtBusinessName.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtBusinessName.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtBusinessName.TextBoxExpDateFormat = null;
             this.txtBusinessName.ToolTipOnFocus = null;
             this.txtBusinessName.ValidValue = null;
@@ -215,7 +215,7 @@ namespace RenneLia.CompanyDialogs
             this.txtAddress1.TextBoxBoolean = false;
             this.txtAddress1.TextBoxDate = null;
             this.txtAddress1.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtAddress1.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtAddress1.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtAddress1.TextBoxExpDateFormat = null;
             this.txtAddress1.ToolTipOnFocus = null;
             this.txtAddress1.ValidValue = null;
@@ -280,7 +280,7 @@ namespace RenneLia.CompanyDialogs
             this.txtAddress2.TextBoxBoolean = false;
             this.txtAddress2.TextBoxDate = null;
             this.txtAddress2.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtAddress2.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtAddress2.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtAddress2.TextBoxExpDateFormat = null;
             this.txtAddress2.ToolTipOnFocus = null;
             this.txtAddress2.ValidValue = null;
@@ -345,7 +345,7 @@ namespace RenneLia.CompanyDialogs
             this.txtCity.TextBoxBoolean = false;
             this.txtCity.TextBoxDate = null;
             this.txtCity.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtCity.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtCity.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtCity.TextBoxExpDateFormat = null;
             this.txtCity.ToolTipOnFocus = null;
             this.txtCity.ValidValue = null;
@@ -410,7 +410,7 @@ namespace RenneLia.CompanyDialogs
             this.txtState.TextBoxBoolean = false;
             this.txtState.TextBoxDate = null;
             this.txtState.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtState.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtState.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtState.TextBoxExpDateFormat = null;
             this.txtState.ToolTipOnFocus = null;
             this.txtState.ValidValue = null;
@@ -475,7 +475,7 @@ namespace RenneLia.CompanyDialogs
             this.txtPinCode.TextBoxBoolean = false;
             this.txtPinCode.TextBoxDate = null;
             this.txtPinCode.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtPinCode.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtPinCode.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtPinCode.TextBoxExpDateFormat = null;
             this.txtPinCode.ToolTipOnFocus = null;
             this.txtPinCode.ValidValue = null;
@@ -540,7 +540,7 @@ namespace RenneLia.CompanyDialogs
             this.txtCountry.TextBoxBoolean = false;
             this.txtCountry.TextBoxDate = null;
             this.txtCountry.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtCountry.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtCountry.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtCountry.TextBoxExpDateFormat = null;
             this.txtCountry.ToolTipOnFocus = null;
             this.txtCountry.ValidValue = null;
@@ -606,7 +606,7 @@ namespace RenneLia.CompanyDialogs
             this.txtEmailId.TextBoxBoolean = false;
             this.txtEmailId.TextBoxDate = null;
             this.txtEmailId.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtEmailId.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtEmailId.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtEmailId.TextBoxExpDateFormat = null;
             this.txtEmailId.ToolTipOnFocus = null;
             this.txtEmailId.ValidValue = null;
@@ -671,7 +671,7 @@ namespace RenneLia.CompanyDialogs
             this.txtPhone1.TextBoxBoolean = false;
             this.txtPhone1.TextBoxDate = null;
             this.txtPhone1.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtPhone1.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtPhone1.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtPhone1.TextBoxExpDateFormat = null;
             this.txtPhone1.ToolTipOnFocus = null;
             this.txtPhone1.ValidValue = null;
@@ -736,7 +736,7 @@ namespace RenneLia.CompanyDialogs
             this.txtWebsite.TextBoxBoolean = false;
             this.txtWebsite.TextBoxDate = null;
             this.txtWebsite.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtWebsite.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtWebsite.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtWebsite.TextBoxExpDateFormat = null;
             this.txtWebsite.ToolTipOnFocus = null;
             this.txtWebsite.ValidValue = null;
@@ -801,7 +801,7 @@ namespace RenneLia.CompanyDialogs
             this.txtPhone2.TextBoxBoolean = false;
             this.txtPhone2.TextBoxDate = null;
             this.txtPhone2.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtPhone2.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtPhone2.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtPhone2.TextBoxExpDateFormat = null;
             this.txtPhone2.ToolTipOnFocus = null;
             this.txtPhone2.ValidValue = null;
@@ -866,7 +866,7 @@ namespace RenneLia.CompanyDialogs
             this.txtLSTNo.TextBoxBoolean = false;
             this.txtLSTNo.TextBoxDate = null;
             this.txtLSTNo.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtLSTNo.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtLSTNo.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtLSTNo.TextBoxExpDateFormat = null;
             this.txtLSTNo.ToolTipOnFocus = null;
             this.txtLSTNo.ValidValue = null;
@@ -931,7 +931,7 @@ namespace RenneLia.CompanyDialogs
             this.txtPanNo.TextBoxBoolean = false;
             this.txtPanNo.TextBoxDate = null;
             this.txtPanNo.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtPanNo.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtPanNo.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtPanNo.TextBoxExpDateFormat = null;
             this.txtPanNo.ToolTipOnFocus = null;
             this.txtPanNo.ValidValue = null;
@@ -996,7 +996,7 @@ namespace RenneLia.CompanyDialogs
             this.txtLicense1.TextBoxBoolean = false;
             this.txtLicense1.TextBoxDate = null;
             this.txtLicense1.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtLicense1.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtLicense1.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtLicense1.TextBoxExpDateFormat = null;
             this.txtLicense1.ToolTipOnFocus = null;
             this.txtLicense1.ValidValue = null;
@@ -1062,7 +1062,7 @@ namespace RenneLia.CompanyDialogs
             this.txtLicense2.TextBoxBoolean = false;
             this.txtLicense2.TextBoxDate = null;
             this.txtLicense2.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtLicense2.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtLicense2.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtLicense2.TextBoxExpDateFormat = null;
             this.txtLicense2.ToolTipOnFocus = null;
             this.txtLicense2.ValidValue = null;
@@ -1128,7 +1128,7 @@ namespace RenneLia.CompanyDialogs
             this.txtFSSAINo.TextBoxBoolean = false;
             this.txtFSSAINo.TextBoxDate = null;
             this.txtFSSAINo.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtFSSAINo.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtFSSAINo.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtFSSAINo.TextBoxExpDateFormat = null;
             this.txtFSSAINo.ToolTipOnFocus = null;
             this.txtFSSAINo.ValidValue = null;
@@ -1193,7 +1193,7 @@ namespace RenneLia.CompanyDialogs
             this.txtStartDate.TextBoxBoolean = false;
             this.txtStartDate.TextBoxDate = null;
             this.txtStartDate.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtStartDate.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtStartDate.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtStartDate.TextBoxExpDateFormat = null;
             this.txtStartDate.ToolTipOnFocus = null;
             this.txtStartDate.ValidValue = null;
@@ -1344,7 +1344,7 @@ namespace RenneLia.CompanyDialogs
             this.txtBusinessType.TextBoxBoolean = false;
             this.txtBusinessType.TextBoxDate = null;
             this.txtBusinessType.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtBusinessType.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtBusinessType.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtBusinessType.TextBoxExpDateFormat = null;
             this.txtBusinessType.ToolTipOnFocus = null;
             this.txtBusinessType.ValidValue = null;
@@ -1591,7 +1591,7 @@ namespace RenneLia.CompanyDialogs
             this.txtPassword.TextBoxBoolean = false;
             this.txtPassword.TextBoxDate = null;
             this.txtPassword.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtPassword.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtPassword.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtPassword.TextBoxExpDateFormat = null;
             this.txtPassword.ToolTipOnFocus = null;
             this.txtPassword.ValidValue = null;
@@ -1656,7 +1656,7 @@ namespace RenneLia.CompanyDialogs
             this.txtUserName.TextBoxBoolean = false;
             this.txtUserName.TextBoxDate = null;
             this.txtUserName.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtUserName.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtUserName.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtUserName.TextBoxExpDateFormat = null;
             this.txtUserName.ToolTipOnFocus = null;
             this.txtUserName.ValidValue = null;
@@ -1758,7 +1758,7 @@ namespace RenneLia.CompanyDialogs
             this.txtTaxType.TextBoxBoolean = false;
             this.txtTaxType.TextBoxDate = null;
             this.txtTaxType.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtTaxType.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtTaxType.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtTaxType.TextBoxExpDateFormat = null;
             this.txtTaxType.ToolTipOnFocus = null;
             this.txtTaxType.ValidValue = null;
@@ -1823,7 +1823,7 @@ namespace RenneLia.CompanyDialogs
             this.txtCompositionApplicable.TextBoxBoolean = false;
             this.txtCompositionApplicable.TextBoxDate = null;
             this.txtCompositionApplicable.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtCompositionApplicable.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtCompositionApplicable.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtCompositionApplicable.TextBoxExpDateFormat = null;
             this.txtCompositionApplicable.ToolTipOnFocus = null;
             this.txtCompositionApplicable.ValidValue = null;
@@ -1900,7 +1900,7 @@ namespace RenneLia.CompanyDialogs
             this.txtAmountDecimalPlaces.TextBoxBoolean = false;
             this.txtAmountDecimalPlaces.TextBoxDate = null;
             this.txtAmountDecimalPlaces.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtAmountDecimalPlaces.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtAmountDecimalPlaces.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtAmountDecimalPlaces.TextBoxExpDateFormat = null;
             this.txtAmountDecimalPlaces.ToolTipOnFocus = "Decimal places for amount";
             this.txtAmountDecimalPlaces.ValidValue = null;
@@ -1965,7 +1965,7 @@ namespace RenneLia.CompanyDialogs
             this.txtMantainInventory.TextBoxBoolean = false;
             this.txtMantainInventory.TextBoxDate = null;
             this.txtMantainInventory.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtMantainInventory.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtMantainInventory.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtMantainInventory.TextBoxExpDateFormat = null;
             this.txtMantainInventory.ToolTipOnFocus = null;
             this.txtMantainInventory.ValidValue = null;
@@ -2031,7 +2031,7 @@ namespace RenneLia.CompanyDialogs
             this.txtDateFormat.TextBoxBoolean = false;
             this.txtDateFormat.TextBoxDate = null;
             this.txtDateFormat.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtDateFormat.TextBoxDrCr = Gist.Enums.AmountTypeEnum.Cr;
+            this.txtDateFormat.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Cr;
             this.txtDateFormat.TextBoxExpDateFormat = null;
             this.txtDateFormat.ToolTipOnFocus = null;
             this.txtDateFormat.ValidValue = null;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Enums;
 using RenneLia.UI;
 using RenneLia.UI.CommonUserControls;
 using RenneLia.UI.CommonForms;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using RenneLia.CommonUserControls;
 using RenneLia.EventArguments;
-using Enums;
 using RenneLia;
 using RenneLia.UI;
 using RenneLia.BaseDialogs;

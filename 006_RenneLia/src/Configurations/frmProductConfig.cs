@@ -6,7 +6,6 @@ using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
-using Enums;
 using RenneLia.EventArguments;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.Menu;

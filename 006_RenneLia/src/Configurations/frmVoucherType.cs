@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Enums;
 using RenneLia;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.CoreControls.UserControls;

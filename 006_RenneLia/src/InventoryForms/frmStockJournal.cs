@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Enums;
 using RenneLia;
 using RenneLia.BaseFinancialForm;
 using RenneLia.BusinessEntities.Inventory;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Enums;
 using RenneLia;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.Common.Resources;

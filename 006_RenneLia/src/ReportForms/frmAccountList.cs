@@ -18,7 +18,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using Enums;
 
 namespace RenneLia.ReportForms
 {

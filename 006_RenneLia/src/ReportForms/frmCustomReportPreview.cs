@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing.Printing;
-using Enums;
 using Oranikle.Report.Viewer;
 using RenneLia;
 using RenneLia.Common.Settings;

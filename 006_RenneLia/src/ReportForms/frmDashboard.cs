@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Enums;
 using RenneLia.Controls.DashboardControls;
 
 namespace RenneLia.ReportForms

@@ -9,7 +9,6 @@ using RenneLia.BAL.UserBAL;
 using RenneLia.Master.UserEntities;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.Common;
-using Enums;
 
 
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using BrightIdeasSoftware;
-using Enums;
 
 using RenneLia;
 using RenneLia.Common;

@@ -8,7 +8,7 @@ using System.Reflection;
 
 namespace RenneLia.BAL.Master.ProductBAL
 {
-    public class ProductOperationsBAL : InvMasterBaseClass
+    public partial class ProductOperationsBAL : InvMasterBaseClass
     {
         #region Product
 

@@ -18,7 +18,6 @@ namespace RenneLia.BAL.Master.ProductBAL
 {
     public partial class ProductOperationsBAL : InvMasterBaseClass
     {
-        const string OpeningNarration = "Opening";
 
         public ProductOperationsBAL(Guid userId, Guid businessId, Guid yearId)
             : base(userId, businessId, yearId)

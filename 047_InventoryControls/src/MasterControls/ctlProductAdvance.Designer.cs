@@ -211,7 +211,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtRateMethod.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtRateMethod.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtRateMethod.TextBoxExpDateFormat = null;
             this.txtRateMethod.ToolTipOnFocus = null;
             this.txtRateMethod.ValidValue = null;
@@ -279,7 +279,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtEnableSerialNumber.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtEnableSerialNumber.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtEnableSerialNumber.TextBoxExpDateFormat = null;
             this.txtEnableSerialNumber.ToolTipOnFocus = null;
             this.txtEnableSerialNumber.ValidValue = null;
@@ -347,7 +347,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtWarrantyType.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtWarrantyType.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtWarrantyType.TextBoxExpDateFormat = null;
             this.txtWarrantyType.ToolTipOnFocus = null;
             this.txtWarrantyType.ValidValue = null;
@@ -415,7 +415,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtCategory.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtCategory.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtCategory.TextBoxExpDateFormat = null;
             this.txtCategory.ToolTipOnFocus = null;
             this.txtCategory.ValidValue = null;
@@ -483,7 +483,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtMinimumStock.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtMinimumStock.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtMinimumStock.TextBoxExpDateFormat = null;
             this.txtMinimumStock.ToolTipOnFocus = null;
             this.txtMinimumStock.ValidValue = null;
@@ -551,7 +551,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtReorderLevel.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtReorderLevel.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtReorderLevel.TextBoxExpDateFormat = null;
             this.txtReorderLevel.ToolTipOnFocus = null;
             this.txtReorderLevel.ValidValue = null;
@@ -619,7 +619,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtAllowSales.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtAllowSales.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowSales.TextBoxExpDateFormat = null;
             this.txtAllowSales.ToolTipOnFocus = null;
             this.txtAllowSales.ValidValue = null;
@@ -687,7 +687,7 @@ namespace InventoryControls.MasterControls
             0,
             0,
             0});
-            this.txtAllowPurchase.TextBoxDrCr = RenneLia.Enums.Enums.AmountTypeEnum.Dr;
+            this.txtAllowPurchase.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowPurchase.TextBoxExpDateFormat = null;
             this.txtAllowPurchase.ToolTipOnFocus = null;
             this.txtAllowPurchase.ValidValue = null;

@@ -16,7 +16,6 @@ using RenneLia.CommonEntities;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using DataTypeConversion = RenneLia.Common.DataTypeConversion;
-using Enums = RenneLia.Enums.Enums;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using Enums = RenneLia.Enums;
 using Settings = RenneLia.Common.Settings;
 using EventArguments = RenneLia.EventArguments;
 using RenneLia.Common.Resources;

@@ -17,8 +17,6 @@ using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
 using RenneLia.DAL.SqlHelperDAL.Entities;
-using Enums;
-using Enums.AccountEnums;
 using RenneLia.EventArguments;
 #endregion
 #region User Custom Control

@@ -1,4 +1,3 @@
-using Enums;
 using RenneLia.Common;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.Common.Resources;

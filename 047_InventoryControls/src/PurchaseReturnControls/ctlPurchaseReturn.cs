@@ -17,7 +17,6 @@ using RenneLia.Common.DeleteOperations;
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.DAL.SqlHelperDAL.Entities;
-using Enums = RenneLia.Enums;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.Master.ProductBAL;

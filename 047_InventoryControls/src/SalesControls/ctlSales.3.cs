@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Enums = RenneLia.Enums;
 using RenneLia = RenneLia;
 using InventoryControls.BatchInfo;
 using RenneLia.Common;

@@ -11,7 +11,6 @@ namespace InventoryControls.SalesControls
     using RenneLia.EventArguments;
     using RenneLia.Common.Settings;
     using RenneLia.CustomControls;
-    using Enums;
     using RenneLia.CoreControls.UserControls;
     using RenneLia.BAL.Inventory.Vouchers;
     using RenneLia.Common;

@@ -29,7 +29,6 @@ using System.ComponentModel;
 using RenneLia.BAL.SqlHelper;
 using RenneLia;
 using CoreControls.BindItems;
-using Enums;
 
 namespace InventoryControls.SalesReturnControls
 {

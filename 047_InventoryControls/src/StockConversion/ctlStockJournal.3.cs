@@ -33,7 +33,7 @@ namespace InventoryControls.StockConversion
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void destGrid_AfterSelect(object sender, Gist.EventArguments.ListAfterSelectEventArgs e)
+        void destGrid_AfterSelect(object sender, RenneLia.EventArguments.ListAfterSelectEventArgs e)
         {
             // Act only when a list item was actually chosen; an empty id means the list closed
             // without a selection.
@@ -173,7 +173,7 @@ namespace InventoryControls.StockConversion
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void destGrid_TextBoxValueChanged(object sender, Gist.EventArguments.TextValueChangedEventArgs e)
+        void destGrid_TextBoxValueChanged(object sender, RenneLia.EventArguments.TextValueChangedEventArgs e)
         {
             // When the product text is cleared, forget the remembered letter so typing restarts
             // the lookup.
@@ -199,7 +199,7 @@ namespace InventoryControls.StockConversion
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void destGrid_ListAfterShow(object sender, Gist.EventArguments.ListAfterShowEventArgs e)
+        void destGrid_ListAfterShow(object sender, RenneLia.EventArguments.ListAfterShowEventArgs e)
         {
             if (e.TextBox.ColumnName == "Product Name" && e.TextBox != null && !string.IsNullOrEmpty(e.TextBox.Text))
             {
@@ -544,7 +544,7 @@ namespace InventoryControls.StockConversion
         /// </summary>
         void BindType()
         {
-            var systemBAL = new Gist.BAL.SystemBAL.SystemOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            var systemBAL = new RenneLia.BAL.SystemBAL.SystemOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             var stockTransferType = systemBAL.GetStockJournalTypes();
             txtType.ListviewControl = customListViewType;
             txtType.DoNotClearListViewItems = true;
@@ -649,7 +649,7 @@ namespace InventoryControls.StockConversion
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void txtVoucherType_AfterSelect(object sender, Gist.EventArguments.ListAfterSelectEventArgs e)
+        private void txtVoucherType_AfterSelect(object sender, RenneLia.EventArguments.ListAfterSelectEventArgs e)
         {
             if (txtVoucherType.SelectedId != null)
             {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Enums;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.EventArguments;

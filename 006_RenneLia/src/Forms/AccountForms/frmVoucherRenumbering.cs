@@ -1,4 +1,3 @@
-using Enums;
 using RenneLia.EventArguments;
 using System;
 using System.Windows.Forms;

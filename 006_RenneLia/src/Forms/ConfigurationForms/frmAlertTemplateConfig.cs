@@ -1,6 +1,5 @@
 namespace RenneLia.Forms.ConfigurationForms
 {
-    using Enums;
     using RenneLia;
     using RenneLia.BAL.BusinessConfigBAL;
     using RenneLia.BusinessEntities;

@@ -12,7 +12,6 @@ using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.CommonUserControls;
 
-using Enums;
 using RenneLia.Common.Settings;
 using RenneLia.Common;
 using RenneLia.BAL.GSTAPI.Integration;

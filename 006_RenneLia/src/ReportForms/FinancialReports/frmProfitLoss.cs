@@ -10,7 +10,6 @@ using BrightIdeasSoftware;
 using RenneLia.Reports.Entities;
 using RenneLia.BAL.Reports;
 using RenneLia.BAL;
-using Enums;
 using RenneLia.BAL.Reports.ProfitLoss;
 using RenneLia.WindowManager;
 using System.IO;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Enums;
 using Microsoft.Reporting.WinForms;
 using RenneLia.CoreControls.DialogControls;
 using RenneLia.CustomControls;

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Enums;
 using Microsoft.Reporting.WinForms;
 using RenneLia;
 using RenneLia.Common;

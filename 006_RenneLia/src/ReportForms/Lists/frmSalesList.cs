@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Enums;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;

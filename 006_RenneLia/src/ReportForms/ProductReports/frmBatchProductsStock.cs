@@ -17,7 +17,6 @@ using System.Drawing.Text;
 using RenneLia.Common.MISControls;
 using RenneLia.Common;
 using RenneLia.Reports.Entities.InventoryReportEntity;
-using Enums;
 
 namespace RenneLia.ReportForms.ProductReports
 {

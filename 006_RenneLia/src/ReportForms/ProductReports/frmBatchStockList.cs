@@ -12,7 +12,6 @@ using RenneLia.InventoryForms;
 using RenneLia;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.Common;
-using Enums;
 
 namespace RenneLia.ReportForms.ProductReports
 {

@@ -13,7 +13,6 @@ using RenneLia.CoreControls.EventArguments;
 using RenneLia.Reports.Entities.ListReportEntity;
 using RenneLia.Reports.OnScreen.BAL.ProductReports;
 using RenneLia.InventoryForms;
-using Enums;
 
 namespace RenneLia.ReportForms.ProductReports {
 

@@ -2,7 +2,6 @@
 
 using BrightIdeasSoftware;
 
-using Enums;
 
 using Microsoft.Reporting.WinForms;
 

@@ -14,7 +14,6 @@ using RenneLia.Common.Settings;
 using RenneLia.Utility.ReportUtility;
 using System.IO;
 using Microsoft.Reporting.WinForms;
-using Enums;
 using RenneLia.CoreControls.EventArguments;
 
 namespace RenneLia.ReportForms.ProductReports

@@ -7,7 +7,6 @@ using System.Data.Entity;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using Enums;
 using FastMapper;
 using RenneLia.BAL.CommonOperations;
 using RenneLia.BAL.BaseClasses;

@@ -9,7 +9,7 @@ namespace RenneLia.BAL.Reports
     /// <summary>
     /// Builds the dashboard figures per month of every financial year for the current BusinessId.
     /// </summary>
-    public class DashboardReportBAL : ReportBaseClass
+    public partial class DashboardReportBAL : ReportBaseClass
     {
         /// <summary>
         /// Returns one row per financial year and system month, with sales, purchases, payments and

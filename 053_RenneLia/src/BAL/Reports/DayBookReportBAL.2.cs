@@ -14,7 +14,7 @@ namespace RenneLia.BAL.Reports
     /// <summary>
     /// Contains all the methods for getting day book report.
     /// </summary>
-    public class DayBookReportBAL : ReportBaseClass
+    public partial class DayBookReportBAL : ReportBaseClass
     {
         /// <summary>
         /// It returns the day book report entity fetched from data store. It accepts

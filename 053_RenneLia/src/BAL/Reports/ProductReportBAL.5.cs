@@ -11,7 +11,7 @@ namespace RenneLia.BAL.Reports
     /// Report queries for product purchase and sales totals. Every query is limited to the
     /// financial year in the inherited YearId.
     /// </summary>
-    public class ProductReportBAL:ReportBaseClass
+    public partial class ProductReportBAL:ReportBaseClass
     {
         /// <summary>
         /// Returns one row per product and invoice date, with purchase and sales totals merged onto

@@ -14,7 +14,7 @@ namespace RenneLia.BAL.Reports
     /// Each public method loads raw rows through ProductReportDAL, maps them to entities, and
     /// aggregates them in memory.
     /// </summary>
-    public class ProductReportBAL : ReportBaseClass
+    public partial class ProductReportBAL : ReportBaseClass
     {
         ProductReportDAL _db;
         public List<ProductPurchaseSalesSummaryReportEntity> ProductPurchaseSalesSummaryReport(DateTime startDate, DateTime endDate, string searchString)

@@ -7,7 +7,6 @@ using RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL;
 using RenneLia.Reports.Entities.InventoryReportEntity;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Enums;
 
 using RenneLia.Controls;
 using Hosp.Reports;

@@ -6,7 +6,6 @@ namespace RenneLia.Forms.ReportForms.ProductReports
 
     using BrightIdeasSoftware;
 
-    using Enums;
 
     using RenneLia;
     using RenneLia.Common;

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Enums;
 
 using RenneLia.Controls;
 

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Enums;
 using Extensions;
 using Microsoft.Reporting.WinForms;
 using RenneLia;

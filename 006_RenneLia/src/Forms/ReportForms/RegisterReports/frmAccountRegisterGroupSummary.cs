@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Enums;
 using RenneLia.Common;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;

@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Enums;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.ReportControls;

@@ -1,4 +1,3 @@
-using Enums;
 using BrightIdeasSoftware;
 using System;
 using System.Collections.Generic;

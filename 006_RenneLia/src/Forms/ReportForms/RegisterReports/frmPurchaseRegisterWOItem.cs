@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Enums;
 using Microsoft.Reporting.WinForms;
 using RenneLia;
 using RenneLia.Common;

@@ -1,4 +1,3 @@
-using Enums;
 using RenneLia;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Enums;
 using Microsoft.Reporting.WinForms;
 using RenneLia;
 using RenneLia.Common;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Enums;
 using Microsoft.Reporting.WinForms;
 using RenneLia;
 using RenneLia.Common;

@@ -14,7 +14,6 @@ using RenneLia.CoreControls.EventArguments;
 using RenneLia.InventoryControls.DisplayForms;
 using RenneLia.Reports.BAL.TaxReports;
 using RenneLia.Reports.Entities.TaxEntity;
-using Enums;
 
 namespace RenneLia.ReportForms.FinancialReports.TaxReports
 {

@@ -12,7 +12,7 @@ using System.Data.Entity;
 
 namespace RenneLia.BAL.Inventory.Vouchers
 {
-    public class PurchaseOperationsBAL : VoucherBaseClass
+    public partial class PurchaseOperationsBAL : VoucherBaseClass
     {
         /// <summary>
         /// Registers every mapping between the data-layer voucher records and the business

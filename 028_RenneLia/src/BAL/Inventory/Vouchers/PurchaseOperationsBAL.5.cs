@@ -20,7 +20,7 @@ using RenneLia.Master.Account.Entities;
 
 namespace RenneLia.BAL.Inventory.Vouchers
 {
-    public class PurchaseOperationsBAL : VoucherBaseClass
+    public partial class PurchaseOperationsBAL : VoucherBaseClass
     {
         /// <summary>
         /// Inserts a pending bill, or updates the one that has this id. When an update finds no row

@@ -13,7 +13,7 @@ using System.Linq.Expressions;
 
 namespace RenneLia.BAL.Inventory.Vouchers
 {
-    public class PurchaseOperationsBAL : VoucherBaseClass
+    public partial class PurchaseOperationsBAL : VoucherBaseClass
     {
         #region GetPurchaseExpences
         /// <summary>

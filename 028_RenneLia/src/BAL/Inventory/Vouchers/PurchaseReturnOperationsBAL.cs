@@ -1,6 +1,5 @@
 #region NameSpaces
 
-using Enums;
 using FastMapper;
 using RenneLia.BAL.CommonOperations;
 using RenneLia.BAL.SystemBAL;

@@ -857,13 +857,13 @@ namespace RenneLia.BAL.Inventory.Vouchers
         /// return for that customer, across all years and businesses. Vouchers without an address
         /// are skipped, and all changes are saved together once at the end.
         /// </summary>
-        public void UpdateTaxNumberForSalesReturnVouchers(List<Gist.Master.Account.Entities.AccountTaxNumberUpdateEntity> taxNumberList)
+        public void UpdateTaxNumberForSalesReturnVouchers(List<RenneLia.Master.Account.Entities.AccountTaxNumberUpdateEntity> taxNumberList)
         {
             if (taxNumberList != null)
             {
                 using (this.InitDataEntity())
                 {
-                    foreach (Gist.Master.Account.Entities.AccountTaxNumberUpdateEntity taxNumber in taxNumberList)
+                    foreach (RenneLia.Master.Account.Entities.AccountTaxNumberUpdateEntity taxNumber in taxNumberList)
                     {
                         foreach (SalesReturn sale in this.DataEntity.SalesReturns.Where(w => w.CustomerId == taxNumber.AccountId).ToList())
                         {

@@ -8,7 +8,6 @@ using System.Text;
 using System.Reflection;
 using System.Linq.Expressions;
 using System.Data.Entity;
-using Enums;
 using RenneLia.BAL.BaseClasses;
 using RenneLia.CommonEntities;
 using RenneLia.Vouchers.AccountEntities;

@@ -1,7 +1,6 @@
 namespace RenneLia.Forms.ReportForms.FinancialReports.TaxReports
 {
     using BrightIdeasSoftware;
-    using Enums;
     using RenneLia;
     using RenneLia.Common;
     using RenneLia.Common.Settings;

@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Enums;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;

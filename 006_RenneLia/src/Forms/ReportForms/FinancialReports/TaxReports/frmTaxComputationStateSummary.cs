@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Enums;
 using RenneLia;
 using RenneLia.Common;
 using RenneLia.Common.CustomEventArgs;

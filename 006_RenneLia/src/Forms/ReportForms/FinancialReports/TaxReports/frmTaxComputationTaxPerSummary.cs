@@ -9,7 +9,6 @@ using RenneLia;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.ReportControls;
-using Enums;
 
 namespace RenneLia.Forms.ReportForms.FinancialReports.TaxReports
 {

@@ -11,7 +11,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
     /// <summary>
     /// Business Logic Layer for Tax Computation Report
     /// </summary>
-    public class TaxComputationReportBAL : ReportBaseClass
+    public partial class TaxComputationReportBAL : ReportBaseClass
     {
         /// <summary>
         /// Method to get the tax computation summary grouped by tax percentage

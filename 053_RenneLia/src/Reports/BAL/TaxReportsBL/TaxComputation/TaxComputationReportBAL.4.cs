@@ -9,7 +9,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
     /// <summary>
     /// class to define the bal to get the tax computation report state wise summary.
     /// </summary>
-    public class TaxComputationReportBAL : RenneLia.BusinessLayer.ReportBaseClass
+    public partial class TaxComputationReportBAL : RenneLia.BusinessLayer.ReportBaseClass
     {
         /// <summary>
         /// method to get the tax computation state wise summary - single cte

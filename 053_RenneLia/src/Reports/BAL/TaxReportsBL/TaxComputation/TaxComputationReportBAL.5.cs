@@ -8,7 +8,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
     using RenneLia.Reports.Entities.TaxEntity;
     using RenneLia.DAL.ReportData.ReportEntities;
 
-    public class TaxComputationReportBAL : ReportBaseClass
+    public partial class TaxComputationReportBAL : ReportBaseClass
     {
         public TaxColumnerTopEntity GetTaxColumnerSalesReport(DateTime startDate, DateTime endDate)
         {

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
 {
-    public class TaxComputationReportBAL : ReportBaseClass
+    public partial class TaxComputationReportBAL : ReportBaseClass
     {
         public List<TaxComputationHSNEntity> GetTaxComputationSalesHSNSummary(DateTime startDate, DateTime endDate)
         {

@@ -7,7 +7,7 @@ using System.Collections.ObjectModel;
 using RenneLia.DAL.ReportData.ReportEntities;
 namespace RenneLia.Reports.OnScreen.BAL.ProductReports
 {
-    public class ProductListReportBAL : ReportBaseClass
+    public partial class ProductListReportBAL : ReportBaseClass
     {
        public ReadOnlyCollection<ProductBarcodeListEntity> GetProductBarcodeList(Guid productId,bool includeStock)
         {

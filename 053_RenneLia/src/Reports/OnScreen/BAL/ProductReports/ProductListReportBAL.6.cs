@@ -6,7 +6,7 @@ using RenneLia.DAL.ReportData.ReportEntities;
 
 namespace RenneLia.Reports.OnScreen.BAL.ProductReports
 {
-    public class ProductListReportBAL : ReportBaseClass
+    public partial class ProductListReportBAL : ReportBaseClass
     {
         public ReadOnlyCollection<ReorderLevelListEntity> GetReorderProductList()
         {

@@ -9,7 +9,7 @@ using RenneLia.Reports.Entities.ListReportEntity;
 
 namespace RenneLia.Reports.OnScreen.BAL.ProductReports
 {
-    public class ProductListReportBAL : ReportBaseClass
+    public partial class ProductListReportBAL : ReportBaseClass
     {
         public ReadOnlyCollection<MinimumStockListEntity> GetMinimumStockList()
         {
