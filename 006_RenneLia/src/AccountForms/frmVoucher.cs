@@ -20,7 +20,7 @@ namespace RenneLia.AccountForms
 {
     public partial class frmVoucher :BaseEntryFormWrapper
     {
-        global::Enums.VoucherTypeEnum voucherTypeEnum;
+        global::RenneLia.Enums.VoucherTypeEnum voucherTypeEnum;
         RenneLia.AccountForms.frmAccount accountForm;
 
         ctlVoucher ctlVoucher1;
@@ -397,7 +397,7 @@ namespace RenneLia.AccountForms
             // The search object is built per query from the signed-in user, business and year, so
             // results stay scoped to the current books. The cast to the estimate type enum is
             // passed as it stands.
-            VoucherOperationsBAL searchBAL = new VoucherOperationsBAL((global::Enums.EstimateTypeEnum)2, GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            VoucherOperationsBAL searchBAL = new VoucherOperationsBAL((global::RenneLia.Enums.EstimateTypeEnum)2, GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             ReadOnlyCollection<VoucherCustomEntity> searchedVoucher = null;
             
             // Only the Equal operator handles the Dated field. StartWith, EndWith and Contain look

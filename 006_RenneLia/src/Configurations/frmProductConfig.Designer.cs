@@ -196,7 +196,7 @@ namespace RenneLia.Configurations
             this.txtEnableSerialNumber.TextBoxBoolean = false;
             this.txtEnableSerialNumber.TextBoxDate = null;
             this.txtEnableSerialNumber.TextBoxDecimal = ((decimal)(0));
-            this.txtEnableSerialNumber.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtEnableSerialNumber.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtEnableSerialNumber.TextBoxExpDateFormat = null;
             this.txtEnableSerialNumber.ToolTipOnFocus = null;
             this.txtEnableSerialNumber.ValidValue = null;
@@ -271,7 +271,7 @@ namespace RenneLia.Configurations
             this.txtEnablePTR.TextBoxBoolean = false;
             this.txtEnablePTR.TextBoxDate = null;
             this.txtEnablePTR.TextBoxDecimal = ((decimal)(0));
-            this.txtEnablePTR.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtEnablePTR.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtEnablePTR.TextBoxExpDateFormat = null;
             this.txtEnablePTR.ToolTipOnFocus = null;
             this.txtEnablePTR.ValidValue = null;
@@ -336,7 +336,7 @@ namespace RenneLia.Configurations
             this.txtRateMethod.TextBoxBoolean = false;
             this.txtRateMethod.TextBoxDate = null;
             this.txtRateMethod.TextBoxDecimal = ((decimal)(0));
-            this.txtRateMethod.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtRateMethod.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtRateMethod.TextBoxExpDateFormat = null;
             this.txtRateMethod.ToolTipOnFocus = null;
             this.txtRateMethod.ValidValue = null;
@@ -422,7 +422,7 @@ namespace RenneLia.Configurations
             this.txtBuyerWiseProductDiscount.TextBoxBoolean = false;
             this.txtBuyerWiseProductDiscount.TextBoxDate = null;
             this.txtBuyerWiseProductDiscount.TextBoxDecimal = ((decimal)(0));
-            this.txtBuyerWiseProductDiscount.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtBuyerWiseProductDiscount.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtBuyerWiseProductDiscount.TextBoxExpDateFormat = null;
             this.txtBuyerWiseProductDiscount.ToolTipOnFocus = null;
             this.txtBuyerWiseProductDiscount.ValidValue = null;
@@ -538,7 +538,7 @@ namespace RenneLia.Configurations
             this.txtUnitConversion.TextBoxBoolean = false;
             this.txtUnitConversion.TextBoxDate = null;
             this.txtUnitConversion.TextBoxDecimal = ((decimal)(0));
-            this.txtUnitConversion.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtUnitConversion.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtUnitConversion.TextBoxExpDateFormat = null;
             this.txtUnitConversion.ToolTipOnFocus = null;
             this.txtUnitConversion.ValidValue = null;
@@ -603,7 +603,7 @@ namespace RenneLia.Configurations
             this.txtAllowMultipleAlias.TextBoxBoolean = false;
             this.txtAllowMultipleAlias.TextBoxDate = null;
             this.txtAllowMultipleAlias.TextBoxDecimal = ((decimal)(0));
-            this.txtAllowMultipleAlias.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtAllowMultipleAlias.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowMultipleAlias.TextBoxExpDateFormat = null;
             this.txtAllowMultipleAlias.ToolTipOnFocus = null;
             this.txtAllowMultipleAlias.ValidValue = null;
@@ -668,7 +668,7 @@ namespace RenneLia.Configurations
             this.txtShowMinStock.TextBoxBoolean = false;
             this.txtShowMinStock.TextBoxDate = null;
             this.txtShowMinStock.TextBoxDecimal = ((decimal)(0));
-            this.txtShowMinStock.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtShowMinStock.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtShowMinStock.TextBoxExpDateFormat = null;
             this.txtShowMinStock.ToolTipOnFocus = null;
             this.txtShowMinStock.ValidValue = null;
@@ -733,7 +733,7 @@ namespace RenneLia.Configurations
             this.txtShowReOrderLevel.TextBoxBoolean = false;
             this.txtShowReOrderLevel.TextBoxDate = null;
             this.txtShowReOrderLevel.TextBoxDecimal = ((decimal)(0));
-            this.txtShowReOrderLevel.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtShowReOrderLevel.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtShowReOrderLevel.TextBoxExpDateFormat = null;
             this.txtShowReOrderLevel.ToolTipOnFocus = null;
             this.txtShowReOrderLevel.ValidValue = null;
@@ -798,7 +798,7 @@ namespace RenneLia.Configurations
             this.txtShowPurSales.TextBoxBoolean = false;
             this.txtShowPurSales.TextBoxDate = null;
             this.txtShowPurSales.TextBoxDecimal = ((decimal)(0));
-            this.txtShowPurSales.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtShowPurSales.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtShowPurSales.TextBoxExpDateFormat = null;
             this.txtShowPurSales.ToolTipOnFocus = null;
             this.txtShowPurSales.ValidValue = null;
@@ -874,7 +874,7 @@ namespace RenneLia.Configurations
             this.txtMultipleSalesRate.TextBoxBoolean = false;
             this.txtMultipleSalesRate.TextBoxDate = null;
             this.txtMultipleSalesRate.TextBoxDecimal = ((decimal)(0));
-            this.txtMultipleSalesRate.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtMultipleSalesRate.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtMultipleSalesRate.TextBoxExpDateFormat = null;
             this.txtMultipleSalesRate.ToolTipOnFocus = null;
             this.txtMultipleSalesRate.ValidValue = null;
@@ -949,7 +949,7 @@ namespace RenneLia.Configurations
             this.txtAllowNegativeStock.TextBoxBoolean = false;
             this.txtAllowNegativeStock.TextBoxDate = null;
             this.txtAllowNegativeStock.TextBoxDecimal = ((decimal)(0));
-            this.txtAllowNegativeStock.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtAllowNegativeStock.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowNegativeStock.TextBoxExpDateFormat = null;
             this.txtAllowNegativeStock.ToolTipOnFocus = null;
             this.txtAllowNegativeStock.ValidValue = null;
@@ -1024,7 +1024,7 @@ namespace RenneLia.Configurations
             this.txtWarrantyDate.TextBoxBoolean = false;
             this.txtWarrantyDate.TextBoxDate = null;
             this.txtWarrantyDate.TextBoxDecimal = ((decimal)(0));
-            this.txtWarrantyDate.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtWarrantyDate.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtWarrantyDate.TextBoxExpDateFormat = null;
             this.txtWarrantyDate.ToolTipOnFocus = null;
             this.txtWarrantyDate.ValidValue = null;
@@ -1099,7 +1099,7 @@ namespace RenneLia.Configurations
             this.txtShowMfd.TextBoxBoolean = false;
             this.txtShowMfd.TextBoxDate = null;
             this.txtShowMfd.TextBoxDecimal = ((decimal)(0));
-            this.txtShowMfd.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtShowMfd.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtShowMfd.TextBoxExpDateFormat = null;
             this.txtShowMfd.ToolTipOnFocus = null;
             this.txtShowMfd.ValidValue = null;
@@ -1175,7 +1175,7 @@ namespace RenneLia.Configurations
             this.txtAllowDeal.TextBoxBoolean = false;
             this.txtAllowDeal.TextBoxDate = null;
             this.txtAllowDeal.TextBoxDecimal = ((decimal)(0));
-            this.txtAllowDeal.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtAllowDeal.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowDeal.TextBoxExpDateFormat = null;
             this.txtAllowDeal.ToolTipOnFocus = null;
             this.txtAllowDeal.ValidValue = null;
@@ -1250,7 +1250,7 @@ namespace RenneLia.Configurations
             this.txtSearchByPcode.TextBoxBoolean = false;
             this.txtSearchByPcode.TextBoxDate = null;
             this.txtSearchByPcode.TextBoxDecimal = ((decimal)(0));
-            this.txtSearchByPcode.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtSearchByPcode.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtSearchByPcode.TextBoxExpDateFormat = null;
             this.txtSearchByPcode.ToolTipOnFocus = null;
             this.txtSearchByPcode.ValidValue = null;
@@ -1325,7 +1325,7 @@ namespace RenneLia.Configurations
             this.txtAllowSize.TextBoxBoolean = false;
             this.txtAllowSize.TextBoxDate = null;
             this.txtAllowSize.TextBoxDecimal = ((decimal)(0));
-            this.txtAllowSize.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtAllowSize.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowSize.TextBoxExpDateFormat = null;
             this.txtAllowSize.ToolTipOnFocus = null;
             this.txtAllowSize.ValidValue = null;
@@ -1400,7 +1400,7 @@ namespace RenneLia.Configurations
             this.txtAllowColor.TextBoxBoolean = false;
             this.txtAllowColor.TextBoxDate = null;
             this.txtAllowColor.TextBoxDecimal = ((decimal)(0));
-            this.txtAllowColor.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtAllowColor.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowColor.TextBoxExpDateFormat = null;
             this.txtAllowColor.ToolTipOnFocus = null;
             this.txtAllowColor.ValidValue = null;
@@ -1499,7 +1499,7 @@ namespace RenneLia.Configurations
             this.txtWarnOnExpiredProduct.TextBoxBoolean = false;
             this.txtWarnOnExpiredProduct.TextBoxDate = null;
             this.txtWarnOnExpiredProduct.TextBoxDecimal = ((decimal)(0));
-            this.txtWarnOnExpiredProduct.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtWarnOnExpiredProduct.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtWarnOnExpiredProduct.TextBoxExpDateFormat = null;
             this.txtWarnOnExpiredProduct.ToolTipOnFocus = null;
             this.txtWarnOnExpiredProduct.ValidValue = null;
@@ -1564,7 +1564,7 @@ namespace RenneLia.Configurations
             this.txtBatchCaption.TextBoxBoolean = false;
             this.txtBatchCaption.TextBoxDate = null;
             this.txtBatchCaption.TextBoxDecimal = ((decimal)(0));
-            this.txtBatchCaption.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtBatchCaption.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtBatchCaption.TextBoxExpDateFormat = null;
             this.txtBatchCaption.ToolTipOnFocus = null;
             this.txtBatchCaption.ValidValue = null;
@@ -1639,7 +1639,7 @@ namespace RenneLia.Configurations
             this.txtAllowExpiryDate.TextBoxBoolean = false;
             this.txtAllowExpiryDate.TextBoxDate = null;
             this.txtAllowExpiryDate.TextBoxDecimal = ((decimal)(0));
-            this.txtAllowExpiryDate.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtAllowExpiryDate.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtAllowExpiryDate.TextBoxExpDateFormat = null;
             this.txtAllowExpiryDate.ToolTipOnFocus = null;
             this.txtAllowExpiryDate.ValidValue = null;
@@ -1714,7 +1714,7 @@ namespace RenneLia.Configurations
             this.txtBatchAllowed.TextBoxBoolean = false;
             this.txtBatchAllowed.TextBoxDate = null;
             this.txtBatchAllowed.TextBoxDecimal = ((decimal)(0));
-            this.txtBatchAllowed.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtBatchAllowed.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtBatchAllowed.TextBoxExpDateFormat = null;
             this.txtBatchAllowed.ToolTipOnFocus = null;
             this.txtBatchAllowed.ValidValue = null;

@@ -128,7 +128,7 @@ namespace RenneLia.Controls
             this.txtPassword.TextBoxBoolean = false;
             this.txtPassword.TextBoxDate = null;
             this.txtPassword.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtPassword.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtPassword.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtPassword.TextBoxExpDateFormat = null;
             this.txtPassword.ToolTipOnFocus = null;
             this.txtPassword.ValidValue = null;
@@ -192,7 +192,7 @@ namespace RenneLia.Controls
             this.txtLoginId.TextBoxBoolean = false;
             this.txtLoginId.TextBoxDate = null;
             this.txtLoginId.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtLoginId.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtLoginId.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtLoginId.TextBoxExpDateFormat = null;
             this.txtLoginId.ToolTipOnFocus = null;
             this.txtLoginId.ValidValue = null;
@@ -291,7 +291,7 @@ namespace RenneLia.Controls
             this.txtEmailId.TextBoxBoolean = false;
             this.txtEmailId.TextBoxDate = null;
             this.txtEmailId.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtEmailId.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtEmailId.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtEmailId.TextBoxExpDateFormat = null;
             this.txtEmailId.ToolTipOnFocus = null;
             this.txtEmailId.ValidValue = null;
@@ -355,7 +355,7 @@ namespace RenneLia.Controls
             this.txtToken.TextBoxBoolean = false;
             this.txtToken.TextBoxDate = null;
             this.txtToken.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtToken.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtToken.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtToken.TextBoxExpDateFormat = null;
             this.txtToken.ToolTipOnFocus = null;
             this.txtToken.ValidValue = null;
@@ -431,7 +431,7 @@ namespace RenneLia.Controls
             this.txtRelorraDorassword.TextBoxBoolean = false;
             this.txtRelorraDorassword.TextBoxDate = null;
             this.txtRelorraDorassword.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtRelorraDorassword.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtRelorraDorassword.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtRelorraDorassword.TextBoxExpDateFormat = null;
             this.txtRelorraDorassword.ToolTipOnFocus = null;
             this.txtRelorraDorassword.ValidValue = null;
@@ -495,7 +495,7 @@ namespace RenneLia.Controls
             this.txtMobileNumber.TextBoxBoolean = false;
             this.txtMobileNumber.TextBoxDate = null;
             this.txtMobileNumber.TextBoxDecimal = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtMobileNumber.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtMobileNumber.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtMobileNumber.TextBoxExpDateFormat = null;
             this.txtMobileNumber.ToolTipOnFocus = null;
             this.txtMobileNumber.ValidValue = null;

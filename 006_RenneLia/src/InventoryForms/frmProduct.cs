@@ -190,16 +190,16 @@ namespace RenneLia.InventoryForms
             {
                 switch (e.SearchOperator)
                 {
-                    case global::Enums.SearchOperators.BeginWith:
+                    case global::RenneLia.Enums.SearchOperators.BeginWith:
                         entries = productOperationsBAL.GetProductNameStartsWith(searchKey);
                         break;
-                    case global::Enums.SearchOperators.EndWith:
+                    case global::RenneLia.Enums.SearchOperators.EndWith:
                         entries = productOperationsBAL.GetProductByNameEndsWith(searchKey);
                         break;
-                    case global::Enums.SearchOperators.Contains:
+                    case global::RenneLia.Enums.SearchOperators.Contains:
                         entries = productOperationsBAL.GetProductNameContains(searchKey);
                         break;
-                    case global::Enums.SearchOperators.Equals:
+                    case global::RenneLia.Enums.SearchOperators.Equals:
                         entries = productOperationsBAL.GetProductNameEqual(searchKey);
                         break;
                     default:
@@ -211,16 +211,16 @@ namespace RenneLia.InventoryForms
             {
                 switch (e.SearchOperator)
                 {
-                    case global::Enums.SearchOperators.BeginWith:
+                    case global::RenneLia.Enums.SearchOperators.BeginWith:
                         entries = productOperationsBAL.GetProductByProductCodeStartsWith(searchKey);
                         break;
-                    case global::Enums.SearchOperators.EndWith:
+                    case global::RenneLia.Enums.SearchOperators.EndWith:
                         entries = productOperationsBAL.GetProductByProductCodeEndsWith(searchKey);
                         break;
-                    case global::Enums.SearchOperators.Contains:
+                    case global::RenneLia.Enums.SearchOperators.Contains:
                         entries = productOperationsBAL.GetProductByProductCodeContains(searchKey);
                         break;
-                    case global::Enums.SearchOperators.Equals:
+                    case global::RenneLia.Enums.SearchOperators.Equals:
                         entries = productOperationsBAL.GetProductByProductCodeEqual(searchKey);
                         break;
                     default:

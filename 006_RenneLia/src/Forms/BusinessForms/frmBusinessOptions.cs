@@ -253,7 +253,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtPreAuthorizedName.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtPreAuthorizedName.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtPreAuthorizedName.TextBoxExpDateFormat = null;
             this.txtPreAuthorizedName.ToolTipOnFocus = null;
             this.txtPreAuthorizedName.ValidValue = null;
@@ -326,7 +326,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtApprovedByDesignation.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtApprovedByDesignation.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtApprovedByDesignation.TextBoxExpDateFormat = null;
             this.txtApprovedByDesignation.ToolTipOnFocus = null;
             this.txtApprovedByDesignation.ValidValue = null;
@@ -399,7 +399,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtAuthorizedByDesignation.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtAuthorizedByDesignation.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtAuthorizedByDesignation.TextBoxExpDateFormat = null;
             this.txtAuthorizedByDesignation.ToolTipOnFocus = null;
             this.txtAuthorizedByDesignation.ValidValue = null;
@@ -505,7 +505,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtApprovedBy.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtApprovedBy.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtApprovedBy.TextBoxExpDateFormat = null;
             this.txtApprovedBy.ToolTipOnFocus = null;
             this.txtApprovedBy.ValidValue = null;
@@ -578,7 +578,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtAuthorizedBy.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtAuthorizedBy.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtAuthorizedBy.TextBoxExpDateFormat = null;
             this.txtAuthorizedBy.ToolTipOnFocus = null;
             this.txtAuthorizedBy.ValidValue = null;
@@ -651,7 +651,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtIFSCode.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtIFSCode.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtIFSCode.TextBoxExpDateFormat = null;
             this.txtIFSCode.ToolTipOnFocus = null;
             this.txtIFSCode.ValidValue = null;
@@ -724,7 +724,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtBranchName.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtBranchName.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtBranchName.TextBoxExpDateFormat = null;
             this.txtBranchName.ToolTipOnFocus = null;
             this.txtBranchName.ValidValue = null;
@@ -797,7 +797,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtAccountNumber.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtAccountNumber.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtAccountNumber.TextBoxExpDateFormat = null;
             this.txtAccountNumber.ToolTipOnFocus = null;
             this.txtAccountNumber.ValidValue = null;
@@ -890,7 +890,7 @@ namespace RenneLia.Forms.BusinessForms
             0,
             0,
             0});
-            this.txtBankName.TextBoxDrCr = global::Enums.AmountTypeEnum.NONE;
+            this.txtBankName.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.NONE;
             this.txtBankName.TextBoxExpDateFormat = null;
             this.txtBankName.ToolTipOnFocus = null;
             this.txtBankName.ValidValue = null;

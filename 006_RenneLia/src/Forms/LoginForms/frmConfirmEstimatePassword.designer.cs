@@ -85,7 +85,7 @@ namespace RenneLia.Forms.LoginForms
             this.txtPassword.TextBoxBoolean = false;
             this.txtPassword.TextBoxDate = null;
             this.txtPassword.TextBoxDecimal = 0M;
-            this.txtPassword.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtPassword.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtPassword.TextBoxExpDateFormat = null;
             this.txtPassword.ToolTipOnFocus = null;
             this.txtPassword.ValidValue = null;

@@ -164,7 +164,7 @@ namespace RenneLia.ReportForms.ProductReports
             0,
             0,
             0});
-            this.txtIncludeBatch.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtIncludeBatch.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtIncludeBatch.TextBoxExpDateFormat = null;
             this.txtIncludeBatch.ToolTipOnFocus = null;
             this.txtIncludeBatch.ValidValue = null;
@@ -248,7 +248,7 @@ namespace RenneLia.ReportForms.ProductReports
             0,
             0,
             0});
-            this.txtBatchNumber.TextBoxDrCr = global::Enums.AmountTypeEnum.Dr;
+            this.txtBatchNumber.TextBoxDrCr = global::RenneLia.Enums.AmountTypeEnum.Dr;
             this.txtBatchNumber.TextBoxExpDateFormat = null;
             this.txtBatchNumber.ToolTipOnFocus = null;
             this.txtBatchNumber.ValidValue = null;
