@@ -1,0 +1,138 @@
+// Stands in for Oranikle.ReportDesigner.DesignerForm, the RDL report designer. There is no visual
+// designer here: the form says so and lets the given layout files' XML be edited and saved, with
+// the default parameters listed for reference.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+
+namespace Oranikle.ReportDesigner
+{
+    public class DesignerForm : Form
+    {
+        readonly TabControl files;
+        readonly Label status;
+
+        public DesignerForm()
+            : this(new List<string>())
+        {
+        }
+
+        /// <summary>
+        /// Opens each layout file in its own tab.
+        /// </summary>
+        public DesignerForm(List<string> fileNames)
+        {
+            Text = "Report Designer";
+            Size = new Size(900, 650);
+            StartPosition = FormStartPosition.CenterParent;
+
+            Label notice = new Label();
+            notice.Dock = DockStyle.Top;
+            notice.AutoSize = false;
+            notice.Height = 48;
+            notice.Padding = new Padding(6);
+            notice.Text = "No visual RDL designer is available in this build. A layout's XML can be edited and saved here."
+                + (DefaultParameters != null && DefaultParameters.Count > 0
+                    ? Environment.NewLine + "Default parameters: " + string.Join(", ", DefaultParameters.Select(p => p.Name + " (" + p.DataType + ")"))
+                    : string.Empty);
+
+            files = new TabControl();
+            files.Dock = DockStyle.Fill;
+
+            status = new Label();
+            status.Dock = DockStyle.Fill;
+            status.TextAlign = ContentAlignment.MiddleLeft;
+
+            Button save = new Button();
+            save.Text = "&Save";
+            save.Dock = DockStyle.Right;
+            save.Click += Save_Click;
+
+            Button close = new Button();
+            close.Text = "&Close";
+            close.Dock = DockStyle.Right;
+            close.Click += delegate { Close(); };
+
+            Panel footer = new Panel();
+            footer.Dock = DockStyle.Bottom;
+            footer.Height = 32;
+            footer.Controls.Add(status);
+            footer.Controls.Add(save);
+            footer.Controls.Add(close);
+
+            Controls.Add(files);
+            Controls.Add(notice);
+            Controls.Add(footer);
+
+            foreach (string fileName in fileNames ?? new List<string>())
+            {
+                AddFile(fileName);
+            }
+            save.Enabled = files.TabPages.Count > 0;
+        }
+
+        /// <summary>
+        /// Layouts here never hold a connection to show, so this only records the setting.
+        /// </summary>
+        public static bool HideSQLConnection { get; set; }
+
+        public static List<ReportParm> DefaultParameters { get; set; }
+
+        void AddFile(string fileName)
+        {
+            TextBox editor = new TextBox();
+            editor.Multiline = true;
+            editor.ScrollBars = ScrollBars.Both;
+            editor.WordWrap = false;
+            editor.Dock = DockStyle.Fill;
+            editor.Font = new Font(FontFamily.GenericMonospace, 9f);
+            try
+            {
+                editor.Text = File.ReadAllText(fileName);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                editor.Text = string.Empty;
+                status.Text = "Could not read " + fileName + ": " + ex.Message;
+            }
+
+            TabPage page = new TabPage(Path.GetFileName(fileName));
+            page.Tag = fileName;
+            page.Controls.Add(editor);
+            files.TabPages.Add(page);
+        }
+
+        /// <summary>
+        /// Writes the shown layout back to its file, if its XML is well formed.
+        /// </summary>
+        void Save_Click(object sender, EventArgs e)
+        {
+            TabPage page = files.SelectedTab;
+            if (page == null)
+            {
+                return;
+            }
+            string fileName = (string)page.Tag;
+            string text = page.Controls[0].Text;
+            try
+            {
+                XDocument.Parse(text);
+                File.WriteAllText(fileName, text);
+                status.Text = "Saved " + fileName;
+            }
+            catch (XmlException ex)
+            {
+                status.Text = "Not saved, the XML is not well formed: " + ex.Message;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                status.Text = "Not saved: " + ex.Message;
+            }
+        }
+    }
+}
