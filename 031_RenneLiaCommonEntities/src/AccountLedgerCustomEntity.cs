@@ -51,6 +51,8 @@ namespace RenneLia.CommonEntities
         /// </summary>
         public bool IsOpeningBalance { get; set; }
 
+        public bool IsEstimateEntry { get; set; }
+
         public DateTime? UpdatedOn { get; set; }
 
         public DateTime? CreatedOn { get; set; }

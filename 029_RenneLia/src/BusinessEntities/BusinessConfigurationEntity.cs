@@ -119,6 +119,7 @@ namespace RenneLia.BusinessEntities
         /// This entity knows SchemeOption for Inventory is enabled or not in  Budiness Configurartion
         /// </summary>
         public bool EnableScheme { get; set; }
+        public bool EnableVAT { get; set; }
         /// <summary>
         /// This entity knows Cost Center Option is enabled or not.
         /// </summary>

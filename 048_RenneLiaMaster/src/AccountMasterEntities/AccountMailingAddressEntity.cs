@@ -9,6 +9,8 @@ namespace RenneLia.Master.AccountMasterEntities
     public class AccountMailingAddressEntity
     {
         public Guid AccountId { get; set; }
+        public Guid BusinessId { get; set; }
+        public Guid YearId { get; set; }
         public string Address1 { get; set; }
         public string Address2 { get; set; }
         public string City { get; set; }
