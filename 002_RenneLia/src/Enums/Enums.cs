@@ -12,6 +12,16 @@ namespace RenneLia.Enums
         /// </summary>
         public enum AccountGroupSystemIdEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Cash = CashInHand,
+            SundryCreditors = SundryCreditorsForGoods,
+            DutiesAndTax = DutyAndTaxes,
+            SalesAccounts = Sales,
+            PurchaseAccounts = Purchase,
+            VATPaid = VATReceivable,
             CashInHand = 6,
             /// <summary>
             /// The same value 8 is used by InventoryAccountSystemDefineId.CloseingStock, so keep
@@ -36,7 +46,27 @@ namespace RenneLia.Enums
             BankBalances = 35,
             PurchaseReturn = 37,
             VATReceivable=44,
-            DutyAndTaxes=45
+            DutyAndTaxes=45,
+            /// <summary>
+            /// Other names the callers use for the groups above keep those groups' ids; groups with no
+            /// id above take new ones from 46 up.
+            /// </summary>
+            SundryDebtors = SundryDebtorsForGoods,
+            SundryDebitors = SundryDebtorsForGoods,
+            BankAccounts = BankBalances,
+            DutiesAndTaxes = DutyAndTaxes,
+            DutiesTaxes = DutyAndTaxes,
+            Purchases = Purchase,
+            DutiesAndTaxesLiability = 46,
+            BankOverDraft = 47,
+            OtherAssets = 48,
+            CSTPaid = 49,
+            CSTPayable = 50,
+            ServiceTaxPaid = 51,
+            ServiceTaxPayable = 52,
+            SalesTax = 53,
+            EducationalCess = 54,
+            CGSTInput = 55
         }
 
         public enum AccountHeadSystemIdEnum
@@ -48,7 +78,13 @@ namespace RenneLia.Enums
             Asstes = 1,
             Liabilities = 2,
             Income = 3,
-            Expences = 4
+            Expences = 4,
+            /// <summary>
+            /// Bank and bank overdraft are checked beside the heads but are not heads, so they get
+            /// their own values.
+            /// </summary>
+            BankAccounts = 5,
+            BankOdAccounts = 6
         }
 
         /// <summary>
@@ -57,6 +93,11 @@ namespace RenneLia.Enums
         /// </summary>
         public enum AccountTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            BankAccount = Bank,
             Cash = 1,
             Supplier = 2,
             Customer = 3,
@@ -65,22 +106,64 @@ namespace RenneLia.Enums
             Transporter = 6,
             Student=8,
             Employee=10,
-            SchoolStaff=11
+            SchoolStaff=11,
+            /// <summary>
+            /// Other names for the types above keep their ids. DebtorCreditor, CreditCustomer,
+            /// AssetOrLiability, AccountGroups and Sales share switches with those names, so they get
+            /// new ids from 12 up.
+            /// </summary>
+            CASH = Cash,
+            Creditor = Supplier,
+            Creditors = Supplier,
+            SundryCreditors = Supplier,
+            Debtor = Customer,
+            Debtors = Customer,
+            SundryDebtors = Customer,
+            Buyer = Customer,
+            Client = Customer,
+            Banks = Bank,
+            BankBalance = Bank,
+            Others = Other,
+            DebtorCreditor = 12,
+            CreditCustomer = 13,
+            AssetOrLiability = 14,
+            AccountGroups = 15,
+            Sales = 16
 
         }
 
         public enum AmountTypeEnum
         {
             /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Debit = Dr,
+            DEBIT = Dr,
+            DR = Dr,
+            dr = Dr,
+            Credit = Cr,
+            CR = Cr,
+            /// <summary>
             /// Dr is 0, so default(AmountTypeEnum) is Dr. An uninitialised field therefore reads as
             /// a debit.
             /// </summary>
             Dr = 0,
-            Cr = 1
+            Cr = 1,
+            /// <summary>
+            /// Neither side, for text boxes that show no Dr or Cr.
+            /// </summary>
+            NONE = 2,
+            None = NONE
         }
 
         public enum BusinessTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Business = General,
             General = 1,
             CA = 2,
             Doctors = 3,
@@ -101,9 +184,31 @@ namespace RenneLia.Enums
 
         public enum BusinessTaxTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            GSTTax = GST,
+            IGST = GST,
+            TaxWise = GST,
+            HSN = GST,
+            TaxableSales = GST,
             VAT = 1,
             GST = 2,
-            LST = 3
+            LST = 3,
+            /// <summary>
+            /// The GST-only checks (HSN, RCM, bill-wise CGST/SGST split, local or interstate) name the
+            /// GST type in several ways; Others is the third choice beside GST and VAT.
+            /// </summary>
+            BILLWISE = GST,
+            Others = LST,
+            /// <summary>
+            /// The inclusive, exclusive and no-tax choices of the business form take new values.
+            /// </summary>
+            Inclusive = 4,
+            Exclusive = 5,
+            NoTax = 6,
+            TaxFree = NoTax
         }
 
         public enum CurrenciesEnum
@@ -127,9 +232,44 @@ namespace RenneLia.Enums
 
         public enum DateFilterTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Date = SingleDate,
+            Between = DateRange,
+            Range = DateRange,
+            FromToDate = DateRange,
             None = 1,
             SingleDate = 2,
-            DateRange = 3
+            DateRange = 3,
+            /// <summary>
+            /// Only None, SingleDate and DateRange change the report form; the other names are the
+            /// default periods the reports start with, and they hide the date caption.
+            /// </summary>
+            Custom = DateRange,
+            YearInBetween = DateRange,
+            Normal = DateRange,
+            BillDate = DateRange,
+            ThisMonth = CurrentMonth,
+            ThisMonthly = CurrentMonth,
+            MonthStartToEnd = CurrentMonth,
+            CurrentMonth = 4,
+            FinancialYear = CurrentFinancialYear,
+            Financial = CurrentFinancialYear,
+            FinancialDate = CurrentFinancialYear,
+            ThisFinYear = CurrentFinancialYear,
+            ThisFinancialYear = CurrentFinancialYear,
+            CURRENT_PERIOD = CurrentFinancialYear,
+            YEARLY = CurrentFinancialYear,
+            CurrentFinancialYear = 5,
+            Year = CurrentFinancialYear,
+            ThisYear = CurrentFinancialYear,
+            CurrentYear = CurrentFinancialYear,
+            AllDates = 6,
+            OverAllDates = AllDates,
+            Manual = 7,
+            MonthComboDate = 8
         }
 
         public enum DealerTaxTypeEnum
@@ -180,11 +320,28 @@ namespace RenneLia.Enums
         public enum EstimateTypeEnum
         {
             /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            AccountVouchers = Bill,
+            FinancialVoucherEntry = Bill,
+            IgnoreEstimate = All,
+            /// <summary>
             /// Bill is 0, so an unset EstimateTypeEnum means Bill, not All.
             /// </summary>
             Bill = 0,
             Estimate = 1,
-            All = 2
+            All = 2,
+            /// <summary>
+            /// Only Estimate changes how vouchers are saved. Ordinary voucher entries are bills, and
+            /// balance look-ups take every entry.
+            /// </summary>
+            Cash = All,
+            Debit = All,
+            Debtor = All,
+            LEDGER_ADD = All,
+            SalesInvoice = All,
+            None = 3
         }
 
         public enum ExpencesCalculationTypeEnum
@@ -203,11 +360,19 @@ namespace RenneLia.Enums
 
         public enum AlertTemplateEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Sales = SalesTemplateId,
+            ItemRepaireReceived = ReceiveRepaireTemplateId,
             SalesTemplateId = 1,
             ReceiptTemplateId = 2,
             AmountDueTemplateId = 3,
             ReceiveRepaireTemplateId = 4,
-            RepaireDoneTemplateId = 5
+            RepaireDoneTemplateId = 5,
+            PaymentReceipt = ReceiptTemplateId,
+            RepairCompleted = RepaireDoneTemplateId
         }
 
         public enum BillAdjustmentTypeEnum
@@ -220,19 +385,40 @@ namespace RenneLia.Enums
 
         public enum BuyerCategoryEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            VIP = Diamond,
+            Platinum = Occasional,
             Diamond=1,
             Gold=2,
             Silver=3,
             Bronze=4,
             Occasional=5,
-            LessActive=6
+            LessActive=6,
+            /// <summary>
+            /// The settings switch names the top tier VIP and the tier below Bronze Platinum.
+            /// </summary>
+            Never = 7
         }
 
         public enum BuyerTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            New = Retailer,
             Retailer=1,
             Distributer=2,
-            Stockist=3
+            Stockist=3,
+            /// <summary>
+            /// A buyer with no discount row counts as type 1 and gets sales rate A; type 2 gets rate B.
+            /// </summary>
+            TypeA = Retailer,
+            Regular = Distributer,
+            TypeB = Distributer
         }
 
         public enum ExciseRegistrationTypeEnum
@@ -253,7 +439,10 @@ namespace RenneLia.Enums
         {
             All=1,
             IncludeSales=2,
-            IncludePurchase=3
+            IncludePurchase=3,
+            BOTH = All,
+            OnlyForSale = IncludeSales,
+            SalesOnly = IncludeSales
         }
 
         public enum ITCEligibilityEnum
@@ -264,7 +453,8 @@ namespace RenneLia.Enums
             Input_Goods=1,
             Input_Services=2,
             Capital_Goods=3,
-            None=0
+            None=0,
+            ITCEligibilityAllowed = 4
         }
 
         public enum InventoryAccountSystemDefineId
@@ -296,7 +486,19 @@ namespace RenneLia.Enums
             A4=1,
             Half=2,
             Thermal=3,
-            A5=4
+            A5=4,
+            A4Size = A4,
+            A5Size = A5,
+            HalfSizeLandScape = Half,
+            HalfPageA4 = Half,
+            RollPaper = Thermal,
+            Thermal80mm = Thermal,
+            /// <summary>
+            /// The body-line switch keeps 58 mm and 80 mm rolls apart, so the narrow roll and A4
+            /// landscape get new ids.
+            /// </summary>
+            Thermal58mm = 5,
+            A4horizontal = 6
         }
 
         public enum PaymentModeEnum
@@ -335,21 +537,57 @@ namespace RenneLia.Enums
             /// <summary>
             /// Zero jumps to 10, leaving 5 to 9 unnamed.
             /// </summary>
-            Zero=10
+            Zero=10,
+            UseProductOptionsRateSelectionValue = Product,
+            /// <summary>
+            /// Take the method from each product's own option.
+            /// </summary>
+            Product = 5
         }
 
         public enum ProductTaxTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Fixed = Taxable,
+            GST = Taxable,
+            GSTExclusive = Taxable,
+            ManagedByTaxAccount = Taxable,
+            FixedInclusive = Taxable_Inclusive,
+            GSTInclusive = Taxable_Inclusive,
+            INCLUSIVE_PURCHASE = Taxable_Inclusive,
             Taxable=1,
             Exempted=2,
             ZeroRated=3,
             NILRated=4,
             NonGSTGoods=5,
-            Taxable_Inclusive=6
+            Taxable_Inclusive=6,
+            /// <summary>
+            /// Names for a rate taken from the product on top of the price keep Taxable, names for a
+            /// rate already in the price keep Taxable_Inclusive; MRP-based and the second VAT 5% type
+            /// take new ids.
+            /// </summary>
+            POPUP = Taxable,
+            VAT = Taxable,
+            Inclusive = Taxable_Inclusive,
+            InclusiveTax = Taxable_Inclusive,
+            IncludeDisc = Taxable_Inclusive,
+            NonGST = NonGSTGoods,
+            MRP = 7,
+            Vat5Type2 = 8
         }
 
         public enum ProfitLossCalculationMethodEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            MaxMethod = MaxPurRate,
+            AvgMethod = AvgPurRate,
+            UnWeighted_Average_Method = AvgPurRate,
             /// <summary>
             /// No member has 0 or 1, so default(ProfitLossCalculationMethodEnum) is an unnamed
             /// value.
@@ -357,66 +595,146 @@ namespace RenneLia.Enums
             Master=2,
             MinPurRate=3,
             MaxPurRate=4,
-            AvgPurRate=5
+            AvgPurRate=5,
+            MinMethod = MinPurRate,
+            FIFOMethod = 6,
+            DayBookCA = 7
         }
 
         public enum ReturnTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            LaterReturn = Sales_Return,
             Sales_Return=1,
             Post_Sale_Discount=2,
             Deficiency_In_Services=3,
             Correction_In_Invoice=4,
             Change_In_POS=5,
             Finalization_Of_Provisional_Assessment=6,
-            Others=7
+            Others=7,
+            /// <summary>
+            /// The return forms default to reason 1 under these names.
+            /// </summary>
+            INWARD_DEFECTIVE = Sales_Return
         }
 
         public enum ReverseChargeTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Daily = Based_On_Daily_Limit,
+            RCM = Registered_Dealer_Compulsory,
+            None = Not_Applicable,
             Based_On_Daily_Limit=1,
             Registered_Dealer_Compulsory=2,
             Service_Import=3,
             /// <summary>
             /// Not_Applicable is 0 and is the default, even though it is written last.
             /// </summary>
-            Not_Applicable=0
+            Not_Applicable=0,
+            Imports = Service_Import,
+            NoReverseCharge = Not_Applicable
         }
 
         public enum RestaurantTableStatus
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            LiveOrder = KOT_Inprogress,
+            Occupied = KOT_Inprogress,
+            Booked = Advance_Booking,
+            PreBill = Bill_Generated,
+            Cancelled = Canceled,
             KOT_Inprogress=1,
             Advance_Booking=2,
             KOT_Submit=3,
             Ready_To_Serve=4,
             Bill_Generated=5,
-            Canceled=6
+            Canceled=6,
+            /// <summary>
+            /// Available is a table with no order (a stored 0). Help and the two reserved states are new.
+            /// </summary>
+            Available = 0,
+            Help = 7,
+            Cleaned_Reserved = 8,
+            NoShow_Reserved = 9
         }
 
         public enum Role
         {
             /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Admin = Administrator,
+            Owner = Administrator,
+            /// <summary>
             /// No member has 0, so an unassigned Role matches none of the names.
             /// </summary>
             Administrator = 1,
             User = 2,
-            Guest = 3
+            Guest = 3,
+            /// <summary>
+            /// The product's own administrator, above a business administrator.
+            /// </summary>
+            GistAdmin = 4
         }
 
         public enum SchemeTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Discount = Flat_Discount_Amount,
+            DiscountInPercentage = Flat_Discount_Percentage,
+            BuyXGetXDiscount = Buy_XXQuantity_and_Get_Discount_Percentage,
+            ProductToFreeProduct = Buy_XXQuantity_and_Get_Discount_Percentage,
+            BuyProductYGetProductXQuantity = Buy_XXQuantity_and_Get_FreeProduct,
             Flat_Discount_Percentage=1,
             Buy_XXQuantity_and_Get_X_FreeQuantity=2,
             Flat_Discount_Amount=3,
             Buy_XXQuantity_and_Get_Discount_Percentage=4,
-            Buy_XXQuantity_and_Get_FreeProduct=5
+            Buy_XXQuantity_and_Get_FreeProduct=5,
+            /// <summary>
+            /// Matched by the scheme fields each case reads (flat amount, flat percent, free quantity,
+            /// discount on quantity, free product).
+            /// </summary>
+            CrossCategoryFlatDiscount = Flat_Discount_Amount,
+            CrossCategoryFlatDiscountPercentage = Flat_Discount_Percentage,
+            BuyXGetX = Buy_XXQuantity_and_Get_X_FreeQuantity,
+            QuantityToFreeQuantity = Buy_XXQuantity_and_Get_X_FreeQuantity,
+            ProductToFreeProductOnVariousQuantityRange = Buy_XXQuantity_and_Get_FreeProduct
         }
 
         public enum SearchOperators
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            StartsWith = StartWith,
+            BeginWith = StartWith,
+            Begining = StartWith,
+            EndsWith = EndWith,
+            End = EndWith,
+            Contain = Contains,
+            Any = Contains,
+            EqualTo = Equal,
             StartWith = 1, 
             EndWith = 2, 
             Contains = 3, 
-            Equal = 4 
+            Equal = 4,
+            Start = StartWith,
+            Ending = EndWith,
+            Exact = Equal
         }
 
         public enum ShipModeTypeEnum
@@ -429,10 +747,29 @@ namespace RenneLia.Enums
 
         public enum SalesFormulaTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Regular = TaxOnBasic,
+            TaxAfterDiscount = TaxOnBasic,
+            FormulaNetCompound = TaxOnBasic,
+            FormulaNetNoCompound = TaxAfterTax_Cess,
+            DiscountAfterTax = TaxBeforeDiscount,
+            FourStep = DiscMarginOnMRP,
+            QRscDiv = DiscMarginOnMRP,
             TaxOnBasic=1,
             TaxAfterTax_Cess=2,
             TaxBeforeDiscount=3,
-            DiscMarginOnMRP=4
+            DiscMarginOnMRP=4,
+            /// <summary>
+            /// Named by what each formula does in the sales grid; the excise discount-2 and the
+            /// tax-inclusive formulas take new ids.
+            /// </summary>
+            FormulaTax = TaxBeforeDiscount,
+            MRPWiseRateWithDealOnFreeTax = DiscMarginOnMRP,
+            FormulaExciseAmountDiscount2 = 5,
+            TaxInclusive = 6
         }
 
         public enum StatutoryJournalEnum
@@ -475,6 +812,14 @@ namespace RenneLia.Enums
 
         public enum StockJournalTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            Transfer = GodownTransfer,
+            InternalTransfer = GodownTransfer,
+            Production = Manufacturing,
+            ReceivedfromJobwork = ReceivedAfterJobWork,
             GodownTransfer=1,
             Manufacturing=2,
             StockIssue=3,
@@ -483,7 +828,22 @@ namespace RenneLia.Enums
             IssuedForJobWork=6,
             ReceivedAfterJobWork=7,
             BrokenOrLostOrExpired=8,
-            Other=10
+            Other=10,
+            /// <summary>
+            /// Types with no match above take new ids from 11 up; StockConversion (no type chosen) is
+            /// kept apart from Production.
+            /// </summary>
+            StockTransferBetweenGodown = GodownTransfer,
+            Consume = StockIssue,
+            Receive = ReceivedFromStaff,
+            IssueForJobwork = IssuedForJobWork,
+            Damage = BrokenOrLostOrExpired,
+            Repack = 11,
+            OpeningBalance = 12,
+            StockUpdate = 13,
+            Return = 14,
+            InternalTransferWithBOM = 15,
+            StockConversion = 16
         }
 
         public enum TransportSubTypeEnum
@@ -501,6 +861,19 @@ namespace RenneLia.Enums
 
         public enum VoucherTypeEnum
         {
+            /// <summary>
+            /// Other names for members below. They come first so that ToString, which finds a value by
+            /// binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            BankWithdrawal = Bank_Withdrawal,
+            DebitNote = Debit_Note,
+            PaymentVoucher = Payment,
+            SalesInvoice = Sales,
+            SalesEntry = Sales,
+            PurchaseEntry = Purchase,
+            PurchaseVoucher = Purchase,
+            Product = OpeningStock,
+            Opening = OpeningAccount,
             /// <summary>
             /// Values 17 to 25 are unused and Physical_Stock starts at 26. Keep any new voucher
             /// type clear of the existing numbers.
@@ -526,7 +899,237 @@ namespace RenneLia.Enums
             Stock_Issue=28,
             Journal=29,
             Stock_Journal=30,
-            Repaire=31
+            Repaire=31,
+            /// <summary>
+            /// A product's opening stock ledger rows and an account's opening balance rows.
+            /// </summary>
+            BankDeposit = Bank_Deposit,
+            CreditNote = Credit_Note,
+            JournalVoucher = Journal,
+            PhysicalStock = Physical_Stock,
+            StockJournal = Stock_Journal,
+            Inventory = Stock_Journal,
+            Purchase_Return = PurchaseReturn,
+            Sales_Return = SalesReturn,
+            Stock = OpeningStock,
+            /// <summary>
+            /// Voucher types with no id above take the unused 17 to 24.
+            /// </summary>
+            PurchaseOrder = 17,
+            SalesOrder = 18,
+            PettyCashBook = 19,
+            RawMaterialsConsumption = 20,
+            Reversecharge_P_Order = 21,
+            Reversecharge_S_Order = 22,
+            Receipttradejobworkreversecharge = 23,
+            Stockjournalforchallan = 24
 
+        }
+
+        /// <summary>
+        /// GlobalVariables.UserPermissions keys for back-dated entries. The other settings keys are
+        /// at or below -3000 (-3006 sales back date, -3007 future date), so these take -3008 down.
+        /// </summary>
+        public enum UserPermissionEnum
+        {
+            PurchaseBillBackDateEntry = -3008,
+            PurchaseOrderBackDateEntry = -3009,
+            SalesOrderBackDateEntry = -3010,
+            OtherVouchersBackDateEntry = -3011
+        }
+
+        public enum BusinessPermissions
+        {
+            PreventFutureDateEntry = -3007
+        }
+
+        /// <summary>
+        /// AccountTypeId values, as in AccountTypeEnum.
+        /// </summary>
+        public enum AccountGroupCategoryEnum
+        {
+            Transporter = 6
+        }
+
+        /// <summary>
+        /// AccountTypeId values (AccountTypeEnum Cash, Supplier, Customer) counted in the day book's
+        /// sales totals.
+        /// </summary>
+        public enum AccountSystemTypeEnum
+        {
+            Normal = 1,
+            BtakenAccounts = 2,
+            BgivenAccounts = 3
+        }
+
+        /// <summary>
+        /// Compared with the stock journal type; making a product from raw materials is
+        /// StockJournalTypeEnum.Manufacturing.
+        /// </summary>
+        public enum BillOfMaterialTypeEnum
+        {
+            AddProduct = 2
+        }
+
+        /// <summary>
+        /// A BusinessTypeId, as BusinessTypeEnum.Business.
+        /// </summary>
+        public enum BusinessGroupTypeEnum
+        {
+            Business = 1
+        }
+
+        /// <summary>
+        /// The same ids as VoucherTypeEnum Purchase and Sales.
+        /// </summary>
+        public enum BusinessTransactionTypesEnum
+        {
+            Purchase = 1,
+            Sales = 2
+        }
+
+        /// <summary>
+        /// Passed as the new account's DivisionId: DivisonsEnum.Accounts.
+        /// </summary>
+        public enum DivisionStatusTypeEnum
+        {
+            Active = 6
+        }
+
+        /// <summary>
+        /// A ProductRateMethodEnum value: the first sales rate from the product master.
+        /// </summary>
+        public enum EnumProductRateSelectionMethod
+        {
+            FIRSTGROUPRATE = 1
+        }
+
+        /// <summary>
+        /// A ProductRateMethodEnum value, as ProductRateMethodEnum.Product.
+        /// </summary>
+        public enum ProductRateSelectionMethodEnum
+        {
+            Product = 5
+        }
+
+        /// <summary>
+        /// PrintConfirmationType values, read back as 1 none, 2 confirm, 3 direct (as
+        /// PrintVoucherConfirmationTypeEnumn).
+        /// </summary>
+        public enum PrintConfirmationEnum
+        {
+            DoNotPrint = 1,
+            PrintAfterConfirmation = 2,
+            PrintDirectly = 3
+        }
+
+        /// <summary>
+        /// Product tax type ids: a rate that already holds the tax is ProductTaxTypeEnum.Taxable_Inclusive.
+        /// </summary>
+        public enum TaxTypeEnum
+        {
+            WithTax = 6,
+            TaxInclusive = WithTax
+        }
+
+        /// <summary>
+        /// TaxDealerType ids, as DealerTaxTypeEnum RegisteredDealer and Consumer.
+        /// </summary>
+        public enum DealerTypeEnum
+        {
+            Register = 1,
+            B2C = 5
+        }
+
+        /// <summary>
+        /// Head ids, as AccountHeadSystemIdEnum.
+        /// </summary>
+        public enum AccountGroupNature
+        {
+            Asset = 1,
+            Liability = 2
+        }
+
+        /// <summary>
+        /// Account.SystemDefinedId values, as InventoryAccountSystemDefineId.
+        /// </summary>
+        public enum SystemDefaults
+        {
+            OpeningStock = 7,
+            ClosingStock = 8
+        }
+
+        public enum SystemDefinedAccounts
+        {
+            OpeningStockAC = 7,
+            StockOpening = OpeningStockAC
+        }
+
+        /// <summary>
+        /// Account.SystemDefinedId (SystemAccount) codes of the sales, purchase and charge
+        /// accounts; 7 and 8 are the stock accounts above, so these take 9 up.
+        /// </summary>
+        public enum AccountSystemCodeConstants
+        {
+            SALES_ACCOUNT = 9,
+            PURCHASE_ACCOUNT = 10,
+            FREIGHT_RECEIVED_ACCOUNT = 11,
+            FREIGHT_INWARD_ACCOUNT = 12,
+            FREIGHT_OUTWARDS_ACCOUNT = 13,
+            SERVICE_DUTY_RECEIVED_ACCOUNT = 14,
+            SERVICE_DUTY_PAYABLE_ACCOUNT = 15,
+            OTHER_CHARGES_RECEIVED_ACCOUNT = 16,
+            OTHER_CHARGES_PAYABLE_ACCOUNT = 17,
+            THC_CHARGES_RECEIVED_ACCOUNT = 18,
+            DEMURRAGE_CHARGES_RECEIVED_ACCOUNT = 19,
+            SELL_BACK_PAYABLE_ACCOUNT = 20,
+            SALES_VAT_ACCOUNT = 21,
+            PURCHASE_VAT_ACCOUNT = 22,
+            SHIP_MAINTAINENCE_ACCOUNT = 23
+        }
+
+        /// <summary>
+        /// ParentVoucherTypeId values, as VoucherTypeEnum.
+        /// </summary>
+        public enum ParentVoucherType
+        {
+            Receipt = 3,
+            Payment = 4,
+            BankDeposit = 15,
+            BankWithdrawal = 16
+        }
+
+        /// <summary>
+        /// VoucherTypeId values, as VoucherTypeEnum (OpeningBalance is a product's opening stock,
+        /// Opening an account's); JournalOpening takes the unused 25.
+        /// </summary>
+        public enum VoucherTypes
+        {
+            Sales = 2,
+            OpeningBalance = 7,
+            Opening = 8,
+            JournalOpening = 25
+        }
+
+        /// <summary>
+        /// SalesOrder.StatusId, as OrderStatusEnum.Pending.
+        /// </summary>
+        public enum EntityStatus
+        {
+            Active = 1
+        }
+
+        namespace Accounting
+        {
+            /// <summary>
+            /// AccountTypeId values, as AccountTypeEnum.
+            /// </summary>
+            public enum AccountType
+            {
+                Cash = 1,
+                Creditor = 2,
+                Debtor = 3,
+                Bank = 4
+            }
         }
 }

@@ -1,0 +1,187 @@
+// The styled leaf controls of the core library: panels, labels, buttons and simple inputs.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace RenneLia.CustomControls
+{
+    public class NormalPanel : Panel
+    {
+    }
+
+    public class NormalLabel : Label
+    {
+    }
+
+    public class BoldLabel : Label
+    {
+        public BoldLabel()
+        {
+            Font = new Font(Font, FontStyle.Bold);
+        }
+    }
+
+    public class BigBoldLabel : Label
+    {
+        public BigBoldLabel()
+        {
+            Font = new Font(Font.FontFamily, 12F, FontStyle.Bold);
+        }
+    }
+
+    /// <summary>
+    /// A small grey note shown beside an input (balances, units, hints).
+    /// </summary>
+    public class HintLabel : Label
+    {
+        public HintLabel()
+        {
+            ForeColor = Color.DimGray;
+        }
+    }
+
+    public class NormalButton : Button
+    {
+    }
+
+    public class CloseButton : Button
+    {
+    }
+
+    public class DeleteButton : Button
+    {
+    }
+
+    public class PrintButton : Button
+    {
+    }
+
+    public class SubTileButton : Button
+    {
+    }
+
+    public class MainTileButton : Button
+    {
+    }
+
+    /// <summary>
+    /// The save button; SetWait shows it busy and disabled while a save runs, WaitOver restores it.
+    /// </summary>
+    public class SaveButton : Button
+    {
+        private string textBeforeWait;
+
+        public void SetWait()
+        {
+            if (textBeforeWait == null)
+                textBeforeWait = Text;
+            Text = "Please wait...";
+            Enabled = false;
+            Cursor = Cursors.WaitCursor;
+            Refresh();
+        }
+
+        public void WaitOver()
+        {
+            if (textBeforeWait != null)
+                Text = textBeforeWait;
+            textBeforeWait = null;
+            Enabled = true;
+            Cursor = Cursors.Default;
+        }
+    }
+
+    public class CustomLinkLabel : LinkLabel
+    {
+    }
+
+    public class CustomTextBox : System.Windows.Forms.TextBox
+    {
+    }
+
+    public class TextBox : System.Windows.Forms.TextBox
+    {
+    }
+
+    public class NormalProgressBar : ProgressBar
+    {
+    }
+
+    public class NormalCombo : ComboBox
+    {
+    }
+
+    public class GistTreeview : TreeView
+    {
+    }
+
+    /// <summary>
+    /// A list view that can jump to the first item whose text starts with what the user typed.
+    /// </summary>
+    public class GistListView : ListView
+    {
+        public GistListView()
+        {
+            View = View.Details;
+            FullRowSelect = true;
+            HideSelection = false;
+            MultiSelect = false;
+        }
+
+        /// <summary>
+        /// When set, searching moves the selection without coloring the found row.
+        /// </summary>
+        public bool DontHighlightList { get; set; }
+
+        public void SearchItems(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+                return;
+            foreach (ListViewItem item in Items)
+            {
+                bool match = item.Text.StartsWith(text, StringComparison.OrdinalIgnoreCase);
+                if (!DontHighlightList)
+                    item.BackColor = match ? Color.LightYellow : BackColor;
+                if (match)
+                {
+                    SelectedItems.Clear();
+                    item.Selected = true;
+                    item.Focused = true;
+                    item.EnsureVisible();
+                    return;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// A column of the rows a text box or grid column offers in its list.
+    /// </summary>
+    public class ListDataSourceHeader
+    {
+        public bool CanDisplay { get; set; }
+        public string ColumnName { get; set; }
+        public int ColumnWidth { get; set; }
+        public string DisplayName { get; set; }
+        public bool IsPrimaryField { get; set; }
+    }
+
+    /// <summary>
+    /// One row of list data, keyed by ListDataSourceHeader.ColumnName.
+    /// </summary>
+    public class ListDataSourceValue
+    {
+        public Dictionary<string, string> Values { get; set; }
+    }
+
+    /// <summary>
+    /// A field the single-entry search can look in.
+    /// </summary>
+    public class SearchField
+    {
+        public string FieldName { get; set; }
+        public bool IsDate { get; set; }
+        public bool IsNumeric { get; set; }
+    }
+}
