@@ -55,9 +55,12 @@ namespace System.Data.SqlServerCe
             get { return this.connection.ServerVersion; }
         }
 
+        private bool disposed;
+
         public override ConnectionState State
         {
-            get { return this.connection.State; }
+            // A disposed SQL CE connection reports Closed; SQLite's would throw.
+            get { return this.disposed ? ConnectionState.Closed : this.connection.State; }
         }
 
         public override void ChangeDatabase(string databaseName)
@@ -72,6 +75,10 @@ namespace System.Data.SqlServerCe
 
         public override void Close()
         {
+            if (this.disposed)
+            {
+                return;
+            }
             this.connection.Close();
         }
 
@@ -93,8 +100,9 @@ namespace System.Data.SqlServerCe
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && !this.disposed)
             {
+                this.disposed = true;
                 this.connection.Dispose();
             }
             base.Dispose(disposing);

@@ -13,15 +13,16 @@ namespace RenneLia.Enums
         public enum AccountGroupSystemIdEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Other names the callers use for the groups above keep those groups' ids; groups with no
+            /// id above take new ones from 46 up.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
+            BankAccounts = BankBalances,
             Cash = CashInHand,
             SundryCreditors = SundryCreditorsForGoods,
             DutiesAndTax = DutyAndTaxes,
-            SalesAccounts = Sales,
-            PurchaseAccounts = Purchase,
-            VATPaid = VATReceivable,
+            SundryDebtors = SundryDebtorsForGoods,
             CashInHand = 6,
             /// <summary>
             /// The same value 8 is used by InventoryAccountSystemDefineId.CloseingStock, so keep
@@ -47,19 +48,16 @@ namespace RenneLia.Enums
             PurchaseReturn = 37,
             VATReceivable=44,
             DutyAndTaxes=45,
-            /// <summary>
-            /// Other names the callers use for the groups above keep those groups' ids; groups with no
-            /// id above take new ones from 46 up.
-            /// </summary>
-            SundryDebtors = SundryDebtorsForGoods,
-            SundryDebitors = SundryDebtorsForGoods,
-            BankAccounts = BankBalances,
-            DutiesAndTaxes = DutyAndTaxes,
             DutiesTaxes = DutyAndTaxes,
+            DutiesAndTaxes = DutyAndTaxes,
+            SundryDebitors = SundryDebtorsForGoods,
+            PurchaseAccounts = Purchase,
             Purchases = Purchase,
             DutiesAndTaxesLiability = 46,
             BankOverDraft = 47,
             OtherAssets = 48,
+            SalesAccounts = Sales,
+            VATPaid = VATReceivable,
             CSTPaid = 49,
             CSTPayable = 50,
             ServiceTaxPaid = 51,
@@ -93,11 +91,6 @@ namespace RenneLia.Enums
         /// </summary>
         public enum AccountTypeEnum
         {
-            /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
-            /// </summary>
-            BankAccount = Bank,
             Cash = 1,
             Supplier = 2,
             Customer = 3,
@@ -112,14 +105,15 @@ namespace RenneLia.Enums
             /// AssetOrLiability, AccountGroups and Sales share switches with those names, so they get
             /// new ids from 12 up.
             /// </summary>
-            CASH = Cash,
             Creditor = Supplier,
             Creditors = Supplier,
             SundryCreditors = Supplier,
             Debtor = Customer,
+            CASH = Cash,
             Debtors = Customer,
             SundryDebtors = Customer,
             Buyer = Customer,
+            BankAccount = Bank,
             Client = Customer,
             Banks = Bank,
             BankBalance = Bank,
@@ -135,15 +129,15 @@ namespace RenneLia.Enums
         public enum AmountTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             Debit = Dr,
+            CR = Cr,
             DEBIT = Dr,
             DR = Dr,
             dr = Dr,
             Credit = Cr,
-            CR = Cr,
             /// <summary>
             /// Dr is 0, so default(AmountTypeEnum) is Dr. An uninitialised field therefore reads as
             /// a debit.
@@ -160,8 +154,8 @@ namespace RenneLia.Enums
         public enum BusinessTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             Business = General,
             General = 1,
@@ -185,23 +179,21 @@ namespace RenneLia.Enums
         public enum BusinessTaxTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The GST-only checks (HSN, RCM, bill-wise CGST/SGST split, local or interstate) name the
+            /// GST type in several ways; Others is the third choice beside GST and VAT.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            GSTTax = GST,
-            IGST = GST,
-            TaxWise = GST,
-            HSN = GST,
             TaxableSales = GST,
+            BILLWISE = GST,
+            GSTTax = GST,
+            HSN = GST,
+            IGST = GST,
             VAT = 1,
             GST = 2,
             LST = 3,
-            /// <summary>
-            /// The GST-only checks (HSN, RCM, bill-wise CGST/SGST split, local or interstate) name the
-            /// GST type in several ways; Others is the third choice beside GST and VAT.
-            /// </summary>
-            BILLWISE = GST,
             Others = LST,
+            TaxWise = GST,
             /// <summary>
             /// The inclusive, exclusive and no-tax choices of the business form take new values.
             /// </summary>
@@ -233,42 +225,40 @@ namespace RenneLia.Enums
         public enum DateFilterTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Only None, SingleDate and DateRange change the report form; the other names are the
+            /// default periods the reports start with, and they hide the date caption.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            Date = SingleDate,
             Between = DateRange,
+            Date = SingleDate,
             Range = DateRange,
-            FromToDate = DateRange,
+            Normal = DateRange,
             None = 1,
             SingleDate = 2,
             DateRange = 3,
-            /// <summary>
-            /// Only None, SingleDate and DateRange change the report form; the other names are the
-            /// default periods the reports start with, and they hide the date caption.
-            /// </summary>
+            FromToDate = DateRange,
             Custom = DateRange,
             YearInBetween = DateRange,
-            Normal = DateRange,
             BillDate = DateRange,
             ThisMonth = CurrentMonth,
+            CurrentMonth = 4,
             ThisMonthly = CurrentMonth,
             MonthStartToEnd = CurrentMonth,
-            CurrentMonth = 4,
             FinancialYear = CurrentFinancialYear,
+            CurrentFinancialYear = 5,
             Financial = CurrentFinancialYear,
             FinancialDate = CurrentFinancialYear,
             ThisFinYear = CurrentFinancialYear,
+            Year = CurrentFinancialYear,
             ThisFinancialYear = CurrentFinancialYear,
             CURRENT_PERIOD = CurrentFinancialYear,
             YEARLY = CurrentFinancialYear,
-            CurrentFinancialYear = 5,
-            Year = CurrentFinancialYear,
             ThisYear = CurrentFinancialYear,
-            CurrentYear = CurrentFinancialYear,
             AllDates = 6,
             OverAllDates = AllDates,
             Manual = 7,
+            CurrentYear = CurrentFinancialYear,
             MonthComboDate = 8
         }
 
@@ -320,27 +310,25 @@ namespace RenneLia.Enums
         public enum EstimateTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Only Estimate changes how vouchers are saved. Ordinary voucher entries are bills, and
+            /// balance look-ups take every entry.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            AccountVouchers = Bill,
             FinancialVoucherEntry = Bill,
-            IgnoreEstimate = All,
+            AccountVouchers = Bill,
+            SalesInvoice = All,
             /// <summary>
             /// Bill is 0, so an unset EstimateTypeEnum means Bill, not All.
             /// </summary>
             Bill = 0,
             Estimate = 1,
             All = 2,
-            /// <summary>
-            /// Only Estimate changes how vouchers are saved. Ordinary voucher entries are bills, and
-            /// balance look-ups take every entry.
-            /// </summary>
-            Cash = All,
             Debit = All,
             Debtor = All,
+            Cash = All,
+            IgnoreEstimate = All,
             LEDGER_ADD = All,
-            SalesInvoice = All,
             None = 3
         }
 
@@ -361,8 +349,8 @@ namespace RenneLia.Enums
         public enum AlertTemplateEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             Sales = SalesTemplateId,
             ItemRepaireReceived = ReceiveRepaireTemplateId,
@@ -386,8 +374,9 @@ namespace RenneLia.Enums
         public enum BuyerCategoryEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The settings switch names the top tier VIP and the tier below Bronze Platinum.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             VIP = Diamond,
             Platinum = Occasional,
@@ -397,25 +386,20 @@ namespace RenneLia.Enums
             Bronze=4,
             Occasional=5,
             LessActive=6,
-            /// <summary>
-            /// The settings switch names the top tier VIP and the tier below Bronze Platinum.
-            /// </summary>
             Never = 7
         }
 
         public enum BuyerTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// A buyer with no discount row counts as type 1 and gets sales rate A; type 2 gets rate B.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             New = Retailer,
             Retailer=1,
             Distributer=2,
             Stockist=3,
-            /// <summary>
-            /// A buyer with no discount row counts as type 1 and gets sales rate A; type 2 gets rate B.
-            /// </summary>
             TypeA = Retailer,
             Regular = Distributer,
             TypeB = Distributer
@@ -530,6 +514,12 @@ namespace RenneLia.Enums
 
         public enum ProductRateMethodEnum
         {
+            /// <summary>
+            /// Take the method from each product's own option.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
+            /// </summary>
+            UseProductOptionsRateSelectionValue = Product,
             Product_Master=1,
             Last_Transaction_Of_Product=2,
             Last_Transaction_Of_Party=3,
@@ -538,43 +528,37 @@ namespace RenneLia.Enums
             /// Zero jumps to 10, leaving 5 to 9 unnamed.
             /// </summary>
             Zero=10,
-            UseProductOptionsRateSelectionValue = Product,
-            /// <summary>
-            /// Take the method from each product's own option.
-            /// </summary>
             Product = 5
         }
 
         public enum ProductTaxTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Names for a rate taken from the product on top of the price keep Taxable, names for a
+            /// rate already in the price keep Taxable_Inclusive; MRP-based and the second VAT 5% type
+            /// take new ids.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             Fixed = Taxable,
             GST = Taxable,
             GSTExclusive = Taxable,
             ManagedByTaxAccount = Taxable,
             FixedInclusive = Taxable_Inclusive,
-            GSTInclusive = Taxable_Inclusive,
-            INCLUSIVE_PURCHASE = Taxable_Inclusive,
             Taxable=1,
             Exempted=2,
             ZeroRated=3,
             NILRated=4,
             NonGSTGoods=5,
             Taxable_Inclusive=6,
-            /// <summary>
-            /// Names for a rate taken from the product on top of the price keep Taxable, names for a
-            /// rate already in the price keep Taxable_Inclusive; MRP-based and the second VAT 5% type
-            /// take new ids.
-            /// </summary>
             POPUP = Taxable,
             VAT = Taxable,
+            GSTInclusive = Taxable_Inclusive,
+            INCLUSIVE_PURCHASE = Taxable_Inclusive,
             Inclusive = Taxable_Inclusive,
             InclusiveTax = Taxable_Inclusive,
-            IncludeDisc = Taxable_Inclusive,
             NonGST = NonGSTGoods,
+            IncludeDisc = Taxable_Inclusive,
             MRP = 7,
             Vat5Type2 = 8
         }
@@ -582,12 +566,12 @@ namespace RenneLia.Enums
         public enum ProfitLossCalculationMethodEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            MaxMethod = MaxPurRate,
-            AvgMethod = AvgPurRate,
             UnWeighted_Average_Method = AvgPurRate,
+            AvgMethod = AvgPurRate,
+            MaxMethod = MaxPurRate,
             /// <summary>
             /// No member has 0 or 1, so default(ProfitLossCalculationMethodEnum) is an unnamed
             /// value.
@@ -604,8 +588,9 @@ namespace RenneLia.Enums
         public enum ReturnTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The return forms default to reason 1 under these names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             LaterReturn = Sales_Return,
             Sales_Return=1,
@@ -615,21 +600,18 @@ namespace RenneLia.Enums
             Change_In_POS=5,
             Finalization_Of_Provisional_Assessment=6,
             Others=7,
-            /// <summary>
-            /// The return forms default to reason 1 under these names.
-            /// </summary>
             INWARD_DEFECTIVE = Sales_Return
         }
 
         public enum ReverseChargeTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             Daily = Based_On_Daily_Limit,
+            NoReverseCharge = Not_Applicable,
             RCM = Registered_Dealer_Compulsory,
-            None = Not_Applicable,
             Based_On_Daily_Limit=1,
             Registered_Dealer_Compulsory=2,
             Service_Import=3,
@@ -638,29 +620,27 @@ namespace RenneLia.Enums
             /// </summary>
             Not_Applicable=0,
             Imports = Service_Import,
-            NoReverseCharge = Not_Applicable
+            None = Not_Applicable
         }
 
         public enum RestaurantTableStatus
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Available is a table with no order (a stored 0). Help and the two reserved states are new.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            LiveOrder = KOT_Inprogress,
             Occupied = KOT_Inprogress,
-            Booked = Advance_Booking,
-            PreBill = Bill_Generated,
             Cancelled = Canceled,
+            PreBill = Bill_Generated,
+            LiveOrder = KOT_Inprogress,
+            Booked = Advance_Booking,
             KOT_Inprogress=1,
             Advance_Booking=2,
             KOT_Submit=3,
             Ready_To_Serve=4,
             Bill_Generated=5,
             Canceled=6,
-            /// <summary>
-            /// Available is a table with no order (a stored 0). Help and the two reserved states are new.
-            /// </summary>
             Available = 0,
             Help = 7,
             Cleaned_Reserved = 8,
@@ -670,8 +650,8 @@ namespace RenneLia.Enums
         public enum Role
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             Admin = Administrator,
             Owner = Administrator,
@@ -690,51 +670,49 @@ namespace RenneLia.Enums
         public enum SchemeTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Matched by the scheme fields each case reads (flat amount, flat percent, free quantity,
+            /// discount on quantity, free product).
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            Discount = Flat_Discount_Amount,
-            DiscountInPercentage = Flat_Discount_Percentage,
+            CrossCategoryFlatDiscount = Flat_Discount_Amount,
             BuyXGetXDiscount = Buy_XXQuantity_and_Get_Discount_Percentage,
             ProductToFreeProduct = Buy_XXQuantity_and_Get_Discount_Percentage,
+            DiscountInPercentage = Flat_Discount_Percentage,
             BuyProductYGetProductXQuantity = Buy_XXQuantity_and_Get_FreeProduct,
             Flat_Discount_Percentage=1,
             Buy_XXQuantity_and_Get_X_FreeQuantity=2,
             Flat_Discount_Amount=3,
             Buy_XXQuantity_and_Get_Discount_Percentage=4,
             Buy_XXQuantity_and_Get_FreeProduct=5,
-            /// <summary>
-            /// Matched by the scheme fields each case reads (flat amount, flat percent, free quantity,
-            /// discount on quantity, free product).
-            /// </summary>
-            CrossCategoryFlatDiscount = Flat_Discount_Amount,
+            ProductToFreeProductOnVariousQuantityRange = Buy_XXQuantity_and_Get_FreeProduct,
             CrossCategoryFlatDiscountPercentage = Flat_Discount_Percentage,
-            BuyXGetX = Buy_XXQuantity_and_Get_X_FreeQuantity,
+            Discount = Flat_Discount_Amount,
             QuantityToFreeQuantity = Buy_XXQuantity_and_Get_X_FreeQuantity,
-            ProductToFreeProductOnVariousQuantityRange = Buy_XXQuantity_and_Get_FreeProduct
+            BuyXGetX = Buy_XXQuantity_and_Get_X_FreeQuantity
         }
 
         public enum SearchOperators
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            StartsWith = StartWith,
             BeginWith = StartWith,
-            Begining = StartWith,
+            Start = StartWith,
             EndsWith = EndWith,
-            End = EndWith,
-            Contain = Contains,
             Any = Contains,
+            Begining = StartWith,
+            Contain = Contains,
+            Ending = EndWith,
             EqualTo = Equal,
             StartWith = 1, 
             EndWith = 2, 
             Contains = 3, 
             Equal = 4,
-            Start = StartWith,
-            Ending = EndWith,
-            Exact = Equal
+            StartsWith = StartWith,
+            Exact = Equal,
+            End = EndWith
         }
 
         public enum ShipModeTypeEnum
@@ -748,26 +726,24 @@ namespace RenneLia.Enums
         public enum SalesFormulaTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Named by what each formula does in the sales grid; the excise discount-2 and the
+            /// tax-inclusive formulas take new ids.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
-            Regular = TaxOnBasic,
-            TaxAfterDiscount = TaxOnBasic,
-            FormulaNetCompound = TaxOnBasic,
             FormulaNetNoCompound = TaxAfterTax_Cess,
-            DiscountAfterTax = TaxBeforeDiscount,
+            FormulaNetCompound = TaxOnBasic,
+            TaxAfterDiscount = TaxOnBasic,
+            MRPWiseRateWithDealOnFreeTax = DiscMarginOnMRP,
+            FormulaTax = TaxBeforeDiscount,
             FourStep = DiscMarginOnMRP,
-            QRscDiv = DiscMarginOnMRP,
+            Regular = TaxOnBasic,
             TaxOnBasic=1,
             TaxAfterTax_Cess=2,
             TaxBeforeDiscount=3,
             DiscMarginOnMRP=4,
-            /// <summary>
-            /// Named by what each formula does in the sales grid; the excise discount-2 and the
-            /// tax-inclusive formulas take new ids.
-            /// </summary>
-            FormulaTax = TaxBeforeDiscount,
-            MRPWiseRateWithDealOnFreeTax = DiscMarginOnMRP,
+            QRscDiv = DiscMarginOnMRP,
+            DiscountAfterTax = TaxBeforeDiscount,
             FormulaExciseAmountDiscount2 = 5,
             TaxInclusive = 6
         }
@@ -813,13 +789,14 @@ namespace RenneLia.Enums
         public enum StockJournalTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// Types with no match above take new ids from 11 up; StockConversion (no type chosen) is
+            /// kept apart from Production.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
             Transfer = GodownTransfer,
-            InternalTransfer = GodownTransfer,
+            StockTransferBetweenGodown = GodownTransfer,
             Production = Manufacturing,
-            ReceivedfromJobwork = ReceivedAfterJobWork,
             GodownTransfer=1,
             Manufacturing=2,
             StockIssue=3,
@@ -829,11 +806,8 @@ namespace RenneLia.Enums
             ReceivedAfterJobWork=7,
             BrokenOrLostOrExpired=8,
             Other=10,
-            /// <summary>
-            /// Types with no match above take new ids from 11 up; StockConversion (no type chosen) is
-            /// kept apart from Production.
-            /// </summary>
-            StockTransferBetweenGodown = GodownTransfer,
+            InternalTransfer = GodownTransfer,
+            ReceivedfromJobwork = ReceivedAfterJobWork,
             Consume = StockIssue,
             Receive = ReceivedFromStaff,
             IssueForJobwork = IssuedForJobWork,
@@ -862,18 +836,25 @@ namespace RenneLia.Enums
         public enum VoucherTypeEnum
         {
             /// <summary>
-            /// Other names for members below. They come first so that ToString, which finds a value by
-            /// binary search among the members sorted by value, still gives the original names.
+            /// The names declared before the original members come first so that ToString, which finds
+            /// a value by binary search among the members sorted by value, still gives the original names.
             /// </summary>
+            JournalVoucher = Journal,
+            CreditNote = Credit_Note,
+            BankDeposit = Bank_Deposit,
+            PaymentVoucher = Payment,
+            PhysicalStock = Physical_Stock,
             BankWithdrawal = Bank_Withdrawal,
             DebitNote = Debit_Note,
-            PaymentVoucher = Payment,
+            Purchase_Return = PurchaseReturn,
             SalesInvoice = Sales,
             SalesEntry = Sales,
-            PurchaseEntry = Purchase,
-            PurchaseVoucher = Purchase,
+            /// <summary>
+            /// A product's opening stock ledger rows and an account's opening balance rows.
+            /// </summary>
             Product = OpeningStock,
-            Opening = OpeningAccount,
+            PurchaseVoucher = Purchase,
+            StockJournal = Stock_Journal,
             /// <summary>
             /// Values 17 to 25 are unused and Physical_Stock starts at 26. Keep any new voucher
             /// type clear of the existing numbers.
@@ -900,22 +881,15 @@ namespace RenneLia.Enums
             Journal=29,
             Stock_Journal=30,
             Repaire=31,
-            /// <summary>
-            /// A product's opening stock ledger rows and an account's opening balance rows.
-            /// </summary>
-            BankDeposit = Bank_Deposit,
-            CreditNote = Credit_Note,
-            JournalVoucher = Journal,
-            PhysicalStock = Physical_Stock,
-            StockJournal = Stock_Journal,
             Inventory = Stock_Journal,
-            Purchase_Return = PurchaseReturn,
-            Sales_Return = SalesReturn,
-            Stock = OpeningStock,
             /// <summary>
             /// Voucher types with no id above take the unused 17 to 24.
             /// </summary>
             PurchaseOrder = 17,
+            Sales_Return = SalesReturn,
+            PurchaseEntry = Purchase,
+            Stock = OpeningStock,
+            Opening = OpeningAccount,
             SalesOrder = 18,
             PettyCashBook = 19,
             RawMaterialsConsumption = 20,

@@ -23,6 +23,12 @@ namespace RenneLia.AI.Classes
             this.password = password;
         }
 
+        public FileSftpOperations(string host, short port, string userName, string password)
+            : this(host, userName, password)
+        {
+            this.port = port;
+        }
+
         private ConnectionInfo getSftpConnection()
         {
             return new ConnectionInfo(host, port, userName, passwordAuthObject());

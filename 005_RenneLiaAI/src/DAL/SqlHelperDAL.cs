@@ -112,7 +112,7 @@ namespace RenneLia.AI.DAL
                 DataSet dsGistData = new DataSet();
                 // A SQL Server Compact setting selects the Compact provider; any other value uses
                 // SQL Server.
-                if (this.DatabaseConnection.DatabaseProvider == CT.SqlCeDatabase)
+                if (this.DatabaseConnection.DatabaseProvider == CT.SqlCompactDatabase)
                 {
                     using (SqlCeConnection cn = new SqlCeConnection(connection.ConnectionString))
                     {
