@@ -846,7 +846,7 @@ namespace RenneLia
                     form2 = new frmBarcodePrintPreview();
                     break;
                 case WindowInstances.SchemeList:
-                    form2 = new RenneLia.ReportForms.Lists.frmSchemeList();
+                    form2 = new RenneLia.InventoryForms.frmSchemeList();
                     break;
                 case WindowInstances.ProductPurchaseDetail:
                     form2 = new RenneLia.ReportForms.ProductReports.frmProductPurchaseSalesRegister()
@@ -879,7 +879,7 @@ namespace RenneLia
                     form2 = new RenneLia.ReportForms.OtherReports.frmSalesManSummaryReport();
                     break;
                 case WindowInstances.SalesManReport:
-                    form2 = new RenneLia.ReportForms.ProductReports.frmSalesManReport();
+                    form2 = new RenneLia.ReportForms.OtherReports.frmSalesManReport();
                     break;
                 case WindowInstances.PrintBarCode:
                     form2 = new RenneLia.ReportForms.ProductReports.Lists.frmPrintProductBarCode();

@@ -245,7 +245,7 @@ namespace RenneLia.AccountControls
                 // The input is cleared only when the delete succeeds; otherwise the result message
                 // is shown and the data stays on screen. base.Delete receives the result either
                 // way.
-                if (deleteResult.Status == DeleteResult.DeleteState.Success)
+                if (deleteResult.Status == DeleteResult.DeleteState.DeleteSuccess)
                     ClearInput();
                 else
                     ShowMessage(deleteResult.Message);

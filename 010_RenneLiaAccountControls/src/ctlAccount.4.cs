@@ -6,7 +6,6 @@ namespace RenneLia.AccountControls
     using RenneLia.BAL.SystemBAL;
     using RenneLia.Common.Settings;
     using RenneLia.CommonEntities;
-    using RenneLia.CommonUserControls;
     using RenneLia.CustomControls;
     using Master.AccountMasterEntities;
     using System;
@@ -15,6 +14,7 @@ namespace RenneLia.AccountControls
     using System.Linq;
     using System.Windows.Forms;
     using RenneLia.Common;
+    using RenneLia.Enums;
     #endregion
     /// <summary>
     /// control form
@@ -203,8 +203,8 @@ namespace RenneLia.AccountControls
             this.lstDealerType = this.systemOperations.GetDealerType();
             // Totals cover the whole current year and exclude member accounts, and either may come
             // back null; nulls are shown as zero on completion.
-            this.totalDebitOpening = _accountOperations.GetOpeningTotalDebit(includeMemberAccounts: false);
-            this.totalCreditOpening = _accountOperations.GetOpeningTotalCredit(includeMemberAccounts: false);
+            this.totalDebitOpening = _accountOperations.GetOpeningTotalDebit(false);
+            this.totalCreditOpening = _accountOperations.GetOpeningTotalCredit(false);
             base.DoLoadAsyncRecords(sender, e);
         }
 

@@ -1,5 +1,6 @@
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CustomControls;
+using RenneLia.Enums;
 using System;
 using System.ComponentModel;
 using System.Drawing;

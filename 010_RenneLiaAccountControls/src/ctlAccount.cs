@@ -7,7 +7,6 @@ using RenneLia.BAL.SystemBAL;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.CommonEntities;
-using RenneLia.Core.CustomControls.CustomControlClasses;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
 using RenneLia.Enums;

@@ -2,7 +2,6 @@ using DevAge.ComponentModel;
 using RenneLia;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Common;
-using RenneLia.Common.BaseInterfaces;
 using RenneLia.Common.Resources;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
@@ -254,7 +253,7 @@ namespace RenneLia.AccountControls
                     if (entiity != null)
                     {
                         var delResult = accountOperations.DeleteAccount(accountId);
-                        if (delResult.Status == Common.DeleteOperations.DeleteResult.DeleteState.Success)
+                        if (delResult.Status == Common.DeleteOperations.DeleteResult.DeleteState.DeleteSuccess)
                         {
                             lstAccounts.Remove(entiity);
                         }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RenneLia.CoreControls.HelperClasses.Structures;
 using RenneLia.EventArguments;
 using RenneLia.Vouchers.AccountEntities;
 using RenneLia.CommonEntities;
@@ -10,7 +9,6 @@ using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.BAL.Masters.AccountMastersBAL;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.Common.DeleteOperations;
 

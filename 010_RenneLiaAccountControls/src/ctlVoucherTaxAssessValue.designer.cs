@@ -3,13 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CustomControls;
-using RenneLia.CoreControls.CoreControls.InputControls.MenuButtons;
-using RenneLia.CoreControls.CoreControls.InputControls.SprL;
-using RenneLia.CoreControls.CoreControls.ListviewControls;
-using RenneLia.CoreControls.CoreControls.UserControls;
-using RenneLia.CoreControls.EntityBase;
-using RenneLia.CoreControls.General_Tasks;
-using RenneLia.CoreControls.WindowsMenus;
 using RenneLia.EventArguments;
 
 using RenneLia.Vouchers.AccountEntities;
@@ -20,7 +13,6 @@ using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.BAL.Masters.AccountMastersBAL;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.Common.DeleteOperations;
 

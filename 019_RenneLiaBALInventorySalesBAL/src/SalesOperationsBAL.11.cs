@@ -77,7 +77,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         UpdatedOn = s.UpdatedOn,
                         YearId = s.YearId,
                         DiscountPercent = s.DiscountPercent,
-                        Account =new Master.AccountMasterEntities.AccountEntity()
+                        Account =new RenneLia.Master.AccountMasterEntities.AccountEntity()
                         {
                             AccountName = s.Account.AccountName, 
                         }
@@ -147,7 +147,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         UpdatedOn = s.UpdatedOn,
                         YearId = s.YearId,
                         DiscountPercent = s.DiscountPercent,
-                        Account =new Master.AccountMasterEntities.AccountEntity()
+                        Account =new RenneLia.Master.AccountMasterEntities.AccountEntity()
                         {
                             AccountName = s.Account.AccountName, 
                         }
@@ -216,7 +216,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         UpdatedOn = s.UpdatedOn,
                         YearId = s.YearId,
                         DiscountPercent = s.DiscountPercent,
-                        Account =new Master.AccountMasterEntities.AccountEntity()
+                        Account =new RenneLia.Master.AccountMasterEntities.AccountEntity()
                         {
                             AccountName = s.Account.AccountName, 
                         }
@@ -285,7 +285,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         UpdatedOn = s.UpdatedOn,
                         YearId = s.YearId,
                         DiscountPercent = s.DiscountPercent,
-                        Account =new Master.AccountMasterEntities.AccountEntity()
+                        Account =new RenneLia.Master.AccountMasterEntities.AccountEntity()
                         {
                             AccountName = s.Account.AccountName, 
                         }
@@ -355,7 +355,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         UpdatedOn = s.UpdatedOn,
                         YearId = s.YearId,
                         DiscountPercent = s.DiscountPercent,
-                        Account =new Master.AccountMasterEntities.AccountEntity()
+                        Account =new RenneLia.Master.AccountMasterEntities.AccountEntity()
                         {
                             AccountName = s.Account.AccountName, 
                         }
@@ -422,7 +422,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         UpdatedOn = s.UpdatedOn,
                         YearId = s.YearId,
                         DiscountPercent = s.DiscountPercent,
-                        Account =new Master.AccountMasterEntities.AccountEntity()
+                        Account =new RenneLia.Master.AccountMasterEntities.AccountEntity()
                         {
                             AccountName = s.Account.AccountName, 
                         }
@@ -491,7 +491,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         UpdatedOn = s.UpdatedOn,
                         YearId = s.YearId,
                         DiscountPercent = s.DiscountPercent,
-                        Account =new Master.AccountMasterEntities.AccountEntity()
+                        Account =new RenneLia.Master.AccountMasterEntities.AccountEntity()
                         {
                             AccountName = s.Account.AccountName, 
                         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace RenneLia.BAL.Inventory.SalesBAL
 {
@@ -34,6 +35,80 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                     IGSTTaxAmount = s.Sum(m => m.IGSTTaxAmount),
                     SGSTTaxAmount = s.Sum(m => m.SGSTTaxAmount)
                 }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Rows never reconciled (null) are always included; otherwise only rows whose flag equals
+        /// the argument.
+        /// </summary>
+        public List<Vouchers.InventoryEntities.TaxReconcileEntity> GetTaxReconciliationEntries(bool? showReconciledOnly)
+        {
+            using (InitDataEntity())
+            {
+                return DataEntity.Sales
+                    .Where(w => w.BusinessId == BusinessId
+                    && w.YearId == YearId
+                    && (w.IsReconcile == null || w.IsReconcile == showReconciledOnly))
+                    .Select(s => new Vouchers.InventoryEntities.TaxReconcileEntity()
+                    {
+                        AccountName = s.Account.AccountName,
+                        IsReconcile = s.IsReconcile == null ? false : s.IsReconcile,
+                        BillAmount = s.GrandTotal,
+                        BusinessId = s.BusinessId,
+                        InvoiceDate = s.InvoiceDate,
+                        InvoiceNumber = s.InvoiceNumber,
+                        ParentVoucherTypeId = s.VoucherType.ParentVoucherTypeId,
+                        UserId = UserId,
+                        VoucherId = s.SalesId,
+                        VoucherName = s.VoucherType.VoucherTypeName,
+                        TaxAmount = s.TaxAmount,
+                        ReconcileDate = s.ReconcileDate,
+                        IGSTTaxAmount = s.IGSTTotal.HasValue ? s.IGSTTotal.Value : 0,
+                        CGSTTaxAmount = s.CGSTTotal.HasValue ? s.CGSTTotal.Value : 0,
+                        SGSTTaxAmount = s.SGSTTotal.HasValue ? s.SGSTTotal.Value : 0,
+                        StateName = (s.SalesAccountAddress != null && s.SalesAccountAddress.State != null ? s.SalesAccountAddress.State.StateName : string.Empty),
+                        YearId = s.YearId
+                    })
+                    .OrderBy(o => o.InvoiceDate)
+                    .ToList();
+            }
+        }
+
+        /// <summary>
+        /// Sets the reconcile flag and date of a sale of this business; false when it is not found.
+        /// </summary>
+        public bool UpdateTaxReconcile(Guid salesId, bool isReconcile, DateTime reconcileDate)
+        {
+            using (InitDataEntity())
+            {
+                var sale = DataEntity.Sales.Where(w => w.BusinessId == BusinessId && w.SalesId == salesId).SingleOrDefault();
+                if (sale != null)
+                {
+                    sale.IsReconcile = isReconcile;
+                    sale.ReconcileDate = reconcileDate;
+                    SaveChanges(MethodBase.GetCurrentMethod());
+                    return true;
+                }
+
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// True when another sale of this business and year has the same invoice number; an empty
+        /// number is never a duplicate.
+        /// </summary>
+        public bool IsDuplicate(Guid salesId, string invoiceNumber)
+        {
+            if (string.IsNullOrEmpty(invoiceNumber))
+            {
+                return false;
+            }
+
+            using (InitDataEntity())
+            {
+                return DataEntity.Sales.Where(w => w.BusinessId == BusinessId && w.YearId == YearId && w.SalesId != salesId && w.InvoiceNumber == invoiceNumber).Any();
             }
         }
     }

@@ -112,7 +112,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                 // sale. The challan number and date are also copied onto the sale.
                 if (salesSaveEntity.salesOtherDetailEntity != null)
                 {
-                    SalesOtherDetail saleOtherdetails = AddUpdateInvoiceOtherDetails(salesSaveEntity.salesOtherDetailEntity);
+                    InvoiceOtherDetail saleOtherdetails = AddUpdateInvoiceOtherDetails(salesSaveEntity.salesOtherDetailEntity);
                     saleOtherdetails.SalesId = sale.SalesId;
                     sale.ChallanNumber = salesSaveEntity.salesOtherDetailEntity.ChallanNumber;
                     sale.ChallanDate = salesSaveEntity.salesOtherDetailEntity.ChallanDate;

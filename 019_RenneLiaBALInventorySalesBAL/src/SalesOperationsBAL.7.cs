@@ -354,14 +354,14 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         base.SaveChanges(MethodInfo.GetCurrentMethod());
                         // VoucherNumber is read from the tracked entity in memory, so it is still
                         // available after the row has been deleted.
-                        deleteResult = new DeleteResult(salesId, DeleteResult.DeleteState.Yes, objSales.VoucherNumber);
+                        deleteResult = new DeleteResult(salesId, DeleteResult.DeleteState.DeleteSuccess, objSales.VoucherNumber);
                     }
                     else
                     {
                         // Not-found is reported through the result, not thrown, so callers only
                         // need to check DeleteState.
                         operationErrorDetails.Add("Sales voucher does not exist");
-                        deleteResult = new DeleteResult(salesId, DeleteResult.DeleteState.No, operationErrorDetails);
+                        deleteResult = new DeleteResult(salesId, DeleteResult.DeleteState.DeleteFail, operationErrorDetails);
                     }
                 }
             }
@@ -369,7 +369,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
             {
                 // Only the exception message is kept. The exception type and stack are not passed
                 // back to the caller.
-                deleteResult = new DeleteResult(salesId, DeleteResult.DeleteState.No, ex.Message);
+                deleteResult = new DeleteResult(salesId, DeleteResult.DeleteState.DeleteFail, ex.Message);
             }
             return deleteResult;
         }

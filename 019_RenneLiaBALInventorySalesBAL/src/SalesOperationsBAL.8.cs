@@ -138,7 +138,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                                   UpdatedOn = s.UpdatedOn,
                                   YearId = s.YearId,
                                   DiscountPercent = s.DiscountPercent,
-                                  Account = new Master.AccountMasterEntities.AccountEntity
+                                  Account = new RenneLia.Master.AccountMasterEntities.AccountEntity
                                   {
                                       AccountName = s.Account.AccountName,
                                   }

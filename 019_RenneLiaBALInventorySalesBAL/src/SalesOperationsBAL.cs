@@ -56,7 +56,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
 
             // Every member here reads the batch's Product directly, so a batch must have its
             // product loaded.
-            TypeAdapterConfig<ProductBatch, Master.InventoryMasterEntities.ProductBatchEntity>.NewConfig()
+            TypeAdapterConfig<ProductBatch, RenneLia.Master.InventoryMasterEntities.ProductBatchEntity>.NewConfig()
                 .MapFrom(dst => dst.ProductName, src => src.Product.ProductName)
                 .MapFrom(dst => dst.HSNCode, src => src.Product.HSNCode)
                 .MapFrom(dst => dst.SalesTaxPercentage, src => src.Product.SalesTaxPercentage != null ? src.Product.SalesTaxPercentage.Value : 0M)

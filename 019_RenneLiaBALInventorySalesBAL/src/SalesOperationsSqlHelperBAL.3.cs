@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlTypes;
 using Enums = RenneLia.Enums;
-using SourceDates = RenneLia.Common.SourceDates;
 using DataTypeConversion = RenneLia.Common.DataTypeConversion;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.Vouchers.InventoryEntities;
@@ -276,8 +275,8 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         sqlParameters.Add(new SqlParametersEntity { ParameterName = "EWayDates", DbType = System.Data.DbType.DateTime, Value = salesSaveEntity.ewaybillDetailEntity.EWayDates ?? (object)System.DBNull.Value });
                         sqlParameters.Add(new SqlParametersEntity { ParameterName = "TransportAccountId", DbType = System.Data.DbType.Guid, Value = salesSaveEntity.ewaybillDetailEntity.TransportAccountId });
                         sqlParameters.Add(new SqlParametersEntity { ParameterName = "TransportId", DbType = System.Data.DbType.String, Value = salesSaveEntity.ewaybillDetailEntity.TransportId });
-                        sqlParameters.Add(new SqlParametersEntity { ParameterName = "TransportModeTypeId", DbType = System.Data.DbType.Int16, Value = salesSaveEntity.ewaybillDetailEntity.TransportModeTypeId ?? (object)System.DBNull.Value });
-                        sqlParameters.Add(new SqlParametersEntity { ParameterName = "TransportSubTypeId", DbType = System.Data.DbType.Int16, Value = salesSaveEntity.ewaybillDetailEntity.TransportSubTypeId ?? (object)System.DBNull.Value });
+                        sqlParameters.Add(new SqlParametersEntity { ParameterName = "TransportModeTypeId", DbType = System.Data.DbType.Int16, Value = (short?)salesSaveEntity.ewaybillDetailEntity.TransportModeTypeId ?? (object)System.DBNull.Value });
+                        sqlParameters.Add(new SqlParametersEntity { ParameterName = "TransportSubTypeId", DbType = System.Data.DbType.Int16, Value = (short?)salesSaveEntity.ewaybillDetailEntity.TransportSubTypeId ?? (object)System.DBNull.Value });
                         sqlParameters.Add(new SqlParametersEntity { ParameterName = "VehicleNumber", DbType = System.Data.DbType.String, Value = salesSaveEntity.ewaybillDetailEntity.VehicleNumber });
                         sqlHelper.ExecuteNoneQuery(query, sqlParameters, false);
                     }

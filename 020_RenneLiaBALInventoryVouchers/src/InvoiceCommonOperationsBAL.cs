@@ -4,10 +4,8 @@ using System.Data.Entity;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.GistData;
 using FastMapper;
-using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.BAL.CommonOperations;
-using RenneLia.BAL.Account.Vouchers;
 
 
 namespace RenneLia.BAL.Inventory.Vouchers

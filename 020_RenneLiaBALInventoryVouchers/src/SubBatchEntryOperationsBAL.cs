@@ -1,19 +1,12 @@
 #region NameSpaces
 
-using RenneLia.Alerts.AlertBusinessLayer;
 using RenneLia.BAL.CommonOperations;
-using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.DAL.GistData;
-using RenneLia.Vouchers.AccountEntities;
 using RenneLia.Vouchers.InventoryEntities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using FastMapper;
-using RenneLia.BAL.Masters.AccountMastersBAL;
-using RenneLia.BAL.Account.Vouchers;
-using RenneLia.BAL.VouchersDataContract;
-using RenneLia.Common.DeleteOperations;
 using RenneLia.BusinessLayer;
 using System.Reflection;
 #endregion

@@ -76,7 +76,7 @@ namespace RenneLia.BAL.Master.ProductBAL
                 {
                   List<string>childEntity  = new List <string>();
                   if (product != null) childEntity.Add("Product");
-                    result = new DeleteResult(id, DeleteResult.DeleteState.Failure, childEntity);
+                    result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, childEntity);
                 }
                 else
                 {
@@ -85,7 +85,7 @@ namespace RenneLia.BAL.Master.ProductBAL
                     ProductGroup group = DataEntity.ProductGroups.Where(w => w.BusinessId == BusinessId && w.GroupId == id).SingleOrDefault();
                     if (group.IsSystemDefined)
                     {
-                        result = new DeleteResult(id, DeleteResult.DeleteState.Failure, "Can't delete system defined group");
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, "Can't delete system defined group");
                     }
                     else
                     {
@@ -93,13 +93,13 @@ namespace RenneLia.BAL.Master.ProductBAL
                         base.SaveChanges(MethodBase.GetCurrentMethod());
                         // The group name is read from the removed object after saving, to be
                         // reported in the result.
-                        result = new DeleteResult(id, DeleteResult.DeleteState.Success, group.GroupName);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, group.GroupName);
                     }
                 }
             }
             catch (Exception ex)
             {
-                result = new DeleteResult(id, DeleteResult.DeleteState.ExceptionWhileDelete, ex.Message);
+                result = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return result;
         }

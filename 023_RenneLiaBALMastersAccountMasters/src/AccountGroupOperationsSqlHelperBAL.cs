@@ -1,6 +1,7 @@
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.DAL.SqlHelperDAL.Entities;
 using RenneLia.Master.AccountMasterEntities;
+using RenneLia.Enums;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -3,6 +3,7 @@ using RenneLia.BusinessLayer;
 using RenneLia.CommonEntities;
 using RenneLia.DAL.AccMasterData.AccMasterEntities;
 using RenneLia.Master.AccountMasterEntities;
+using RenneLia.Enums;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FastMapper;
 using RenneLia.CommonEntities;
-using RenneLia.DAL.SqlHelperDAL.SqlHelperClasses;
 using RenneLia.Enums;
 using RenneLia.Master.AccountMasterEntities;
 using System.Collections.ObjectModel;

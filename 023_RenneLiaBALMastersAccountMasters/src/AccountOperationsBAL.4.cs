@@ -4,6 +4,7 @@ using RenneLia.Common;
 using RenneLia.DAL.AccMasterData;
 using RenneLia.Master.Account.Entities;
 using RenneLia.Master.AccountMasterEntities;
+using RenneLia.Enums;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

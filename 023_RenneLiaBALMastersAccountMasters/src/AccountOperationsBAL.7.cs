@@ -8,7 +8,7 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
     using BusinessLayer;
     using DAL.AccMasterData.AccMasterEntities;
     using FastMapper;
-    using Master.AccountMasterEntities;
+    using RenneLia.Master.AccountMasterEntities;
 
     public partial class AccountOperationsBAL : AccMasterBaseClass
     {

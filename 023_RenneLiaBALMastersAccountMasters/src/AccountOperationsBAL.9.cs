@@ -11,7 +11,6 @@ using RenneLia.DAL.AccMasterData.AccMasterEntities;
 using RenneLia.Master.Account.Entities;
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Enums;
-using RenneLia.Enums.Entities.AccountMasters;
 
 #endregion
 

@@ -74,7 +74,7 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                             //This Account has following records. Therefore, we can't delete this account.
                             associateQueries.Add("Account Ledger/Transactions");
 
-                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.Associated, associateQueries);
+                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.DeleteFail, associateQueries);
                         }
                         else
                         {
@@ -94,7 +94,7 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
 
                             // The account entity is still held in memory after Remove, so its name
                             // can be read for the success message.
-                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.Success, account.AccountName);
+                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.DeleteSuccess, account.AccountName);
                         }
                     }
                     else
@@ -103,13 +103,13 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                         {
                             associateQueries.Add("System defined account");
 
-                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.Associated, associateQueries);
+                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.DeleteFail, associateQueries);
                         }
                         else
                         {
                             associateQueries.Add("Account does not exist");
 
-                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.Error, associateQueries);
+                            deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.DeleteError, associateQueries);
                         }
                     }
 
@@ -120,7 +120,7 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                 // Failures are returned as an Error result carrying the exception message instead
                 // of being rethrown. Callers must check DeleteState rather than rely on catching
                 // exceptions.
-                deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.Error, ex.Message);
+                deleteResult = new DeleteResult(accountId, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
 
             return deleteResult;

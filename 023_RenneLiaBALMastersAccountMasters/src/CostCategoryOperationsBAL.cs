@@ -75,12 +75,12 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                     SaveChanges(MethodBase.GetCurrentMethod());
                     // The name is read from the entity after removal, so the success result still
                     // names the deleted category.
-                    deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Success, Category.CategoryName);
+                    deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, Category.CategoryName);
                 }
             }
             catch (Exception ex)
             {
-                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Error, ex.Message);
+                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return deleteResult;
         }

@@ -126,12 +126,12 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                     var Center = DataEntity.CostCenterMasters.Where(w => w.CostCenterId == id).SingleOrDefault();
                     DataEntity.CostCenterMasters.Remove(Center);
                     SaveChanges(MethodBase.GetCurrentMethod());
-                    deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Success,Center.CostCenterName);
+                    deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess,Center.CostCenterName);
                 }
             }
             catch(Exception ex)
             {
-                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Error, ex.Message);
+                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return deleteResult;
         }

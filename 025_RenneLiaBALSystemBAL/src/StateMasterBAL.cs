@@ -35,7 +35,7 @@ namespace RenneLia.BAL.SystemBAL
                                          CountryId = s.CountryId,
                                          StateId = s.StateId,
                                          StateName = s.StateName,
-                                         StateCountryName = s.Country.CountryName
+                                         StateCountryName = this.DataEntity.Countries.Where(c => c.CountryId == s.CountryId).Select(c => c.CountryName).FirstOrDefault()
                                      }).OrderBy(o => o.StateCountryName).ThenBy(o => o.StateName).ToList());
             }
         }
@@ -55,7 +55,7 @@ namespace RenneLia.BAL.SystemBAL
                                         CountryId = s.CountryId,
                                         StateId = s.StateId,
                                         StateName = s.StateName,
-                                        StateCountryName = s.Country.CountryName
+                                        StateCountryName = this.DataEntity.Countries.Where(c => c.CountryId == s.CountryId).Select(c => c.CountryName).FirstOrDefault()
                                     }).OrderBy(o => o.StateCountryName).ThenBy(o => o.StateName).ToList());
             }
         }
@@ -75,7 +75,7 @@ namespace RenneLia.BAL.SystemBAL
                                     CountryId = s.CountryId,
                                     StateId = s.StateId,
                                     StateName = s.StateName,
-                                    StateCountryName = s.Country.CountryName
+                                    StateCountryName = this.DataEntity.Countries.Where(c => c.CountryId == s.CountryId).Select(c => c.CountryName).FirstOrDefault()
                                 }).FirstOrDefault();
 
             }
@@ -97,7 +97,7 @@ namespace RenneLia.BAL.SystemBAL
                                     CountryId = s.CountryId,
                                     StateId = s.StateId,
                                     StateName = s.StateName,
-                                    StateCountryName = s.Country.CountryName
+                                    StateCountryName = this.DataEntity.Countries.Where(c => c.CountryId == s.CountryId).Select(c => c.CountryName).FirstOrDefault()
                                 }).FirstOrDefault();
             }
         }

@@ -9,6 +9,8 @@ using RenneLia.CommonEntities;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.SystemData;
 using RenneLia.DAL.SystemData.SystemEntities;
+using RenneLia.Enums;
+using Module = RenneLia.DAL.SystemData.SystemEntities.Module;
 using FastMapper;
 using ReportBuilder.Entities;
 namespace RenneLia.BAL.SystemBAL

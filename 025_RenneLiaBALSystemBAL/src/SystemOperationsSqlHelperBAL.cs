@@ -7,7 +7,6 @@ namespace RenneLia.BAL.SystemBAL
     using System.Data.SqlClient;
     using System.Text;
 
-    using RenneLia.BAL.BaseClasses;
     using RenneLia.CommonEntities;
     using RenneLia.DAL.SqlHelperDAL;
     using RenneLia.DAL.SqlHelperDAL.Entities;

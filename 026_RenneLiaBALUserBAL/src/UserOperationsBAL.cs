@@ -265,20 +265,20 @@ namespace RenneLia.BAL.UserBAL
                     var user = DataEntity.Users.Where(w => w.UId == id).SingleOrDefault();
                     if (user.IsSystemDefined)
                     {
-                        result = new DeleteResult(id, DeleteResult.DeleteState.NotDeleted, "Can't delete system defined user");
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, "Can't delete system defined user");
                     }
                     else
                     {
                         DataEntity.Users.Remove(user);
                         SaveChanges(MethodInfo.GetCurrentMethod());
 
-                        result = new DeleteResult(id, DeleteResult.DeleteState.Deleted, user.FirstName);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, user.FirstName);
                     }
                 }
             }
             catch (Exception ex)
             {
-                result = new DeleteResult(id, DeleteResult.DeleteState.Exception, ex.Message);
+                result = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return result;
         }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace RenneLia.CommonUserControls
 {
+    using Enums;
     using CustomControls;
     using EventArguments;
     using Common;

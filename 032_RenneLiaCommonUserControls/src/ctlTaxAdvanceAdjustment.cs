@@ -6,11 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
-using RenneLia.BusinessEntities.Vouchers;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
-using RenneLia.BusinessLayer.Master.AccountMastersBAL;
 using RenneLia.BusinessLayer.FinancialManagement.Vouchers;
 using System.ComponentModel;
 

@@ -34,5 +34,6 @@ namespace RenneLia.DAL.VoucherData.VoucherEntities
         public Nullable<decimal> RateMargin { get; set; }
     
         public virtual Product Product { get; set; }
+        public virtual WarrantyType WarrantyType { get; set; }
     }
 }

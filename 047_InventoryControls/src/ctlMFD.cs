@@ -139,7 +139,7 @@ namespace InventoryControls
 
                 // The input is cleared only on success, so a refused delete leaves the record on
                 // screen; base.Delete receives the result either way.
-                if (Result.Status == DeleteResult.DeleteState.Success)
+                if (Result.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     ClearInput();
                 }

@@ -14,15 +14,12 @@ namespace InventoryControls
 
     using ProductBAL = RenneLia.BAL.Master.ProductBAL;
 
-    using CommonEnums = RenneLia.Enums.Common;
 
-    using ImportExport = ImportExportData.DataToExcel;
     using AccountMasterEntities = RenneLia.Master.Account.Entities;
     using Common = RenneLia.Common;
     using Settings = RenneLia.Common.Settings;
     using RenneLia.BAL.BusinessConfigBAL;
     using RenneLia.CustomControls;
-    using RenneLia.Enums.Common;
     using RenneLia.Common.Resources;
     using RenneLia.BAL.Masters.AccountMastersBAL;
     using RenneLia.BusinessEntities;

@@ -1,7 +1,6 @@
 using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
-using RenneLia.Common.Resources.Lib.StringUtils;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
@@ -14,7 +13,6 @@ using System.Windows.Forms;
 using RenneLia;
 using static RenneLia.BaseWindow;
 using RenneLia.Common.DeleteOperations;
-using RenneLia.Navigation;
 namespace InventoryControls
 {
     public partial class ctlProduct : InventoryControlBase
@@ -191,7 +189,7 @@ namespace InventoryControls
                 var result =new ProductOperationsBAL(GlobalVariables.UserId,GlobalVariables.BusinessId,GlobalVariables.YearId).Delete(productId);
                 // Input is cleared only on a real delete; any other status shows the message and
                 // keeps the form as it is.
-                if (result.Status == DeleteResult.DeleteState.DataDeleted)
+                if (result.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     this.ClearInput();
                 }

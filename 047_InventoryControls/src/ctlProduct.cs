@@ -1,5 +1,3 @@
-using RenneLia.Common.Resources.Master.Inventory;
-using RenneLia.Common.Resources.Vouchers.Sales;
 using System;
 using System.Windows.Forms;
 using Core = RenneLia;

@@ -322,7 +322,7 @@ namespace RenneLia.OrderControls
                         SalesUnitName = s.SUnitName
                     }).OrderBy(o => o.ProductName).ToList();
 
-            global::CoreControls.BindItems.BindListItems.BindProduct(listViewProductSelect, new System.Collections.ObjectModel.ReadOnlyCollection<ProductEntity>(filteredProducts), false, false, true);
+            RenneLia.CoreControls.BindItems.BindListItems.BindProduct(listViewProductSelect, new System.Collections.ObjectModel.ReadOnlyCollection<ProductEntity>(filteredProducts), false, false, true);
             listViewProductSelect.BringToFront();
             listViewProductSelect.Visible = true;
             listViewProductSelect.HeaderStyle = ColumnHeaderStyle.Nonclickable;
@@ -763,7 +763,7 @@ namespace RenneLia.OrderControls
                 DeleteResult res = salesOrderOperationsBAL.Delete(ordId);
                 // The screen is cleared only on success. On failure the order stays on screen and
                 // the returned message is shown. Either way the result goes to the base class.
-                if (res.Status == DeleteResult.DeleteState.Success)
+                if (res.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     ClearInput();
                 }

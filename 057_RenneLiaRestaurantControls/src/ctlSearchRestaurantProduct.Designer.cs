@@ -117,7 +117,7 @@ namespace RenneLia.RestaurantControls
             0,
             0,
             0});
-            this.txtSearch.TextBoxDrCr = Dorbenia.Enums.AmountTypeEnum.None;
+            this.txtSearch.TextBoxDrCr = RenneLia.Enums.AmountTypeEnum.None;
             this.txtSearch.TextBoxExpDateFormat = null;
             this.txtSearch.ToolTipOnFocus = null;
             this.txtSearch.ValidValue = null;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
-using RenneLia.Common.MessagesList;
 using RenneLia.EventArguments;
 
 namespace RenneLia.RestaurantControls

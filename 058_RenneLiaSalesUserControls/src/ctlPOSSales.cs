@@ -951,10 +951,10 @@ namespace RenneLia.SalesUserControls
             CounterOperationsSqlHelperBAL balCounter = new CounterOperationsSqlHelperBAL(Common.GlobalVariables.UserId, Common.GlobalVariables.BusinessId, Common.GlobalVariables.YearId);
             // A counter registered to this machine's host name wins. Otherwise the first listed
             // counter is used, and if no counters exist counterId stays null.
-            CounterEntity counterEntity = balCounter.GetByMachineName(hostname);
+            RenneLia.Master.InventoryMasterEntities.CounterEntity counterEntity = balCounter.GetByMachineName(hostname);
             if(counterEntity == null)
             {
-                ReadOnlyCollection<CounterEntity> lstCounters = balCounter.List();
+                ReadOnlyCollection<RenneLia.Master.InventoryMasterEntities.CounterEntity> lstCounters = balCounter.List();
                 if ((lstCounters != null) && (lstCounters.Count > 0))
                 {
                     counterId = lstCounters[0].CounterId;

@@ -16,7 +16,6 @@ using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.Enums;
 using RenneLia.CustomControls;
 using RenneLia.BAL.Masters.AccountMastersBAL;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.EventArguments;
 using RenneLia;
@@ -118,7 +117,7 @@ namespace RenneLia.SalesUserControls
                 {
                     // A line without its own godown falls back to the business's default godown,
                     // which is fetched once before the loop.
-                    Guid salesGodownId = detailEntity.GodownId == Guid.Empty ? godownId : detailEntity.GodownId;
+                    Guid salesGodownId = (detailEntity.GodownId ?? Guid.Empty) == Guid.Empty ? godownId : detailEntity.GodownId.Value;
                     // Each line is written into the last grid row, which is kept empty.
                     // AddGridEmptyRow at the end of the loop then adds a fresh empty row for the
                     // next line.
@@ -129,13 +128,13 @@ namespace RenneLia.SalesUserControls
                     ProductBatchEntity productBatchEntity = null;
                     // Lines with no batch use the product's default batch. If no batch comes back,
                     // the initializer below throws.
-                    if (detailEntity.BatchId == Guid.Empty)
+                    if ((detailEntity.BatchId ?? Guid.Empty) == Guid.Empty)
                     {
                         productBatchEntity = productSqlHelperBAL.GetProductDefaultBatch(detailEntity.ProductId);
                     }
                     else
                     {
-                        productBatchEntity = productSqlHelperBAL.GetProductBatch(detailEntity.BatchId);
+                        productBatchEntity = productSqlHelperBAL.GetProductBatch(detailEntity.BatchId.Value);
                     }
                     SelectedBatchAddionalInfo selectedBatchAddionalInfo = new SelectedBatchAddionalInfo
                     {

@@ -2,41 +2,28 @@ using System;
 using System.Windows.Forms;
 using RenneLia.BusinessEntities;
 using RenneLia.CommonEntities;
-using RenneLia.CommonEntities.Inventory.InventoryEntities;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
 
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.VouchersBL.Inventory;
 using System.Collections.Generic;
 
 using ProductMastersEntities = RenneLia.Master.InventoryMasterEntities;
 using ProductMastersBAL = RenneLia.BAL.Master.InventoryMastersBAL;
 using ProductVouchersEntity = RenneLia.Vouchers.InventoryEntities;
 using ProductVouchersBAL = RenneLia.BAL.OrderVouchers;
-using VchBAL = RenneLia.BAL.VouchersBAL;
 using VchEnt = RenneLia.Vouchers.InventoryEntities;
 using SqlHelperEntities = RenneLia.BAL.SqlHelper;
 using SqlHelperDAL = RenneLia.DAL.SqlHelperDAL;
 using RenneLia.Enums;
 using RenneLia.Common;
-using RenneLia.CommonUserControls.ctlStandard;
 using RenneLia.CommonUserControls;
-using RenneLia.Account;
-using RenneLia.BusinessView;
-using RenneLia.Master.Account.Entities.Account;
-using RenneLia.UI.CommonUserControls;
-using RenneLia.CommonUserControls.ctlForms;
-using gistConstants = RenneLia.Common.GistConstants;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 
-using RenneLia.LoadDataToUI;
 using RenneLia.Common.DeleteOperations;
 using CommonEntities = RenneLia.CommonEntities;
 using SystemBAL = RenneLia.BAL.SystemBAL;
 using SalesBAL = RenneLia.BAL.Inventory.SalesBAL;
-using SalesEntities = RenneLia.BusinessEntities.Inventory.SalesEntities;
-using RenneLia.Common.Resources.language.culture;
 
 namespace RenneLia.SalesUserControls
 {

@@ -6,6 +6,7 @@ using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.CustomControls;
 using RenneLia.Enums;
+using Settings = RenneLia.Common.Settings;
 #endregion
 namespace RenneLia.SalesUserControls
 {

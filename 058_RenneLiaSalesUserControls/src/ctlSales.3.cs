@@ -6,10 +6,8 @@ using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.OrderVouchers;
-using RenneLia.BAL.Sales;
 using RenneLia.BAL.SystemBAL;
 using BE = RenneLia.BusinessEntities;
-using RenneLia.Common.CacheManagers;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
 using RenneLia.CommonEntities;
@@ -20,11 +18,9 @@ using RenneLia.Enums;
 using RenneLia.EventArguments;
 using RenneLia.Master.Account.Entities;
 using RenneLia.Master.InventoryMasterEntities;
-using RenneLia.Resources;
 using RenneLia.Vouchers.InventoryEntities;
 using System.Windows.Forms;
 using RenneLia.Common;
-using RenneLia.Keyboard;
 
 namespace RenneLia.SalesUserControls
 {

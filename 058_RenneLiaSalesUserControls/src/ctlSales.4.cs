@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using CoreControls.BindItems;
+using RenneLia.CoreControls.BindItems;
 using RenneLia;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BAL.Masters.AccountMastersBAL;
@@ -28,6 +28,7 @@ using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.Common.Resources;
 using RenneLia.DAL.SqlHelperDAL.Entities;
+using InventoryControls.TaxControls;
 
 namespace RenneLia.SalesUserControls {
     public partial class ctlSales : SalesBaseControl {

@@ -18,7 +18,6 @@ using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.BAL.SqlHelper;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.Vouchers.InventoryEntities;
 
@@ -147,7 +146,7 @@ namespace RenneLia.SalesUserControls
             else
             {              
                 var batchDetail =
-                    productSqlHelperBAL.GetProductDefaultBatch(productId, accountId, VoucherTypeEnum.Sales,
+                    productSqlHelperBAL.GetProductDefaultBatch(productId, accountId ?? Guid.Empty, VoucherTypeEnum.Sales,
                         (ProductRateMethodEnum)(SettingVariables.Product.ProductRateSelectionMethod == 1
                             ? (int)productEntity.ProductOption.ProductRateSelectionMethod
                             : SettingVariables.Product.ProductRateSelectionMethod));

@@ -9,27 +9,17 @@ using RenneLia.CommonEntities;
 using RenneLia.Master.Account.Entities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.Core.CustomControls;
-using RenneLia.Common.GridView.BasicGridView;
 using RenneLia.Common.Settings;
 using RenneLia.BusinessEntities;
-using RenneLia.BAL.Master.AccountMastersBAL;
 using RenneLia.Enums;
 using RenneLia.EventArguments;
 using RenneLia.BAL.Inventory.SalesBAL;
-using RenneLia.Common.SequenceNumbers;
 using RenneLia.CommonUserControls;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.BAL.SystemBAL;
-using RenneLia.Common.Validators;
 using RenneLia.Common.Resources;
-using RenneLia.Common.DataMigration;
-using RenneLia.Common.WindowsApplicationLoader;
 using System.ComponentModel;
 using RenneLia.Common.DeleteOperations;
-using RenneLia.Common.ApiInvoices;
-using RenneLia.Master.Inventory.Helpers;
-using RenneLia.ReportEntities;
-using Constants = RenneLia.Common.Constants;
 
 namespace RenneLia.SalesUserControls
 {
@@ -288,7 +278,7 @@ namespace RenneLia.SalesUserControls
                 Guid salesId = Guid.Parse(Convert.ToString(Id));
 
                 DeleteResult deleteResult = new RenneLia.BAL.Inventory.SalesBAL.SalesOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).DeleteSales(salesId);
-                if (deleteResult.Status != DeleteResult.DeleteState.Success)
+                if (deleteResult.Status != DeleteResult.DeleteState.DeleteSuccess)
                 {
                     ShowMessage(deleteResult.Message);
                 }
@@ -413,7 +403,7 @@ namespace RenneLia.SalesUserControls
 
                     RunBuyerDiscountBackGroundWorker(saleEntity.CustomerId, Guid.Empty);                   
 
-                    BindGrid();
+                    BindGrid(false);
 
                     if (salesPOSControl != null)
                     {

@@ -8,6 +8,7 @@ using RenneLia.CommonUserControls;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
+using Settings = RenneLia.Common.Settings;
 using RenneLia.CommonEntities;
 using RenneLia.CoreControls.Enums;
 using RenneLia.CoreControls.UserControls;
@@ -26,26 +27,14 @@ using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.DAL.SqlHelperDAL.Entities;
-using RenneLia.EventArguments.Grid;
 using RenneLia.CommonUserControls.AIControls;
 using RenneLia.CommonUserControls.Classes;
-using RenneLia.BAL.ReportsBAL;
-using RenneLia.Vouchers.Entities.ReportEntities;
-using RenneLia.CoreUtilities.Functions;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.CoreControls.CoreControls.InputControls;
-using RenneLia.CommonUserControls.Classes.Enums;
-using RenneLia.Utilities.Functions;
-using RenneLia.BAL.Inventory.TablesBAL;
-using RenneLia.Vouchers.TableDescriptions;
 using ctlGistSearch = RenneLia.CoreControls.UserControls.ctlGistSearch;
 using RenneLia.BusinessEntities;
-using RenneLia.BAL.PrinterSettingsBAL;
 using System.Net;
-using RenneLia.Printing;
-using RenneLia.Printing.Classes;
-using RenneLia.Printing.Invoice;
-using RenneLia.PrinterSettings;
+using InventoryControls.TaxControls;
 
 #endregion
 
@@ -269,7 +258,7 @@ namespace RenneLia.SalesUserControls
             {
                 CreateBALObjectInstances();
 
-                txtCustomer.F2TypeEnum = F2TypeEnum.CustomerOnly;
+                txtCustomer.F2TypeEnum = CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum.CustomerOnly;
                 lstExpences = new List<PurchaseSalesExpenceEntity>();
                 expenseView = new ctlExpenseView();
                 expenseView.Visible = true;
@@ -466,7 +455,7 @@ namespace RenneLia.SalesUserControls
             // A counter registered for this machine's host name wins; otherwise the first counter
             // in the list is used. With no counters at all, counterId stays Guid.Empty and
             // counterName stays empty.
-            CounterEntity counterEntity = counterOperationsBAL.GetByMachineName(machineName);
+            RenneLia.Master.InventoryMasterEntities.CounterEntity counterEntity = counterOperationsBAL.GetByMachineName(machineName);
             if (counterEntity == null)
             {
                 var  counterList = counterOperationsBAL.List();

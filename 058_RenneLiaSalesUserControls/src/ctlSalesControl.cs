@@ -2,15 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RenneLia.Core.CustomControls.Controls;
-using RenneLia.Master.InventoryMasterEntities.UnitEntities;
-using RenneLia.Master.InventoryMasterEntities.ProductEntities;
-using RenneLia.BAL.Master.InventoryMastersBAL.ProductBAL;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.OrderVouchers;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.BAL.SqlHelper.VoucherSearchHelpers;
 using RenneLia.Enums;
 using RenneLia.CommonUserControls;
 using System.Data.Common;
@@ -20,7 +14,7 @@ using RenneLia.CommonEntities;
 using RenneLia.Master.Account.Entities;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.BAL.Inventory.SalesBAL;
-using RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums;
+using static RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums;
 
 namespace RenneLia.SalesUserControls
 {

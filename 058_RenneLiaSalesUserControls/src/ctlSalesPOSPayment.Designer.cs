@@ -1,4 +1,4 @@
-using Enums = RenneLia.CommonEntities.Enums;
+using Enums = RenneLia.Enums;
 
 namespace RenneLia.SalesUserControls
 {

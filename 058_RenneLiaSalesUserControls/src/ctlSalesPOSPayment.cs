@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Enums = RenneLia.CommonEntities.Enums;
+using Enums = RenneLia.Enums;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.CustomControls;
@@ -246,8 +246,8 @@ namespace RenneLia.SalesUserControls
             AccountGroupOperationsBAL objAccountGroupOps = new AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             var lstDebtorsCreditorsAccountGroupIds = objAccountGroupOps.GetDebtorsCreditorsAccountGroupIds();
 
-            lstCashAccounts = objAccMastersSP.GetAccountListByType((short)(Enums.AccountSubGroups.Cash), "");
-            lstBankAccounts = objAccMastersSP.GetAccountListByType((short)(Enums.AccountSubGroups.BankAccounts), "");
+            lstCashAccounts = objAccMastersSP.GetAccountListByType((short)(Enums.AccountTypeEnum.Cash), "");
+            lstBankAccounts = objAccMastersSP.GetAccountListByType((short)(Enums.AccountTypeEnum.Bank), "");
             lstDebtorsCreditorsAccounts = objAccMastersSP.GetDebtorsCreditorsList(lstDebtorsCreditorsAccountGroupIds, "");
         }
 
@@ -268,7 +268,7 @@ namespace RenneLia.SalesUserControls
                     objSalesPOSPaymentEntity = new SalesPOSPaymentEntity()
                     {
                         AccountId = Guid.Parse(Convert.ToString(this.txtCashAccount.SelectedId)),
-                        PayModeId = (short)Enums.POSPaymentModes.Cash,
+                        PayModeId = (short)Enums.PaymentModeEnum.Cash,
                         AmountPaid = txtCashAmount.TextBoxDecimal,
                         SequenceNumber = 1
                     };
@@ -280,7 +280,7 @@ namespace RenneLia.SalesUserControls
                     objSalesPOSPaymentEntity = new SalesPOSPaymentEntity()
                     {
                         AccountId = Guid.Parse(Convert.ToString(this.txtCreditCardAccount.SelectedId)),
-                        PayModeId = (short)Enums.POSPaymentModes.CreditCard,
+                        PayModeId = (short)Enums.PaymentModeEnum.CreditCard,
                         AmountPaid = txtCreditCardAmount.TextBoxDecimal,
                         ReferenceNumber = this.txtCreditCardNumber.Text,
                         SequenceNumber = 2
@@ -293,7 +293,7 @@ namespace RenneLia.SalesUserControls
                     objSalesPOSPaymentEntity = new SalesPOSPaymentEntity()
                     {
                         AccountId = Guid.Parse(Convert.ToString(this.txtChequeBankAccount.SelectedId)),
-                        PayModeId = (short)Enums.POSPaymentModes.Cheque ,
+                        PayModeId = (short)Enums.PaymentModeEnum.Cheque ,
                         AmountPaid = txtChequeAmount.TextBoxDecimal,
                         ReferenceNumber = this.txtChequeNumber.Text,
                         SequenceNumber = 3
@@ -306,7 +306,7 @@ namespace RenneLia.SalesUserControls
                     objSalesPOSPaymentEntity = new SalesPOSPaymentEntity()
                     {
                         AccountId = Guid.Parse(Convert.ToString(this.txtCouponAccount.SelectedId)),
-                        PayModeId = (short)Enums.POSPaymentModes.CouponOrWallet,
+                        PayModeId = (short)Enums.PaymentModeEnum.EWallet,
                         AmountPaid = txtCouponAmount.TextBoxDecimal,
                         ReferenceNumber = this.txtCouponNumber.Text,
                         SequenceNumber = 4
@@ -323,7 +323,7 @@ namespace RenneLia.SalesUserControls
                 if (value != null && value.Count > 0)
                 {
                     // Set Cash Amount
-                    var entity = value.Where(w => w.PayModeId == (int)Enums.POSPaymentModes.Cash).FirstOrDefault();
+                    var entity = value.Where(w => w.PayModeId == (int)Enums.PaymentModeEnum.Cash).FirstOrDefault();
                     if (entity != null)
                     {
                         this.txtCashAccount.SelectedId = entity.AccountId;
@@ -332,7 +332,7 @@ namespace RenneLia.SalesUserControls
                     }
 
                     // Set Credit Card Amount
-                    var creditCardEntity = value.Where(w => w.PayModeId == (int)Enums.POSPaymentModes.CreditCard).FirstOrDefault();
+                    var creditCardEntity = value.Where(w => w.PayModeId == (int)Enums.PaymentModeEnum.CreditCard).FirstOrDefault();
                     if (creditCardEntity != null)
                     {
                         this.txtCreditCardAccount.SelectedId = creditCardEntity.AccountId;
@@ -342,7 +342,7 @@ namespace RenneLia.SalesUserControls
                     }
 
                     // Set Coupon Amount
-                    var couponEntity = value.Where(w => w.PayModeId == (int)Enums.POSPaymentModes.CouponOrWallet).FirstOrDefault();
+                    var couponEntity = value.Where(w => w.PayModeId == (int)Enums.PaymentModeEnum.EWallet).FirstOrDefault();
                     if (couponEntity != null)
                     {
                         this.txtCouponAccount.SelectedId = couponEntity.AccountId;
@@ -352,7 +352,7 @@ namespace RenneLia.SalesUserControls
                     }
 
                     // Set Cheque Amount
-                    var chequeEntity = value.Where(w => w.PayModeId == (int)Enums.POSPaymentModes.Cheque).FirstOrDefault();
+                    var chequeEntity = value.Where(w => w.PayModeId == (int)Enums.PaymentModeEnum.Cheque).FirstOrDefault();
                     if (chequeEntity != null)
                     {
                         this.txtChequeBankAccount.SelectedId = chequeEntity.AccountId;

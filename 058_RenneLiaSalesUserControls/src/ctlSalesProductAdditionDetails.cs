@@ -6,7 +6,7 @@ using System.Linq;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
-using RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums;
+using static RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
 using RenneLia.Enums;
@@ -21,10 +21,8 @@ using RenneLia.Common.Resources;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.BAL.OrderVouchers.Vouchers;
 using RenneLia.BAL.Vouchers;
 
-using RenneLia.BAL.SystemBAL.AccessUsers;
 
 /// <summary>
 /// This user control to manage the product addition additional ingormation such as discount and excise details and sales men

@@ -912,6 +912,28 @@ namespace RenneLia.Enums
             OtherVouchersBackDateEntry = -3011
         }
 
+        /// <summary>
+        /// GlobalVariables.UserPermissions keys of the account-voucher date rules, the same codes
+        /// as the -3000 series in Constants (Cant...Payment/Receipt/Voucher).
+        /// </summary>
+        public enum UserPermissionsEnum
+        {
+            FutureDateSalesVoucher = -3001,
+            BackDateSalesVoucherPayment = -3002,
+            FutureDatePurchaseVoucher = -3003,
+            BackDatePaymentReceipt = -3004,
+            UpdateBackDateEntry = -3005,
+            FutureDateEntry = -3007
+        }
+
+        /// <summary>
+        /// GlobalVariables.UserPermissions key of the future-date rule (Constants.CantEnterFutureVoucherDate).
+        /// </summary>
+        public enum Permission
+        {
+            AllowFutureDateEntries = -3007
+        }
+
         public enum BusinessPermissions
         {
             PreventFutureDateEntry = -3007

@@ -1,7 +1,6 @@
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
 using RenneLia.MISUserControls.Classes;
-using RenneLia.MISUserControls.MISControls;
 using RenneLia.Reports.BAL.MISReportBL;
 using RenneLia.Reports.Entities.MISReportEntity;
 using System.ComponentModel;

@@ -9,7 +9,6 @@ using RenneLia.CoreControls.ChartControls;
 using RenneLia.CustomControls;
 using RenneLia.Reports.BAL.MISReportBL;
 using RenneLia.Reports.Entities.MISReportEntity;
-using RenneLia.Common.Resources.Strings;
 using BrightIdeasSoftware;
 
 namespace RenneLia.MISUserControls.AccountMIS

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using RenneLia.Common;
 using RenneLia.Core;
 using RenneLia.Enums;
-using RenneLia.Reports.BAL.BusinessLogic;
-using RenneLia.Common.EntityFactory;
 using BrightIdeasSoftware;
 using RenneLia.Reports.BAL.MISReportBL;
 using RenneLia.Reports.Entities.MISReportEntity;
@@ -69,7 +67,7 @@ namespace RenneLia.MISUserControls.AccountMIS
                 // list has rows.
                 foreach (var v in lstProductProfit)
                 {
-                    string strXLabel = v.ProductName.TrimText(DataTypeConversion.MaxAccountNameength_For_Chart);
+                    string strXLabel = DataTypeConversion.TrimText(v.ProductName, DataTypeConversion.MaxAccountNameength_For_Chart);
                     // The full product name becomes the series name; only the tooltip uses the
                     // trimmed form.
                     string strSeriesName = v.ProductName;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using RenneLia.Common;
 using RenneLia.Core;
 using RenneLia.Enums;
-using RenneLia.Reports.BAL.BusinessLogic;
-using RenneLia.Common.EntityFactory;
 using BrightIdeasSoftware;
 using RenneLia.Reports.BAL.MISReportBL;
 using RenneLia.Reports.Entities.MISReportEntity;
@@ -82,7 +80,7 @@ namespace RenneLia.MISUserControls.AccountMIS
                 {
                     // Both names are cut to the same chart length; the full untrimmed pair is kept
                     // as the series name.
-                    string strXLabel = string.Format("{0}-{1}", v.AccountName.TrimText(DataTypeConversion.MaxAccountNameength_For_Chart), v.ProductName.TrimText(DataTypeConversion.MaxAccountNameength_For_Chart));
+                    string strXLabel = string.Format("{0}-{1}", DataTypeConversion.TrimText(v.AccountName, DataTypeConversion.MaxAccountNameength_For_Chart), DataTypeConversion.TrimText(v.ProductName, DataTypeConversion.MaxAccountNameength_For_Chart));
                     string strSeriesName = string.Format("{0}-{1}", v.AccountName, v.ProductName);
 
                     var thisChartSeries = new ChartSeries();

@@ -1,6 +1,3 @@
-using RenneLia.CoreControls.Label.BoldLabel;
-using RenneLia.CoreControls.Label.RegularLabel;
-using RenneLia.CoreControls.ComboBox;
 using RenneLia.CustomControls;
 namespace RenneLia.MISUserControls.ProductMIS
 {

@@ -11,7 +11,7 @@ using RenneLia.BusinessLayer.FinancialManagement.Vouchers;
 using RenneLia.AccountControls;
 using RenneLia.Common;
 using RenneLia.ConfigurationForms;
-using RenneLia.WindowManager;
+using static RenneLia.WindowManager;
 using RenneLia.ReportForms;
 using RenneLia.ReportForms.Invoices;
 using RenneLia.Forms.AccountForms;

@@ -77,7 +77,7 @@ namespace RenneLia.AccountControls.TaxAndGST
                 // Both SelectedId and Text must be set, because the getter reads only SelectedId
                 // and the user only sees Text.
                 txtReverseCharge.SelectedId = (short)value;
-                txtReverseCharge.Text = value.ToString().ReplaceUnderScoreWithSpace();
+                txtReverseCharge.Text = DataTypeConversion.ReplaceUnderScoreWithSpace(value.ToString());
             }
         }
 
@@ -97,7 +97,7 @@ namespace RenneLia.AccountControls.TaxAndGST
             set
             {
                 txtTaxibility.SelectedId = (short)value;
-                txtTaxibility.Text = value.ToString().ReplaceUnderScoreWithSpace();
+                txtTaxibility.Text = DataTypeConversion.ReplaceUnderScoreWithSpace(value.ToString());
             }
         } 
 
@@ -115,7 +115,7 @@ namespace RenneLia.AccountControls.TaxAndGST
             set
             {
                 txtITCEligibility.SelectedId = (short)value;
-                txtITCEligibility.Text = value.ToString().ReplaceUnderScoreWithSpace();
+                txtITCEligibility.Text = DataTypeConversion.ReplaceUnderScoreWithSpace(value.ToString());
             }
         }
         #endregion
@@ -146,7 +146,7 @@ namespace RenneLia.AccountControls.TaxAndGST
                 lstItem = new ListViewItem()
                 { 
                     Tag = (short)type,
-                    Text = type.ToString().ReplaceUnderScoreWithSpace()
+                    Text = DataTypeConversion.ReplaceUnderScoreWithSpace(type.ToString())
                 };
 
                 listviewITCEligibility.Items.Add(lstItem);
@@ -158,7 +158,7 @@ namespace RenneLia.AccountControls.TaxAndGST
                 lstItem = new ListViewItem()
                 {
                     Tag = (short)type,
-                    Text = type.ToString().ReplaceUnderScoreWithSpace()
+                    Text = DataTypeConversion.ReplaceUnderScoreWithSpace(type.ToString())
                 };
 
                 listviewReverseChargeType.Items.Add(lstItem);

@@ -8,7 +8,6 @@ using ConfigEntity = RenneLia.DAL.GistConfigData.ConfigEntities;
 using RenneLia.CommonEntities;
 using RenneLia.ConfigEntities;
 using RenneLia.Master.InventoryMasterEntities;
-using RenneLia.Master.InventoryMasterEntities.Result;
 
 namespace RenneLia.BAL.BusinessBAL
 {

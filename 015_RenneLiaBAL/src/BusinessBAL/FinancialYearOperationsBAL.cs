@@ -151,8 +151,9 @@ namespace RenneLia.BAL.BusinessBAL
 
             // Both helpers are bound to the new year's id, so the openings they write land in the
             // new year, not the old one.
-            Masters.AccountMastersBAL.AccountOperationsBAL accountOperationsBAL = new Masters.AccountMastersBAL.AccountOperationsBAL(DataEntity, userId, businessId, selectedYear.YearId);
-            Masters.AccountMastersBAL.AccountGroupOperationsBAL accountGroupOperationsBAL = new Masters.AccountMastersBAL.AccountGroupOperationsBAL(DataEntity,userId,businessId,selectedYear.YearId);
+            Masters.AccountMastersBAL.AccountOperationsBAL accountOperationsBAL = new Masters.AccountMastersBAL.AccountOperationsBAL(userId, businessId, selectedYear.YearId);
+            var accountDataEntity = accountOperationsBAL.InitDataEntity();
+            Masters.AccountMastersBAL.AccountGroupOperationsBAL accountGroupOperationsBAL = new Masters.AccountMastersBAL.AccountGroupOperationsBAL(userId,businessId,selectedYear.YearId);
 
             AccountHeadSystemIdEnum groupId;
             foreach (var item in DataEntity.AccountFinancialYearMappings.Where(w => w.BusinessId == businessId && w.YearId == selectedOldYearId).ToList())
@@ -174,11 +175,12 @@ namespace RenneLia.BAL.BusinessBAL
                 // A zero balance is stored as a debit. For example, debits of 500 and credits of
                 // 700 give -200, so the opening is Credit 200.
                 AmountTypeEnum type = balance >= 0 ? AmountTypeEnum.Debit : AmountTypeEnum.Credit;
-                accountOperationsBAL.AddUpdateFinancialYearOpening(item.AccountId, type, Math.Abs(balance), type, Math.Abs(balance), yearStart);
+                accountOperationsBAL.AddUpdateOpening(item.AccountId, type, Math.Abs(balance), type, Math.Abs(balance), yearStart);
                 accountOperationsBAL.AddUpdateAccountOpeningBalanceToLedger(item.AccountId, Math.Abs(balance), yearStart, type,false);
             }
 
-            var productOperationsBAL = new Master.ProductBAL.ProductOperationsBAL(DataEntity, userId, businessId, selectedYear.YearId);
+            var productOperationsBAL = new Master.ProductBAL.ProductOperationsBAL(userId, businessId, selectedYear.YearId);
+            var productDataEntity = productOperationsBAL.InitDataEntity();
             var products = productOperationsBAL.GetActiveProducts();
             // Builds one opening row per batch, godown, rack, rates, size, colour, dates, barcode
             // and estimate flag, summed over the old year's ledger. For example, inward 10 and
@@ -249,7 +251,7 @@ namespace RenneLia.BAL.BusinessBAL
                     {
                         BusinessId = businessId,
                         YearId = selectedYear.YearId,
-                        VoucherTypeId=(short)RenneLia.Master.InventoryMasterEntities.InventoryVoucherTypeEnum.Opening,
+                        VoucherTypeId=(short)VoucherTypeEnum.OpeningStock,
                         LineItemTotal = amount>=0?amount:0,
                         GrandTotal = amount>=0?amount:0,
                         BatchOpening=batch
@@ -260,6 +262,11 @@ namespace RenneLia.BAL.BusinessBAL
             // Nothing above is saved until this single call, so the new year, the closed flag and
             // all openings are committed together.
             SaveChanges(MethodBase.GetCurrentMethod());
+            // The account and product openings sit on their own contexts, held open above.
+            accountOperationsBAL.SaveChanges(MethodBase.GetCurrentMethod());
+            productOperationsBAL.SaveChanges(MethodBase.GetCurrentMethod());
+            accountDataEntity.Dispose();
+            productDataEntity.Dispose();
             return selectedYear.YearId;
 
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using RenneLia.BusinessLayer;
-using RenneLia.CommonEntities.CommonDataEntities;
 using RenneLia.DAL.GistConfigData.ConfigEntities;
 
 using FastMapper;

@@ -75,7 +75,7 @@ namespace RenneLia.BAL.BusinessConfigBAL
                     {
                         refs.Add("Product/Transactions");
                     }
-                    delRes = new DeleteResult(id, DeleteResult.DeleteState.Failed, refs);
+                    delRes = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, refs);
                 }
                 else
                 {
@@ -85,13 +85,13 @@ namespace RenneLia.BAL.BusinessConfigBAL
                     Godown godown = DataEntity.Godowns.Where(w => w.BusinessId == BusinessId && w.GodownId == id).SingleOrDefault();
                     if (godown.IsSystemDefined)
                     {
-                        delRes = new DeleteResult(id, DeleteResult.DeleteState.Failed, "Can't delete system defined godown");
+                        delRes = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, "Can't delete system defined godown");
                     }
                     else
                     {
                         DataEntity.Godowns.Remove(godown);
                         SaveChanges(MethodInfo.GetCurrentMethod());
-                        delRes = new DeleteResult(id, DeleteResult.DeleteState.Success, godown.GodownName);
+                        delRes = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, godown.GodownName);
                     }
                 }
             }
@@ -99,7 +99,7 @@ namespace RenneLia.BAL.BusinessConfigBAL
             {
                 // Every failure, including a lookup miss or a save error, becomes an Error result
                 // carrying the exception message rather than being thrown.
-                delRes = new DeleteResult(id, DeleteResult.DeleteState.Error, ex.Message);
+                delRes = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return delRes;
         }

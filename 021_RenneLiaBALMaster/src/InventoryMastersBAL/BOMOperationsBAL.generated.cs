@@ -95,7 +95,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                     SaveChanges(MethodBase.GetCurrentMethod());
                     // The name is read from the entity still held in memory after removal, so it
                     // can be reported back to the caller.
-                    result = new DeleteResult(id, DeleteResult.DeleteState.Success, record.BOMName);
+                    result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, record.BOMName);
                 }
                 return result;
             }

@@ -8,7 +8,6 @@ using RenneLia.BAL.Master.InventoryMasters;
 using System.Reflection;
 using RenneLia.Enums;
 using RenneLia.DAL.GistInvMasterData;
-using RenneLia.BAL.MastersDataContract;
 using RenneLia.DAL.GistInvMasterData.ProductEntities;
 using RenneLia.Common.DeleteOperations;
 using System.Collections.ObjectModel;

@@ -7,7 +7,6 @@ using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.DAL.SqlHelperDAL.Entities;
 using RenneLia.Enums;
-using RenneLia.BAL.BaseClasses;
 
 namespace RenneLia.BAL.Master.InventoryMastersBAL
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using FastMapper;
 using RenneLia.BAL.Master.InventoryMasters;
-using RenneLia.BAL.MastersDataContract;
 using RenneLia.BusinessLayer;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.DAL.GistInvMasterData;
@@ -79,7 +78,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                     {
                         List<string> dependedEntityNames = new List<string>();
                         if (product != null) dependedEntityNames.Add("Product");
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.HasDependency, dependedEntityNames);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, dependedEntityNames);
                     }
                     else
                     {
@@ -92,7 +91,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         {
                             // Reported as HasDependency with a message, not a list of entity
                             // names, so callers see the same state as for product usage.
-                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.HasDependency, "Can't delete system defined category");
+                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, "Can't delete system defined category");
                         }
                         else
                         {
@@ -100,14 +99,14 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                             SaveChanges(MethodInfo.GetCurrentMethod());
                             // CategoryName is read from the removed entity after the save, for the
                             // result message.
-                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Deleted, category.CategoryName);
+                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, category.CategoryName);
                         }
                     }
                 }
             }
             catch (Exception e)
             {
-                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Exception, e.Message);
+                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, e.Message);
             }
             return deleteResult;
         }

@@ -76,7 +76,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                     {
                         List<string> dependedEntityNames = new List<string>();
                         if (batch != null) dependedEntityNames.Add("Product OR Batch");
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.HasDependency, dependedEntityNames);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, dependedEntityNames);
                     }
                     else
                     {
@@ -87,13 +87,13 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         base.SaveChanges(MethodInfo.GetCurrentMethod());
                         // The name is read from the removed entity after saving so the result can
                         // report what was deleted.
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Deleted, colorMaster.ColorName);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, colorMaster.ColorName);
                     }
                 }
             }
             catch (Exception e)
             {
-                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Exception, e.Message);
+                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, e.Message);
             }
             return deleteResult;
         }

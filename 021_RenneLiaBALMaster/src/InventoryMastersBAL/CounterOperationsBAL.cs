@@ -64,14 +64,14 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                     // from saving, is caught below. It becomes a Failed result.
                     DataEntity.Counters.Remove(counterEntity);
                     SaveChanges(MethodBase.GetCurrentMethod());
-                    result = new DeleteResult(id, DeleteResult.DeleteState.Successful, counterEntity.CounterName);
+                    result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, counterEntity.CounterName);
                 }
             }
             catch (Exception e)
             {
                 // On failure the result carries the exception message where a successful delete
                 // carries the counter name.
-                result = new DeleteResult(id, DeleteResult.DeleteState.Failed, e.Message);
+                result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, e.Message);
             }
             return result;
         }

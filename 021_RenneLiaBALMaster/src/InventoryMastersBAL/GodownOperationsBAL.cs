@@ -104,7 +104,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                             dependentOn.Add("Product/Transactions");
                         }
 
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.CannotDelete, dependentOn);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, dependentOn);
                     }
                     else
                     {
@@ -116,20 +116,20 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
 
                         if (itemGroup.IsSystemDefined)
                         {
-                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.CannotDelete, "Can't delete system defined godown");
+                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, "Can't delete system defined godown");
                         }
                         else
                         {
                             DataEntity.Godowns.Remove(itemGroup);
                             SaveChanges(MethodBase.GetCurrentMethod());
-                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Success, itemGroup.GodownName);
+                            deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, itemGroup.GodownName);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Error, ex.Message);
+                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return deleteResult;
         }

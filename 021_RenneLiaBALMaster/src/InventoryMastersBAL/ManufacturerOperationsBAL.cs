@@ -149,7 +149,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         // A Contract result carries the names of the data sets that still hold
                         // this manufacturer, so the caller can tell the user why the delete was
                         // refused.
-                        return result = new DeleteResult(id, DeleteResult.DeleteState.Contract, dbContract);
+                        return result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, dbContract);
                     }
                     else
                     {
@@ -168,7 +168,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         SaveChanges(MethodBase.GetCurrentMethod());
 
                         //4. Return success because entity was found
-                        return result = new DeleteResult(id, DeleteResult.DeleteState.Success, manufacturer.MFDName);
+                        return result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, manufacturer.MFDName);
                     }
 
                 }
@@ -178,7 +178,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                 // Any exception raised while querying, removing or saving comes back as an Error
                 // result carrying its message, so Delete reports failures through its result
                 // instead of throwing them to the caller.
-                return result = new DeleteResult(id, DeleteResult.DeleteState.Error, ex.Message);
+                return result = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
 
         }

@@ -246,17 +246,17 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
 
                         DataEntity.SchemeMasters.Remove(schemeMaster);
                         base.SaveChanges(MethodBase.GetCurrentMethod());
-                        return new DeleteResult(id, DeleteResult.DeleteState.Success, schemeMaster.SchemeName);
+                        return new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, schemeMaster.SchemeName);
                     }
                     else
                     {
-                        return new DeleteResult(id, DeleteResult.DeleteState.NotFound, string.Empty);
+                        return new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, string.Empty);
                     }
                 }
             }
             catch (Exception e)
             {
-                return new DeleteResult(id, DeleteResult.DeleteState.Error, e.Message);
+                return new DeleteResult(id, DeleteResult.DeleteState.DeleteError, e.Message);
             }
         }
 

@@ -75,7 +75,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         List<string> entityList = new List<string>();
                         if (doesProdBatchExist != null) entityList.Add("Product OR Batch");
 
-                        result = new DeleteResult(id, DeleteResult.DeleteState.CannotBeDeleted, entityList);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, entityList);
                     }
                     else
                     {
@@ -84,7 +84,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         SizeMaster sizeMaster = DataEntity.SizeMasters.Where(w => w.SizeId == id && w.BusinessId == BusinessId).SingleOrDefault();
                         DataEntity.SizeMasters.Remove(sizeMaster);
                         SaveChanges(MethodInfo.GetCurrentMethod());
-                        result = new DeleteResult(id, DeleteResult.DeleteState.Deleted, sizeMaster.SizeName);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, sizeMaster.SizeName);
                     }
                 }
             }
@@ -92,7 +92,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
             {
                 // Every failure comes back as an Error result with the exception message instead
                 // of propagating.
-                result = new DeleteResult(id, DeleteResult.DeleteState.Error, ex.Message);
+                result = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return result;
         }

@@ -76,7 +76,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         List<string> entityList = new List<string>();
                         if (doesProdExist != null) entityList.Add("Product");
 
-                        result = new DeleteResult(id, DeleteResult.DeleteState.CannotBeDeleted, entityList);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, entityList);
                     }
                     else
                     {
@@ -86,7 +86,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         Unit unit = DataEntity.Units.Where(w => w.UnitId == id && w.BusinessId == BusinessId).SingleOrDefault();
                         DataEntity.Units.Remove(unit);
                         SaveChanges(MethodInfo.GetCurrentMethod());
-                        result = new DeleteResult(id, DeleteResult.DeleteState.Deleted, unit.UnitName);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, unit.UnitName);
                     }
                 }
             }
@@ -94,7 +94,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
             {
                 // Every failure, database ones included, comes back as an Error result with the
                 // exception message instead of propagating.
-                result = new DeleteResult(id, DeleteResult.DeleteState.Error, ex.Message);
+                result = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return result;
         }

@@ -3,8 +3,6 @@ using RenneLia.BusinessLayer;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.DAL.GistInvMasterData;
 using RenneLia.DAL.GistInvMasterData.ProductEntities;
-using RenneLia.DAL.GistInvMasterData.UnitsEntities;
-using RenneLia.DAL.GistInvMasterData.VatEntities;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -18,9 +18,9 @@ namespace RenneLia.BAL.Master.ProductBAL
             {
                 // Aliases with no batch drop out of the inner join, and a product with several
                 // batches yields one row per batch.
-                return entity.ProductAlias.Where(w => w.Product.BusinessId == BusinessId
+                return entity.GistEntities.ProductAlias.Where(w => w.Product.BusinessId == BusinessId
                                                   && w.Alias.StartsWith(startText))
-                                .Join(entity.ProductBatches,
+                                .Join(entity.GistEntities.ProductBatches,
                                       p => p.ProductId, b => b.ProductId, (p, b) => new ProductAliasSearchEntity()
                                       {
                                           Alias = p.Alias,

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using RenneLia.BusinessLayer;
 using RenneLia.Master.InventoryMasterEntities;
-using RenneLia.BAL.DataContract;
 
 namespace RenneLia.BAL.Master.ProductBAL
 {

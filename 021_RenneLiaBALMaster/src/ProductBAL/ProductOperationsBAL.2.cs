@@ -370,7 +370,7 @@ namespace RenneLia.BAL.Master.ProductBAL {
                     if (isAvailable) {
                         var messages = new List<string>();
                         messages.Add("Transactions exist. Can't delete.");
-                        result = new DeleteResult(id, DeleteResult.DeleteState.Invalid, messages);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, messages);
                     } else {
 
                         Product tpkg_Product = DataEntity.Products.Where(w => w.ProductId == id).SingleOrDefault();
@@ -404,7 +404,7 @@ namespace RenneLia.BAL.Master.ProductBAL {
 
                         SaveChanges(MethodBase.GetCurrentMethod());
 
-                        result = new DeleteResult(id, DeleteResult.DeleteState.Success, tpkg_Product.ProductName);
+                        result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, tpkg_Product.ProductName);
                     }
                 }
             }
@@ -412,7 +412,7 @@ namespace RenneLia.BAL.Master.ProductBAL {
                 // Any failure while removing rows, such as a database constraint error, is
                 // reported as a dependency error with the exception message instead of being
                 // thrown to the caller.
-                result = new DeleteResult(id, DeleteResult.DeleteState.DependencyError, ex.Message);
+                result = new DeleteResult(id, DeleteResult.DeleteState.DeleteError, ex.Message);
             }
             return result;
         }

@@ -6,8 +6,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Linq.Expressions;
 using RenneLia.BusinessLayer;
-using RenneLia.BusinessLayer.BaseClasses;
-using RenneLia.BusinessLayer.MastersDataContract;
 using RenneLia.CommonEntities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.Common.DeleteOperations;

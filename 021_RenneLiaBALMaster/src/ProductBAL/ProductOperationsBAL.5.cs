@@ -3,16 +3,13 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using RenneLia.Common;
-using RenneLia.Common.MetaData;
 using RenneLia.Enums;
 using RenneLia.BusinessEntities;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.GistInvMasterData;
 using RenneLia;
-using RenneLia.BusinessEntities.Reports;
 using System.Data.Entity;
 using RenneLia.Master.InventoryMasterEntities;
-using RenneLia.BAL.MastersDataContract.ProductDataContract;
 
 namespace RenneLia.BAL.Master.ProductBAL
 {
@@ -38,7 +35,7 @@ namespace RenneLia.BAL.Master.ProductBAL
                 // voucher type in the current YearId. The filter therefore takes all current-year
                 // rows plus rows from any year in yearIds. If yearIds is empty, only the current
                 // year is used. A year listed in both still counts each ledger row once.
-                var productledger = DataEntity.ProductLedgers.Where(w => w.ProductId == productId && (w.YearId == YearId && w.VoucherTypeId==(Int16)eVoucherType.OpeningStock || yearIds.Contains(w.YearId) || (w.YearId == YearId && w.VoucherTypeId != (Int16)eVoucherType.OpeningStock)));
+                var productledger = DataEntity.ProductLedgers.Where(w => w.ProductId == productId && (w.YearId == YearId && w.VoucherTypeId==(Int16)VoucherTypeEnum.OpeningStock || yearIds.Contains(w.YearId) || (w.YearId == YearId && w.VoucherTypeId != (Int16)VoucherTypeEnum.OpeningStock)));
 
                 // This is an inner join, so an active batch with no matching ledger rows never
                 // appears in the result.

@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.GistInvMasterData;
-using RenneLia.DAL.GistInvMasterData.LogEntities;
 using RenneLia.DAL.GistInvMasterData.ProductEntities;
 using RenneLia.Master.InventoryMasterEntities;
 

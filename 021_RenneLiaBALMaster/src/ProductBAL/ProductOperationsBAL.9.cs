@@ -20,7 +20,7 @@ namespace RenneLia.BAL.Master.ProductBAL
             {
                 decimal openingStock = 0;
                 //Fetch opening stock              
-                IQueryable<ProductLedger> inventoryOpenings = DataEntity.ProductLedgers.Where(w => w.BatchId == batchId && w.GodownId == godownId && ((w.YearId == YearId && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherType.Purchase) || (yearIds.Contains(w.YearId) && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherType.Purchase) || (w.YearId == YearId && w.VoucherTypeId != (byte)RenneLia.Enums.VoucherType.Purchase)));
+                IQueryable<ProductLedger> inventoryOpenings = DataEntity.ProductLedgers.Where(w => w.BatchId == batchId && w.GodownId == godownId && ((w.YearId == YearId && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherTypeEnum.Purchase) || (yearIds.Contains(w.YearId) && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherTypeEnum.Purchase) || (w.YearId == YearId && w.VoucherTypeId != (byte)RenneLia.Enums.VoucherTypeEnum.Purchase)));
                 // The Count guard keeps the sum from running when no rows match, so an empty
                 // ledger returns 0.
                 if (inventoryOpenings != null && inventoryOpenings.Count() > 0)
@@ -44,7 +44,7 @@ namespace RenneLia.BAL.Master.ProductBAL
                 decimal CurrentStock = 0;
                 // Grouping per batch, godown and product unit settings lets one rate apply to each
                 // group's sums. The result is the total across all godowns.
-                var query = DataEntity.ProductLedgers.Where(w => w.BatchId == batchId && ((w.YearId == YearId && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherType.Purchase) || (yearIds.Contains(w.YearId) && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherType.Purchase) || (w.YearId == YearId && w.VoucherTypeId != (byte)RenneLia.Enums.VoucherType.Purchase)))
+                var query = DataEntity.ProductLedgers.Where(w => w.BatchId == batchId && ((w.YearId == YearId && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherTypeEnum.Purchase) || (yearIds.Contains(w.YearId) && w.VoucherTypeId == (byte)RenneLia.Enums.VoucherTypeEnum.Purchase) || (w.YearId == YearId && w.VoucherTypeId != (byte)RenneLia.Enums.VoucherTypeEnum.Purchase)))
                     .GroupBy(g => new { g.BatchId, g.Product.PurchaseUnitId, g.Product.SalesUnitId, g.GodownId, g.Product.UnitConversionRate })
                     .Select(s => new
                     {

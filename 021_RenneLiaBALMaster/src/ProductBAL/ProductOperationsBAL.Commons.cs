@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
-using System.Data.Objects;
-using System.Data.Objects.SqlClient;
 using System.Dynamic;
 using System.Globalization;
 using System.Linq;
@@ -11,12 +9,7 @@ using RenneLia.CommonEntities;
 using RenneLia.DAL.GistInvMasterData.ProductEntities;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.Enums;
-using RenneLia.Utility;
-using RenneLia.BAL.CommonBAL;
 using RenneLia.BusinessLayer;
-using RenneLia.DAL.GistInvMasterData.SalesReceiptEntities;
-using RenneLia.BAL.MastersDataContract.ContractProduct;
-using RenneLia.DAL.GistInvMasterData.PriceManagementEntities;
 
 
 namespace RenneLia.BAL.Master.ProductBAL

@@ -4,14 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RenneLia.BusinessLayer;
-using RenneLia.BusinessLayer.Common;
-using RenneLia.Common.CommonOperations;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.DAL.GistInvMasterData.ProductEntities;
 using RenneLia.Master.InventoryMasterEntities;
 using System.Diagnostics.CodeAnalysis;
-using RenneLia.BAL.Master.MastersOperation;
-using RenneLia.BAL.Master.VatAndTaxOperationsBAL;
 using RenneLia.Enums;
 
 #endregion

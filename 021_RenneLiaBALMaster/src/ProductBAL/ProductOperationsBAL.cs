@@ -1,15 +1,11 @@
 using RenneLia.DAL.GistInvMasterData;
 using RenneLia.DAL.GistInvMasterData.ProductEntities;
-using RenneLia.Inventory.Entities;
 using RenneLia.Master.InventoryMasterEntities;
 using FastMapper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using RenneLia.Master.Product.ResponseObjects;
-using RenneLia.Master.Product.Filters;
-using RenneLia.Common.Enums.Pagination;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.BusinessLayer;
 
@@ -150,7 +146,7 @@ namespace RenneLia.BAL.Master.ProductBAL
                 // FirstOrDefault followed by AccountId throws a NullReferenceException when the
                 // business has no system-defined opening account, so that account must exist
                 // before any product is saved.
-                Guid openingAccId = DataEntity.Accounts.Where(w => w.SystemDefinedId == (int)SysDefinedAccount.Opening &&
+                Guid openingAccId = DataEntity.Accounts.Where(w => w.SystemDefinedId == (int)RenneLia.Enums.SystemDefinedAccounts.OpeningStockAC &&
                                                               w.BusinessId == BusinessId).FirstOrDefault().AccountId;
                 Product productEntity = null;
 

@@ -182,12 +182,12 @@ namespace RenneLia.BAL.OrderVouchers
                     DataEntity.PurchaseOrders.Remove(item);
                     this.SaveChanges(MethodBase.GetCurrentMethod());
                     // On success the result carries the order number, read after the save.
-                    result = new DeleteResult(id, DeleteResult.DeleteState.Success, item.OrderNumber);
+                    result = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, item.OrderNumber);
                 }
             }
             catch (Exception ex)
             {
-                result = new DeleteResult(id, DeleteResult.DeleteState.Failure, ex.Message);
+                result = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, ex.Message);
             }
             return result;
         }

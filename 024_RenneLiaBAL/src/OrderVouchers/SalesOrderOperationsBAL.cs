@@ -338,12 +338,12 @@ namespace RenneLia.BAL.OrderVouchers
 
                     SaveChanges(MethodBase.GetCurrentMethod());
                     // On success the order number is returned with the result for display.
-                    return new DeleteResult(id, DeleteResult.DeleteState.Success, order.OrderNumber);
+                    return new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, order.OrderNumber);
                 }
             }
             catch (Exception ex)
             {
-                return new DeleteResult(id, DeleteResult.DeleteState.Failed, ex.Message);
+                return new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, ex.Message);
             }
         }
 

@@ -110,7 +110,7 @@ namespace InventoryControls.BatchInfo
             customListView1.Columns.Add("Sales Rate", 80, HorizontalAlignment.Right);
             controlWidth += 80;
             customListView1.Columns.Add("Balance Stock", 100, HorizontalAlignment.Right);
-            if (Settings.SettingVariables.Business.RackInventoryAllowed)
+            if (RenneLia.Common.Settings.SettingVariables.Business.RackInventoryAllowed)
             {
                 customListView1.Columns.Add("Rack", 80);
             }
@@ -131,7 +131,7 @@ namespace InventoryControls.BatchInfo
             ListViewItem lvi;
 
                 ReadOnlyCollection<vwProductBatckStockEntity> batchList =
-                    new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductBatchWithStock(selectedProduct.ProductId);
+                    new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductBatchWithStock(selectedProduct.ProductId, GlobalVariables.BusinessGroupSharing.BusinessGroupProductYearIds, includeNegativeStock);
                 foreach (vwProductBatckStockEntity batch in batchList)
                 {
                         lvi = new ListViewItem();
@@ -214,7 +214,7 @@ namespace InventoryControls.BatchInfo
                                 }
                             }
                         }
-                        if (Settings.SettingVariables.Product.ShowMfd)
+                        if (RenneLia.Common.Settings.SettingVariables.Product.ShowMfd)
                         {
                             if (batch.MfgDate != null)
                             {

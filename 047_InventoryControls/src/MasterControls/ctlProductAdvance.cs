@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using InventoryControlBase = RenneLia.BaseControl;
 using RenneLia.CustomControls;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CoreControls.UserControls;

@@ -14,7 +14,6 @@ using System.Collections.ObjectModel;
 
 using SourceGrid;
 using DevAge.ComponentModel;
-using RenneLia.Common.Resources.Methods;
 #endregion
 namespace InventoryControls.MasterControls
 {

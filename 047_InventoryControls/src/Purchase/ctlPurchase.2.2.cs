@@ -1,4 +1,3 @@
-using RenneLia.Common.Designs;
 
 namespace InventoryControls.Purchase
 {

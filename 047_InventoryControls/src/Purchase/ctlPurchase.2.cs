@@ -119,7 +119,7 @@ namespace InventoryControls.Purchase
             // otherwise the global method applies. Everything below dereferences the returned
             // batch without checking it for null, apart from the branch at the null test further
             // down.
-            ProductBatchEntity productBatchEntity = productSqlHelperBAL.GetProductDefaultBatch(productId, tempSupplierId, Enums.VoucherTypeEnum.Purchase, (Enums.ProductRateMethodEnum)((int)Settings.SettingVariables.Product.ProductRateSelectionMethod == (int)Enums.ProductRateSelectionMethodEnum.Product ? productEntity.ProductOption.ProductRateSelectionMethod : Settings.SettingVariables.Product.ProductRateSelectionMethod));
+            ProductBatchEntity productBatchEntity = productSqlHelperBAL.GetProductDefaultBatch(productId, tempSupplierId ?? Guid.Empty, Enums.VoucherTypeEnum.Purchase, (Enums.ProductRateMethodEnum)((int)Settings.SettingVariables.Product.ProductRateSelectionMethod == (int)Enums.ProductRateSelectionMethodEnum.Product ? productEntity.ProductOption.ProductRateSelectionMethod : Settings.SettingVariables.Product.ProductRateSelectionMethod));
 
             purchaseGridAdditionalInfo.BatchId = productBatchEntity.BatchId;
 

@@ -20,7 +20,7 @@ using RenneLia.DAL.SqlHelperDAL.Entities;
 using RenneLia.EventArguments;
 #endregion
 #region User Custom Control
-using CoreControls.BindItems;
+using RenneLia.CoreControls.BindItems;
 using RenneLia.CommonUserControls;
 using RenneLia.CustomControls;
 #endregion
@@ -29,6 +29,8 @@ using RenneLia.Vouchers.InventoryEntities;
 #endregion
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia;
+using RenneLia.Enums;
+using InventoryControls.TaxControls;
 
 namespace InventoryControls.Purchase
 {
@@ -593,7 +595,7 @@ namespace InventoryControls.Purchase
                     if (supplierAddressEntity.DealerTypeId.HasValue)
                     {
                         //Unregistered Supplier
-                        if (supplierAddressEntity.DealerTypeId.Value == (short)AccountDealerTypeEnum.UNREGISTERED)
+                        if (supplierAddressEntity.DealerTypeId.Value == (short)DealerTaxTypeEnum.UnregisteredDealer)
                         {
                             // For an unregistered dealer, the RCM flag is turned off.
                             txtRCM.TextBoxBoolean = false;
@@ -604,7 +606,7 @@ namespace InventoryControls.Purchase
 
                 if (supplierAddressEntity != null && isInterstatePurchase)
                 {
-                    if (!supplierAddressEntity.DealerTypeId.HasValue || (supplierAddressEntity.DealerTypeId.HasValue && supplierAddressEntity.DealerTypeId.Value != (short)AccountDealerTypeEnum.UNREGISTERED))
+                    if (!supplierAddressEntity.DealerTypeId.HasValue || (supplierAddressEntity.DealerTypeId.HasValue && supplierAddressEntity.DealerTypeId.Value != (short)DealerTaxTypeEnum.UnregisteredDealer))
                     {
                         this.ShowMessage("INVALID !! Interstate purchase from un-registered supplier.");
                     }

@@ -10,7 +10,6 @@ using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.BAL.SystemBAL;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.BusinessEntities;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CommonUserControls;
@@ -100,7 +99,7 @@ namespace InventoryControls.Purchase
                 txtPurchaseAccount.ListviewControl = listViewPurchaseAccount;
                 txtPurchaseAccount.ShowListviewActualSize = true;
                 txtPurchaseAccount.ListviewOnFocus = true;
-                txtPurchaseAccount.BindAccount(lstPurchaseAccount);
+                txtPurchaseAccount.BindAccount(lstPurchaseAccount, false, false, false);
 
                 // The list is docked to the right edge at full height and hidden until the box
                 // takes focus.

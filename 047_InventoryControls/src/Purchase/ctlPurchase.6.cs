@@ -10,16 +10,13 @@ using RenneLia.CustomControls;
 using RenneLia.Enums;
 using RenneLia.EventArguments;
 using RenneLia.BAL.Master.InventoryMastersBAL;
-using RenneLia.Interfaces;
 using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.Common.Settings;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.BAL.SystemBAL;
-using RenneLia.Common.Functions;
 using RenneLia.Common;
-using ImportExportData;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Master.Account.Entities;
 using RenneLia;
@@ -288,7 +285,7 @@ namespace InventoryControls.Purchase
                     }
                     else{
 						SetLocalIntrastatePurchase(purchaseEntity.Account.AccountMailingAddress != null && purchaseEntity.Account.AccountMailingAddress.State != null ? purchaseEntity.Account.AccountMailingAddress.State.StateName : string.Empty,
-                        purchaseEntity.Account.AccountMailingAddress != null && purchaseEntity.Account.AccountMailingAddress.State != null ? purchaseEntity.Account.AccountMailingAddress.State.StateCode : string.Empty,
+                        purchaseEntity.Account.AccountMailingAddress != null && purchaseEntity.Account.AccountMailingAddress.State != null ? purchaseEntity.Account.AccountMailingAddress.State.Code : string.Empty,
                         purchaseEntity.Account.AccountOption != null ? purchaseEntity.Account.AccountOption.LstVATNo : string.Empty);
                     }
 

@@ -3,18 +3,16 @@ using RenneLia.Common.DeleteOperations;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
 using RenneLia.Core.CustomControls;
-using RenneLia.Core.IO.Printer;
 using RenneLia.CoreControls.CoreControls;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CustomControls;
-using RenneLia.CustomControls.Grid.Classes;
-using RenneLia.Master.MasterEntities.Inventory.Master;
 using RenneLia.Vouchers.InventoryEntities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using F2TypeEnum = RenneLia.CoreControls.CoreControls.InputControls.ctlGistTextBoxEnums.F2TypeEnum;
+using RenneLia.Enums;
 
 namespace InventoryControls.Purchase
 {
@@ -47,7 +45,7 @@ namespace InventoryControls.Purchase
 
                     additionalInfo = new PurchaseGridAdditionalInfo
                     {
-                        SerialNumbers = item.ProductBatchSerials
+                        SerialNumbers = item.ProductBatchSerials?.ToList()
                     };
 
                     additionalInfo.BatchId = item.BatchId;
@@ -203,7 +201,7 @@ namespace InventoryControls.Purchase
                 // FormatException if that text is not a GUID.
                 Guid id = Guid.Parse(Convert.ToString(Id));
                 DeleteResult deleteResult = purchaseOperations.DeletePurchase(id);
-                if (deleteResult.Status == DeleteResult.DeleteState.Success)
+                if (deleteResult.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     // Input is cleared only on success. On failure the voucher stays on screen
                     // with the message shown.

@@ -1,35 +1,21 @@
-using InventoryControls.AccountControls;
-using InventoryControls.ProductControls;
 using InventoryControls.PurchaseControls;
 using InventoryControls.SalesControls;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.Master.InventoryMastersBAL;
-using RenneLia.BAL.Master.InventoryMastersBAL.TransportBAL;
-using RenneLia.BAL.Masters.ProjectMastersBAL;
 using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.BAL.SqlHelper;
-using RenneLia.BAL.SqlHelperDAL;
 using RenneLia.BAL.SystemBAL;
-using RenneLia.BAL.VouchersBAL;
-using RenneLia.BaseClasses;
 using RenneLia.BusinessEntities;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.CustomControls;
-using RenneLia.CustomControls.Grid;
 using RenneLia.Enums;
 using RenneLia.EventArguments;
 using RenneLia.Master.Account.Entities;
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Master.InventoryMasterEntities;
-using RenneLia.MasterEntities.Masters.InventoryMasterEntities.TransportEntities;
-using RenneLia.MasterEntities.Projects;
-using RenneLia.Resources;
 using RenneLia.Utility.ImportExportData.Classes.Entities;
-using RenneLia.Utility.OtherEntities;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.VouchersEntities;
-using RenneLia.VouchersEntities.VoucherDependencies;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -203,7 +189,7 @@ namespace InventoryControls.Purchase
                                 {
                                     BusinessId = GlobalVariables.BusinessId,
                                     YearId = GlobalVariables.YearId,
-                                    VoucherTypeId = (short)VoucherType.Opening,
+                                    VoucherTypeId = (short)VoucherTypeEnum.OpeningStock,
                                     GrandTotal = 0,
                                     IsEstimate = false,
                                     LineItemTotal = 0,
@@ -218,7 +204,7 @@ namespace InventoryControls.Purchase
                                 Guid productId;
                                 if (Product == null || Product.Count == 0)
                                 {
-                                    productId = productsBal.AddUpdateProduct(Guid.Empty, importInvoiceEntity.ProductName, string.Empty, null, null, null, null, productGroupId, string.Empty, string.Empty, 0, 0, true, true, null, null, null, 0, 0, 0, 0, SettingVariables.Product.IsBatchAllowed, SettingVariables.Product.IsExpiryDateAllowed, false, false, false, 1, (short)MeasurementType.Numbers, (short)SalesTaxStatus.TaxInclusive, (short)ProductServiceTypes.Products, true, true, 0, null, 0, 0, 0, string.Empty, false, (short)MeasurementType.Numbers, openingEntity, GlobalVariables.CurrentDate, null);
+                                    productId = productsBal.AddUpdateProduct(Guid.Empty, importInvoiceEntity.ProductName, string.Empty, null, null, null, null, productGroupId, string.Empty, string.Empty, 0, 0, true, true, null, null, null, 0, 0, 0, 0, SettingVariables.Product.IsBatchAllowed, SettingVariables.Product.IsExpiryDateAllowed, false, false, false, 1, (short)ProductTaxTypeEnum.Taxable, (short)TaxTypeEnum.TaxInclusive, (short)0, true, true, 0, null, 0, 0, 0, string.Empty, false, (short)ProductRateMethodEnum.Product_Master, openingEntity, GlobalVariables.CurrentDate, null);
                                 }
                                 else
                                 {

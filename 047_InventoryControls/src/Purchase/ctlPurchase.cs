@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Configuration;
 using RenneLia.CoreControls.CoreControls;
-using RenneLia.CoreControls.ColumnHeader;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.EventArguments;
 using RenneLia.Common;
@@ -20,29 +19,21 @@ using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BusinessLayer;
-using RenneLia.Common.DataProvider;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.Enums;
-using RenneLia.Common.UserControls.Classes;
 using System.Collections.ObjectModel;
-using RenneLia.BAL.Inventory.Masters;
-using RenneLia.Common.UserRights;
-using RenneLia.Vouchers.InventoryEntities.Classes;
 using RenneLia.Utility.ImportExportData.Forms;
-using RenneLia.DAL.SqlHelperDAL.Entities.Classes;
 using RenneLia.CommonUserControls;
-using RenneLia.BAL.Common.Interfaces;
 using RenneLia.CommonUserControls.Classes;
 using System.ComponentModel;
 using InventoryControls.PurchaseControls;
 using InventoryControls.ExciseControls;
-using RenneLia.BAL.OrderVouchers.Vouchers;
 using RenneLia.Common.DeleteOperations;
 using InventoryControls.SalesControls;
 using RenneLia.BusinessEntities;
 using RenneLia.Master.Account.Entities;
-using RenneLia.BAL.Common.Miscellaneous;
 using RenneLia.BAL.Master;
+using InventoryControls.TaxControls;
 
 namespace InventoryControls.Purchase
 {

@@ -29,6 +29,7 @@ using RenneLia.CoreControls.BindItems;
 using RenneLia.EventArguments;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CoreControls.UserControls;
+using InventoryControls.TaxControls;
 
 
 namespace InventoryControls.PurchaseReturnControls
@@ -347,7 +348,7 @@ namespace InventoryControls.PurchaseReturnControls
                     {
                         // The handler is attached just before the question is shown, and it
                         // detaches itself when it runs, so each answer is handled once.
-                        ParentForm.MessageYesNoClosedCompleted += taxCreate_MessageYesNoClosedCompleted;
+                        ((BaseWindow)ParentForm).MessageYesNoClosedCompleted += taxCreate_MessageYesNoClosedCompleted;
                         ShowConfirmationMessage(ctlGistTextBox, GistResource.TaxTypeUndefinedTitle,
                                                 string.Format(GistResource.TaxNotCreatedMsg, taxPercentage));
                     }
@@ -363,7 +364,7 @@ namespace InventoryControls.PurchaseReturnControls
         {
             // The handler is removed first so a later confirmation elsewhere on the form does not
             // run this code.
-            ParentForm.MessageYesNoClosedCompleted -= taxCreate_MessageYesNoClosedCompleted;
+            ((BaseWindow)ParentForm).MessageYesNoClosedCompleted -= taxCreate_MessageYesNoClosedCompleted;
             var textTax = sender as ctlGistTextBox;
             if (e.Result == DialogResult.OK || e.Result == DialogResult.Yes)
             {
@@ -392,7 +393,7 @@ namespace InventoryControls.PurchaseReturnControls
                                 taxCreatePopupControl.SaveAccountEvent += taxCreatePopupControl_SaveAccountEvent;
                                 taxCreatePopupControl.BindTaxDetails(SelectedVoucherTypeEnum, dutyTaxCalss.ClassId,
                                                                      textTax.TextBoxDecimal, textTax);
-                                ParentForm.ShowPopup(taxCreatePopupControl, (Control)textTax);
+                                ((BaseWindow)ParentForm).ShowPopup(taxCreatePopupControl, (Control)textTax);
                                 taxCreatePopupControl.Focus();
                                 // Returning here leaves the tax value in place while the popup is
                                 // open.
@@ -428,7 +429,7 @@ namespace InventoryControls.PurchaseReturnControls
             {
                 taxCreatePopupControl.SaveAccountEvent -= taxCreatePopupControl_SaveAccountEvent;
             }
-            ParentForm.HidePopup();
+            ((BaseWindow)ParentForm).HidePopup();
             ((ctlGistTextBox)sender).SetFocus();
         }
 
@@ -678,7 +679,7 @@ namespace InventoryControls.PurchaseReturnControls
                         || (SettingVariables.Product.IsSizeAllowed && product.ProductOption.MaintainSize))
                     {
                         batchSelectControl.LoadBatch(product, e.RowId, selecteBatchInfo, false);
-                        ParentForm.ShowPopup(batchSelectControl, ctlGistTextBox);
+                        ((BaseWindow)ParentForm).ShowPopup(batchSelectControl, ctlGistTextBox);
                         batchSelectControl.Dock = DockStyle.Fill;
                         batchSelectControl.Focus();
                     }
@@ -691,7 +692,7 @@ namespace InventoryControls.PurchaseReturnControls
                                                        ? product.ProductOption.ProductRateSelectionMethod
                                                        : SettingVariables.Product.ProductRateSelectionMethod;
 
-                        var productBatch = productSqlHelperBAL.GetProductDefaultBatch(productId,supplierId,
+                        var productBatch = productSqlHelperBAL.GetProductDefaultBatch(productId,supplierId ?? Guid.Empty,
                                                                                        Enums.VoucherTypeEnum.
                                                                                            PurchaseReturn,
                                                                                     (Enums.ProductRateMethodEnum)
@@ -769,7 +770,7 @@ namespace InventoryControls.PurchaseReturnControls
                 var selectedBatchInfo = e.AdditionalInfo as SelectedBatchAddionalInfo;
                 if (selectedBatchInfo != null)
                 {
-                    ParentForm.HidePopup();
+                    ((BaseWindow)ParentForm).HidePopup();
                     var textId = (ctlGistTextBox)grid.Rows[selectedBatchInfo.RowId].Cells[ProductNameGridColumn].CellObject;
                     var textQuantity = (ctlGistTextBox)grid.Rows[selectedBatchInfo.RowId].Cells[QuantityGridColumn].CellObject;
 
@@ -1279,16 +1280,16 @@ namespace InventoryControls.PurchaseReturnControls
             // The whole control is checked first, then the header panel, then the footer panel.
             // The first failure stops the save.
             BeforeTransactionSave();
-            if (!ParentForm.ValidateInput(this, false))
+            if (!((BaseWindow)ParentForm).ValidateInput(this, false))
             {
                 return;
             }
-            if (!ParentForm.ValidateInput(pnlHeader, false))
+            if (!((BaseWindow)ParentForm).ValidateInput(pnlHeader, false))
             {
                 return;
             }
 
-            if (!ParentForm.ValidateInput(pnlFooter, false))
+            if (!((BaseWindow)ParentForm).ValidateInput(pnlFooter, false))
             {
                 return;
             }
@@ -1358,7 +1359,7 @@ namespace InventoryControls.PurchaseReturnControls
             // AddUpdate returns the id, so a new voucher gets its id here. Later saves then update
             // that voucher instead of adding a new one.
             Id = purchaseReturnOperationslBAL.AddUpdate(purchaseReturnEntity, lineItems);
-            ParentForm.Id = new IdValue { Id = Id, Text = txtInvoiceNumber.Text };
+            ((BaseWindow)ParentForm).Id = new IdValue { Id = Id, Text = txtInvoiceNumber.Text };
             if (SaveAccountEvent != null)
             {
                 // Id is parsed back to a Guid, so listeners get the saved voucher's key.
@@ -1528,7 +1529,7 @@ namespace InventoryControls.PurchaseReturnControls
                 // the message is shown.
                 var result = purchaseReturnOperationslBAL.Delete(purRetID);
 
-                if (result.Status == DeleteResult.DeleteState.Success)
+                if (result.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     ClearInput();
                 }
@@ -1554,7 +1555,7 @@ namespace InventoryControls.PurchaseReturnControls
         {
             try
             {
-                ParentForm.ShowWait();
+                ((BaseWindow)ParentForm).ShowWait();
                 var purchaseReturnOperationslBAL = new PurchaseReturnOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId,
                                                                  GlobalVariables.YearId);
 
@@ -1565,7 +1566,7 @@ namespace InventoryControls.PurchaseReturnControls
                     ClearInput();
                     Id = purRetId;
                     txtVoucherType.Enabled = false;
-                    isInterstate = purRetEntity.IsInterstate;
+                    isInterstate = purRetEntity.IsInterstate ?? false;
 
                     txtInvoiceNumber.Text = purRetEntity.ReturnNumber;
                     txtInvoiceDate.Text = purRetEntity.ReturnDate.ToString(SettingVariables.Business.DateFormat);
@@ -1690,7 +1691,7 @@ namespace InventoryControls.PurchaseReturnControls
             finally
             {
                 // The wait indicator is hidden even when loading throws.
-                ParentForm.HideWait();
+                ((BaseWindow)ParentForm).HideWait();
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using RenneLia.BAL.Inventory.Vouchers;
-using RenneLia.Master.Inventory;
 using RenneLia.Common;
 using RenneLia.Master.Account.Entities;
 using RenneLia.Vouchers;
@@ -11,7 +10,6 @@ using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.CommonEntities;
 using RenneLia.Core.CustomControls;
 using RenneLia.CustomControls;
-using RenneLia.Resources.Common;
 
 namespace InventoryControls.SalesControls
 {

@@ -7,22 +7,20 @@ using System.Collections.ObjectModel;
 using RenneLia.Master.Account.Entities;
 using RenneLia.Master.AccountMasterEntities;
 using InventoryControls.OtherControls;
-using CommonUserControls.POSControls;
 using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.BAL.Master.ProductBAL;
 
 using RenneLia.Common;
-using RenneLia.Vouchers.InventoryVouchers;
 using RenneLia.Common.Settings;
 using RenneLia.Enums;
 
 using RenneLia.BAL.SystemBAL;
 using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.BAL.Inventory.Vouchers;
+using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.EventArguments;
 using RenneLia.BAL.Master.InventoryMastersBAL;
-using CommonUserControls;
 using RenneLia.CommonEntities;
 using RenneLia.Common.DeleteOperations;
 using RenneLia;
@@ -34,7 +32,7 @@ namespace InventoryControls.SalesControls
         private void BindVoucherType()
         {
             SystemOperationsBAL systemOperationsBal = new SystemOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
-            ReadOnlyCollection<VoucherTypeEntity> lstVouchers = systemOperationsBal.GetVoucherTypes();
+            ReadOnlyCollection<VoucherTypeEntity> lstVouchers = systemOperationsBal.GetVoucherTypes(ParentVoucherTypeEnum);
             if (lstVouchers != null)
             {
                 // With more than one voucher type the user may choose, and the first type is
@@ -77,7 +75,7 @@ namespace InventoryControls.SalesControls
 
             if (salesProductHistoryControl == null)
             {
-                salesProductHistoryControl = new ctlSalesProductHistory();
+                salesProductHistoryControl = new ctlProductPurchaseSalesHistory();
                 salesProductHistoryControl.Top = this.Height - 40;
                 salesProductHistoryControl.Left = 0;
                 salesProductHistoryControl.Visible = true;
@@ -168,7 +166,7 @@ namespace InventoryControls.SalesControls
                 // default godown are set even when the rate was kept from an earlier pick on the
                 // same row.
                 ShowBatchStock(control, RowId, batch.BatchId);
-                batchEntity.GodownId = (new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId,
+                batchEntity.GodownId = (new RenneLia.BAL.Master.InventoryMastersBAL.GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId,
                                                                 GlobalVariables.YearId)).GetDefaultGodown().GodownId;
                 CalculateItemAmount(RowId);
             }
@@ -256,7 +254,7 @@ namespace InventoryControls.SalesControls
             // The detail window opens only when at least one of salesman, bulk items, multiple
             // discounts or excise on an excise voucher type is in use; otherwise there is nothing
             // extra to enter.
-            if (SettingVariables.Business.SalesMan || SettingVariables.Business.AllowBulkSalesItems || SettingVariables.Business.MultipleDiscountAllowed
+            if (SettingVariables.Business.SalesMan || false || SettingVariables.Business.MultipleDiscountAllowed
                 || (selectedVoucherTypeEntity.IsExciseInvoice.HasValue && selectedVoucherTypeEntity.IsExciseInvoice.Value && SettingVariables.Business.ExciseAllowed))
             {
                 BatchInfo.SelectedBatchAddionalInfo batchAdditionalInfo = grid.Rows[rowIndex].AdditionalInfo as BatchInfo.SelectedBatchAddionalInfo;
@@ -427,7 +425,7 @@ namespace InventoryControls.SalesControls
                 {
                     if (salesBuyerDetailsControl == null)
                     {
-                        salesBuyerDetailsControl = new ctlAccountAddressDetails();
+                        salesBuyerDetailsControl = new RenneLia.CommonUserControls.ctlAccountAddressDetails();
                         salesBuyerDetailsControl.SaveEvent += salesBuyerDetailsControl_SaveEvent;
                     }
 

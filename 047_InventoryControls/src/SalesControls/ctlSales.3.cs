@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using RenneLia = RenneLia;
 using InventoryControls.BatchInfo;
 using RenneLia.Common;
 using RenneLia.Common.DeleteOperations;
@@ -12,6 +11,7 @@ using RenneLia.EventArguments;
 using RenneLia.CommonUserControls;
 using RenneLia.BusinessLayer;
 using RenneLia.BAL.Inventory.Vouchers;
+using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.CommonEntities;
 using RenneLia.Vouchers.InventoryEntities;
@@ -164,12 +164,12 @@ namespace InventoryControls.SalesControls
             decimal exciseAmount = 0;
             decimal exciseCessAmount1 = 0;
             decimal exciseCessAmount2 = 0;
-            SelectedBatchAddionalInfo rowAdditionalInfo = null;
+            BatchInfo.SelectedBatchAddionalInfo rowAdditionalInfo = null;
             decimal discountPercentage = SettingVariables.Sales.ShowDiscountColumn ? ((ctlGistTextBox)this.grid.Rows[rowId].Cells[DiscountGridColumn].CellObject).TextBoxDecimal : 0;
 
             if (this.grid.Rows[rowId].AdditionalInfo != null)
             {
-                rowAdditionalInfo = (SelectedBatchAddionalInfo) this.grid.Rows[rowId].AdditionalInfo;
+                rowAdditionalInfo = (BatchInfo.SelectedBatchAddionalInfo) this.grid.Rows[rowId].AdditionalInfo;
 
                 if (rowAdditionalInfo != null)
                 {
@@ -324,7 +324,7 @@ namespace InventoryControls.SalesControls
 
                     if (row.AdditionalInfo != null)
                     {
-                        SelectedBatchAddionalInfo rowAdditionalInfo = row.AdditionalInfo as SelectedBatchAddionalInfo;
+                        BatchInfo.SelectedBatchAddionalInfo rowAdditionalInfo = row.AdditionalInfo as BatchInfo.SelectedBatchAddionalInfo;
                         if (rowAdditionalInfo != null)
                         {
                             // Despite its name, taxTotal collects excise amounts only; it becomes
@@ -420,7 +420,7 @@ namespace InventoryControls.SalesControls
                  selectedVoucherTypeEntity.ExciseAccountId, selectedVoucherTypeEntity.ExciseCess1AccountId, selectedVoucherTypeEntity.ExciseCess2AccountId,
                  txtNarration.Text, string.Empty, 0, 0, Enums.EstimateTypeEnum.None, null,
                  SettingVariables.Sales.DefaultDiscountAccountId, SettingVariables.Sales.DefaultRoundOffAccountId, this.txtDoctorName.Text,
-                 (SettingVariables.AlertSetting.EmailConfigured || SettingVariables.AlertSetting.WhatsAppConfigured) && (SettingVariables.AlertSetting.DeliveryOptions.SalesInvoice),this.Expences,
+                 (SettingVariables.AlertSetting.EmailConfigured || SettingVariables.AlertSetting.SMSConfigured) && (SettingVariables.AlertSetting.DeliveryOptions.SalesInvoice),this.Expences,
                  salesLineItemEntityList, taxBreakup, tax2Breakup, salesAccountAddressEntity,salesOtherDetailEntity);
             // Gives the parent window the saved id and invoice number.
             parentWindow.Id = new RenneLia.IdValue() { Id = this.Id, Text = this.txtInvoiceNumber.Text };
@@ -444,7 +444,7 @@ namespace InventoryControls.SalesControls
 
                 SalesOperationsBAL salesOperationsBal = new SalesOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
                 DeleteResult deleteResult = salesOperationsBal.DeleteSales(voucherId);
-                if (deleteResult.Status == DeleteResult.DeleteState.Success)
+                if (deleteResult.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     ClearInput();
                 }

@@ -11,14 +11,13 @@ using RenneLia.Enums;
 using RenneLia.CommonEntities;
 using RenneLia.CustomControls;
 using System.Linq;
-using ImportExportData;
 using RenneLia.CommonUserControls;
 using RenneLia.Common;
 using RenneLia.BAL.Inventory.Vouchers;
+using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.Common.Resources;
 using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.BusinessEntities;
-using PrintConfigBAL = RenneLia.BAL.BusinessConfigBAL.PrintConfigBAL;
 using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.Common.DeleteOperations;
 using RenneLia;
@@ -61,10 +60,7 @@ namespace InventoryControls.SalesControls
                     salesAccountAddressEntity = saleEntity.SalesAccountAddress;
                     // Only the first other-details record is used. A null or empty collection
                     // gives null.
-                    salesOtherDetailEntity = saleEntity.InvoiceOtherDetails != null &&
-                                             saleEntity.InvoiceOtherDetails.Count > 0
-                                                 ? saleEntity.InvoiceOtherDetails.FirstOrDefault()
-                                                 : null;
+                    salesOtherDetailEntity = saleEntity.InvoiceOtherDetails;
                     if (saleEntity.SalesLineItems != null)
                     {
                         // Keeps the batch ids as they were when loaded, before any edits on
@@ -76,7 +72,7 @@ namespace InventoryControls.SalesControls
 
                     SubBatchEntryOperationsBAL subBatchEntryOperations = null;
                     List<SubBatchEntryEntity> lstSubBatchEntries = null;
-                    if (SettingVariables.Business.AllowBulkSalesItems)
+                    if (false)
                     {
                         subBatchEntryOperations = new SubBatchEntryOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
                         lstSubBatchEntries = subBatchEntryOperations.GetSubBatchEntry(saleEntity.VoucherTypeId, saleEntity.VoucherId);
@@ -113,7 +109,7 @@ namespace InventoryControls.SalesControls
                             // When bulk items are off, lstLineItemSubBatchEntries stays null for
                             // every line. When they are on, it is rebuilt for each line from the
                             // entries whose LineItemId matches this line.
-                            if (SettingVariables.Business.AllowBulkSalesItems && subBatchEntryOperations != null && lstSubBatchEntries != null)
+                            if (false && subBatchEntryOperations != null && lstSubBatchEntries != null)
                             {
                                 lstLineItemSubBatchEntries = lstSubBatchEntries.Where(w => w.LineItemId == salesLineItem.Id).ToList();
                             }

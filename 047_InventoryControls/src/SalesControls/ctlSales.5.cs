@@ -7,7 +7,6 @@ using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
 using RenneLia.CommonUserControls;
 using RenneLia.Core.CustomControls;
-using RenneLia.Core.CustomControls.Grid;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
 using RenneLia.Master.InventoryMasterEntities;
@@ -21,7 +20,6 @@ using RenneLia.Master.Account.Entities;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.CommonEntities;
 using RenneLia.BAL.Inventory.Vouchers;
-using ImportExportData;
 
 
 
@@ -137,7 +135,7 @@ namespace InventoryControls.SalesControls
             // Created once, so the handlers are subscribed only once and do not fire repeatedly.
             if (productSearchControl == null)
             {
-                productSearchControl = new MasterControls.ctlProductSelectSearch();
+                productSearchControl = new ctlProductSelectSearch();
                 productSearchControl.SelectBatchEvent += productSearchControl_SelectBatchEvent;
                 productSearchControl.ControlCloseEvent += productSearchControl_ControlCloseEvent;
             }
@@ -203,7 +201,7 @@ namespace InventoryControls.SalesControls
             // it opens.
             if (salesOtherDetailsControl == null)
             {
-                salesOtherDetailsControl = new OtherControls.ctlInvoiceOtherDetails();
+                salesOtherDetailsControl = new ctlInvoiceOtherDetails();
                 salesOtherDetailsControl.SaveEvent += salesOtherDetailsControl_SaveEvent;
                 Controls.Add(salesOtherDetailsControl);
             }

@@ -65,7 +65,7 @@ namespace InventoryControls.SalesControls
                 taxBreakup = new Dictionary<Guid, decimal>();
                 tax2Breakup = new Dictionary<Guid, decimal>();
 
-                batchSelectControl = new ctlBatchSelect();
+                batchSelectControl = new BatchInfo.ctlBatchSelect();
                 lstOldBatchId = new List<Guid>();
                 ParentVoucherTypeEnum = Enums.VoucherTypeEnum.Sales;
                 // The selected voucher type starts equal to the parent (Sales) until the user
@@ -377,7 +377,7 @@ namespace InventoryControls.SalesControls
 
         ReadOnlyCollection<ProductEntity> lstProduct;
 
-        ctlBatchSelect batchSelectControl;
+        BatchInfo.ctlBatchSelect batchSelectControl;
         List<Guid> lstOldBatchId;
 
         private BackgroundWorker backgroundWorkerProductStock;
@@ -452,7 +452,7 @@ namespace InventoryControls.SalesControls
         decimal exciseCess1Total = 0;
         decimal exciseCess2Total = 0;
 
-        ctlSalesProductHistory salesProductHistoryControl = null;
+        ctlProductPurchaseSalesHistory salesProductHistoryControl = null;
 
         ctlAccountAddressDetails salesBuyerDetailsControl = null;
 

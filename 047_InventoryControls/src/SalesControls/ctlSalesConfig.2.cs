@@ -16,13 +16,11 @@ using RenneLia.Common.Resources;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.BAL.BusinessConfigBAL;
 using System.Configuration;
-using ImportExportData;
 
 
 #endregion

@@ -28,7 +28,9 @@ using RenneLia.DAL.SqlHelperDAL.Entities;
 using System.ComponentModel;
 using RenneLia.BAL.SqlHelper;
 using RenneLia;
-using CoreControls.BindItems;
+using RenneLia.CoreControls.BindItems;
+using RenneLia.Enums;
+using InventoryControls.TaxControls;
 
 namespace InventoryControls.SalesReturnControls
 {
@@ -610,7 +612,7 @@ namespace InventoryControls.SalesReturnControls
                 else
                 {
                     ProductBatchEntity defaultBatch = productSqlHelperBAL.GetProductDefaultBatch(productId,
-                        selectedBuyerId, VoucherTypeEnum.SalesReturn,
+                        selectedBuyerId ?? Guid.Empty, VoucherTypeEnum.SalesReturn,
                         (Enums.ProductRateMethodEnum)(SettingVariables.Product.ProductRateSelectionMethod == (int)Enums.ProductRateMethodEnum.Product ?
                         productEntity.ProductOption.ProductRateSelectionMethod : SettingVariables.Product.ProductRateSelectionMethod));
                     // Rates are copied only when the default batch differs from the one already on
@@ -1378,7 +1380,7 @@ namespace InventoryControls.SalesReturnControls
                 DeleteResult deleteResult = salesReturnOperationsBAL.Delete(salesReturnId);
                 // The form is cleared only after a successful delete. On failure the message is
                 // shown and the data stays for the user to see.
-                if (deleteResult.Status == DeleteResult.DeleteState.Success)
+                if (deleteResult.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     ClearInput();
                 }
@@ -1412,7 +1414,7 @@ namespace InventoryControls.SalesReturnControls
                     // Id is set afterwards because ClearInput resets it.
                     ClearInput();
                     Id = purRetId;
-                    isInterstate = salesReturnEntity.IsInterstate;
+                    isInterstate = salesReturnEntity.IsInterstate ?? false;
                     txtInvoiceNumber.Text = salesReturnEntity.InvoiceNumber;
                     txtInvoiceDate.Text = salesReturnEntity.InvoiceDate.ToString(SettingVariables.Business.DateFormat);
                     txtVoucherType.Text = salesReturnEntity.VoucherType.VoucherTypeName;

@@ -1,4 +1,4 @@
-using CoreControls.BindItems;
+using RenneLia.CoreControls.BindItems;
 using RenneLia;
 using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.BAL.Inventory.SalesBAL;
@@ -333,7 +333,7 @@ namespace InventoryControls.StockConversion
                             // With no godown in the header, the business default godown is used.
                             if (txtFromGodown.SelectedId == null)
                             {
-                                GodownOperationsBAL godownOperationsBAL = new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+                                RenneLia.BAL.Master.InventoryMastersBAL.GodownOperationsBAL godownOperationsBAL = new RenneLia.BAL.Master.InventoryMastersBAL.GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
 
                                 GodownEntity godownEntity = godownOperationsBAL.GetDefaultGodown();
 

@@ -399,7 +399,7 @@ namespace InventoryControls.StockConversion
 
                         if (SettingVariables.Business.ShowMRP)
                         {
-                            ctlGistTextBox mrpInput = (ctlGistTextBox)dataGridViewRow.Cells[this.MRPDestGridColumn].CellObject;
+                            ctlGistTextBox mrpInput = (ctlGistTextBox)dataGridViewRow.Cells[MRPDestGridColumn].CellObject;
                             mrpInput.Text = stkJournalFinishedGoodsEntity.MRP.ToString(SettingVariables.Business.AmountFormat);
                             destAdditionalInfo.MRP = stkJournalFinishedGoodsEntity.MRP;
                         }
@@ -541,7 +541,7 @@ namespace InventoryControls.StockConversion
 
                 // The form is cleared only when the delete succeeds. On failure the voucher stays
                 // loaded and the message is shown instead.
-                if (result.Status == DeleteResult.DeleteState.Success)
+                if (result.Status == DeleteResult.DeleteState.DeleteSuccess)
                 {
                     this.ClearInput();
                 }

@@ -1,32 +1,18 @@
 using System;
 using System.Windows.Forms;
 using RenneLia.Core.CustomControls;
-using CommonControls;
 
 // Dorbenia Operating Framework References
-using RenneLia.BAL.Address;
-using RenneLia.BAL.CommonLookupBAL;
-using CommonControls.AccountMasterControls;
-using CommonControls.ProductEntryControls;
-using CommonControls.SourceGridHelpers;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.OrderVouchers;
-using RenneLia.BAL.PayrollBAL;
-using RenneLia.BAL.PreVouchers.InventoryBAL;
-using RenneLia.BAL.DorbeniaReportsBAL;
 using RenneLia.BAL.SystemBAL;
-using RenneLia.BAL.VouchersBAL;
 using RenneLia.BusinessEntities;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.CommonEntities;
-using RenneLia.CommonEntities.Inventory;
-using RenneLia.CommonReports;
-using RenneLia.CommonReports.OtherVouchers;
 using RenneLia.CommonUserControls;
 using RenneLia.CustomControls;
-using RenneLia.DAL.CommonHelper;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.Enums;
 using RenneLia.BAL.Master.InventoryMastersBAL;
@@ -34,16 +20,8 @@ using RenneLia.Master.Account.Entities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.Common.DeleteOperations;
-using RenneLia.BAL.Inventory.Production;
-using ImportExportData.ImportExportHelpers;
 using SourceGrid.Cells.Editors;
 using RenneLia.BAL.BusinessConfigBAL;
-using RenneLia.BAL.BaseClasses;
-using ImportExportData;
-using RenneLia.BusinessEntities.Others;
-using RenneLia.CommonEntities.Others;
-using RenneLia.CommonReports.InventoryReports;
-using RenneLia.Master.InventoryMasterEntities.Batch;
 
 
 namespace InventoryControls.StockConversion

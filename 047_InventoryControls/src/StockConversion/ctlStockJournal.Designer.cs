@@ -9,7 +9,6 @@ using RenneLia.BusinessEntities;
 using RenneLia.CommonEntities;
 using RenneLia.Enums;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.CommonUserControls.ctlApplicationMenu;
 namespace InventoryControls.StockConversion
 {
     public partial class ctlStockJournal : InventoryControlBase

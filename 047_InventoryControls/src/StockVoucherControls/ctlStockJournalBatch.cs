@@ -1,6 +1,5 @@
 using System;
 using RenneLia.BAL.Master.ProductBAL;
-using RenneLia.CoreControls.CoreControls.CustomControls;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CoreControls.CoreControls;
 using RenneLia.CustomControls;

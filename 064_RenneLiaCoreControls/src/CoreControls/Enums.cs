@@ -13,7 +13,7 @@ namespace RenneLia.CoreControls.CoreControls.InputControls
             Classification, Controls, CostCenters, Group, Inventory, List, ListView, LIST_SEARCH,
             F2Godown, F2KEY, F2Product, Manufacturer, PRODUCT_GROUP_F2, PRODUCT_LIST, ProductF2Key, ProductGroup,
             ProductManufacturer, ProductProduct, ProductSales, ProductUnit, PurProduct, SalesLineDescription,
-            SalesMan, Unit, UserF2Key08, BothStockInAndStockOut
+            SalesMan, Unit, UserF2Key08, BothStockInAndStockOut, CustomerOnly
         }
     }
 }

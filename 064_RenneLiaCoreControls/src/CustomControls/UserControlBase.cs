@@ -21,6 +21,15 @@ namespace RenneLia.CustomControls
         public event EventHandler<MsgBoxFormCloseEventArgs> YesNoMessageClosed;
 
         /// <summary>
+        /// Derived designers only place and size ListViewCtl, so the base creates it (hidden).
+        /// </summary>
+        public UserControlBase()
+        {
+            ListViewCtl = new GistListViewWithActionBar { Name = "ListViewCtl", Visible = false };
+            Controls.Add(ListViewCtl);
+        }
+
+        /// <summary>
         /// The record shown; null while entering a new one.
         /// </summary>
         public object Id { get; set; }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using RenneLia.BaseDialogs;
 using RenneLia.EventArguments;
 using RenneLia.OrderControls;
-using RenneLia.WindowManager;
+using static RenneLia.WindowManager;
 
 namespace RenneLia.Forms.ConfigurationForms
 {

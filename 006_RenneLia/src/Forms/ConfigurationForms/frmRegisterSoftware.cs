@@ -12,7 +12,7 @@ using RenneLia.Common.Settings;
 using RenneLia.DAL.SqlHelperDAL.Entities;
 using RenneLia.EventArguments;
 using RenneLia.Menu;
-using RenneLia.WindowManager;
+using static RenneLia.WindowManager;
 using RenneLia.Classes;
 using RenneLia.Controls;
 using RenneLia.Properties;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using RenneLia.BaseDialogs;
 using RenneLia.EventArguments;
 using RenneLia.Menu;
-using RenneLia.WindowManager;
+using static RenneLia.WindowManager;
 using RenneLia.Forms.MasterForms;
 using InventoryControls.MasterControls;
 using RenneLia.InventoryMasterEntities;

@@ -11,7 +11,7 @@ using RenneLia.Reports.Entities;
 using RenneLia.BAL.Reports;
 using RenneLia.BAL;
 using RenneLia.BAL.Reports.ProfitLoss;
-using RenneLia.WindowManager;
+using static RenneLia.WindowManager;
 using System.IO;
 using RenneLia.Forms.ReportForms.FinancialReports;
 using RenneLia.Reports.Entities.ReportListviewEntity;

@@ -9,7 +9,6 @@ using FastMapper;
 using RenneLia.Vouchers.InventoryEntities;
 using RenneLia.BAL.VouchersDataContract;
 using RenneLia.BusinessLayer;
-using RenneLia.BAL.BaseClasses;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.DAL.GistOtherData.OtherEntities;
 using RenneLia.Alerts.AlertBusinessLayer;
@@ -236,7 +235,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                 Repaire repaire = DataEntity.Repaires.Where(w => w.RepaireId == id).SingleOrDefault();
                 DataEntity.Repaires.Remove(repaire);
                 SaveChanges(System.Reflection.MethodBase.GetCurrentMethod());
-                return new DeleteResult(id, DeleteResult.DeleteState.Success, string.Empty);
+                return new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, string.Empty);
             }
         }
 

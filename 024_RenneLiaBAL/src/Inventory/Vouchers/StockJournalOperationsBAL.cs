@@ -615,11 +615,11 @@ namespace RenneLia.BAL.Inventory.Vouchers
                     }
                 }
 
-                deleteResult = new DeleteResult(stockJournalId, DeleteResult.DeleteState.Sucsess, string.Empty);
+                deleteResult = new DeleteResult(stockJournalId, DeleteResult.DeleteState.DeleteSuccess, string.Empty);
             }
             catch (Exception ex)
             {
-                deleteResult = new DeleteResult(stockJournalId, DeleteResult.DeleteState.Failure, ex.Message);
+                deleteResult = new DeleteResult(stockJournalId, DeleteResult.DeleteState.DeleteFail, ex.Message);
             }
             return deleteResult;
         }

@@ -134,9 +134,9 @@ namespace RenneLia.BAL.Reports
                             YearId = year.YearId,
                             MonthId = m.MonthId,
                             YearName = year.YearStart.Year == year.YearEnd.Year ? year.YearStart.Year.ToString() : year.YearStart.Year + "-" + year.YearEnd.Year,
-                            MonthName = m.ShortMonthName,
+                            MonthName = m.MonthName,
                             Sequence = m.OrderSequence,
-                            Year = year.YearEnd.Year
+                            Year = year.YearEnd.Year.ToString()
                         });
 
                     full.AddRange(months);

@@ -1,12 +1,10 @@
 using FastMapper;
-using RenneLia.BAL.BaseClasses;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.ReportData.ReportEntities;
 using RenneLia.DAL.SqlHelperDAL;
 using RenneLia.Enums;
 using RenneLia.Master.Account.Entities;
-using RenneLia.Master.Account.Utility;
 using RenneLia.Reports.Entities;
 using RenneLia.Reports.Entities.ReportEntity;
 using System;
@@ -57,7 +55,7 @@ namespace RenneLia.BAL.Reports
                     .SelectMany(a => a.sbatch.DefaultIfEmpty(), (a, slFinal) => new { a, slFinal })
                     .GroupJoin(peruorderBatches, a => a.a.a.BatchId, pl => pl.BatchId, (a, pbatch) => new { a, pbatch })
                     .SelectMany(a => a.pbatch.DefaultIfEmpty(), (a, puItemFinal) => new { a, puItemFinal })
-                    .Select(a => new { a.a.a.a.ProductName, a.a.a.a.ProductId, a.a.a.a.InwardQuantity, a.a.a.a.OutwardQuantity, SalesDate = a.a.a.slFinal == null ? DateTime.Now : a.a.a.slFinal.InvoiceDate, PurDate = a.a.puItemFinal == null ? DateTime.MinValue : a.a.puItemFinal.InvoiceDate })
+                    .Select(a => new { a.a.a.a.a.ProductName, a.a.a.a.a.ProductId, a.a.a.a.a.InwardQuantity, a.a.a.a.a.OutwardQuantity, SalesDate = a.a.a.slFinal == null ? DateTime.Now : a.a.a.slFinal.InvoiceDate, PurDate = a.puItemFinal == null ? DateTime.MinValue : a.puItemFinal.InvoiceDate })
                     .GroupBy(g => new { g.ProductName, g.ProductId })
                     .Select(s => new DashboardNotSellingProductsEntity
                     {

@@ -1,8 +1,5 @@
 using RenneLia.BusinessLayer;
 using RenneLia.Reports.Entities;
-using RenneLia.Reports.Entities.Reports;
-using RenneLia.Resources;
-using RenneLia.SqlDataAccessLayer;
 using System;
 using System.Data.SqlClient;
 

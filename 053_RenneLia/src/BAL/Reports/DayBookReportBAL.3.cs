@@ -6,7 +6,6 @@ using RenneLia.Reports.Entities.AccountReportEntity;
 using RenneLia.DAL.ReportData;
 using RenneLia.DAL.ReportData.ReportEntities;
 using RenneLia.Enums;
-using RenneLia.BusinessLayer.Masters;
 using RenneLia.Master.AccountMasterEntities;
 
 namespace RenneLia.BAL.Reports

@@ -3,10 +3,9 @@ using RenneLia.Reports.Entities;
 using System;
 using System.Linq;
 using System.Collections.ObjectModel;
-using static RenneLia.Reports.Entities.InventoryReportEntity;
+using RenneLia.Reports.Entities.InventoryReportEntity;
 using RenneLia.Master.Account.Entities;
 using RenneLia.DAL.ReportData.ReportEntities;
-using CommonEntity= RenneLia.Reports.Entities.CommonReportEntity;
 
 
 namespace RenneLia.BAL.Reports

@@ -19,7 +19,7 @@ namespace RenneLia.BAL.Reports
             {
                 // Both ends of the date range are inclusive, and only ledger rows of the current
                 // year are counted.
-                var ledger = DataEntity.ProductLedgers.Where(w => w.YearId == base.YearId && (w.ReferenceDated >= startDate && w.ReferenceDated <= endDate));
+                var ledger = DataEntity.ProductLedgers.Where(w => w.YearId == YearId && (w.ReferenceDated >= startDate && w.ReferenceDated <= endDate));
                 // startsWith takes precedence over contains; when both are false the batch number
                 // is matched as a suffix.
                 var batch = DataEntity.ProductBatches.Where(w => w.Product.BusinessId == BusinessId && (startsWith ? w.BatchNumber.StartsWith(batchNumber) : contains ? w.BatchNumber.Contains(batchNumber) : w.BatchNumber.EndsWith(batchNumber)));

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RenneLia.AccessLayer.ReportData;
 using RenneLia.BusinessLayer;
-using RenneLia.Reports.Data;
 using RenneLia.Reports.Entities;
-using RenneLia.Reports.PageRequestEntities;
 using RenneLia.Reports.ListView.Entities;
-using RenneLia.AccessLayer.SqlHelperDAL;
 namespace RenneLia.BAL.Reports
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using RenneLia.BusinessLayer;
-using RenneLia.DataLayer;
 using RenneLia.Reports.Entities;
 using RenneLia.DAL.SqlHelperDAL;
 namespace RenneLia.BAL.Reports

@@ -11,8 +11,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
-using static RenneLia.Reports.Entities.ReportListviewEntity;
-using static RenneLia.Reports.Entities.AccountReportEntity;
+using RenneLia.Reports.Entities.ReportListviewEntity;
+using RenneLia.Reports.Entities.AccountReportEntity;
 
 #endregion
 

@@ -18,6 +18,18 @@ namespace ReportBuilder.Repository
         //or any other line, we will use this variable
         const int addY = 2;
 
+        /// <summary>
+        /// How a cell value is formatted for print; this is the engine's own display type, not the
+        /// parameter data type of ReportBuilder.Entities.DataTypeEnum.
+        /// </summary>
+        private enum DataTypeEnum
+        {
+            Text = 1,
+            Number = 2,
+            Sequence = 3,
+            Date = 4
+        }
+
         #region Fonts and Brushes
 
         SolidBrush blackBrush = new SolidBrush(Color.Black);

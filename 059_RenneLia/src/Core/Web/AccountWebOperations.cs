@@ -105,6 +105,29 @@ namespace RenneLia.Core.Web
                  }
             }
         }
+
+        /// <summary>
+        /// The year's ledger entries of the business dated on or after one day before the given
+        /// date (all of them for no date), one row per entry; summing is left to the caller.
+        /// </summary>
+        public List<AccountLedgerSumEntity> GetUpdatedAccountLedgerSum(DateTime? updateAfterDate)
+        {
+            using (InitDataEntity())
+            {
+                DateTime? fromDate = updateAfterDate.HasValue ? updateAfterDate.Value.AddDays(-1) : (DateTime?)null;
+                return DataEntity.AccountLedgers.Where(w => w.BusinessId == BusinessId && w.YearId == YearId && (fromDate == null || w.TransactionDate >= fromDate)).Select(s =>
+                    new AccountLedgerSumEntity
+                    {
+                        AccountId = s.AccountId,
+                        BusinessId = this.BusinessId,
+                        YearId = this.YearId,
+                        CreditAmount = s.CreditAmount,
+                        DebitAmount = s.DebitAmount,
+                        Dated = s.TransactionDate
+                    }).ToList();
+            }
+        }
+
         #endregion
     }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +10,7 @@ namespace RenneLia.Alerts.AlertLibrary
     public class AlertConfigOperations : BaseClass
     {
         public AlertConfigOperations()
+            : base(Guid.Empty, Guid.Empty, Guid.Empty)
         { }
 
         #region DeliveryOptions Add and Update

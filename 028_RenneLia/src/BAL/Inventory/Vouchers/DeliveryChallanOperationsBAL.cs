@@ -12,7 +12,7 @@ using RenneLia.Enums;
 
 using RenneLia.BusinessLayer;
 using RenneLia.BAL.CommonOperations;
-using RenneLia.BAL.Masters.AccountMasterOperations;
+using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.VouchersDataContract;
 
 using RenneLia.CommonEntities;
@@ -348,13 +348,13 @@ namespace RenneLia.BAL.Inventory.Vouchers
 
 					// On success the result carries the challan number, and on failure it carries
 					// the exception message.
-					response = new DeleteResult(id, DeleteResult.DeleteState.Success, deliveryChallan.ChallanNumber);
+					response = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, deliveryChallan.ChallanNumber);
 				}
 				#endregion EF Operations Core Block
 			}
 			catch (Exception ex)
 			{
-				response = new DeleteResult(id, DeleteResult.DeleteState.Failure, ex.Message);
+				response = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, ex.Message);
 			}
 			return response;
 		}

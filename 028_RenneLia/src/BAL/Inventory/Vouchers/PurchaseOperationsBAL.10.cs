@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.VoucherData.VoucherEntities;
-using RenneLia.BAL.Masters.AccountsMasters;
+using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Common;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.Vouchers.InventoryEntities;
@@ -48,6 +49,71 @@ namespace RenneLia.BAL.Inventory.Vouchers
                         IGSTTaxAmount = s.Sum(m => m.IGSTTaxAmount),
                         SGSTTaxAmount = s.Sum(m => m.SGSTTaxAmount),
                     }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Purchases never reconciled (null) always appear, shown as false; others only when their
+        /// flag equals showReconciledOnly. Sorted by invoice date.
+        /// </summary>
+        public List<TaxReconcileEntity> GetTaxReconciliationEntries(bool? showReconciledOnly)
+        {
+            using (InitDataEntity())
+            {
+                return DataEntity.Purchases.Where(w => w.BusinessId == BusinessId && w.YearId == YearId && (w.IsReconcile == null || w.IsReconcile == showReconciledOnly)).Select(s => new TaxReconcileEntity()
+                {
+                    AccountName = s.Account.AccountName,
+                    IsReconcile = s.IsReconcile == null ? false : s.IsReconcile,
+                    YearId = s.YearId,
+                    BillAmount = s.GrandTotal,
+                    BusinessId = s.BusinessId,
+                    InvoiceDate = s.InvoiceDate,
+                    InvoiceNumber = s.InvoiceNumber,
+                    ParentVoucherTypeId = s.VoucherType.ParentVoucherTypeId,
+                    UserId = UserId,
+                    VoucherId = s.PurchaseId,
+                    VoucherName = s.VoucherType.VoucherTypeName,
+                    TaxAmount = s.TaxAmount,
+                    ReconcileDate = s.ReconcileDate,
+                    IGSTTaxAmount = s.IGSTTotal != null ? s.IGSTTotal.Value : 0,
+                    CGSTTaxAmount = s.CGSTTotal != null ? s.CGSTTotal.Value : 0,
+                    SGSTTaxAmount = s.SGSTTotal != null ? s.SGSTTotal.Value : 0,
+                    StateName = s.PurchaseAccountAddress != null && s.PurchaseAccountAddress.State != null ? s.PurchaseAccountAddress.State.StateName : "",
+                }).OrderBy(o => o.InvoiceDate).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Sets the reconcile flag and date of a purchase of this business; false, and nothing
+        /// saved, when it is not found.
+        /// </summary>
+        public bool UpdateTaxReconcile(Guid purchaseId, bool isReconcile, DateTime reconcileDate)
+        {
+            using (InitDataEntity())
+            {
+                var purchase = DataEntity.Purchases.Where(w => w.BusinessId == BusinessId && w.PurchaseId == purchaseId).SingleOrDefault();
+                if (purchase != null)
+                {
+                    purchase.IsReconcile = isReconcile;
+                    purchase.ReconcileDate = reconcileDate;
+                    SaveChanges(MethodBase.GetCurrentMethod());
+                    return true;
+                }
+
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The latest purchase of this business from the supplier with the supplier's invoice
+        /// number, in any year; null when there is none.
+        /// </summary>
+        public PurchaseEntity GetPurchaseByBuyerInvoiceNumber(Guid supplierId, string invoiceNumber)
+        {
+            using (InitDataEntity())
+            {
+                var purchase = DataEntity.Purchases.Where(w => w.BusinessId == BusinessId && w.SupplierId == supplierId && w.InvoiceNumber == invoiceNumber).OrderByDescending(o => o.InvoiceDate).FirstOrDefault();
+                return purchase == null ? null : FastMapper.TypeAdapter.Adapt<Purchase, PurchaseEntity>(purchase);
             }
         }
     }

@@ -431,7 +431,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                                    purchaseLineItem.BatchId,
                                    purchaseLineItem.ProductAccountId,
                                    purchaseLineItem.BulkQuantity,
-                                   purchaseLineItem.Quantity + purchaseLineItem.Deal.FreeQuantityOnly(),
+                                   purchaseLineItem.Quantity + DataTypeConversion.FreeQuantityOnly(purchaseLineItem.Deal),
                                    purchaseLineItemCustomEntity.Rack,
                                    true,
                                    purchaseLineItem.Deal,
@@ -450,7 +450,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                         {
                             // Inward serials are attached to the line's batch only when the
                             // incoming line carries at least one serial.
-                            AddUpdateInwardBatchSerials(purchaseLineItem.BatchId, purchaseLineItem.PurLineItemId, purchaseLineItemCustomEntity.ProductBatchSerials);
+                            AddUpdateInwardBatchSerials(purchaseLineItem.BatchId, purchaseLineItem.PurLineItemId, purchaseLineItemCustomEntity.ProductBatchSerials.ToList());
                         }
 
                         // The navigation list is replaced with the single ledger row returned

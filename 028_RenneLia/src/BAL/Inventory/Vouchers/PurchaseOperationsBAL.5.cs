@@ -265,14 +265,14 @@ namespace RenneLia.BAL.Inventory.Vouchers
 
                         // The voucher number is read from the entity after the save, so it is the
                         // value that was loaded before the delete.
-                        dlRstlt = new DeleteResult(purchaseId, DeleteResult.DeleteState.Deleted,
+                        dlRstlt = new DeleteResult(purchaseId, DeleteResult.DeleteState.DeleteSuccess,
                                                    lpurchase.VoucherNumber);
 
                     }
                     else
                     {
                         lstError.Add("Purchase voucher does not exist");
-                        dlRstlt = new DeleteResult(purchaseId, DeleteResult.DeleteState.Failed, lstError);
+                        dlRstlt = new DeleteResult(purchaseId, DeleteResult.DeleteState.DeleteFail, lstError);
                     }
                 }
             }
@@ -280,7 +280,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
             {
                 // Any exception is turned into a failed result that carries only its message, so
                 // callers have to check the state rather than catch anything.
-                dlRstlt = new DeleteResult(purchaseId, DeleteResult.DeleteState.Failed, exp.Message);
+                dlRstlt = new DeleteResult(purchaseId, DeleteResult.DeleteState.DeleteFail, exp.Message);
             }
             return dlRstlt;
         }

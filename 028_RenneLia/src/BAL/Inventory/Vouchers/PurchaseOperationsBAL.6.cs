@@ -1,6 +1,5 @@
 #region USING DIRECTIVES
 using RenneLia.BusinessLayer;
-using RenneLia.BusinessLayer.Masters;
 using RenneLia.DAL.VoucherData;
 using RenneLia.DAL.VoucherData.VoucherEntities;
 using RenneLia.Vouchers.AccountEntities;

@@ -45,7 +45,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             MRP = l.MRP,
                             PurchaseId = p.PurchaseId,
                             PurchaseRate = unitCoversion ? l.BulkPurchaseRate : l.PurchaseRate,
-                            Quantity = unitCoversion ? (double)l.BulkQuantity : l.Quantity,
+                            Quantity = unitCoversion ? (decimal)l.BulkQuantity : l.Quantity,
                             SalesRate = unitCoversion ? l.BulkSalesRate : l.SalesRate,
                             SupplierName = p.Account.AccountName,
                             Tax = l.Tax,

@@ -18,6 +18,7 @@ using System.Linq;
 using System.Reflection;
 using RenneLia.BAL.VouchersDataContract;
 using RenneLia.CommonEntities;
+using RenneLia.Enums;
 using RenneLia.BusinessLayer.FinancialManagement.Vouchers;
 
 #endregion NameSpaces
@@ -537,7 +538,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                         base.SaveChanges(MethodBase.GetCurrentMethod());
 
                         // On success the result carries the voucher number of the deleted return.
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Success, purchaseReturn.VoucherNumber);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, purchaseReturn.VoucherNumber);
                     }
                     else
                     {
@@ -545,13 +546,13 @@ namespace RenneLia.BAL.Inventory.Vouchers
                         // exception.
                         lstReferencedTables.Add("Voucher does not exist");
 
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Failure, lstReferencedTables);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, lstReferencedTables);
                     }
                 }
             }
             catch (Exception ex)
             {
-                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Failure, ex.Message);
+                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, ex.Message);
             }
 
             return deleteResult;

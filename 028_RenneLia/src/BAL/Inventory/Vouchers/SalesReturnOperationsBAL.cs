@@ -573,18 +573,18 @@ namespace RenneLia.BAL.Inventory.Vouchers
                         this.SaveChanges(MethodBase.GetCurrentMethod());
                         // The voucher number is read after the save from the entity object, which
                         // still holds its values in memory.
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Success, salesReturn.VoucherNumber);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteSuccess, salesReturn.VoucherNumber);
                     }
                     else
                     {
                         errors.Add("Voucher does not exist");
-                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Warning, errors);
+                        deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, errors);
                     }
                 }
             }
             catch (Exception exception)
             {
-                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.Warning, exception.Message);
+                deleteResult = new DeleteResult(id, DeleteResult.DeleteState.DeleteFail, exception.Message);
             }
 
             return deleteResult;

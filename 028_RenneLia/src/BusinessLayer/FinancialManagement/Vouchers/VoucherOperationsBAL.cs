@@ -8,7 +8,6 @@ using System.Text;
 using System.Reflection;
 using System.Linq.Expressions;
 using System.Data.Entity;
-using RenneLia.BAL.BaseClasses;
 using RenneLia.CommonEntities;
 using RenneLia.Vouchers.AccountEntities;
 using FastMapper;
@@ -20,6 +19,7 @@ using RenneLia.DAL.VoucherData.VoucherEntities;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.Common;
 using RenneLia.Alerts.AlertBusinessLayer;
+using RenneLia.Enums;
 
 namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
 {
@@ -862,14 +862,14 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                     else
                     {
                         errors.Add("Voucher does not exist");
-                        deleteResult = new DeleteResult(voucherId, DeleteResult.DeleteState.DeleteFailed, errors);
+                        deleteResult = new DeleteResult(voucherId, DeleteResult.DeleteState.DeleteFail, errors);
                     }
                 }
                 catch (Exception ex)
                 {
                     // Any exception, including one from the save, is turned into a failed result
                     // that carries its message.
-                    deleteResult = new DeleteResult(voucherId, DeleteResult.DeleteState.DeleteFailed, ex.Message);
+                    deleteResult = new DeleteResult(voucherId, DeleteResult.DeleteState.DeleteFail, ex.Message);
                 }
 
                 return deleteResult;

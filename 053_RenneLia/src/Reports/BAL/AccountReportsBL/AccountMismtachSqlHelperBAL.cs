@@ -31,7 +31,7 @@ namespace RenneLia.Reports.BAL.AccountReportsBL
                     "SELECT A.YearId, VT.VoucherTypeName, VT.VoucherTypeId, A.TransactionDate,A.VoucherNumber, A.ReferenceNumber, SUM(A.DebitAmount) as DebitAmount, SUM(A.CreditAmount) as CreditAmount, SUM(A.DebitAmount - A.CreditAmount) AS Balance FROm AccountLedger A INNER JOIN VoucherType VT ON A.VoucherTypeId=VT.VoucherTypeId AND A.BusinessId=VT.BusinessId WHERE A.YearId='{0}' AND A.VoucherTypeId NOT in (7,8) GROUP BY A.YearId,VT.VoucherTypeName, A.TransactionDate, VT.VoucherTypeId,A.VoucherNumber,A.ReferenceNumber HAVING SUM(A.DebitAmount - A.CreditAmount)<>0 AND Abs(SUM(A.DebitAmount - A.CreditAmount))>0.01 ORDER BY A.YearId, VT.VoucherTypeId, Balance",
                     YearId);
 
-            using (var sqlDal = new SqlHelperDAL.SqlHelperDAL())
+            using (var sqlDal = new RenneLia.DAL.SqlHelperDAL.SqlHelperDAL())
             {
                 using (var dataReader = sqlDal.GetDataReader(query, null))
                 {
@@ -78,7 +78,7 @@ namespace RenneLia.Reports.BAL.AccountReportsBL
                 }
             };
 
-            using (var sqlDal = new SqlHelperDAL.SqlHelperDAL())
+            using (var sqlDal = new RenneLia.DAL.SqlHelperDAL.SqlHelperDAL())
             {
                 using (var dataReader = sqlDal.GetDataReader(query, sqlParameters))
                 {

@@ -78,7 +78,7 @@ namespace RenneLia.Reports.BAL.AccountReportsBL
             #endregion
 
             ClosingStockEntity closingStock=null;
-            using (var sqlHelperDAL = new SqlHelperDAL.SqlHelperDAL())
+            using (var sqlHelperDAL = new RenneLia.DAL.SqlHelperDAL.SqlHelperDAL())
             {
                 using (var reader = sqlHelperDAL.GetDataReader(commandText.ToString(), sqlParams))
                 {

@@ -78,7 +78,7 @@ namespace RenneLia.Reports.BAL.FinancialReportsBL
 
             var voucherList = new List<VoucherDetailList>();
             VoucherDetailList voucher;
-            using (var sqlHelperDAL = new SqlHelperDAL.SqlHelperDAL())
+            using (var sqlHelperDAL = new RenneLia.DAL.SqlHelperDAL.SqlHelperDAL())
             {
                 using (var dataReader = sqlHelperDAL.GetDataReader(commandText.ToString(), sqlParameters))
                 {

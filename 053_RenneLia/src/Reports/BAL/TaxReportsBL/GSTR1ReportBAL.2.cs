@@ -1,10 +1,6 @@
-using RenneLia.BAL.BaseClasses;
 using RenneLia.BusinessLayer;
-using RenneLia.Constants;
 using RenneLia.DAL.ReportData;
 using RenneLia.Reports.Entities.TaxEntity;
-using RenneLia.Reports.Entities.TaxEntity.VM;
-using RenneLia.Constants.FormConstants;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,4 @@
 using RenneLia.Master.Account.Entities;
-using RenneLia.Masters.Taxes.BAL;
-using RenneLia.Reports.DataAccess;
 using RenneLia.Reports.Entities.TaxEntity;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,5 @@
 using System;
-using RenneLia.DataLayer;
 using RenneLia.BusinessLayer;
-using RenneLia.BusinessLayer.Masters;
-using RenneLia.Entities;
 using RenneLia.Enums;
 
 namespace RenneLia.Reports.BAL.TaxReportsBL

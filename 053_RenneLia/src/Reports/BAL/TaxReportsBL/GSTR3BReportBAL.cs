@@ -1,4 +1,3 @@
-using RenneLia.Reports.DataAccess;
 using RenneLia.Reports.Entities.TaxEntity;
 using System;
 using System.Collections.Generic;
@@ -10,7 +9,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
     /// This report does not keep per-invoice detail. Each section method adds up the detail rows
     /// from its data source.
     /// </summary>
-    public class GSTR3BReportBAL: BusinessLayer.ReportBaseClass
+    public partial class GSTR3BReportBAL: BusinessLayer.ReportBaseClass
     {
         public GSTR3BReportBAL(Guid userId,Guid businessId,Guid yearId)
             :base(userId, businessId, yearId)

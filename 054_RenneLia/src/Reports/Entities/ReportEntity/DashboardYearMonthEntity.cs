@@ -9,6 +9,7 @@ namespace RenneLia.Reports.Entities.ReportEntity
     public class DashboardYearMonthEntity
     {
         public string Year { get; set; }
+        public string YearName { get; set; }
         public Guid YearId { get; set; }
         public int MonthId { get; set; }
         public string MonthName { get; set; }

@@ -2,7 +2,7 @@ namespace RenneLia.Reports.Core
 {
     using PdfSharp.Drawing;
     using PdfSharp.Pdf;
-    using RenneLia.CommonEntities;
+    using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
     using RenneLia.Enums;
     using System;
     using System.Linq;
@@ -125,7 +125,7 @@ namespace RenneLia.Reports.Core
 
         private XGraphics g;
 
-        private System.Drawing.SolidBrush blackBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+        private XBrush blackBrush = XBrushes.Black;
 
         private int smallFontHeight;
 
@@ -252,6 +252,14 @@ namespace RenneLia.Reports.Core
             {
                 return this.pageCount + 1;
             }
+        }
+
+        /// <summary>
+        /// PDFsharp needs a font resolver before the first XFont is made.
+        /// </summary>
+        static PDFInvoiceEngine()
+        {
+            PdfFontResolver.Register();
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
-using RenneLia.Entities;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
+using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
 using PdfSharp.Drawing.Layout;
 using System;
 using System.Collections.Generic;
@@ -33,7 +33,7 @@ namespace RenneLia.Reports.Core
         private List<InvoiceEntity> invoices;
         private InvoiceEntity invoiceEntity;
         private PdfDocument printDocument;
-        private SolidBrush blackBrush = new SolidBrush(Color.Black);
+        private XBrush blackBrush = XBrushes.Black;
         private int currentY;
         private int currentX;
         private int leftMargin;
@@ -130,6 +130,14 @@ namespace RenneLia.Reports.Core
         #endregion
 
         #region Constructor
+        /// <summary>
+        /// PDFsharp needs a font resolver before the first XFont is made.
+        /// </summary>
+        static PDFMultiVoucherInvoiceEngine()
+        {
+            PdfFontResolver.Register();
+        }
+
         public PDFMultiVoucherInvoiceEngine(InvoicePrintConfigEntity invoicePrintConfigurationEntity, List<InvoiceEntity> invoices) : base(invoicePrintConfigurationEntity)
         {
             this.lineItemCurrentPosition = 0;

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using RenneLia.Reports.Entities;
 using RenneLia.Reports.Rdlc.Invoices.InvoiceEngines;
-using static RenneLia.Reports.Entities.InvoicePrintConfigEntity;
+using static RenneLia.Reports.Core.InvoicePrintConfigEntity;
 
 namespace RenneLia.Reports.Core
 {

@@ -98,7 +98,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                 // Both joins are left outer joins via GroupJoin and DefaultIfEmpty, so a month
                 // missing from either side yields null, which is mapped to 0 below.
                 return months.GroupJoin(salesEntities, m => m.MonthId, s => s.Month, (m, ss) => new { m, ss })
-                 .SelectMany(a => a.ss.DefaultIfEmpty(), (a, s) => new { a, s }).GroupJoin(purchaseEntities, a => a.a.m.MonthId, p => p.Month, (a, pp) => new { a, pp })
+                 .SelectMany(a => a.ss.DefaultIfEmpty(), (a, s) => new { a, s }).GroupJoin(purchaseEntities, a => a.a.m.MonthId, p => p.Month, (a, pp) => new { a.a, a.s, pp })
                  .SelectMany(a => a.pp.DefaultIfEmpty(), (a, p) => new { a, p }).OrderBy(a => a.a.a.m.OrderSequence).Select(a => new TaxComputationMonthEntity
                  {
                      MonthId = a.a.a.m.MonthId,

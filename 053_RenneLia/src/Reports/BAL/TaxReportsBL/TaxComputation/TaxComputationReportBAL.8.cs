@@ -5,7 +5,6 @@ using System.Linq;
 using RenneLia.Enums;
 using RenneLia.Reports.Entities;
 using RenneLia.BusinessLayer;
-using RenneLia.Reports.Entities.PeriodicReport;
 using RenneLia.DAL.ReportData;
 using RenneLia.Reports.Entities.TaxEntity;
 using FastMapper;

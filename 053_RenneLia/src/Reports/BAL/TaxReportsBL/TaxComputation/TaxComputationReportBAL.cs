@@ -1,14 +1,7 @@
 using System;
 using RenneLia.BusinessLayer;
-using RenneLia.DataEntities;
 using RenneLia.Enums;
-using RenneLia.Master.Entities;
-using RenneLia.Report.Entities.ReportEntity;
-using RenneLia.Reports.Entities.UIEntitities.ReportEntities.TaxReportsEntity.TaxComputation;
-using RenneLia.Reports.BAL.BaseClasses;
-using RenneLia.Reports.DataAccessLayer.TaxReportsDAL.TaxComputationDAL;
 using FastMapper;
-using RenneLia.DataAccessLayer.Masters;
 
 namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
 {

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Data.Entity;
 using System.Linq;
 using RenneLia.BusinessLayer;
-using RenneLia.DataLayer;
 using RenneLia.Reports.Entities;
 using RenneLia.Reports.Entities.ListReportEntity;
 

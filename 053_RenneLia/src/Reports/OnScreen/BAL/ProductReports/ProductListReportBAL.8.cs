@@ -3,9 +3,9 @@ using System.Linq;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.ReportData.ReportEntities;
 using System.Collections.ObjectModel;
-using RenneLia.BusinessLayer.Masters.AccountMastersBAL;
 using RenneLia.Enums;
 using RenneLia.Reports.Entities;
+using ListReportEntity = RenneLia.Reports.Entities.ListReportEntity;
 
 namespace RenneLia.Reports.OnScreen.BAL.ProductReports
 {

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using RenneLia.BusinessLayer;
 using RenneLia.DAL.ReportData.ReportEntities;
 using RenneLia.Reports.Entities;
+using ListReportEntity = RenneLia.Reports.Entities.ListReportEntity;
 
 namespace RenneLia.Reports.OnScreen.BAL.ProductReports
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using System.Text;
-using RenneLia.CommonEntities;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using RenneLia.Enums;
 using RenneLia.Reports.Core;
 

@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Forms;
+using RenneLia.BusinessLayer;
+using RenneLia.Common;
+using RenneLia.Menu;
+using RenneLia.UI;
+
+namespace RenneLia
+{
+    /// <summary>
+    /// The program's start: the main window (tabs, or the dock window on Windows XP) and in it
+    /// the home screen, which leads on to the database configuration, the company, the login
+    /// and the main menu.
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // Grid cells are edited in the program's own text box.
+            SourceGrid.Cells.Editors.TextBox.ControlFactory = () => new RenneLia.CustomControls.ctlGistTextBox();
+
+            // The data classes read the saved connection; without one the home screen offers the
+            // database configuration.
+            DatabaseConnection connection = RegistryOperations.GetConnectionFromRegistry();
+            if (connection != null && !string.IsNullOrEmpty(connection.DatabaseName))
+            {
+                BaseClass.ConnectionStringInfo = new ConnectionInfo
+                {
+                    DatabaseProvider = (short)connection.DatabaseProvider,
+                    ConnectionString = RegistryOperations.GetConnectionString()
+                };
+            }
+
+            OperatingSystem os = Environment.OSVersion;
+            WindowManager.IsWindowsXPOS = os.Platform == PlatformID.Win32NT && os.Version.Major < 6;
+
+            Form mainWindow;
+            if (WindowManager.IsWindowsXPOS)
+            {
+                WindowManager.MainMDI = new frmMainMDI();
+                mainWindow = WindowManager.MainMDI;
+            }
+            else
+            {
+                UIGlobalVariables.Window = new TabWindow();
+                clsUIGlobalVariables.Window = UIGlobalVariables.Window;
+                mainWindow = UIGlobalVariables.Window;
+            }
+
+            WindowManager.OpenWindow(WindowManager.WindowInstances.MainMenu, true);
+            Application.Run(mainWindow);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace RenneLia.Utility.ImportExportData.ExcelUserControls
+{
+    /// <summary>
+    /// One field offered in a mapping combo: a column heading read from the sheet, or a field of
+    /// the import schema with its data type and whether it must be mapped.
+    /// </summary>
+    class FieldEntity
+    {
+        public string FieldName { get; set; }
+        public string FieldType { get; set; }
+        public bool IsRequired { get; set; }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using RenneLia.BusinessLayer;
+using RenneLia.Reports.Entities.RegisterEntity;
+
+namespace RenneLia.Reports.OnScreen.BAL
+{
+    /// <summary>
+    /// Sales register of the current business and year, by invoice date within an inclusive
+    /// range: with the product lines under each invoice, or one line per invoice.
+    /// </summary>
+    public class SalesRegisterReportBAL : ReportBaseClass
+    {
+        public SalesRegisterReportBAL(Guid userId, Guid businessId, Guid yearId) : base(userId, businessId, yearId)
+        {
+        }
+
+        /// <summary>
+        /// One parent row per invoice (the account and the invoice totals) whose children are the
+        /// invoice's product lines.
+        /// </summary>
+        public ReadOnlyCollection<SalesRegisterEntity> GetSalesRegister(DateTime startDate, DateTime endDate)
+        {
+            using (InitDataEntity())
+            {
+                var sales = DataEntity.Sales.Where(w => w.BusinessId == BusinessId && w.YearId == YearId && w.InvoiceDate >= startDate && w.InvoiceDate <= endDate)
+                    .Select(s => new
+                    {
+                        s.SalesId,
+                        s.VoucherId,
+                        s.VoucherTypeId,
+                        s.VoucherType.VoucherTypeName,
+                        s.InvoiceDate,
+                        s.InvoiceNumber,
+                        s.SequenceNumber,
+                        s.Account.AccountName,
+                        s.LineItemTotal,
+                        s.BillDiscount,
+                        s.IGSTTotal,
+                        s.CGSTTotal,
+                        s.SGSTTotal,
+                        s.TaxRoundOffValue,
+                        s.ExpensesTotal,
+                        s.GrandTotal,
+                        IsInterstate = s.IsIntrastateSales.HasValue && s.IsIntrastateSales.Value,
+                        DealerType = s.SalesAccountAddress != null && s.SalesAccountAddress.TaxDealerType != null ? s.SalesAccountAddress.TaxDealerType.TypeName
+                            : s.Account.AccountOption != null && s.Account.AccountOption.TaxDealerType != null ? s.Account.AccountOption.TaxDealerType.TypeName : "",
+                        StateName = s.SalesAccountAddress != null && s.SalesAccountAddress.State != null ? s.SalesAccountAddress.State.StateName
+                            : s.Account.AccountMailingAddress != null && s.Account.AccountMailingAddress.State != null ? s.Account.AccountMailingAddress.State.StateName : "",
+                        Lines = s.SalesLineItems.Select(l => new
+                        {
+                            l.SerialNumber,
+                            l.ProductBatch.Product.ProductName,
+                            l.ProductBatch.Product.HSNCode,
+                            l.Quantity,
+                            l.SalesRate,
+                            l.MRP,
+                            l.Discount1,
+                            l.Discount1Amount,
+                            l.Discount2Amount,
+                            l.Tax,
+                            l.IGSTTaxAmount,
+                            l.CGSTAmount,
+                            l.SGSTAmount,
+                            l.Tax2Amount,
+                            l.LineItemAmount
+                        })
+                    }).ToList();
+
+                var register = sales.OrderBy(o => o.InvoiceDate).ThenBy(o => o.SequenceNumber).Select(s => new SalesRegisterEntity
+                {
+                    IsParent = true,
+                    SalesId = s.SalesId,
+                    VoucherId = s.VoucherId,
+                    VoucheTypeId = s.VoucherTypeId,
+                    VoucherType = s.VoucherTypeName,
+                    InvoiceDate = s.InvoiceDate,
+                    InvoiceNumber = s.InvoiceNumber,
+                    ProductOrAccountName = s.AccountName,
+                    DiscountAmount = s.BillDiscount ?? 0,
+                    IGST = s.IGSTTotal ?? 0,
+                    CGST = s.CGSTTotal ?? 0,
+                    SGST = s.SGSTTotal ?? 0,
+                    TaxRoundOff = s.TaxRoundOffValue,
+                    Freight = s.ExpensesTotal ?? 0,
+                    Amount = s.GrandTotal,
+                    IsInterstate = s.IsInterstate,
+                    DealerType = s.DealerType,
+                    StateName = s.StateName,
+                    SalesRelorraDorroducts = s.Lines.OrderBy(o => o.SerialNumber).Select(l => new SalesRegisterEntity
+                    {
+                        IsParent = false,
+                        SalesId = s.SalesId,
+                        VoucherId = s.VoucherId,
+                        VoucheTypeId = s.VoucherTypeId,
+                        VoucherType = s.VoucherTypeName,
+                        InvoiceDate = s.InvoiceDate,
+                        InvoiceNumber = s.InvoiceNumber,
+                        ProductOrAccountName = l.ProductName,
+                        HSNCode = l.HSNCode,
+                        Quantity = l.Quantity,
+                        SalesRate = l.SalesRate,
+                        MRP = l.MRP,
+                        DiscountPercentage = l.Discount1,
+                        DiscountAmount = (l.Discount1Amount ?? 0) + (l.Discount2Amount ?? 0),
+                        Tax = l.Tax,
+                        IGST = l.IGSTTaxAmount ?? 0,
+                        CGST = l.CGSTAmount ?? 0,
+                        SGST = l.SGSTAmount ?? 0,
+                        CESS = l.Tax2Amount ?? 0,
+                        Amount = l.LineItemAmount,
+                        IsInterstate = s.IsInterstate,
+                        DealerType = s.DealerType,
+                        StateName = s.StateName
+                    }).ToList()
+                }).ToList();
+                return new ReadOnlyCollection<SalesRegisterEntity>(register);
+            }
+        }
+
+        /// <summary>
+        /// One row per invoice with its basic amount, discount, tax and expense totals.
+        /// </summary>
+        public List<SalesRegisterWOItemEntity> GetSalesRegisterWOItem(DateTime startDate, DateTime endDate)
+        {
+            using (InitDataEntity())
+            {
+                return DataEntity.Sales.Where(w => w.BusinessId == BusinessId && w.YearId == YearId && w.InvoiceDate >= startDate && w.InvoiceDate <= endDate)
+                    .Select(s => new
+                    {
+                        s.SalesId,
+                        s.VoucherId,
+                        s.VoucherTypeId,
+                        s.VoucherType.VoucherTypeName,
+                        s.InvoiceDate,
+                        s.InvoiceNumber,
+                        s.SequenceNumber,
+                        s.Account.AccountName,
+                        s.LineItemTotal,
+                        s.BillDiscount,
+                        s.IGSTTotal,
+                        s.CGSTTotal,
+                        s.SGSTTotal,
+                        s.TaxRoundOffValue,
+                        s.ExpensesTotal,
+                        s.RoundOffAmount,
+                        s.GrandTotal,
+                        Cess = s.SalesLineItems.Select(l => l.Tax2Amount).Sum(),
+                        IsInterstate = s.IsIntrastateSales.HasValue && s.IsIntrastateSales.Value,
+                        DealerType = s.SalesAccountAddress != null && s.SalesAccountAddress.TaxDealerType != null ? s.SalesAccountAddress.TaxDealerType.TypeName
+                            : s.Account.AccountOption != null && s.Account.AccountOption.TaxDealerType != null ? s.Account.AccountOption.TaxDealerType.TypeName : "",
+                        StateName = s.SalesAccountAddress != null && s.SalesAccountAddress.State != null ? s.SalesAccountAddress.State.StateName
+                            : s.Account.AccountMailingAddress != null && s.Account.AccountMailingAddress.State != null ? s.Account.AccountMailingAddress.State.StateName : "",
+                        TaxNumber = s.SalesAccountAddress != null ? s.SalesAccountAddress.LstVatNumber : s.Account.AccountOption != null ? s.Account.AccountOption.LstVATNo : ""
+                    }).ToList()
+                    .OrderBy(o => o.InvoiceDate).ThenBy(o => o.SequenceNumber)
+                    .Select(s => new SalesRegisterWOItemEntity
+                    {
+                        SalesId = s.SalesId,
+                        VoucherId = s.VoucherId,
+                        VoucherTypeId = s.VoucherTypeId,
+                        VoucherType = s.VoucherTypeName,
+                        InvoiceDate = s.InvoiceDate,
+                        InvoiceNumber = s.InvoiceNumber,
+                        AccountName = s.AccountName,
+                        BasicAmount = s.LineItemTotal,
+                        DiscountAmount = s.BillDiscount ?? 0,
+                        IGST = s.IGSTTotal ?? 0,
+                        CGST = s.CGSTTotal ?? 0,
+                        SGST = s.SGSTTotal ?? 0,
+                        TaxRoundOff = s.TaxRoundOffValue,
+                        CESS = s.Cess ?? 0,
+                        Freight = s.ExpensesTotal ?? 0,
+                        RoundOff = s.RoundOffAmount ?? 0,
+                        Amount = s.GrandTotal,
+                        IsInterstate = s.IsInterstate,
+                        DealerType = s.DealerType,
+                        StateName = s.StateName,
+                        TaxOrGSTINNumber = s.TaxNumber
+                    }).ToList();
+            }
+        }
+    }
+}
