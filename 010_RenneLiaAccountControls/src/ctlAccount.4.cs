@@ -13,8 +13,8 @@ namespace RenneLia.AccountControls
     using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
+    using Enums;
     using RenneLia.Common;
-    using RenneLia.Enums;
     #endregion
     /// <summary>
     /// control form

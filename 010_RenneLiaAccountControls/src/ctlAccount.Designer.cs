@@ -1,6 +1,6 @@
+using RenneLia.Enums;
 using RenneLia.CoreControls.CoreControls.InputControls;
 using RenneLia.CustomControls;
-using RenneLia.Enums;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 
 namespace RenneLia.CommonUserControls
 {
-    using Enums;
     using CustomControls;
     using EventArguments;
     using Common;
+    using Enums;
     using BAL.Masters.AccountMastersBAL;
     using Master.AccountMasterEntities;
     using CoreControls.CoreControls.InputControls;

@@ -3,7 +3,6 @@
 
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BAL.Masters.AccountMastersBAL;
-using RenneLia.BAL.Vouchers;
 using RenneLia.CommonUserControls;
 using RenneLia.Common;
 using RenneLia.Common.Resources;

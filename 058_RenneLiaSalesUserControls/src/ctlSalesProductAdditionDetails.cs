@@ -21,7 +21,6 @@ using RenneLia.Common.Resources;
 using RenneLia.Common.DeleteOperations;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.BAL.Vouchers;
 
 
 /// <summary>

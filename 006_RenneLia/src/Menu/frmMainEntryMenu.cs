@@ -333,6 +333,7 @@ namespace RenneLia.Menu
             var alertSettings = new AlertSettings();
             alertSettings.EmailConfigured = alertOperations.GetAlertConfig((short)AlertTypeIdEnum.EmailAlert) != null;
             alertSettings.SMSConfigured = alertOperations.GetAlertConfig((short)AlertTypeIdEnum.SMS) != null;
+            alertSettings.WhatsAppConfigured = alertOperations.GetAlertConfig((short)AlertTypeIdEnum.WhatsAppAlert) != null;
             var deliveryOptions = alertOperations.GetDeliveryOptions();
             if (deliveryOptions != null)
             {

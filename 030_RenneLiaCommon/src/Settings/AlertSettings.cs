@@ -18,6 +18,8 @@ namespace RenneLia.Common.Settings
 
         public bool EmailConfigured { get; set; }
 
+        public bool WhatsAppConfigured { get; set; }
+
         public DeliveryOptions DeliveryOptions { get; set; }
     }
 }

@@ -71,6 +71,8 @@ namespace RenneLia.Common.Settings
 
         public bool SalesMan { get; set; }
 
+        public bool AllowBulkSalesItems { get; set; }
+
         public bool EnableCostCenter { get; set; }
 
         /// <summary>

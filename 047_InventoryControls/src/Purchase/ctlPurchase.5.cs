@@ -10,7 +10,6 @@ using RenneLia.Common.DeleteOperations;
 using RenneLia.BAL.Master;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.BAL.Vouchers;
 using RenneLia.Enums;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.Master.Account.Entities;

@@ -254,7 +254,7 @@ namespace InventoryControls.SalesControls
             // The detail window opens only when at least one of salesman, bulk items, multiple
             // discounts or excise on an excise voucher type is in use; otherwise there is nothing
             // extra to enter.
-            if (SettingVariables.Business.SalesMan || false || SettingVariables.Business.MultipleDiscountAllowed
+            if (SettingVariables.Business.SalesMan || SettingVariables.Business.AllowBulkSalesItems || SettingVariables.Business.MultipleDiscountAllowed
                 || (selectedVoucherTypeEntity.IsExciseInvoice.HasValue && selectedVoucherTypeEntity.IsExciseInvoice.Value && SettingVariables.Business.ExciseAllowed))
             {
                 BatchInfo.SelectedBatchAddionalInfo batchAdditionalInfo = grid.Rows[rowIndex].AdditionalInfo as BatchInfo.SelectedBatchAddionalInfo;

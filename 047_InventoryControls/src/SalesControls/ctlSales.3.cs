@@ -420,7 +420,7 @@ namespace InventoryControls.SalesControls
                  selectedVoucherTypeEntity.ExciseAccountId, selectedVoucherTypeEntity.ExciseCess1AccountId, selectedVoucherTypeEntity.ExciseCess2AccountId,
                  txtNarration.Text, string.Empty, 0, 0, Enums.EstimateTypeEnum.None, null,
                  SettingVariables.Sales.DefaultDiscountAccountId, SettingVariables.Sales.DefaultRoundOffAccountId, this.txtDoctorName.Text,
-                 (SettingVariables.AlertSetting.EmailConfigured || SettingVariables.AlertSetting.SMSConfigured) && (SettingVariables.AlertSetting.DeliveryOptions.SalesInvoice),this.Expences,
+                 (SettingVariables.AlertSetting.EmailConfigured || SettingVariables.AlertSetting.WhatsAppConfigured) && (SettingVariables.AlertSetting.DeliveryOptions.SalesInvoice),this.Expences,
                  salesLineItemEntityList, taxBreakup, tax2Breakup, salesAccountAddressEntity,salesOtherDetailEntity);
             // Gives the parent window the saved id and invoice number.
             parentWindow.Id = new RenneLia.IdValue() { Id = this.Id, Text = this.txtInvoiceNumber.Text };

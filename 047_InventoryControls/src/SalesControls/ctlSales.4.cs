@@ -72,7 +72,7 @@ namespace InventoryControls.SalesControls
 
                     SubBatchEntryOperationsBAL subBatchEntryOperations = null;
                     List<SubBatchEntryEntity> lstSubBatchEntries = null;
-                    if (false)
+                    if (SettingVariables.Business.AllowBulkSalesItems)
                     {
                         subBatchEntryOperations = new SubBatchEntryOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
                         lstSubBatchEntries = subBatchEntryOperations.GetSubBatchEntry(saleEntity.VoucherTypeId, saleEntity.VoucherId);
@@ -109,7 +109,7 @@ namespace InventoryControls.SalesControls
                             // When bulk items are off, lstLineItemSubBatchEntries stays null for
                             // every line. When they are on, it is rebuilt for each line from the
                             // entries whose LineItemId matches this line.
-                            if (false && subBatchEntryOperations != null && lstSubBatchEntries != null)
+                            if (SettingVariables.Business.AllowBulkSalesItems && subBatchEntryOperations != null && lstSubBatchEntries != null)
                             {
                                 lstLineItemSubBatchEntries = lstSubBatchEntries.Where(w => w.LineItemId == salesLineItem.Id).ToList();
                             }

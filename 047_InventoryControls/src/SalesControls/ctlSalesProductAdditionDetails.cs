@@ -209,7 +209,7 @@ namespace InventoryControls.SalesControls
             }
 
             this.pnlSalesMan.Visible = SettingVariables.Business.SalesMan;
-            this.ctlBulkEntry1.Visible = false;
+            this.ctlBulkEntry1.Visible = SettingVariables.Business.AllowBulkSalesItems;
 
             this.pnlDiscount.Visible = SettingVariables.Business.MultipleDiscountAllowed;
 

@@ -12,7 +12,6 @@ using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.BAL.Vouchers;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.CommonEntities;
 using RenneLia.Enums;
