@@ -314,11 +314,12 @@ namespace RenneLia.BAL.SqlHelper
             var lstProducts = new List<ProductSqlHelperEntity>();
             string searchColumn = searchByProductCode ? "P.Alias" : "P.ProductName";
             StringBuilder sbQuery = new StringBuilder();
-            sbQuery.AppendLine("SELECT P.ProductId, P.ProductName, P.Alias, P.UnitConversionRate, U.UnitName,");
+            sbQuery.AppendLine("SELECT P.ProductId, P.ProductName, P.Alias, P.UnitConversionRate, U.UnitName, PU.UnitName AS PUnitName,");
             sbQuery.AppendLine(" (SELECT SUM(L.InwardQuantity - L.OutwardQuantity) FROM ProductLedger L WHERE L.ProductId=P.ProductId AND L.YearId=@YearId) AS Stock,");
             sbQuery.AppendLine(" (SELECT SUM(L.BulkInwardQuantity - L.BulkOutwardQuantity) FROM ProductLedger L WHERE L.ProductId=P.ProductId AND L.YearId=@YearId) AS BulkStock");
             sbQuery.AppendLine(" FROM Products P LEFT JOIN ProductOptions PO ON PO.ProductId=P.ProductId");
             sbQuery.AppendLine(" LEFT JOIN Units U ON U.UnitId=P.SalesUnitId");
+            sbQuery.AppendLine(" LEFT JOIN Units PU ON PU.UnitId=P.PurchaseUnitId");
             sbQuery.AppendLine(" WHERE P.BusinessId=@BusinessId AND P.IsActive=1 AND " + searchColumn + " LIKE @StartWith" + condition);
             sbQuery.AppendLine(" ORDER BY " + searchColumn);
 
@@ -345,7 +346,9 @@ namespace RenneLia.BAL.SqlHelper
                             ProductName = GetStringValue(dataReader, "ProductName"),
                             Alias = GetStringValue(dataReader, "Alias"),
                             BalanceStock = stock,
-                            UnitName = GetStringValue(dataReader, "UnitName")
+                            UnitName = GetStringValue(dataReader, "UnitName"),
+                            PUnitName = GetStringValue(dataReader, "PUnitName"),
+                            SUnitName = GetStringValue(dataReader, "UnitName")
                         });
                     }
                 }

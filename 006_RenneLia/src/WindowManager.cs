@@ -11,7 +11,6 @@ using RenneLia.BusinessEntities;
 using RenneLia.Common.Settings;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Vouchers.AccountEntities;
-using RenneLia.FinancialYearBAL;
 using RenneLia.AccountForms;
 using RenneLia.Utility;
 using RenneLia.Master.UserEntities;
@@ -27,7 +26,6 @@ using RenneLia.MISUserControls.AccountMIS;
 using RenneLia.EventArguments;
 using RenneLia.Forms.ReportForms.CustomReports;
 using RenneLia.MISUserControls;
-using ReportBuilder.ReportDesigner;
 using Oranikle.ReportDesigner;
 namespace RenneLia
 {

@@ -42,7 +42,6 @@ using RenneLia.ReportForms.ProductReports.Lists;
 using RenneLia.ReportForms.FinancialReports.CostCenterReports;
 using RenneLia.ReportForms.FinancialReports.TaxReports;
 using RenneLia.ConfigurationForms;
-using RenneLia.ReportForms.ProductReports.BatchReports;
 using RenneLia.Utility.AlertUI;
 using EasyTabs;
 using Oranikle.ReportDesigner;
@@ -743,7 +742,7 @@ namespace RenneLia
                     break;
 
                 case WindowInstances.VoucherPrintConfigurations:
-                    winTmp = new RenneLia.ConfigurationForms.frmVoucherPrintConfig();
+                    winTmp = new RenneLia.ConfigurationForms.frmAccVoucherPrintConfig();
                     break;
 
                 case WindowInstances.BuyerDiscount:

@@ -6,6 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Reflection;
+using RenneLia.Common.DeleteOperations;
 
 namespace RenneLia.BAL.Masters.AccountMastersBAL
 {
@@ -231,5 +233,92 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
         }
 
         #endregion
-    }
+    
+
+        /// <summary>
+        /// True when another group of this business already has the name.
+        /// </summary>
+        public bool IsDuplicate(Guid groupId, string groupName)
+        {
+            using (InitDataEntity())
+            {
+                return DataEntity.AccountGroups.Any(w => w.BusinessId == BusinessId && w.GroupId != groupId && w.GroupName == groupName);
+            }
+        }
+
+        /// <summary>
+        /// Adds a user group under the given parent; returns its new id.
+        /// </summary>
+        public Guid Add(AccountGroupEntity entity)
+        {
+            using (InitDataEntity())
+            {
+                var group = new AccountGroup
+                {
+                    GroupId = Guid.NewGuid(),
+                    BusinessId = BusinessId,
+                    GroupName = entity.GroupName,
+                    ParentGroupid = entity.ParentGroupid,
+                    IsMainHead = false,
+                    AllowSubGroup = entity.AllowSubGroup ?? true,
+                    CreatedBy = UserId,
+                    CreatedOn = DateTime.Now,
+                    UpdatedBy = UserId,
+                    UpdatedOn = DateTime.Now
+                };
+                DataEntity.AccountGroups.Add(group);
+                SaveChanges(MethodBase.GetCurrentMethod());
+                return group.GroupId;
+            }
+        }
+
+        /// <summary>
+        /// Renames a group and moves it under another parent. System groups keep their parent.
+        /// </summary>
+        public bool Update(AccountGroupEntity entity)
+        {
+            using (InitDataEntity())
+            {
+                var group = DataEntity.AccountGroups.Where(w => w.GroupId == entity.GroupId && w.BusinessId == BusinessId).FirstOrDefault();
+                if (group == null)
+                    return false;
+                group.GroupName = entity.GroupName;
+                if (!group.SystemDefinedId.HasValue && entity.ParentGroupid != group.GroupId)
+                    group.ParentGroupid = entity.ParentGroupid;
+                group.AllowSubGroup = entity.AllowSubGroup ?? group.AllowSubGroup;
+                group.UpdatedBy = UserId;
+                group.UpdatedOn = DateTime.Now;
+                SaveChanges(MethodBase.GetCurrentMethod());
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Deletes a user group; system groups and groups that still hold accounts or sub groups
+        /// are refused with a Fail result.
+        /// </summary>
+        public DeleteResult Delete(Guid groupId)
+        {
+            try
+            {
+                using (InitDataEntity())
+                {
+                    var group = DataEntity.AccountGroups.Where(w => w.GroupId == groupId && w.BusinessId == BusinessId).FirstOrDefault();
+                    if (group == null)
+                        return new DeleteResult(groupId, DeleteResult.DeleteState.DeleteFail, "group not found");
+                    if (group.SystemDefinedId.HasValue || group.IsMainHead)
+                        return new DeleteResult(groupId, DeleteResult.DeleteState.DeleteFail, group.GroupName + ": system group");
+                    if (DataEntity.Accounts.Any(w => w.GroupId == groupId) || DataEntity.AccountGroups.Any(w => w.ParentGroupid == groupId))
+                        return new DeleteResult(groupId, DeleteResult.DeleteState.DeleteFail, group.GroupName + ": group is in use");
+                    DataEntity.AccountGroups.Remove(group);
+                    SaveChanges(MethodBase.GetCurrentMethod());
+                    return new DeleteResult(groupId, DeleteResult.DeleteState.DeleteSuccess, group.GroupName);
+                }
+            }
+            catch (Exception ex)
+            {
+                return new DeleteResult(groupId, DeleteResult.DeleteState.DeleteError, ex.Message);
+            }
+        }
+}
 }

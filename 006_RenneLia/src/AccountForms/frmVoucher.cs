@@ -15,6 +15,7 @@ using static RenneLia.WindowManager;
 using RenneLia.ReportForms;
 using RenneLia.ReportForms.Invoices;
 using RenneLia.Forms.AccountForms;
+using RenneLia.Enums;
 
 namespace RenneLia.AccountForms
 {

@@ -1,8 +1,6 @@
-using MasterManagement.Account.Entities.Enums;
 using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.BusinessEntities;
 using RenneLia.CommonUserControls;
-using RenneLia.Common.Classes;
 using System;
 using System.Windows.Forms;
 using RenneLia.Common.Settings;

@@ -11,6 +11,7 @@ using RenneLia.Common;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.BusinessEntities;
 using RenneLia.Utility;
+using RenneLia.BAL.BusinessBAL;
 
 namespace RenneLia.Business
 {

@@ -7,7 +7,6 @@ using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.CommonEntities;
 using System.Collections.ObjectModel;
 using RenneLia.EventArguments;
-using RenneLia.Alerts.AlertEntities;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.BAL.SqlHelper;
@@ -17,12 +16,8 @@ using RenneLia.DAL.SqlHelperDAL.Entities;
 using RenneLia.Login;
 using RenneLia.Business;
 using System.Configuration;
-using RenneLia.Common.ModelBase.Entities;
 using System.IO;
 using RenneLia.Enums;
-using RenneLia.Login.Account.Entities;
-using RenneLia.BAL.Masters.InventoryMastersBAL;
-using RenneLia.Masters.InventoryMasterEntities;
 
 namespace RenneLia.CompanyDialogs
 {

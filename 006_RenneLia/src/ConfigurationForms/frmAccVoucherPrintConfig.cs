@@ -2,21 +2,16 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using RenneLia.UI;
-using RenneLia.UI.CommonUserControls;
-using RenneLia.UI.CommonForms;
 using RenneLia.BusinessEntities;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.BusinessConfigBAL;
-using RenneLia.Compression;
 using RenneLia.Master.UserEntities;
 using RenneLia.BAL.UserBAL;
 using RenneLia.MISUserControls;
 using RenneLia.Reports;
-using RenneLia.Report.Viewer;
-using RenneLia.Global.Common.Resources;
 using RenneLia.BAL.GSTAPI.Integration;
-using RenneLia.UI.InventoryControls;
 using RenneLia.BaseDialogs;
+using RenneLia.Enums;
 
 namespace RenneLia.ConfigurationForms
 {

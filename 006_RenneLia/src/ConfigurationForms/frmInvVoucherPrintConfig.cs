@@ -5,6 +5,7 @@ using RenneLia.EventArguments;
 using RenneLia;
 using RenneLia.UI;
 using RenneLia.BaseDialogs;
+using RenneLia.Enums;
 
 namespace RenneLia.ConfigurationForms
 {

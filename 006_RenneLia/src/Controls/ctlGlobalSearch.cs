@@ -7,16 +7,13 @@ using RenneLia;
 using RenneLia.Alerts.AlertBusinessLayer;
 using RenneLia.BAL.Reports;
 using RenneLia.Common;
-using RenneLia.Common.DateTimeHelpers;
 using RenneLia.Common.Resources;
 using RenneLia.CoreControls;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.ReportControls;
-using RenneLia.Entities;
 using RenneLia.Reports.Entities;
 using RenneLia.Reports.Entities.AccountReportEntity;
 using RenneLia.Reports.OnScreen.BAL.ProductReports;
-using RenneLia.Utility.BackupRestoreDB.UserControls;
 
 namespace RenneLia.Controls
 {

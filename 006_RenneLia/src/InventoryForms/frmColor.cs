@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
-using RenneLia.InventoryControls.Masters;
 using RenneLia.BaseForm;
 using RenneLia;
 

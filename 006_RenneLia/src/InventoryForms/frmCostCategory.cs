@@ -1,7 +1,6 @@
 using RenneLia;
 using RenneLia.EventArguments;
 using RenneLia.CustomControls;
-using RenneLia.CustomExceptions;
 using RenneLia.Common.Resources;
 using System.Windows.Forms;
 

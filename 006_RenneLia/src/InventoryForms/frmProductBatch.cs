@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using RenneLia;
 using RenneLia.CustomControls;
-using RenneLia.WorkflowManager;
 using RenneLia.BaseForm;
 using RenneLia.BaseDialogs;
 using RenneLia.Common;
@@ -11,12 +10,9 @@ using RenneLia.Common.Settings;
 using RenneLia.BaseForm;
 using InventoryControls;
 using System.Drawing;
-using RenneLia.Vouchers.CoreEntities;
-using RenneLia.MsgBox;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.EventArguments;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.CoreControls.Utilities;
 
 
 namespace RenneLia.InventoryForms

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using RenneLia;
 using RenneLia.Common.Resources;
 using RenneLia.EventArguments;
-using RenneLia.MsgBox;
 using RenneLia.BaseForm;
 
 namespace RenneLia.InventoryForms

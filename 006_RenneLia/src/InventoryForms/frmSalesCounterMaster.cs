@@ -1,6 +1,5 @@
 using RenneLia;
 using RenneLia.EventArguments;
-using RenneLia.CustomExceptions;
 using RenneLia.Common.Resources;
 using System.Windows.Forms;
 

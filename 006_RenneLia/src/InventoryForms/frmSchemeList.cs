@@ -10,12 +10,10 @@
     using System.Collections.ObjectModel;
     using System.Data.SqlClient;
     using RenneLia.Common;
-    using ControlWrapper = RenneLia.Common.Wrappers.ControlWrapper;
     using RenneLia.BAL.Master.InventoryMastersBAL;
     using RenneLia.Master.InventoryMasterEntities;
     using RenneLia.Common.Settings;
     using RenneLia.Common.Resources;
-    using RenneLia.Utility.DataValidation;
 
     namespace RenneLia.InventoryForms
     {

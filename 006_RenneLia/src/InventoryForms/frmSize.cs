@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using RenneLia;
 using RenneLia.CustomControls;
-using RenneLia.WorkflowManager;
 using RenneLia.BaseForm;
 using RenneLia.BaseDialogs;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.BaseForm;
 using System.Drawing;
-using RenneLia.Vouchers.CoreEntities;
-using RenneLia.MsgBox;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.EventArguments;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.CoreControls.Utilities;
 
 
 

@@ -1,19 +1,14 @@
 using System;
 using System.Windows.Forms;
 using RenneLia;
-using RenneLia.BaseFinancialForm;
-using RenneLia.BusinessEntities.Inventory;
 using RenneLia.Common.Resources;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
-using RenneLia.MsgBox;
-using RenneLia.Reports.Entities.InventoryReportEntities;
-using RenneLia.UtilityClasses;
 using RenneLia.BaseForm;
 using RenneLia.ConfigurationForms;
-using RenneLia.InventoryForms.Products;
 using RenneLia.ReportForms.Invoices;
+using RenneLia.Enums;
 
 namespace RenneLia.InventoryForms
 {

@@ -4,7 +4,6 @@ using RenneLia;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.Common.Resources;
 using RenneLia.EventArguments;
-using RenneLia.MsgBox;
 using RenneLia.BaseForm;
 
 namespace RenneLia.InventoryForms

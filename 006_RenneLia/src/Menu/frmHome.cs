@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using RenneLia.BAL.UserBAL;
-using RenneLia.Commons;
 using RenneLia.CompanyDialogs;
 using System.Drawing.Drawing2D;
 using System.Linq;

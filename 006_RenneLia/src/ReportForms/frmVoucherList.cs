@@ -17,6 +17,7 @@ using RenneLia.Reports.BAL;
 using RenneLia.Reports.BAL.FinancialReportsBL;
 using RenneLia.Reports.Entities.AccountReportEntity;
 using AccountForms=RenneLia.AccountForms;
+using RenneLia.Enums;
 
 
 

@@ -1,4 +1,3 @@
-using DevControls;
 using System;
 using System.Linq;
 using System.Windows.Forms;

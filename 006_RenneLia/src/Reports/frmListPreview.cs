@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using DynamicRDLCGenerator;
 using RenneLia.CustomControls;
-using HospUtil;
 using Hosp.Reports;
 using RenneLia;
 using Microsoft.Reporting.WinForms;

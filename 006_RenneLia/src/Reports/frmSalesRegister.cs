@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RenneLia.Common;
-using RenneLia.Report.Viewer;
 using RenneLia.ReportForms;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
@@ -12,7 +11,6 @@ using RenneLia.Reports.Rdlc;
 using RenneLia.Reports.OnScreen.BAL;
 using RenneLia.Common.Settings;
 using BrightIdeasSoftware;
-using RenneLia.Utility.Extentions;
 using RenneLia.InventoryForms.SalesForm;
 
 

@@ -302,5 +302,36 @@ namespace RenneLia.BAL.BusinessBAL
             return flag;
         }
 
-    }
+    
+
+        public FinancialYearOperationsBAL(Guid businessId, Guid userId)
+            : base(userId, businessId, Guid.Empty)
+        {
+        }
+
+        /// <summary>
+        /// Moves the start and end of a year of the business. Refused (false) when the new range
+        /// is empty or overlaps another year of the business; the book start is kept inside the year.
+        /// </summary>
+        public bool UpdateFinancialYearStartEndDate(Guid businessId, Guid yearId, DateTime yearStart, DateTime yearEnd)
+        {
+            if (yearEnd.Date <= yearStart.Date)
+                return false;
+            FinancialYear record = DataEntity.FinancialYears.Where(w => w.BusinessId == businessId && w.YearId == yearId).SingleOrDefault();
+            if (record == null)
+            {
+                throw new Exception(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Record not found", yearId));
+            }
+            DateTime start = yearStart.Date, end = yearEnd.Date;
+            bool overlaps = DataEntity.FinancialYears.Any(w => w.BusinessId == businessId && w.YearId != yearId && w.YearStart <= end && w.YearEnd >= start);
+            if (overlaps)
+                return false;
+            record.YearStart = start;
+            record.YearEnd = end;
+            if (record.BookStart < start || record.BookStart > end)
+                record.BookStart = start;
+            SaveChanges(MethodBase.GetCurrentMethod());
+            return true;
+        }
+}
 }

@@ -651,5 +651,91 @@ namespace RenneLia.BAL.BusinessConfigBAL
         }
 
         #endregion
-    }
+    
+
+        /// <summary>
+        /// The excise registration of the business; null when none is saved.
+        /// </summary>
+        public BusinessExciseEntity GetBusinessExcise(Guid businessId)
+        {
+            using (InitDataEntity())
+            {
+                BusinessExcise excise = DataEntity.BusinessExcises.Where(w => w.BusinessId == businessId).FirstOrDefault();
+                return excise == null ? null : TypeAdapter.Adapt<BusinessExcise, BusinessExciseEntity>(excise);
+            }
+        }
+
+        /// <summary>
+        /// Insert-or-update of the one excise registration row of the business.
+        /// </summary>
+        public bool AddUpdateBusinessExcise(Guid businessId, BusinessExciseEntity entity)
+        {
+            using (InitDataEntity())
+            {
+                BusinessExcise excise = DataEntity.BusinessExcises.Where(w => w.BusinessId == businessId).FirstOrDefault();
+                if (excise == null)
+                {
+                    excise = new BusinessExcise { Id = Guid.NewGuid(), BusinessId = businessId };
+                    DataEntity.BusinessExcises.Add(excise);
+                }
+                excise.RegistrationType = entity.RegistrationType;
+                excise.Address1 = entity.Address1;
+                excise.Address2 = entity.Address2;
+                excise.Address3 = entity.Address3;
+                excise.Address4 = entity.Address4;
+                excise.PinCode = entity.PinCode;
+                excise.Phone = entity.Phone;
+                excise.UnitMailingName = entity.UnitMailingName;
+                excise.RegistrationNo = entity.RegistrationNo;
+                excise.RegistrationDate = entity.RegistrationDate;
+                excise.ManufacturerType = entity.ManufacturerType;
+                excise.LTUCode = entity.LTUCode;
+                excise.RangeCode = entity.RangeCode;
+                excise.RangeName = entity.RangeName;
+                excise.RangeAddress = entity.RangeAddress;
+                excise.DivisionCode = entity.DivisionCode;
+                excise.DivisionName = entity.DivisionName;
+                excise.DivisionAddress = entity.DivisionAddress;
+                excise.CommissionRateCode = entity.CommissionRateCode;
+                excise.CommissionRateName = entity.CommissionRateName;
+                excise.CommissionRateAddress = entity.CommissionRateAddress;
+                SaveChanges(MethodBase.GetCurrentMethod());
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// The estimate (second books) option of the business; disabled with no password when no
+        /// row is saved.
+        /// </summary>
+        public BusinessEstimateConfigurationEntity GetBusinessEstimate(Guid businessId)
+        {
+            using (InitDataEntity())
+            {
+                return DataEntity.BusinessEstimateConfigurations.Where(w => w.BusinessId == businessId)
+                    .Select(s => new BusinessEstimateConfigurationEntity { BusinessId = s.BusinessId, EnableEstimateOption = s.EnableEstimateOption, EstimatePassword = s.EstimatePassword })
+                    .FirstOrDefault() ?? new BusinessEstimateConfigurationEntity { BusinessId = businessId };
+            }
+        }
+
+        /// <summary>
+        /// Turns the estimate option of the business on or off and stores its password.
+        /// </summary>
+        public bool UpdateBusinessEstimate(Guid businessId, bool enableEstimateOption, string estimatePassword)
+        {
+            using (InitDataEntity())
+            {
+                BusinessEstimateConfiguration estimate = DataEntity.BusinessEstimateConfigurations.Where(w => w.BusinessId == businessId).FirstOrDefault();
+                if (estimate == null)
+                {
+                    estimate = new BusinessEstimateConfiguration { BusinessId = businessId, IsBusinessDeleted = false };
+                    DataEntity.BusinessEstimateConfigurations.Add(estimate);
+                }
+                estimate.EnableEstimateOption = enableEstimateOption;
+                estimate.EstimatePassword = estimatePassword;
+                SaveChanges(MethodBase.GetCurrentMethod());
+                return true;
+            }
+        }
+}
 }

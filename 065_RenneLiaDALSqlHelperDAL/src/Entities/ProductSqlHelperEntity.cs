@@ -13,5 +13,7 @@ namespace RenneLia.DAL.SqlHelperDAL.Entities
         public string Alias { get; set; }
         public decimal BalanceStock { get; set; }
         public string UnitName { get; set; }
+        public string PUnitName { get; set; }
+        public string SUnitName { get; set; }
     }
 }

@@ -11,6 +11,7 @@ using RenneLia.CoreControls.ReportControls;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
 using RenneLia.Controls;
+using RenneLia.Enums;
 
 namespace RenneLia.CoreControls.BaseDialogs
 {

@@ -1,6 +1,7 @@
 using RenneLia.EventArguments;
 using System;
 using System.Windows.Forms;
+using RenneLia.Enums;
 
 namespace RenneLia.Forms.AccountForms
 {

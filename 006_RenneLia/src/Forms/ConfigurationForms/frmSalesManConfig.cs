@@ -6,9 +6,7 @@ using RenneLia.Menu;
 using static RenneLia.WindowManager;
 using RenneLia.Forms.MasterForms;
 using InventoryControls.MasterControls;
-using RenneLia.InventoryMasterEntities;
 using RenneLia.Utility;
-using RenneLia.BAL.InventoryMastersBAL;
 
 
 namespace RenneLia.Forms.ConfigurationForms

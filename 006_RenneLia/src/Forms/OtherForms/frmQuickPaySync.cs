@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
-using BackupRestoreDB;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.QuickPaySyncBAL;

@@ -10,14 +10,10 @@ using System.Collections.Generic;
 using RenneLia.EventArguments;
 using RenneLia.ConfigurationForms;
 using RenneLia.ReportForms.Invoices;
-using RenneLia.Common.DorbeniaMessageBox;
 using RenneLia.MISUserControls;
-using RenneLia.Reports.Entities.Invoice;
-using RenneLia.Report.Viewer.invoice;
 using RenneLia.Common.Settings;
 using RenneLia.Enums;
 using RenneLia.Vouchers.InventoryEntities;
-using RenneLia.Vouchers.CommonEntities;
 using RenneLia.Common.Resources;
 
 namespace RenneLia.InventoryForms.SalesForm

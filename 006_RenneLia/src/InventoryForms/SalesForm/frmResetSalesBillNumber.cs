@@ -9,14 +9,7 @@ using RenneLia.BAL;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.Common.Resources;
-using RenneLia.Reports.BAL.Report.Invoice;
-using RenneLia.Reports.Entities.Invoice;
-using RenneLia.Common.DorbeniaMessageBox;
-using RenneLia.MISUserControls.IDUserControls;
-using RenneLia.MISUserControls.CostUserControls;
-using RenneLia.Common.Enums;
 using RenneLia.Enums;
-using RenneLia.Vouchers.CommonEntities;
 
 namespace RenneLia.InventoryForms.SalesForm
 {

@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using RenneLia.Enums;
 
 namespace RenneLia.ReportForms.FinancialReports
 {

@@ -10,7 +10,6 @@ using BrightIdeasSoftware;
 using RenneLia.Reports.Entities;
 using RenneLia.BAL.Reports;
 using RenneLia.BAL;
-using RenneLia.BAL.Reports.ProfitLoss;
 using static RenneLia.WindowManager;
 using System.IO;
 using RenneLia.Forms.ReportForms.FinancialReports;
@@ -22,8 +21,8 @@ using RenneLia.Reports.Core;
 using Microsoft.Reporting.WinForms;
 using RenneLia.EventArguments;
 using RenneLia.CustomControls;
-using RenneLia.Master.BAL.Master;
 using RenneLia.Reports.Entities.AccountReportEntity;
+using RenneLia.Enums;
 
 #endregion
 

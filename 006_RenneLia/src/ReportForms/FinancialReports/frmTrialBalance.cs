@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.Reporting.WinForms;
+using ReportListviewEntity = RenneLia.Reports.Entities.ReportListviewEntity;
 
 namespace RenneLia.ReportForms.FinancialReports
 {

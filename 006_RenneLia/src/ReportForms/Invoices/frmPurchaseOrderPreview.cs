@@ -1,11 +1,9 @@
 using Microsoft.Reporting.WinForms;
 using RenneLia;
-using RenneLia.BAL.GlobalBAL;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.Common;
 using RenneLia.CoreControls.DialogControls;
 using RenneLia.Order.OrderEntities;
-using RenneLia.Reports.OrderInvoice;
 using RenneLia.Vouchers.InventoryEntities;
 using System;
 using System.Collections.Generic;

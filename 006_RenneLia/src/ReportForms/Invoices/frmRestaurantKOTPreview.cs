@@ -5,7 +5,6 @@ using RenneLia.BusinessEntities;
 using RenneLia.Common;
 using RenneLia.CoreControls.DialogControls;
 using RenneLia.CustomControls;
-using RenneLia.Reports.OrderInvoice;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,10 +1,8 @@
 using Microsoft.Reporting.WinForms;
 using RenneLia;
-using RenneLia.BAL.GlobalBAL;
 using RenneLia.Common;
 using RenneLia.CoreControls.DialogControls;
 using RenneLia.Order.OrderEntities;
-using RenneLia.Reports.OrderInvoice;
 using RenneLia.Vouchers.InventoryEntities;
 using System;
 using System.Collections.Generic;
@@ -15,7 +13,6 @@ using System.Windows.Forms;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BusinessEntities;
 using RenneLia.BAL.BusinessConfigBAL;
-using CommonEntities;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.Common.Settings;
 

@@ -18,7 +18,6 @@ using RenneLia.BAL.Reports;
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.ReportForms.Ledgers;
-using RenneLia.ErrorLoggingBAL;
 
 namespace RenneLia.ReportForms.LedgersNBooks
 {

@@ -10,9 +10,7 @@
     using RenneLia.BAL.Inventory.Vouchers;
     using RenneLia.Common.Settings;
     using System.ComponentModel;
-    using ControlWrapper = RenneLia.Common.Wrappers.ControlWrapper;
     using RenneLia.Common.Resources;
-    using RenneLia.Utility.DataValidation;
 
     namespace RenneLia.ReportForms.Lists
     {

@@ -14,7 +14,6 @@ using RenneLia.InventoryForms.PurchaseForms;
 
 using RenneLia.Core.CustomControls;
 using RenneLia.Common;
-using RenneLia.Reports.QuickView;
 using RenneLia.CoreControls.BaseDialogs;
 using System.Collections.Generic;
 using BrightIdeasSoftware;

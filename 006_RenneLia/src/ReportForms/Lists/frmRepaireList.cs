@@ -5,21 +5,16 @@
     using RenneLia.BaseDialogs;
     using System.Collections.ObjectModel;
     using RenneLia.Common;
-    using RenneLia.BAL.Accounts.Vouchers;
     using RenneLia.Vouchers.AccountEntities;
     using Common = RenneLia.Common.GlobalVariables;
     using RenneLia.BAL.Masters.AccountMastersBAL;
     using RenneLia.Master.Account.Entities;
-    using RenneLia.BAL.AccountVouchersList;
-    using RenneLia.AccountControls.Vouchers;
     using RenneLia.Vouchers.InventoryEntities;
     using RenneLia.InventoryForms.StockForms;
     using RenneLia.BAL.Inventory.Vouchers;
     using RenneLia.Common.Settings;
     using System.ComponentModel;
-    using ControlWrapper = RenneLia.Common.Wrappers.ControlWrapper;
     using RenneLia.Common.Resources;
-    using RenneLia.Utility.DataValidation;
     using RenneLia.Forms.ReportForms.CustomReports;
 
     namespace RenneLia.ReportForms.Lists

@@ -15,10 +15,8 @@ using RenneLia;
 using RenneLia.UI;
 using RenneLia.CustomControls;
 
-using RenneLia.QuickPayBAL;
 
 using RenneLia.Common;
-using RenneLia.UIHelper;
 using RenneLia.Common.Settings;
 
 using RenneLia.CommonEntities;
@@ -29,7 +27,6 @@ using RenneLia.Reports.Core;
 using RenneLia.Reports.BAL.VoucherReportsBL;
 
 using RenneLia.CoreControls;
-using RenneLia.CoreControls.Filters;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.UserControls;

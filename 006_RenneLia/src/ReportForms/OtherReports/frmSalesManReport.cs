@@ -10,6 +10,7 @@ using System.IO;
 using System.Windows.Forms;
 using RenneLia.CoreControls.EventArguments;
 using BrightIdeasSoftware;
+using InventoryReportEntity = RenneLia.Reports.Entities.InventoryReportEntity;
 
 namespace RenneLia.ReportForms.OtherReports
 {

@@ -16,7 +16,7 @@ using RenneLia.EventArguments;
 using RenneLia.Reports.BAL;
 using RenneLia.Reports.BAL.OtherReports;
 using RenneLia.Reports.Entities.OtherReportEntity;
-using ProductForms = RenneLia.ReportForms.ProductReports;
+using ProductForms = RenneLia.ReportForms.OtherReports;
 
 
 

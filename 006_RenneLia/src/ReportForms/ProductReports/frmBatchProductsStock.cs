@@ -7,14 +7,10 @@ using RenneLia.BAL.Reports;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.ReportControls;
-using RenneLia.Common.BusinessEntitities;
-using RenneLia.Common.Common;
 using RenneLia.Reports.Entities;
-using RenneLia.Product.Entities;
 using RenneLia.Common.Settings;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Text;
-using RenneLia.Common.MISControls;
 using RenneLia.Common;
 using RenneLia.Reports.Entities.InventoryReportEntity;
 

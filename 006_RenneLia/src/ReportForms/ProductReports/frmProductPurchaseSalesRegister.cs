@@ -8,7 +8,6 @@ using Microsoft.Reporting.WinForms;
 using RenneLia;
 using RenneLia.BAL.Reports;
 using RenneLia.Common;
-using RenneLia.Common.GeneralClasses;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;

@@ -8,7 +8,6 @@ namespace RenneLia.ReportForms.ProductReports
     using System.Globalization;
     using System.Windows.Forms;
 
-    using global::Torrovia.Reports;
 
     using RenneLia;
     using RenneLia.BAL;

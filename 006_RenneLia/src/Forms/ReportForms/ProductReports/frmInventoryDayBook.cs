@@ -1,6 +1,5 @@
 namespace RenneLia.Forms.ReportForms.ProductReports
 {
-    using RenneLia.InventoryControls.ProductControls;
 
     using System.Windows.Forms;
 
@@ -9,12 +8,9 @@ namespace RenneLia.Forms.ReportForms.ProductReports
 
     using RenneLia;
     using RenneLia.Common;
-    using RenneLia.Common.LoginLogoutLogger;
-    using RenneLia.Common.PermissionModes;
     using RenneLia.Common.Resources;
     using RenneLia.Common.Settings;
     using RenneLia.CoreControls.BaseDialogs;
-    using RenneLia.CoreControls.CommonUserControls.DateFilterControls;
     using RenneLia.CoreControls.EventArguments;
     using RenneLia.CoreControls.UserControls;
     using RenneLia.CustomControls;
@@ -24,7 +20,6 @@ namespace RenneLia.Forms.ReportForms.ProductReports
     using RenneLia.Reports.Entities.InventoryReportEntity;
 
     using RenneLia.Controls;
-    using RenneLia.Forms.ReportDailogForms;
     using RenneLia.Forms.ReportForms.RegisterReports;
 
     using PaperKind = System.Drawing.Printing.PaperKind;

@@ -10,19 +10,13 @@ using System.ComponentModel;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
-using RenneLia.Entities.CustomClasses;
 using RenneLia.Forms.ReportForms.ProductReports;
 using BrightIdeasSoftware;
 using RenneLia.Common.Settings;
 using RenneLia.EventArguments;
 using RenneLia.Controls;
-using RenneLia.FinancialYearBAL;
-using RenneLia.Entities;
-using RenneLia.BAL.Masters.InventoryMastersBAL;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.BusinessEntities;
-using RenneLia.BusinessEntities.InventoryEntities;
-using RenneLia.Forms.MastersForms.InventoryMasters;
 
 namespace RenneLia.Forms.ReportForms.ProductReports
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Extensions;
 using Microsoft.Reporting.WinForms;
 using RenneLia;
 using RenneLia.BAL.Reports;
@@ -18,7 +17,6 @@ using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.ReportControls;
 using RenneLia.CustomControls;
-using RenneLia.MISUserControls.Dialogs;
 using RenneLia.Reports.Entities;
 
 namespace RenneLia.Forms.ReportForms.ProductReports

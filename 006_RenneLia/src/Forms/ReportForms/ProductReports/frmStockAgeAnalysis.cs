@@ -6,14 +6,11 @@ namespace RenneLia.Forms.ReportForms.ProductReports
     using System.Windows.Forms;
     using Microsoft.Reporting.WinForms;
     using RenneLia.CoreControls.BaseDialogs;
-    using RenneLia.BusinessEntities.Common;
     using RenneLia.Common;
-    using RenneLia.BusinessEntities.ReportEntities;
     using RenneLia.BAL;
     using RenneLia.Reports.BAL;
     using RenneLia.Reports.Entities;
     using RenneLia.Utility;
-    using RenneLia.CoreControls.CommonDialogs;
     using RenneLia.Enums;
     using RenneLia.CustomControls;
 

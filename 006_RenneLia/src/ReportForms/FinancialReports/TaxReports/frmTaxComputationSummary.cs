@@ -11,7 +11,6 @@ using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.EventArguments;
-using RenneLia.InventoryControls.DisplayForms;
 using RenneLia.Reports.BAL.TaxReports;
 using RenneLia.Reports.Entities.TaxEntity;
 

@@ -12,7 +12,6 @@ using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.ReportControls;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
-using RenneLia.DialogForms;
 using RenneLia.EventArguments;
 using RenneLia.Forms;
 using RenneLia.Reports.BAL.TaxReportsBL;

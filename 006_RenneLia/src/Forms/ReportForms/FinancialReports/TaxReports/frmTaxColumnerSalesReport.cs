@@ -11,7 +11,6 @@ using RenneLia.Reports.BAL.TaxReportsBL.TaxComputation;
 using RenneLia.Reports.Entities.TaxEntity;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.Common.Settings;
-using RenneLia.CoreControls.BaseControls;
 
 namespace RenneLia.Forms.ReportForms.FinancialReports.TaxReports {
     public class frmTaxColumnerSalesReport : BaseReportForm {

@@ -4,7 +4,6 @@ using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.BaseDialogs;
 using RenneLia.CoreControls.DialogControls;
-using RenneLia.CoreControls.Donuts;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.ReportControls;
 using RenneLia.CustomControls;

@@ -1,8 +1,6 @@
 using BrightIdeasSoftware;
 using RenneLia;
 using RenneLia.Common;
-using RenneLia.Common.ComponentModels;
-using RenneLia.Common.CustomEventArgs;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.BaseDialogs;

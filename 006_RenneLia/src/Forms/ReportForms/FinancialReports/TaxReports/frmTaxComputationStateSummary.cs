@@ -1,7 +1,6 @@
 using BrightIdeasSoftware;
 using RenneLia;
 using RenneLia.Common;
-using RenneLia.Common.CustomEventArgs;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.BaseDialogs;

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
+using RenneLia.BAL.Reports;
+using RenneLia.Common;
+using RenneLia.CoreControls.ReportControls;
+using RenneLia.CustomControls;
+using RenneLia.Reports.Entities.ReportEntity;
+
+namespace RenneLia.Controls.DashboardControls
+{
+    /// <summary>
+    /// The sales of each month of the year, with the year's total.
+    /// </summary>
+    public class ctlDashboardSummary : UserControl
+    {
+        private readonly BoldLabel lblTitle;
+        private readonly ctlCustomObjectListViewControl listControl;
+
+        public ctlDashboardSummary()
+        {
+            lblTitle = new BoldLabel { Dock = DockStyle.Top, AutoSize = false, Height = 22, Text = "Monthly Sales" };
+            listControl = new ctlCustomObjectListViewControl { Dock = DockStyle.Fill };
+            Controls.Add(listControl);
+            Controls.Add(lblTitle);
+        }
+
+        /// <summary>
+        /// Reads the figures again from DashboardReportBAL.
+        /// </summary>
+        public void LoadReport()
+        {
+            var dashboardReportBAL = new DashboardReportBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            var rows = dashboardReportBAL.GetMonthlySummary();
+            Show(rows, rows == null ? null : "Total " + rows.Sum(s => s.TotalSalesAmount).ToString("0.00"));
+        }
+
+        private void Show<T>(List<T> rows, string summary)
+        {
+            Generator.GenerateColumns(listControl.OLVListControl, typeof(T));
+            listControl.OLVListControl.ShowGroups = false;
+            listControl.OLVListControl.SetObjects(rows ?? new List<T>());
+            lblTitle.Text = string.IsNullOrEmpty(summary) ? "Monthly Sales" : string.Format("Monthly Sales ({0})", summary);
+        }
+    }
+}
