@@ -220,6 +220,8 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                     {
                         manualNumber = voucherEntity.ManualNumber;
                         sequenceNumber = voucherEntity.SequenceNumber;
+                        voucherData.SequenceNumber = sequenceNumber;
+                        voucherData.ManualNumber = manualNumber;
                     }
                     voucherData.BusinessId = this.BusinessId;
                     voucherData.YearId = this.YearId;
