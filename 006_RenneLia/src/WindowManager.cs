@@ -312,7 +312,7 @@ namespace RenneLia
         /// Product_Stock_Summary, BackupDatabase and InventoryDayBook cases. duplicateWindow skips
         /// reuse of an open tab, but the new form still replaces the stored one for that instance.
         /// </summary>
-        public static Object OpenWindow(WindowInstances instance, Boolean makeActive, Boolean showCloseButton = false, Object inputConstructorParam = null,Boolean duplicateWindow = false)
+        public static Object OpenWindow(WindowInstances instance, Boolean makeActive = true, Boolean showCloseButton = false, Object inputConstructorParam = null,Boolean duplicateWindow = false)
         {
             // Permission is denied only when the instance has an entry in the map and that entry
             // is false. An empty or null map, or an instance with no entry, lets the screen open.

@@ -240,39 +240,39 @@ namespace RenneLia
                     break;
 
                 case WindowInstances.Payment:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Payment, WindowInstances.Payment);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Payment, RenneLia.WindowManager.WindowInstances.Payment);
                     break;
 
                 case WindowInstances.Receipt:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Receipt, WindowInstances.Receipt);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Receipt, RenneLia.WindowManager.WindowInstances.Receipt);
                     break;
 
                 case WindowInstances.Journal:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Journal, WindowInstances.Journal);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Journal, RenneLia.WindowManager.WindowInstances.Journal);
                     break;
 
                 case WindowInstances.Bank_Deposit:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Bank_Deposit, WindowInstances.Bank_Deposit);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Bank_Deposit, RenneLia.WindowManager.WindowInstances.Bank_Deposit);
                     break;
 
                 case WindowInstances.Bank_Withdrawal:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Bank_Withdrawal, WindowInstances.Bank_Withdrawal);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Bank_Withdrawal, RenneLia.WindowManager.WindowInstances.Bank_Withdrawal);
                     break;
 
                 case WindowInstances.Purchase:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Purchase, WindowInstances.Purchase);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Purchase, RenneLia.WindowManager.WindowInstances.Purchase);
                     break;
 
                 case WindowInstances.Purchase_Return:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Purchase_Return, WindowInstances.Purchase_Return);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Purchase_Return, RenneLia.WindowManager.WindowInstances.Purchase_Return);
                     break;
 
                 case WindowInstances.Sales:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Sales, WindowInstances.Sales);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Sales, RenneLia.WindowManager.WindowInstances.Sales);
                     break;
 
                 case WindowInstances.Sales_Return:
-                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Sales_Return, WindowInstances.Sales_Return);
+                    winTmp = new frmVoucher(Enums.VoucherTypeEnum.Sales_Return, RenneLia.WindowManager.WindowInstances.Sales_Return);
                     break;
 
                 case WindowInstances.VoucherList:
@@ -690,7 +690,7 @@ namespace RenneLia
                     break;
 
                 case WindowInstances.SchemeList:
-                    var frmSchemePrice = new frmSchemeList();
+                    var frmSchemePrice = new RenneLia.InventoryForms.frmSchemeList();
                     winTmp = frmSchemePrice;
                     break;
 
@@ -726,7 +726,7 @@ namespace RenneLia
                     break;
 
                     case WindowInstances.SalesManReport:
-                    winTmp = new RenneLia.ReportForms.ProductReports.frmSalesManReport();
+                    winTmp = new RenneLia.ReportForms.OtherReports.frmSalesManReport();
                     break;
 
                     case WindowInstances.PrintBarCode:
@@ -1023,7 +1023,7 @@ namespace RenneLia
             }
             // Set before loading, so an account opened for alteration closes after it is saved.
             frmAccount.CloseAfterSave = true;
-            frmAccount.LoadAccount(accountId, accountType);
+            frmAccount.LoadAccount(accountId);
             return frmAccount;
         }
 

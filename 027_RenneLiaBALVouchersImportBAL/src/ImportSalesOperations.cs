@@ -525,9 +525,33 @@ namespace RenneLia.BAL.Vouchers.ImportBAL
             }
             if (accountId == Guid.Empty)
             {
-                throw new Exception(string.Format("No sales tax account for {0}%.", taxPercentage));
+                accountId = AddTaxAccount(taxPercentage, voucherTypeId);
             }
             return accountId;
+        }
+
+        /// <summary>
+        /// Creates the missing tax ledger of the rate, as the sales screen does on confirmation: under
+        /// Duties &amp; Taxes, in the lowest sales tax class of the voucher type's tax type.
+        /// </summary>
+        private Guid AddTaxAccount(decimal taxPercentage, short voucherTypeId)
+        {
+            var systemOperations = new SystemOperationsBAL(UserId, BusinessId, YearId);
+            VoucherTypeEntity voucherType = systemOperations.GetVoucherType(voucherTypeId);
+            DutyTaxClassEntity taxClass = null;
+            if (voucherType != null && voucherType.TaxTypeId.HasValue)
+            {
+                taxClass = systemOperations.GetDutyTaxClassesForSales(voucherType.TaxTypeId.Value).OrderBy(o => o.ClassId).FirstOrDefault();
+            }
+            var taxGroup = new AccountGroupOperationsBAL(UserId, BusinessId, YearId).GetAccountGroupBySystemDefinedId(AccountGroupSystemIdEnum.DutiesAndTaxes);
+            if (taxClass == null || taxGroup == null)
+            {
+                throw new Exception(string.Format("No sales tax account for {0}%.", taxPercentage));
+            }
+            return new AccountOperationsBAL(UserId, BusinessId, YearId).AddOtherAccounts(taxGroup.GroupId, string.Format("Tax {0}%", taxPercentage.ToString("0.##")), string.Empty,
+                (short)AccountTypeEnum.Other, (short)DivisionStatusTypeEnum.Active, null, taxClass.TaxTypeId, taxClass.ClassId, taxPercentage,
+                0, DateTime.Now.Date, AmountTypeEnum.Dr, 0, AmountTypeEnum.Dr, true, false,
+                ReverseChargeTypeEnum.Not_Applicable, ITCEligibilityEnum.None, string.Empty, ProductTaxTypeEnum.Taxable);
         }
 
         private Guid GetSalesAccountId()
@@ -535,6 +559,12 @@ namespace RenneLia.BAL.Vouchers.ImportBAL
             if (SettingVariables.Sales.DefaultSalesAccountId != Guid.Empty)
             {
                 return SettingVariables.Sales.DefaultSalesAccountId;
+            }
+            // The business's sales settings, which the main program loads into SettingVariables.
+            var configuration = new RenneLia.BAL.BusinessBAL.ConfigManagerOperationsBAL(UserId, BusinessId, YearId).GetSalesConfiguration();
+            if (configuration != null && configuration.DefaultSalesAccountId != Guid.Empty)
+            {
+                return configuration.DefaultSalesAccountId;
             }
             var account = new AccountOperationsBAL(UserId, BusinessId, YearId).GetSalesAccounts().FirstOrDefault();
             if (account == null)

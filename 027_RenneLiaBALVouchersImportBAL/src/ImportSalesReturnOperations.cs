@@ -122,6 +122,13 @@ namespace RenneLia.BAL.Vouchers.ImportBAL
             {
                 return SettingVariables.SalesReturn.DefaultSalesReturnAccountId;
             }
+            // The business's sales-return settings, which the main program loads into
+            // SettingVariables.
+            var configuration = new RenneLia.BAL.BusinessBAL.ConfigManagerOperationsBAL(UserId, BusinessId, YearId).GetSalesReturnConfiguration();
+            if (configuration != null && configuration.DefaultSalesReturnAccountId != Guid.Empty)
+            {
+                return configuration.DefaultSalesReturnAccountId;
+            }
             var account = new AccountOperationsBAL(UserId, BusinessId, YearId).GetSalesReturnAccounts().FirstOrDefault();
             if (account == null)
             {

@@ -137,7 +137,7 @@ namespace RenneLia.AccountForms
 
         private void frmAccountGroup_FormClosed(object sender, FormClosedEventArgs e)
         {
-            RenneLia.Common.WindowManager.WindowClosed(WindowManager.WindowInstances.Account_Group);
+            RenneLia.WindowManager.WindowClosed(WindowManager.WindowInstances.Account_Group);
             this.searchSingleEntry1.FormClosedCompleted -= searchSingleEntry1_FormClosedCompleted;
             this.searchSingleEntry1.SearchingEvent -= searchSingleEntry1_SearchingEvent;
         }
@@ -148,7 +148,7 @@ namespace RenneLia.AccountForms
 
         protected override void List()
         {
-            RenneLia.Common.WindowManager.OpenWindow(WindowManager.WindowInstances.Account_Group_List, true, true, null, false);
+            RenneLia.WindowManager.OpenWindow(WindowManager.WindowInstances.Account_Group_List, true, true, null, false);
             base.List();
         }
 

@@ -15,7 +15,6 @@ using static RenneLia.WindowManager;
 using RenneLia.ReportForms;
 using RenneLia.ReportForms.Invoices;
 using RenneLia.Forms.AccountForms;
-using RenneLia.Enums;
 
 namespace RenneLia.AccountForms
 {

@@ -337,6 +337,8 @@ namespace RenneLia.BaseDialogs
 
         public RenneLia.CustomControls.SearchSingleEntry searchSingleEntry1;
 
+        public ListView listView;
+
         private void lblSearch_Click(object sender, EventArgs e)
         {
             // This assumes CanSearch was true at load time; otherwise searchSingleEntry1 is null

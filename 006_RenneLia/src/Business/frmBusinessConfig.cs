@@ -113,7 +113,7 @@ namespace RenneLia.Business{
 				// The live configuration is reloaded before the save event fires and before the
 				// form closes. Listeners and later screens then see the new values rather than the
 				// old ones.
-				Menu.frmMainEntryMenu.LoadAllConfigurations();
+				RenneLia.Menu.frmMainEntryMenu.LoadAllConfigurations();
 				if((this.SaveAccountEvent != null)){
 					SaveAccountEvent(this,new EventArguments.SaveEventArgs(){DialogAnswer = DialogResult.Yes});
 				}

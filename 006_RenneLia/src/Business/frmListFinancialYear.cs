@@ -14,6 +14,7 @@ using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.Common.Resources;
 using RenneLia;
+using RenneLia.BAL.BusinessBAL;
 
 namespace RenneLia.Business
 {

@@ -90,7 +90,7 @@ namespace RenneLia.Classes
 
             #region SQlSvr
 
-            if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlServer)
+            if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SQLServerDatabase)
             {
                 upgradeVersions.Add(new UpgradeDatabaseEntity() { Version = 328, DBScript = DBResource.SqlSvr328 });
                 upgradeVersions.Add(new UpgradeDatabaseEntity() { Version = 329, DBScript = DBResource.SqlSvr329 });
@@ -161,7 +161,7 @@ namespace RenneLia.Classes
 
             #region CE SQL
 
-            else if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.CompactSql)
+            else if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlCompactDatabase)
             {
                 upgradeVersions.Add(new UpgradeDatabaseEntity() { Version = 272, DBScript = DBResource.SqlCE272 });
                 upgradeVersions.Add(new UpgradeDatabaseEntity() { Version = 273, DBScript = DBResource.SqlCE273 });

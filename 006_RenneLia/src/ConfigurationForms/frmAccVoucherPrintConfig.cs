@@ -11,7 +11,6 @@ using RenneLia.MISUserControls;
 using RenneLia.Reports;
 using RenneLia.BAL.GSTAPI.Integration;
 using RenneLia.BaseDialogs;
-using RenneLia.Enums;
 
 namespace RenneLia.ConfigurationForms
 {
@@ -70,7 +69,7 @@ namespace RenneLia.ConfigurationForms
             if (e.DialogAnswer == DialogResult.OK || e.DialogAnswer == DialogResult.Yes)
             {
                 //reloads the printer details
-                RenneLia.UI.VoucherPrintConfirmation.ClearCache();
+                RenneLia.UI.clsVoucherPrintConfirmation.ClearCache();
                 this.Close();
             }
         }

@@ -5,7 +5,6 @@ using RenneLia.EventArguments;
 using RenneLia;
 using RenneLia.UI;
 using RenneLia.BaseDialogs;
-using RenneLia.Enums;
 
 namespace RenneLia.ConfigurationForms
 {
@@ -46,7 +45,7 @@ namespace RenneLia.ConfigurationForms
             {
                 // Cleared before closing so later prints read the saved settings instead of a
                 // cached copy.
-                VoucherPrintConfirmation.ClearCache();
+                RenneLia.UI.clsVoucherPrintConfirmation.ClearCache();
                 this.Close();
             }
         }

@@ -68,7 +68,7 @@ namespace RenneLia.Configurations
             DatabaseConnection dbconnection = RegistryOperations.GetConnectionFromRegistry();
             if (dbconnection != null)
             {
-                if (dbconnection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlCompact)
+                if (dbconnection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlCompactDatabase)
                 {
                     radioButtonSqlCE.Checked = true;
                 }
@@ -133,10 +133,10 @@ namespace RenneLia.Configurations
 
             // Tags must equal the short value of each AuthenticationType member.
             // EnableDisbaleAuthenticationOptions parses SelectedId straight into the enum.
-            item = new ListViewItem { Text = RegistryOperations.AuthenticationType.WindowsAuth.ToString(), Tag = "2" };
+            item = new ListViewItem { Text = RegistryOperations.AuthenticationType.Windows.ToString(), Tag = "2" };
             list.Items.Add(item);
 
-            item = new ListViewItem { Text = RegistryOperations.AuthenticationType.SqlServerAuth.ToString(), Tag = "1" };
+            item = new ListViewItem { Text = RegistryOperations.AuthenticationType.SQLServer.ToString(), Tag = "1" };
             list.Items.Add(item);
 
             txtAuthenticationType.ListviewControl.HeaderStyle = ColumnHeaderStyle.None;
@@ -160,11 +160,11 @@ namespace RenneLia.Configurations
             btnSave.SetWait();
             this.Refresh();
 
-            databaseProvider = radioButtonSqlCE.Checked ? RegistryOperations.DatabaseProvider.SqlCompact : RegistryOperations.DatabaseProvider.SqlServer;
+            databaseProvider = radioButtonSqlCE.Checked ? RegistryOperations.DatabaseProvider.SqlCompactDatabase : RegistryOperations.DatabaseProvider.SQLServerDatabase;
             // For Compact, the database file must exist before the connection test. A missing file
             // is copied from the empty template shipped beside the executable, and an existing
             // file is left as is.
-            if (databaseProvider == RegistryOperations.DatabaseProvider.SqlCompact)
+            if (databaseProvider == RegistryOperations.DatabaseProvider.SqlCompactDatabase)
             {
                 string directory = Path.GetDirectoryName(txtDatabaseName.Text);
                 if (!Directory.Exists(directory))
@@ -179,7 +179,7 @@ namespace RenneLia.Configurations
             // Sql Server is tested against "master" because the target database may not exist yet.
             // It is created later in CreateSqlDatabaseIfNotExist. Compact instead connects to the
             // .sdf path itself.
-            conString = RegistryOperations.IsValidConnection(databaseProvider, selectedAuthType, txtHostName.Text, txtUserId.Text, txtPassword.Text, databaseProvider == RegistryOperations.DatabaseProvider.SqlServer ? "master" : txtDatabaseName.Text);
+            conString = RegistryOperations.IsValidConnection(databaseProvider, selectedAuthType, txtHostName.Text, txtUserId.Text, txtPassword.Text, databaseProvider == RegistryOperations.DatabaseProvider.SQLServerDatabase ? "master" : txtDatabaseName.Text);
             if (!string.IsNullOrEmpty(conString))
             {
                 ShowConfirmationMessage(this, GistResource.DatabaseConfigConfirmationTitle, GistResource.DatabaseConfigConfirmationMsg).MessageClose += new EventHandler<MsgBoxFormCloseEventArgs>(messageBoxYesNo_MessageSave);
@@ -229,7 +229,7 @@ namespace RenneLia.Configurations
                     CreateSqlDatabaseIfNotExist();
                     progressBarCreateDatabase.Value = 30;
                     progressBarCreateDatabase.Refresh();
-                    if (dbconnection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlServer)
+                    if (dbconnection.DatabaseProvider == RegistryOperations.DatabaseProvider.SQLServerDatabase)
                     {
                         CreateSqlServerDBFromScript();
                     }
@@ -280,7 +280,7 @@ namespace RenneLia.Configurations
         private void CreateSqlDatabaseIfNotExist()
         {
             DatabaseConnection dbconnection = RegistryOperations.GetConnectionFromRegistry();
-            if (dbconnection != null && dbconnection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlServer)
+            if (dbconnection != null && dbconnection.DatabaseProvider == RegistryOperations.DatabaseProvider.SQLServerDatabase)
             {
                 using (SqlConnection connection = new SqlConnection(RegistryOperations.IsValidConnection(dbconnection.DatabaseProvider, dbconnection.AuthenticationType, dbconnection.HostName, dbconnection.UserId, dbconnection.Password, "master")))
                 {
@@ -314,7 +314,7 @@ namespace RenneLia.Configurations
             {
                 // short.Parse throws if SelectedId is not numeric.
                 RegistryOperations.AuthenticationType selecteAT = (RegistryOperations.AuthenticationType)short.Parse(txtAuthenticationType.SelectedId.ToString());
-                if (selecteAT == RegistryOperations.AuthenticationType.WindowsAuth)
+                if (selecteAT == RegistryOperations.AuthenticationType.Windows)
                 {
                     txtUserId.Enabled = false;
                     txtPassword.Enabled = false;
@@ -601,10 +601,10 @@ namespace RenneLia.Configurations
         {
             txtHostName.Enabled = true;
             txtDatabaseName.Enabled = true;
-            txtAuthenticationType.Text = RegistryOperations.AuthenticationType.WindowsAuth.ToString();
+            txtAuthenticationType.Text = RegistryOperations.AuthenticationType.Windows.ToString();
             // LocalDB is always used with Windows authentication, so the choice is fixed and the
             // selector is disabled.
-            txtAuthenticationType.SelectedId = (short)RegistryOperations.AuthenticationType.WindowsAuth;
+            txtAuthenticationType.SelectedId = (short)RegistryOperations.AuthenticationType.Windows;
             txtAuthenticationType.Enabled = false;
             // Keeps any name already typed and fills "GistDB" only when the box is empty.
             if (string.IsNullOrEmpty(txtDatabaseName.Text))

@@ -135,7 +135,7 @@ namespace RenneLia.Configurations
                 // This text must match the item text built in BindRateMethod: the enum name with
                 // underscores turned into spaces. A stored value with no matching enum member
                 // shows as its bare number.
-                txtRateMethod.Text = Convert.ToString((ProductRateMethodEnum)productConfigurationEntity.ProductRateSelectionMethod).ReplaceUnderScoreWithSpace();
+                txtRateMethod.Text = DataTypeConversion.ReplaceUnderScoreWithSpace(Convert.ToString((ProductRateMethodEnum)productConfigurationEntity.ProductRateSelectionMethod));
             }
         }
 
@@ -211,7 +211,7 @@ namespace RenneLia.Configurations
                 ListViewItem item = new ListViewItem()
                 {
                     Tag = (short)method,
-                    Text = method.ToString().ReplaceUnderScoreWithSpace()
+                    Text = DataTypeConversion.ReplaceUnderScoreWithSpace(method.ToString())
                 };
 
                 listviewProductRateMethod.Items.Add(item);

@@ -14,6 +14,7 @@ using RenneLia.CoreControls.ReportControls;
 using RenneLia.Reports.Entities;
 using RenneLia.Reports.Entities.AccountReportEntity;
 using RenneLia.Reports.OnScreen.BAL.ProductReports;
+using Settings = RenneLia.Common.Settings;
 
 namespace RenneLia.Controls
 {

@@ -199,7 +199,7 @@ namespace RenneLia.InventoryForms
                     case global::RenneLia.Enums.SearchOperators.Contains:
                         entries = productOperationsBAL.GetProductNameContains(searchKey);
                         break;
-                    case global::RenneLia.Enums.SearchOperators.Equals:
+                    case global::RenneLia.Enums.SearchOperators.Equal:
                         entries = productOperationsBAL.GetProductNameEqual(searchKey);
                         break;
                     default:
@@ -220,7 +220,7 @@ namespace RenneLia.InventoryForms
                     case global::RenneLia.Enums.SearchOperators.Contains:
                         entries = productOperationsBAL.GetProductByProductCodeContains(searchKey);
                         break;
-                    case global::RenneLia.Enums.SearchOperators.Equals:
+                    case global::RenneLia.Enums.SearchOperators.Equal:
                         entries = productOperationsBAL.GetProductByProductCodeEqual(searchKey);
                         break;
                     default:

@@ -8,7 +8,6 @@ using RenneLia.EventArguments;
 using RenneLia.BaseForm;
 using RenneLia.ConfigurationForms;
 using RenneLia.ReportForms.Invoices;
-using RenneLia.Enums;
 
 namespace RenneLia.InventoryForms
 {
@@ -140,8 +139,8 @@ namespace RenneLia.InventoryForms
         protected override void AfterSave()
         {
             PrintAfterSave(
-                ctlStockJournal1.ParentVoucherTypeEnum, ((int)
-                                                         ctlStockJournal1.SelectedVoucherTypeEnum).ToShort(),
+                ctlStockJournal1.ParentVoucherTypeEnum, (short)((int)
+                                                         ctlStockJournal1.SelectedVoucherTypeEnum),
                 ctlStockJournal1);
             
 
@@ -225,10 +224,10 @@ namespace RenneLia.InventoryForms
         private void tsbConfigPrint_Click(object sender, EventArgs e)
         {
             var frm =
-                (frmInvVoucherPrintConfig) WindowManager.OpenWindow(WindowManager.WindowInstances.InvVoucherPrintConfig,openAsDialog:true);
+                (frmInvVoucherPrintConfig) WindowManager.OpenWindow(WindowManager.WindowInstances.InvVoucherPrintConfig,true);
             frm.BindDetails(ctlStockJournal1.ParentVoucherTypeEnum,
-                        ((int)
-                         ctlStockJournal1.SelectedVoucherTypeEnum).ToShort());
+                        (short)((int)
+                         ctlStockJournal1.SelectedVoucherTypeEnum));
         }
 
        

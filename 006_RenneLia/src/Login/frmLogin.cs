@@ -26,6 +26,8 @@ using RenneLia.Business;
 using RenneLia.Menu;
 using RenneLia.Classes;
 using RenneLia.BAL.Masters.AccountMastersBAL;
+using Settings = RenneLia.Common.Settings;
+using RenneLia.BAL.BusinessBAL;
 
 namespace RenneLia.Login
 {
@@ -403,8 +405,8 @@ namespace RenneLia.Login
         private void SetCompactDBConnectionString(string databasePath)
         {
             var connection = new DatabaseConnection();
-            connection.AuthenticationType = RegistryOperations.AuthenticationType.SqlServerAuthentication;
-            connection.DatabaseProvider = RegistryOperations.DatabaseProvider.SqlServerCompact;
+            connection.AuthenticationType = RegistryOperations.AuthenticationType.SQLServer;
+            connection.DatabaseProvider = RegistryOperations.DatabaseProvider.SqlCompactDatabase;
             connection.DatabaseName = databasePath;
             connection.HostName = string.Empty;
             connection.Password = "<compact-db-password>";

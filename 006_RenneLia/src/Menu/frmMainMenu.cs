@@ -263,10 +263,10 @@ namespace RenneLia.Menu
 
             DatabaseConnection connection = RegistryOperations.GetConnectionFromRegistry();
 
-            if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SQLSERVER)
+            if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SQLServerDatabase)
             {
             }
-            else if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SQLSERVERCE)
+            else if (connection != null && connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlCompactDatabase)
             {
                 // Each Version uses the joined Major, Minor and Build digits and the list is kept
                 // in ascending order; a new script needs a Version in the same form.
@@ -557,7 +557,7 @@ namespace RenneLia.Menu
 
         private void AddUpdateBusiness()
         {
-            frmBusiness frmBusiness = (frmBusiness)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.Company, showInCentre: true, blurBackWindow: false);
+            frmBusiness frmBusiness = (frmBusiness)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.Company, true, false);
 
             if (GlobalVariables.BusinessId != Guid.Empty)
             {
@@ -594,7 +594,7 @@ namespace RenneLia.Menu
             // Cleared before opening so that frmMainMenu_Enter stops opening the login window on
             // its own.
             showLogin = false;
-            clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.Login, showInCentre: true, blurBackWindow: false);
+            clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.Login, true, false);
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace RenneLia.Menu
 
         private void ConfigureDatabase()
         {
-            frmDatabaseConfigurations frmDatabaseConfigurations = (frmDatabaseConfigurations)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.DatabaseConfigurations, showInCentre: true, blurBackWindow: false);
+            frmDatabaseConfigurations frmDatabaseConfigurations = (frmDatabaseConfigurations)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.DatabaseConfigurations, true, false);
 
             frmDatabaseConfigurations.FormClosedCompleted += businessAndDBConfig_FormClosedCompleted;
         }
@@ -663,7 +663,7 @@ namespace RenneLia.Menu
                 menuWriter.WriteMenu();
             }
 
-            frmMainEntryMenu frmMainEntryMenu = (frmMainEntryMenu)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.MainEntry, showInCentre: true, blurBackWindow: false);
+            frmMainEntryMenu frmMainEntryMenu = (frmMainEntryMenu)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.MainEntry, true, false);
         }
 
         /// <summary>
@@ -679,7 +679,7 @@ namespace RenneLia.Menu
                 return;
             }
 
-            frmFinancialYear frmFinancialYear = (frmFinancialYear)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.FinancialYear, showInCentre: true, blurBackWindow: false);
+            frmFinancialYear frmFinancialYear = (frmFinancialYear)clsWindowManager.OpenWindow(clsWindowManager.WindowInstances.FinancialYear, true, false);
         }
 
         /// <summary>

@@ -17,7 +17,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using RenneLia.Enums;
 
 
 namespace RenneLia.ReportForms
@@ -264,7 +263,7 @@ namespace RenneLia.ReportForms
                         // Counts every checked row so the message shows how many deletions failed.
                         total = total + 1;
                         Guid accountId = Guid.Parse(ListViewObject.Items[i].Tag.ToString());
-                        if (accountOperationsBAL.DeleteAccount(accountId).Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.Success)
+                        if (accountOperationsBAL.DeleteAccount(accountId).Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.DeleteSuccess)
                             success = success + 1;
                     }
                 }

@@ -11,7 +11,6 @@ using Oranikle.ReportDesigner;
 using System.Collections.Generic;
 using RenneLia.Common.Resources;
 using RenneLia.EventArguments;
-using RenneLia.Enums;
 
 namespace RenneLia.ReportForms
 {

@@ -17,7 +17,6 @@ using RenneLia.Reports.BAL;
 using RenneLia.Reports.BAL.FinancialReportsBL;
 using RenneLia.Reports.Entities.AccountReportEntity;
 using AccountForms=RenneLia.AccountForms;
-using RenneLia.Enums;
 
 
 

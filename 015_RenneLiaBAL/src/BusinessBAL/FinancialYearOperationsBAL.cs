@@ -6,6 +6,7 @@ using RenneLia.Enums;
 using RenneLia.DAL.GistData;
 using System.Collections.ObjectModel;
 using System.Reflection;
+using RenneLia.BusinessLayer.AccountManagement.Vouchers;
 
 
 namespace RenneLia.BAL.BusinessBAL
@@ -16,6 +17,10 @@ namespace RenneLia.BAL.BusinessBAL
     /// </summary>
     public class FinancialYearOperationsBAL: BusinessLayer.BaseClass
     {
+        /// <summary>
+        /// Raised by AddUpdateFinancialYear at each stage of opening a year, with the percentage done.
+        /// </summary>
+        public event EventHandler<FinancialYearCloseEventArgs> OnProgress;
 
 
         public FinancialYearOperationsBAL()
@@ -156,6 +161,7 @@ namespace RenneLia.BAL.BusinessBAL
             Masters.AccountMastersBAL.AccountGroupOperationsBAL accountGroupOperationsBAL = new Masters.AccountMastersBAL.AccountGroupOperationsBAL(userId,businessId,selectedYear.YearId);
 
             AccountHeadSystemIdEnum groupId;
+            RaiseProgress(10, "Carrying account balances forward");
             foreach (var item in DataEntity.AccountFinancialYearMappings.Where(w => w.BusinessId == businessId && w.YearId == selectedOldYearId).ToList())
             {
                 groupId = accountGroupOperationsBAL.GetHeadSystemDefinedIdForGroup(item.Account.AccountGroup.GroupId);
@@ -179,6 +185,7 @@ namespace RenneLia.BAL.BusinessBAL
                 accountOperationsBAL.AddUpdateAccountOpeningBalanceToLedger(item.AccountId, Math.Abs(balance), yearStart, type,false);
             }
 
+            RaiseProgress(50, "Carrying product stock forward");
             var productOperationsBAL = new Master.ProductBAL.ProductOperationsBAL(userId, businessId, selectedYear.YearId);
             var productDataEntity = productOperationsBAL.InitDataEntity();
             var products = productOperationsBAL.GetActiveProducts();
@@ -261,12 +268,14 @@ namespace RenneLia.BAL.BusinessBAL
 
             // Nothing above is saved until this single call, so the new year, the closed flag and
             // all openings are committed together.
+            RaiseProgress(90, "Saving the new year");
             SaveChanges(MethodBase.GetCurrentMethod());
             // The account and product openings sit on their own contexts, held open above.
             accountOperationsBAL.SaveChanges(MethodBase.GetCurrentMethod());
             productOperationsBAL.SaveChanges(MethodBase.GetCurrentMethod());
             accountDataEntity.Dispose();
             productDataEntity.Dispose();
+            RaiseProgress(100, "Financial year created");
             return selectedYear.YearId;
 
         }
@@ -300,6 +309,38 @@ namespace RenneLia.BAL.BusinessBAL
             SaveChanges(MethodBase.GetCurrentMethod());
             flag = true;
             return flag;
+        }
+
+        public bool UnlockFinancialYear(Guid businessId, Guid yearId)
+        {
+            bool flag = false;
+            FinancialYear record = DataEntity.FinancialYears.Where(w => w.BusinessId == businessId && w.YearId == yearId).SingleOrDefault();
+            if (record == null)
+            {
+                // Same lookup rule as close. Only the closed flag is cleared.
+                throw new Exception(string.Format(System.Globalization.CultureInfo.CurrentCulture, "Record not found", yearId));
+            }
+            record.IsClosed = false;
+            SaveChanges(MethodBase.GetCurrentMethod());
+            flag = true;
+            return flag;
+        }
+
+        /// <summary>
+        /// True when the business already has a year with the same start and end dates.
+        /// </summary>
+        public bool IsDuplicateFinancialYear(Guid businessId, Guid yearId, DateTime startDate, DateTime endDate)
+        {
+            DateTime start = startDate.Date, end = endDate.Date;
+            return DataEntity.FinancialYears.Where(w => w.BusinessId == businessId).ToList().Any(w => w.YearStart.Date == start && w.YearEnd.Date == end);
+        }
+
+        private void RaiseProgress(int progress, string message)
+        {
+            if (OnProgress != null)
+            {
+                OnProgress(this, new FinancialYearCloseEventArgs { Message = message, Progress = progress });
+            }
         }
 
     

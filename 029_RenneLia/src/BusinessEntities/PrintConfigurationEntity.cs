@@ -21,5 +21,13 @@ namespace RenneLia.BusinessEntities
         /// ReportName+BusinessId+.rdlc
         /// </summary>
         public string DefaultReportFileName { get; set; }
+
+        /// <summary>
+        /// PrintConfirmationType values, read back as 1 none, 2 confirm, 3 direct.
+        /// </summary>
+        public enum PrintConfirmationTypesEnum
+        {
+            DontAskShowOptions = 1
+        }
     }
 }

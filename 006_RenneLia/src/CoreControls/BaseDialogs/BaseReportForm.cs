@@ -11,7 +11,6 @@ using RenneLia.CoreControls.ReportControls;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
 using RenneLia.Controls;
-using RenneLia.Enums;
 
 namespace RenneLia.CoreControls.BaseDialogs
 {
@@ -432,7 +431,7 @@ namespace RenneLia.CoreControls.BaseDialogs
                 DatabaseConnection connection = RegistryOperations.GetConnectionFromRegistry();
                 // Only two provider names are written: "SQLCE" for a SQL CE connection and "SQL"
                 // for any other.
-                result = result.Replace(provider, connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SQLCE ? "SQLCE" : "SQL");
+                result = result.Replace(provider, connection.DatabaseProvider == RegistryOperations.DatabaseProvider.SqlCompactDatabase ? "SQLCE" : "SQL");
             }
 
             string dataSetsStartTag = "<DataSets>";

@@ -1,7 +1,6 @@
 using RenneLia.EventArguments;
 using System;
 using System.Windows.Forms;
-using RenneLia.Enums;
 
 namespace RenneLia.Forms.AccountForms
 {

@@ -4,7 +4,6 @@ namespace RenneLia.Forms.ConfigurationForms
     using RenneLia.BAL.BusinessConfigBAL;
     using RenneLia.BusinessEntities;
     using RenneLia.CustomControls;
-    using RenneLia.Enums;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -77,9 +77,9 @@ namespace RenneLia.Forms.ConfigurationForms
         /// </summary>
         protected override void DoLoadAsyncRecords(object sender, DoWorkEventArgs e)
         {
-            lstIGST = accountOperationsBAL.GetAccountsByTaxClassId((short)TaxClassEnum.IGST);
-            lstCGST = accountOperationsBAL.GetAccountsByTaxClassId((short)TaxClassEnum.CGST);
-            lstSGST = accountOperationsBAL.GetAccountsByTaxClassId((short)TaxClassEnum.SGST);
+            lstIGST = accountOperationsBAL.GetAccountsByTaxClassId((short)DutyTaxClassEnum.IGST);
+            lstCGST = accountOperationsBAL.GetAccountsByTaxClassId((short)DutyTaxClassEnum.CGST);
+            lstSGST = accountOperationsBAL.GetAccountsByTaxClassId((short)DutyTaxClassEnum.SGST);
             lstCurrentAssets = accountOperationsBAL.GetCurrentAssetsRootAccounts();
             base.DoLoadAsyncRecords(sender, e);
         }

@@ -284,11 +284,11 @@ namespace RenneLia.InventoryForms.SalesForm
                     // The prefix and start value are taken only when a numeric part is found.
                     // Otherwise partString stays empty and value stays 0, so the lookups run from
                     // "0" upward.
-                    int partIndex = ValidateInput.GetNumberStartFromIndex(bnum);
+                    int partIndex = RenneLia.Common.ValidateInput.GetNumberStartFromIndex(bnum);
                     if(partIndex != -1)
                     {
                         partString = bnum.Substring(0, partIndex);
-                        value = ValidateInput.GetNumberStartFromValue(bnum);
+                        value = RenneLia.Common.ValidateInput.GetNumberStartFromValue(bnum);
                     }
 
                     // A count that is missing or not numeric parses to 0. The loop then never

@@ -17,7 +17,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using RenneLia.Enums;
 
 namespace RenneLia.ReportForms.FinancialReports
 {
@@ -270,7 +269,7 @@ namespace RenneLia.ReportForms.FinancialReports
             foreach (ProfitLossCalculationMethodEnum item in Enum.GetValues(typeof(ProfitLossCalculationMethodEnum)).Cast<ProfitLossCalculationMethodEnum>())
             {
                 // The enum value is kept in Tag, and ToolStripItem_Click reads it back from there.
-                ToolStripButton toolStripItem = new ToolStripButton() { Tag = item, Text = item.ToString().ReplaceUnderScoreWithSpace() };
+                ToolStripButton toolStripItem = new ToolStripButton() { Tag = item, Text = DataTypeConversion.ReplaceUnderScoreWithSpace(item.ToString()) };
                 toolStripItem.Click += new EventHandler(ToolStripItem_Click);
                 menuClosingMethod.Items.Add(toolStripItem);
             }

@@ -22,7 +22,7 @@ using Microsoft.Reporting.WinForms;
 using RenneLia.EventArguments;
 using RenneLia.CustomControls;
 using RenneLia.Reports.Entities.AccountReportEntity;
-using RenneLia.Enums;
+using Settings = RenneLia.Common.Settings;
 
 #endregion
 
@@ -489,7 +489,7 @@ namespace RenneLia.ReportForms.FinancialReports
             }
 
             #region Form Loaded events
-            var frmLedgerSummary = (frmReportPreview)RenneLia.WindowManager.WindowManager.OpenWindow(RenneLia.WindowManager.WindowManager.WindowInstances.ReportPreview, true, true, null, false);
+            var frmLedgerSummary = (frmReportPreview)RenneLia.WindowManager.OpenWindow(RenneLia.WindowManager.WindowInstances.ReportPreview, true, true, null, false);
             string reportFilePath = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "ReportFiles");
             reportFilePath = Path.Combine(reportFilePath, "rptProfitLoss.rdlc");
             List<ReportParameter> reportsParameters = new List<ReportParameter>();
@@ -515,7 +515,7 @@ namespace RenneLia.ReportForms.FinancialReports
             var lstExpences = profitLossReportBAL.GetProfitLossDetail(this.StartDate, this.EndDate, profitLossCalculationMethodEnum, out profitAmount);
 
             #region Form Loaded events
-            var frmLedgerSummary = (frmReportPreview)RenneLia.WindowManager.WindowManager.OpenWindow(RenneLia.WindowManager.WindowManager.WindowInstances.ReportPreview, true, true, null, false);
+            var frmLedgerSummary = (frmReportPreview)RenneLia.WindowManager.OpenWindow(RenneLia.WindowManager.WindowInstances.ReportPreview, true, true, null, false);
             string reportFilePath = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "ReportFiles");
             reportFilePath = Path.Combine(reportFilePath, "rptProfitLossDetail.rdlc");
             List<ReportParameter> reportsParameters = new List<ReportParameter>();

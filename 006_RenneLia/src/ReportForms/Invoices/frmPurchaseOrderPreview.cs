@@ -12,6 +12,7 @@ using System.IO;
 using System.Windows.Forms;
 using RenneLia.BusinessEntities;
 using RenneLia.BAL.BusinessConfigBAL;
+using RenneLia.Reports.OrderInvoice;
 
 namespace RenneLia.ReportForms.Invoices
 {

@@ -15,6 +15,7 @@ using RenneLia.BusinessEntities;
 using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.Common.Settings;
+using RenneLia.Reports.OrderInvoice;
 
 namespace RenneLia.ReportForms.Invoices
 {
@@ -69,7 +70,7 @@ namespace RenneLia.ReportForms.Invoices
                 {
                     // The stored order type replaces the defaults completely, so its layout, tax,
                     // terms and bank settings decide the whole printout.
-                    orderEntity = configBAL.GetOrderType((Guid)salesOrder.OrderTypeId);
+                    orderEntity = configBAL.GetOrderType((short)salesOrder.OrderTypeId);
                 }
 
                 var invoicePrintList = new List<SalesOrderPrintEntity>();

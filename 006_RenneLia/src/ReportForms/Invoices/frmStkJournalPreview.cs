@@ -123,7 +123,7 @@ namespace RenneLia.ReportForms.Invoices
             List<ReportParameter> reportParam = new List<ReportParameter>();
             // The print settings are looked up by the voucher's own type id, so each stock journal
             // type can have its own row limit, header and footer.
-            var salesVoucherconfigTuple = RenneLia.UI.VoucherPrintConfirmation.GetVoucherPrintConfiguration(VoucherTypeEnum.Inventory, stokJournalEntity.VoucherTypeId);
+            var salesVoucherconfigTuple = RenneLia.UI.clsVoucherPrintConfirmation.GetVoucherPrintConfiguration(VoucherTypeEnum.Inventory, stokJournalEntity.VoucherTypeId);
             reportParam.Add(new ReportParameter("MaxRows", salesVoucherconfigTuple.Item2.BodyLines.ToString()));
             // The report takes the inverse of ShowPrintDate; true here hides the print time.
             reportParam.Add(new ReportParameter("HidePrintTime",(!salesVoucherconfigTuple.Item2.ShowPrintDate).ToString()));

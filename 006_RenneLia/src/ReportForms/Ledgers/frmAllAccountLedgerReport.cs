@@ -21,7 +21,6 @@ using RenneLia.EventArguments;
 using RenneLia.Reports.Entities;
 using RenneLia.Reports.Entities.AccountReportEntity;
 using RenneLia.Vouchers.AccountEntities;
-using RenneLia.Enums;
 
 namespace RenneLia.ReportForms.Ledgers
 {

@@ -39,6 +39,13 @@ namespace RenneLia.ReportForms.LedgersNBooks
             ListViewObject.DoubleClickEventArgs += listControl_DoubleClickEventArgs;
             ReportListViewControl = ListViewObject;
             ReportListViewControl.BringToFront();
+            // Opened without a group (the old menu's ledger summary) it lists every account once
+            // shown; a caller that sets a group first has already started that load.
+            Load += (s, e) =>
+            {
+                if (lstSummary == null)
+                    RefreshReport();
+            };
         }
 
         /// <summary>

@@ -467,8 +467,8 @@ namespace RenneLia.ReportForms.Lists
                 foreach (ProductListEntity item in this.listControl.OLVListControl.CheckedObjects)
                 {
                     var result = productOperationBal.Delete(item.ProductId);
-                    if (result.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.AssociatedTransactionFound
-                        || result.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.DependentEntryFound)
+                    if (result.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.DeleteFail
+                        || result.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.DeleteError)
                     {
                         failedCount++;
                     }

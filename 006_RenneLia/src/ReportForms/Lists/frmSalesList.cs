@@ -213,7 +213,7 @@ namespace RenneLia.ReportForms.Lists
                     DeleteResult result = bal.DeleteSales(item.SalesId);
                     // Only DependencyFound and Failed are counted as not deleted. Any other status
                     // counts as success.
-                    if (result.Status == DeleteResult.DeleteState.DependencyFound || result.Status == DeleteResult.DeleteState.Failed)
+                    if (result.Status == DeleteResult.DeleteState.DeleteFail || result.Status == DeleteResult.DeleteState.DeleteError)
                     {
                         notDeleted++;
                     }

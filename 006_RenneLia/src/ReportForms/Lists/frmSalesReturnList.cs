@@ -241,8 +241,8 @@ namespace RenneLia.ReportForms.Lists
                     var ret = obj.Delete(item.SalesReturnId);
                     // Both Failed and FailedInTransaction are added to the count that is reported
                     // to the user.
-                    if (ret.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.FailedInTransaction ||
-                        ret.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.Failed)
+                    if (ret.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.DeleteError ||
+                        ret.Status == RenneLia.Common.DeleteOperations.DeleteResult.DeleteState.DeleteFail)
                     {
                         ndeleted++;
                     }

@@ -312,7 +312,7 @@ namespace RenneLia.ReportForms.MultiPrintInvoice
         {
             // The configuration is always looked up under the Sales voucher type, together with
             // the id of the specific invoice type.
-            var configRecord = VoucherPrintConfirmation.GetVoucherPrintConfiguration(VoucherTypeEnum.Sales, voucherTypeId);
+            var configRecord = RenneLia.UI.clsVoucherPrintConfirmation.GetVoucherPrintConfiguration(VoucherTypeEnum.Sales, voucherTypeId);
             // The invoice type is always set to ThermalPrinter here, whatever the stored
             // configuration says.
             InvoicePrintConfigEntity config = new InvoicePrintConfigEntity

@@ -13,6 +13,7 @@ using RenneLia.CoreControls.EventArguments;
 using RenneLia.Reports.Entities.ListReportEntity;
 using RenneLia.Reports.OnScreen.BAL.ProductReports;
 using RenneLia.InventoryForms;
+using System.Collections.Generic;
 
 namespace RenneLia.ReportForms.ProductReports {
 	/// <summary>
@@ -49,7 +50,7 @@ namespace RenneLia.ReportForms.ProductReports {
 			// whatever the last completed load stored in lstEntity.
 			rptSource = new ReportDataSource("DataSetProductBatchList", lstEntity);
 
-			frmPreview.ReportData(this.Text, strPath, rptSource, null);
+			frmPreview.ReportData(this.Text, strPath, new List<ReportDataSource> { rptSource }, null);
 			base.Print();
 		}
 

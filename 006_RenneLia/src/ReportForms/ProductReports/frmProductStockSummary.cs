@@ -21,6 +21,7 @@ namespace RenneLia.ReportForms.ProductReports
     using RenneLia.Reports.Entities;
 
     using RenneLia.InventoryForms;
+    using Hosp.Reports;
 
     /// <summary>
     /// Summarised view of current product stock

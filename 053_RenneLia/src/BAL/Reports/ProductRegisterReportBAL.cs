@@ -186,5 +186,74 @@ namespace RenneLia.BAL.Reports
                      }).OrderBy(o => o.Dated).ThenBy(t => t.AccountName).ToList());
             }
         }
+    
+
+        /// <summary>
+        /// The product lines of one supplier's purchases from startDate to tillDate inclusive.
+        /// </summary>
+        public ReadOnlyCollection<ProductPurchaseSalesRegisterEntity> GetProductPurchaseDetail(DateTime startDate, DateTime tillDate, Guid accountId)
+        {
+            using (InitDataEntity())
+            {
+                return new ReadOnlyCollection<ProductPurchaseSalesRegisterEntity>(
+                    (from p in DataEntity.Purchases
+                     join d in DataEntity.PurchaseLineItems on p.PurchaseId equals d.PurchaseId
+                     where p.BusinessId == BusinessId && p.YearId == YearId && p.SupplierId == accountId && p.InvoiceDate >= startDate && p.InvoiceDate <= tillDate
+                     select new ProductPurchaseSalesRegisterEntity
+                     {
+                         Id = d.PurLineItemId,
+                         VoucherId = p.VoucherId,
+                         VoucherTypeId = p.VoucherTypeId,
+                         VoucherTypeName = p.VoucherType.VoucherTypeName,
+                         AccountName = p.Account.AccountName,
+                         InvoiceNumber = p.InvoiceNumber,
+                         InvoiceDate = p.InvoiceDate,
+                         ProductName = d.ProductBatch.Product.ProductName,
+                         ProductGroupName = d.ProductBatch.Product.ProductGroup.GroupName,
+                         BulkQuantity = d.BulkQuantity,
+                         Quantity = d.Quantity,
+                         BulkRate = d.BulkPurchaseRate,
+                         Rate = d.PurchaseRate,
+                         Tax = d.Tax,
+                         Discount = d.Discount1,
+                         Amount = d.TotalAmount,
+                         QuantityFormat = d.ProductBatch.Product.ProductOption.QuantityFormat
+                     }).OrderBy(o => o.InvoiceDate).ThenBy(t => t.ProductName).ToList());
+            }
+        }
+
+        /// <summary>
+        /// The product lines of one customer's sales from startDate to tillDate inclusive.
+        /// </summary>
+        public ReadOnlyCollection<ProductPurchaseSalesRegisterEntity> GetProductSalesDetail(DateTime startDate, DateTime tillDate, Guid accountId)
+        {
+            using (InitDataEntity())
+            {
+                return new ReadOnlyCollection<ProductPurchaseSalesRegisterEntity>(
+                    (from p in DataEntity.Sales
+                     join d in DataEntity.SalesLineItems on p.SalesId equals d.SalesId
+                     where p.BusinessId == BusinessId && p.YearId == YearId && p.CustomerId == accountId && p.InvoiceDate >= startDate && p.InvoiceDate <= tillDate
+                     select new ProductPurchaseSalesRegisterEntity
+                     {
+                         Id = d.Id,
+                         VoucherId = p.VoucherId,
+                         VoucherTypeId = p.VoucherTypeId,
+                         VoucherTypeName = p.VoucherType.VoucherTypeName,
+                         AccountName = p.Account.AccountName,
+                         InvoiceNumber = p.InvoiceNumber,
+                         InvoiceDate = p.InvoiceDate,
+                         ProductName = d.ProductBatch.Product.ProductName,
+                         ProductGroupName = d.ProductBatch.Product.ProductGroup.GroupName,
+                         BulkQuantity = d.BulkQuantity,
+                         Quantity = d.Quantity,
+                         BulkRate = d.BulkSalesRate,
+                         Rate = d.SalesRate,
+                         Tax = d.Tax,
+                         Discount = d.Discount1,
+                         Amount = d.LineItemAmount,
+                         QuantityFormat = d.ProductBatch.Product.ProductOption.QuantityFormat
+                     }).OrderBy(o => o.InvoiceDate).ThenBy(t => t.ProductName).ToList());
+            }
+        }
     }
 }

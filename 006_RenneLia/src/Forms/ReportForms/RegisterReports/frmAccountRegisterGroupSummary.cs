@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RenneLia.Enums;
 
 namespace RenneLia.Forms.ReportForms.RegisterReports
 {

@@ -149,7 +149,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
 
         void ShowProductList()
         {
-            selectList = ShowSelectList(Controls.ctlSelectList.TypeOfListEnum.Product);
+            selectList = ShowSelectList(RenneLia.Controls.ctlSelectList.TypeOfListEnum.Product);
             selectList.OnDoubleClick += new EventHandler<ListviewDoubleClickEventArgs>(selectList_OnDoubleClick);
         }
 

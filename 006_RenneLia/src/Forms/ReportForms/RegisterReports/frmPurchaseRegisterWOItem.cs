@@ -190,7 +190,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
             // When the list is null no preview opens, but the base Print still runs.
             if (lstPurchaseRegister != null)
             {
-                frmReportPreview reportPreview = (frmReportPreview)WindowManager.OpenWindow(WindowManager.WindowInstances.ReportPreview, showWindow: true, addToMDI: true, locateMe: null, autoOpenMdiChild: false);
+                frmReportPreview reportPreview = (frmReportPreview)WindowManager.OpenWindow(WindowManager.WindowInstances.ReportPreview, true, true, null, false);
                 // The RDLC file is looked up in a ReportFiles folder next to the executable, not
                 // in the working directory.
                 string reportPath = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "ReportFiles");

@@ -105,7 +105,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
         {
             SalesRegisterWOItemEntity itemGroup = (SalesRegisterWOItemEntity)e.SelectedItem.RowObject;
             // Opening balance rows have no voucher to alter, so double-clicking them does nothing.
-            if (itemGroup.VoucherTypeId != (int)AccountVoucherTypeEnum.OpeningBalance)
+            if (itemGroup.VoucherTypeId != (int)VoucherTypeEnum.OpeningAccount)
             {
                 frmOpen = WindowManager.GetAccountVoucherAlterInstanceByType(itemGroup.VoucherTypeId, itemGroup.VoucherId);
 

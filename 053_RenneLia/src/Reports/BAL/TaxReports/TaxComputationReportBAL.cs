@@ -43,5 +43,40 @@ namespace RenneLia.Reports.BAL.TaxReports
             // The list is materialised before wrapping, so callers get a fixed snapshot.
             return new ReadOnlyCollection<TaxComputationDetailEntity>(result);
         }
+
+        /// <summary>
+        /// One row per tax account and side: purchases and purchase returns are input tax, every
+        /// other voucher output tax; returns are negated so they net against their side. Only
+        /// vouchers of this business and year dated from startDate to tillDate count.
+        /// </summary>
+        public ReadOnlyCollection<TaxComputationSummaryEntity> GetTaxComputationSummary(DateTime startDate, DateTime tillDate)
+        {
+            short purchase = (short)RenneLia.Enums.VoucherTypeEnum.Purchase, purchaseReturn = (short)RenneLia.Enums.VoucherTypeEnum.PurchaseReturn, salesReturn = (short)RenneLia.Enums.VoucherTypeEnum.SalesReturn;
+            var rows = (from t in DataEntity.VoucherTaxAssessableValues
+                        join v in DataEntity.Vouchers on t.VoucherId equals v.VoucherId
+                        join vt in DataEntity.VoucherTypes on new { v.VoucherTypeId, v.BusinessId } equals new { vt.VoucherTypeId, vt.BusinessId }
+                        join a in DataEntity.Accounts on t.TaxAccountId equals a.AccountId
+                        where v.BusinessId == this.BusinessId && v.YearId == this.YearId && v.Dated >= startDate && v.Dated <= tillDate
+                        select new
+                        {
+                            t.TaxAccountId,
+                            a.AccountName,
+                            TaxTypeName = a.AccountTax != null && a.AccountTax.DutyTaxClass != null ? a.AccountTax.DutyTaxClass.TaxClassName : null,
+                            vt.ParentVoucherTypeId,
+                            t.AssessableValue,
+                            t.TaxValue
+                        }).ToList();
+            var result = rows.GroupBy(g => new { g.TaxAccountId, g.AccountName, g.TaxTypeName, IsInput = g.ParentVoucherTypeId == purchase || g.ParentVoucherTypeId == purchaseReturn })
+                .Select(s => new TaxComputationSummaryEntity()
+                {
+                    TaxAccountId = s.Key.TaxAccountId,
+                    TaxAccountName = s.Key.AccountName,
+                    TaxTypeName = s.Key.TaxTypeName,
+                    IsInput = s.Key.IsInput,
+                    AssessValue = s.Sum(m => (m.ParentVoucherTypeId == purchaseReturn || m.ParentVoucherTypeId == salesReturn ? -1 : 1) * m.AssessableValue),
+                    TaxValue = s.Sum(m => (m.ParentVoucherTypeId == purchaseReturn || m.ParentVoucherTypeId == salesReturn ? -1 : 1) * m.TaxValue)
+                }).OrderBy(o => o.TaxAccountName).ToList();
+            return new ReadOnlyCollection<TaxComputationSummaryEntity>(result);
+        }
     }
 }

@@ -172,7 +172,8 @@ namespace RenneLia.Reports.Core
       SalesReturn = 2,
       Purchase = 3,
       PurchaseReturn = 4,
-      DeliveryChallan=5
+      DeliveryChallan=5,
+      ThermalPrinter = 6
     }
 
     public enum FontNameEnum

@@ -10,6 +10,7 @@ using RenneLia.Reports.Entities.TaxEntity;
 using RenneLia.CoreControls.ReportControls;
 using RenneLia.CoreControls.EventArguments;
 using RenneLia.CoreControls.BaseDialogs;
+using Settings = RenneLia.Common.Settings;
 
 namespace RenneLia.Forms.ReportForms.FinancialReports.TaxReports
 {
