@@ -6,24 +6,24 @@ using Xunit;
 
 namespace RenneLia.Tests
 {
+    [Collection("program database")]
     public class SqlCompactConnectionTests
     {
+        private readonly ProgramDatabase database;
+
+        public SqlCompactConnectionTests(ProgramDatabase database)
+        {
+            this.database = database;
+        }
+
         [Fact]
         public void TheConfiguredCompactDatabaseIsWrittenWithParametersAndReadBack()
         {
-            string file = TestDatabase.NewFile("licence");
-            var connection = new DatabaseConnection
-            {
-                DatabaseProvider = RegistryOperations.DatabaseProvider.SqlCompactDatabase,
-                AuthenticationType = RegistryOperations.AuthenticationType.SQLServer,
-                DatabaseName = file,
-                Password = GlobalVariables.DefaultSqlCEDbPassword
-            };
-
-            Assert.True(RegistryOperations.WriteConnectionToRegistry(connection));
+            DatabaseConnection connection = RegistryOperations.GetConnectionFromRegistry();
+            Assert.Equal(RegistryOperations.DatabaseProvider.SqlCompactDatabase, connection.DatabaseProvider);
+            Assert.Equal(database.File, connection.DatabaseName);
             Assert.StartsWith(TestDatabase.Folder, Path.GetFullPath(SettingVariables.SystemSettings.DatabaseConnectionPath));
-            Assert.NotEmpty(RegistryOperations.IsValidConnection(connection.DatabaseProvider, connection.AuthenticationType, null, null, connection.Password, file));
-            Assert.Equal(file, RegistryOperations.GetConnectionFromRegistry().DatabaseName);
+            Assert.NotEmpty(RegistryOperations.IsValidConnection(connection.DatabaseProvider, connection.AuthenticationType, null, null, connection.Password, database.File));
 
             var licenseUser = new LicenseUserSqlHelperBAL();
             Assert.Equal(string.Empty, licenseUser.GetLicenseUser().UserId ?? string.Empty);
