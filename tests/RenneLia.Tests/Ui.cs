@@ -17,7 +17,11 @@ namespace RenneLia.Tests
             Exception error = null;
             Thread thread = new Thread(() =>
             {
-                try { action(); }
+                try
+                {
+                    PostToThisThread();
+                    action();
+                }
                 catch (Exception ex) { error = ex; }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -26,6 +30,22 @@ namespace RenneLia.Tests
                 throw new TimeoutException("The window did not finish its work.");
             if (error != null)
                 throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Mono hands every background worker's completion to one control made on the first window
+        /// thread of the process; each test's window thread takes it over, or the completions of its
+        /// windows' workers would wait on a thread that has ended.
+        /// </summary>
+        private static void PostToThisThread()
+        {
+            FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            if (invokeControl != null)
+            {
+                Control control = new Control();
+                control.CreateControl();
+                invokeControl.SetValue(null, control);
+            }
         }
 
         public static T Field<T>(object owner, string name)
