@@ -37,6 +37,9 @@ namespace RenneLia.Tests
             GlobalVariables.YearStartDate = year.Item2;
             GlobalVariables.YearEndDate = year.Item3;
             GlobalVariables.UserId = new LoginOperationsBAL().AuthenticateUser(database.BusinessId, ProgramDatabase.AdminLogin, ProgramDatabase.AdminPassword).UId;
+            // The admin has no restrictions set, which frmLogin reads as allowed.
+            GlobalVariables.UserActionPermissions = new UserActionPermissions { AddUpdateMaster = true, DeleteMaster = true, AddUpdateAccount = true, AddUpdateInventory = true };
+            GlobalVariables.UserPermissions = new System.Collections.Generic.Dictionary<int, bool>();
         }
 
         private static string MessageShown(BaseWindow window)

@@ -193,11 +193,11 @@ namespace RenneLia.BAL.Inventory.Vouchers
 
                     VoucherLineItemCustomEntity voucherLineItemEntity = new VoucherLineItemCustomEntity();
 
-                    // Serial -1 is the supplier row, credited with the full GrandTotal.
+                    // Serial -1 is the supplier row, debited with the full GrandTotal.
                     voucherLineItemEntity.AccountId = purchaseReturn.SupplierId;
                     voucherLineItemEntity.Amount = purchaseReturn.GrandTotal;
                     voucherLineItemEntity.BusinessId = BusinessId;
-                    voucherLineItemEntity.DrCr = AmountTypeEnum.Cr.ToString();
+                    voucherLineItemEntity.DrCr = AmountTypeEnum.Dr.ToString();
                     voucherLineItemEntity.Id = Guid.NewGuid();
                     voucherLineItemEntity.Narration = purchaseReturn.Narration;
                     voucherLineItemEntity.ParticularAccountId = purchaseReturn.PurchaseRetAccountId;
@@ -210,12 +210,12 @@ namespace RenneLia.BAL.Inventory.Vouchers
                     voucherLineItemEntity = new VoucherLineItemCustomEntity();
 
                     voucherLineItemEntity.AccountId = purchaseReturn.PurchaseRetAccountId;
-                    // The debit to the return account is the line total without tax, with the line
+                    // The credit to the return account is the line total without tax, with the line
                     // discount added back only when a discount account exists. For example, a line
                     // total of 1180, tax of 180 and a discount of 50 give 1180 - 180 + 50 = 1050.
                     voucherLineItemEntity.Amount = purchaseReturn.LineItemTotal - purchaseReturnEntity.LineItemTaxAmount + (purchaseReturn.DiscountAccountId != null ? purchaseReturnEntity.LineItemDiscountAmount : 0);
                     voucherLineItemEntity.BusinessId = BusinessId;
-                    voucherLineItemEntity.DrCr = AmountTypeEnum.Dr.ToString();
+                    voucherLineItemEntity.DrCr = AmountTypeEnum.Cr.ToString();
                     voucherLineItemEntity.Id = Guid.NewGuid();
                     voucherLineItemEntity.Narration = purchaseReturn.Narration;
                     voucherLineItemEntity.ParticularAccountId = purchaseReturn.SupplierId;
@@ -234,12 +234,12 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             voucherLineItemEntity = new VoucherLineItemCustomEntity();
 
                             voucherLineItemEntity.AccountId = purchaseReturn.DiscountAccountId.Value;
-                            // The credit is the bill discount plus the line discounts. For
+                            // The debit is the bill discount plus the line discounts. For
                             // example, a bill discount of 20 plus line discounts of 50 gives 70.
                             // With no bill discount it is the line discounts alone.
                             voucherLineItemEntity.Amount = purchaseReturn.BillDiscount.HasValue ? purchaseReturn.BillDiscount.Value + purchaseReturnEntity.LineItemDiscountAmount : purchaseReturnEntity.LineItemDiscountAmount;
                             voucherLineItemEntity.BusinessId = BusinessId;
-                            voucherLineItemEntity.DrCr = AmountTypeEnum.Cr.ToString();
+                            voucherLineItemEntity.DrCr = AmountTypeEnum.Dr.ToString();
                             voucherLineItemEntity.Id = Guid.NewGuid();
                             voucherLineItemEntity.Narration = purchaseReturn.Narration;
                             voucherLineItemEntity.ParticularAccountId = purchaseReturn.PurchaseRetAccountId;
@@ -264,7 +264,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             voucherLineItemEntity.BusinessId = BusinessId;
                             // A positive round-off is a debit. A zero or negative one is a credit.
                             // For example, -0.40 posts 0.40 Cr.
-                            voucherLineItemEntity.DrCr = purchaseReturn.RoundOffAmount.Value > 0 ? AmountTypeEnum.Dr.ToString() : AmountTypeEnum.Cr.ToString();
+                            voucherLineItemEntity.DrCr = purchaseReturn.RoundOffAmount.Value > 0 ? AmountTypeEnum.Cr.ToString() : AmountTypeEnum.Dr.ToString();
                             voucherLineItemEntity.Id = Guid.NewGuid();
                             voucherLineItemEntity.Narration = purchaseReturn.Narration;
                             voucherLineItemEntity.ParticularAccountId = purchaseReturn.PurchaseRetAccountId;

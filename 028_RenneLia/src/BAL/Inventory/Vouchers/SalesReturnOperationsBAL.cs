@@ -249,13 +249,13 @@ namespace RenneLia.BAL.Inventory.Vouchers
                     voucherEntity.IsInterstate = salesReturn.IsInterstate.HasValue ? salesReturn.IsInterstate.Value : false;
                     voucherEntity.VoucherLineItems = new List<VoucherLineItemCustomEntity>();
 
-                    // The first posting debits the customer with the grand total. SerialNumber -1
+                    // The first posting credits the customer with the grand total. SerialNumber -1
                     // keeps it ahead of every other posting.
                     VoucherLineItemCustomEntity voucherLineItem = new VoucherLineItemCustomEntity();
                     voucherLineItem.AccountId = salesReturn.CustomerId;
                     voucherLineItem.Amount = salesReturn.GrandTotal;
                     voucherLineItem.BusinessId = this.BusinessId;
-                    voucherLineItem.DrCr = AmountTypeEnum.Dr.ToString();
+                    voucherLineItem.DrCr = AmountTypeEnum.Cr.ToString();
                     voucherLineItem.Id = Guid.NewGuid();
                     voucherLineItem.Narration = salesReturn.Narration;
                     voucherLineItem.ParticularAccountId = salesReturn.SalesReturnAccountId;
@@ -266,13 +266,13 @@ namespace RenneLia.BAL.Inventory.Vouchers
 
                     voucherLineItem = new VoucherLineItemCustomEntity();
                     voucherLineItem.AccountId = salesReturn.SalesReturnAccountId;
-                    // The sales return account is credited with the line total less line tax. When
+                    // The sales return account is debited with the line total less line tax. When
                     // a discount account is set, line discounts are added back, because they are
                     // posted on their own line below. Example: LineItemTotal 1180, tax 180,
                     // discount 50 gives 1050.
                     voucherLineItem.Amount = salesReturn.LineItemTotal - salesReturnEntity.LineItemTaxAmount + (salesReturnEntity.DiscountAccountId != null ? salesReturnEntity.LineItemDiscountAmount : 0);
                     voucherLineItem.BusinessId = this.BusinessId;
-                    voucherLineItem.DrCr = AmountTypeEnum.Cr.ToString();
+                    voucherLineItem.DrCr = AmountTypeEnum.Dr.ToString();
                     voucherLineItem.Id = Guid.NewGuid();
                     voucherLineItem.Narration = salesReturn.Narration;
                     voucherLineItem.ParticularAccountId = salesReturn.CustomerId;
@@ -292,7 +292,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             voucherLineItem.AccountId = salesReturn.DiscountAccountId.Value;
                             voucherLineItem.Amount = salesReturn.BillDiscount != null ? (salesReturn.BillDiscount.Value + salesReturnEntity.LineItemDiscountAmount) : salesReturnEntity.LineItemDiscountAmount;
                             voucherLineItem.BusinessId = this.BusinessId;
-                            voucherLineItem.DrCr = AmountTypeEnum.Dr.ToString();
+                            voucherLineItem.DrCr = AmountTypeEnum.Cr.ToString();
                             voucherLineItem.Id = Guid.NewGuid();
                             voucherLineItem.Narration = salesReturn.Narration;
                             voucherLineItem.ParticularAccountId = salesReturn.SalesReturnAccountId;
@@ -315,7 +315,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             voucherLineItem.AccountId = salesReturn.RoundOffAccountId.Value;
                             voucherLineItem.Amount = Math.Abs(salesReturn.RoundOffAmount.Value);
                             voucherLineItem.BusinessId = this.BusinessId;
-                            voucherLineItem.DrCr = salesReturn.RoundOffAmount.Value > 0 ? AmountTypeEnum.Cr.ToString() : AmountTypeEnum.Dr.ToString();
+                            voucherLineItem.DrCr = salesReturn.RoundOffAmount.Value > 0 ? AmountTypeEnum.Dr.ToString() : AmountTypeEnum.Cr.ToString();
                             voucherLineItem.Id = Guid.NewGuid();
                             voucherLineItem.Narration = salesReturn.Narration;
                             voucherLineItem.ParticularAccountId = salesReturn.SalesReturnAccountId;

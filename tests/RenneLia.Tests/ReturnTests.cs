@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using RenneLia.BAL.Inventory.Vouchers;
+using RenneLia.BAL.SqlHelper;
+using RenneLia.BAL.SystemBAL;
+using RenneLia.BAL.UserBAL;
+using RenneLia.Common;
+using RenneLia.Common.Settings;
+using RenneLia.Menu;
+using RenneLia.Vouchers.InventoryEntities;
+using Xunit;
+
+namespace RenneLia.Tests
+{
+    /// <summary>
+    /// A sales return saved as ctlSalesReturn saves it, and its effect on the stock of the batch
+    /// and on what the customer owes.
+    /// </summary>
+    [Collection("program database")]
+    public class ReturnTests
+    {
+        private static readonly DateTime Dated = new DateTime(2026, 9, 1);
+
+        public ReturnTests(ProgramDatabase database)
+        {
+            // Logged in as frmLogin does: the user, the company and its selected year, the settings.
+            var year = new CompanySqlHelperBAL().GetSelectedYear(database.BusinessId);
+            var user = new LoginOperationsBAL().AuthenticateUser(database.BusinessId, ProgramDatabase.AdminLogin, ProgramDatabase.AdminPassword);
+            GlobalVariables.UserActionPermissions = new UserActionPermissions { CanEditSales = true };
+            GlobalVariables.UserPermissions = new Dictionary<int, bool>();
+            GlobalVariables.UserId = user.UId;
+            GlobalVariables.BusinessId = database.BusinessId;
+            GlobalVariables.YearId = year.Item1;
+            GlobalVariables.YearStartDate = year.Item2;
+            GlobalVariables.YearEndDate = year.Item3;
+            GlobalVariables.CurrentDate = Dated;
+            frmMainEntryMenu.LoadAllConfigurations();
+        }
+
+        /// <summary>
+        /// An untaxed return of one line, with the entity and lines ctlSalesReturn.Save builds.
+        /// </summary>
+        private static Guid ReturnSale(Guid customerId, Guid productId, Guid batchId, Guid godownId, decimal quantity, decimal rate)
+        {
+            var types = new SystemOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetVoucherTypes(Enums.VoucherTypeEnum.SalesReturn);
+            decimal amount = quantity * rate;
+            var salesReturn = new SalesReturnEntity
+            {
+                SalesReturnId = Guid.Empty,
+                VoucherTypeId = types.Count > 0 ? types[0].VoucherTypeId : (short)Enums.VoucherTypeEnum.SalesReturn,
+                InvoiceDate = Dated,
+                InvoiceNumber = "SR-" + quantity,
+                CustomerId = customerId,
+                SalesReturnAccountId = SettingVariables.SalesReturn.DefaultSalesReturnAccountId,
+                DiscountAccountId = SettingVariables.SalesReturn.DefaultDiscountAccountId,
+                RoundOffAccountId = SettingVariables.SalesReturn.DefaultRoundOffAccountId,
+                BillDiscount = 0,
+                RoundOffAmount = 0,
+                GrandTotal = amount,
+                LineItemTotal = amount,
+                LineItemTaxAmount = 0,
+                LineItemDiscountAmount = 0,
+                Narration = string.Empty,
+                TaxBreakup = new Dictionary<Guid, decimal>(),
+                ReturnReasonId = 1
+            };
+            var line = new SalesReturnLineItemEntity
+            {
+                ProductId = productId,
+                SerialNumber = 1,
+                BatchId = batchId,
+                GodownId = godownId,
+                Quantity = quantity,
+                SalesRate = rate,
+                Tax = 0,
+                TaxAmount = 0,
+                Discount1 = 0,
+                Discount1Amount = 0,
+                LineItemAmount = amount,
+                TaxableValue = amount,
+                Amount = amount
+            };
+            return new SalesReturnOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .AddUpdate(salesReturn, new List<SalesReturnLineItemEntity> { line });
+        }
+
+        [Fact]
+        public void ASalesReturnPutsTheGoodsBackInStockAndReducesWhatTheCustomerOwes()
+        {
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Return Olive Oil 1l", 10, 400, out batchId, out godownId);
+            Guid customer = StockTests.AddParty("Return Oil Customer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            StockTests.Sell(customer, productId, batchId, godownId, 3, 500);
+            Assert.Equal(7m, StockTests.BatchStock(batchId, godownId));
+
+            Guid returnId = ReturnSale(customer, productId, batchId, godownId, 2, 500);
+
+            var saved = new SalesReturnOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).Get(returnId);
+            Assert.Equal(customer, saved.CustomerId);
+            Assert.Equal(1000m, saved.GrandTotal);
+            Assert.Equal(9m, StockTests.BatchStock(batchId, godownId));
+            // The return is credited to the customer: of the 1500 owed, 500 remain.
+            Assert.Equal(500m, SalesTests.Balance(customer));
+        }
+    }
+}
