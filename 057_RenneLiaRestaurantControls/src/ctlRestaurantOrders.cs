@@ -145,7 +145,7 @@ namespace RenneLia.RestaurantControls
         {
             this.txtDate.TextBoxDate = DateTime.Now;
             this.txtTime.Value = DateTime.Now;
-            this.txtTime.Text = DateTime.Now.ToShortTimeString();
+            this.txtTime.Text = DateTime.Now.ToLongTimeString();
         }
 
         public void SetTableStatus(string tableName, RestaurantTableStatus status)

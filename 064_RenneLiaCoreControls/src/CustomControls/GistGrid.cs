@@ -33,6 +33,9 @@ namespace RenneLia.CustomControls
             pnlHeader = new NormalPanel { Dock = DockStyle.Top, Height = RowHeight, BackColor = SystemColors.Control };
             Controls.Add(pnlRows);
             Controls.Add(pnlHeader);
+            // The grid's own lookup list (callers size and place it), hidden until a cell shows it.
+            ListView = new GistListViewWithActionBar { Visible = false };
+            Controls.Add(ListView);
         }
 
         public List<GridRow> Rows { get; set; }

@@ -21,6 +21,8 @@ namespace RenneLia.CoreControls.BaseDialogs
             // Sized before docking, so the designers' panel minimum sizes and splitter distance fit.
             splitContainer1 = new SplitContainer { Size = new System.Drawing.Size(1255, 569), Orientation = Orientation.Horizontal, Dock = DockStyle.Fill };
             ListViewObject = new ctlCustomObjectListViewControl { Dock = DockStyle.Fill };
+            // The report rows are the base report's list unless a report assigns its own.
+            ReportListViewControl = ListViewObject;
             splitContainer1.Panel1.Controls.Add(ListViewObject);
             Controls.Add(splitContainer1);
             Controls.Add(panelOpeningBalance);
