@@ -65,6 +65,20 @@ namespace RenneLia.BAL.Inventory.Vouchers
 
 		#region Public Methods
 		/// <summary>
+		/// The next challan number of the year: the challan sequence with the voucher type's prefix
+		/// and suffix (challans are numbered by their own sequence, not by the account vouchers).
+		/// </summary>
+		public override string GetMaxVoucherNumber(short voucherTypeId, out long maxSequenceNumber)
+		{
+			maxSequenceNumber = GetMaxChallanSequence();
+			using (InitDataEntity())
+			{
+				VoucherType voucherType = DataEntity.VoucherTypes.FirstOrDefault(w => w.VoucherTypeId == voucherTypeId && w.BusinessId == BusinessId);
+				return voucherType == null ? string.Empty : string.Format("{0}{1}{2}", voucherType.Prefix, maxSequenceNumber, voucherType.Sufix);
+			}
+		}
+
+		/// <summary>
 		/// Add or update a Delivery Challan record
 		/// </summary>
 		/// <param name="entity">Entity object of type <see cref="DeliveryChallanEntity"/></param>
