@@ -31,15 +31,7 @@ namespace RenneLia.Tests
         public MasterScreenTests(ProgramDatabase database)
         {
             this.database = database;
-            var year = new CompanySqlHelperBAL().GetSelectedYear(database.BusinessId);
-            GlobalVariables.BusinessId = database.BusinessId;
-            GlobalVariables.YearId = year.Item1;
-            GlobalVariables.YearStartDate = year.Item2;
-            GlobalVariables.YearEndDate = year.Item3;
-            GlobalVariables.UserId = new LoginOperationsBAL().AuthenticateUser(database.BusinessId, ProgramDatabase.AdminLogin, ProgramDatabase.AdminPassword).UId;
-            // The admin has no restrictions set, which frmLogin reads as allowed.
-            GlobalVariables.UserActionPermissions = new UserActionPermissions { AddUpdateMaster = true, DeleteMaster = true, AddUpdateAccount = true, AddUpdateInventory = true };
-            GlobalVariables.UserPermissions = new System.Collections.Generic.Dictionary<int, bool>();
+            database.LogIn(DateTime.Now);
         }
 
         private static string MessageShown(BaseWindow window)

@@ -4,6 +4,7 @@ using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.BusinessEntities;
 using RenneLia.Common;
 using RenneLia.Configurations;
+using RenneLia.Login;
 using Xunit;
 
 namespace RenneLia.Tests
@@ -13,7 +14,7 @@ namespace RenneLia.Tests
     /// window (SQL CE mode) creates the file and runs the create script, then a company is added
     /// with its year and admin user as the company window adds it.
     /// </summary>
-    public class ProgramDatabase
+    public partial class ProgramDatabase
     {
         public const string AdminLogin = "Admin";
         public const string AdminPassword = "admin@123";
@@ -56,6 +57,36 @@ namespace RenneLia.Tests
                 LoginId = AdminLogin,
                 Password = AdminPassword
             });
+        }
+    }
+
+    public partial class ProgramDatabase
+    {
+        /// <summary>
+        /// The admin logs in to the company through the login window, as the start does: the window
+        /// sets the session (user, permissions, year, settings) and loads the rest in the background.
+        /// </summary>
+        public void LogIn(DateTime currentDate)
+        {
+            // The company and year selected, as the home screen loads them before the login window.
+            var company = new BAL.SqlHelper.CompanySqlHelperBAL();
+            var year = company.GetSelectedYear(BusinessId);
+            company.SetSelectedCompany(BusinessId, year.Item1);
+            GlobalVariables.BusinessId = BusinessId;
+            GlobalVariables.YearId = year.Item1;
+            GlobalVariables.YearStartDate = year.Item2;
+            GlobalVariables.YearEndDate = year.Item3;
+            Ui.Run(() =>
+            {
+                var login = new frmLogin();
+                login.Show();
+                Ui.Field<CustomControls.ctlGistTextBox>(login, "txtLoginName").Text = AdminLogin;
+                Ui.Field<CustomControls.ctlGistTextBox>(login, "txtPassword").Text = AdminPassword;
+                Ui.Field<System.Windows.Forms.Button>(login, "btnLogin").PerformClick();
+                var loading = Ui.Field<System.ComponentModel.BackgroundWorker>(login, "backgroundWorkerLoadConfig");
+                Ui.WaitFor(() => login.IsDisposed && !loading.IsBusy);
+            });
+            GlobalVariables.CurrentDate = currentDate;
         }
     }
 

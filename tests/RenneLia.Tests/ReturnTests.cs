@@ -24,18 +24,7 @@ namespace RenneLia.Tests
 
         public ReturnTests(ProgramDatabase database)
         {
-            // Logged in as frmLogin does: the user, the company and its selected year, the settings.
-            var year = new CompanySqlHelperBAL().GetSelectedYear(database.BusinessId);
-            var user = new LoginOperationsBAL().AuthenticateUser(database.BusinessId, ProgramDatabase.AdminLogin, ProgramDatabase.AdminPassword);
-            GlobalVariables.UserActionPermissions = new UserActionPermissions { CanEditSales = true };
-            GlobalVariables.UserPermissions = new Dictionary<int, bool>();
-            GlobalVariables.UserId = user.UId;
-            GlobalVariables.BusinessId = database.BusinessId;
-            GlobalVariables.YearId = year.Item1;
-            GlobalVariables.YearStartDate = year.Item2;
-            GlobalVariables.YearEndDate = year.Item3;
-            GlobalVariables.CurrentDate = Dated;
-            frmMainEntryMenu.LoadAllConfigurations();
+            database.LogIn(Dated);
         }
 
         /// <summary>
