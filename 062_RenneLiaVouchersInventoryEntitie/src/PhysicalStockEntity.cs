@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace RenneLia.Vouchers.InventoryEntities
 {
@@ -12,5 +13,6 @@ namespace RenneLia.Vouchers.InventoryEntities
         public DateTime PhysicalDate { get; set; }
         public string ReferenceNumber { get; set; }
         public string Narration { get; set; }
+        public ICollection<PhysicalLineItemEntity> PhysicalLineItems { get; set; }
     }
 }

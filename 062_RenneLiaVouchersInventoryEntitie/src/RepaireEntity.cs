@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using RenneLia.Master.AccountMasterEntities;
 
 namespace RenneLia.Vouchers.InventoryEntities
@@ -15,6 +16,7 @@ namespace RenneLia.Vouchers.InventoryEntities
         public Guid BuyerId { get; set; }
         public string Narration { get; set; }
         public AccountEntity Account { get; set; }
+        public ICollection<RepaireLineItemEntity> RepaireLineItems { get; set; }
         /// <summary>
         /// Set by the screen to ask for a message to the buyer on save; not stored.
         /// </summary>

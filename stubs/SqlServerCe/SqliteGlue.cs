@@ -71,12 +71,17 @@ namespace System.Data.SqlServerCe
             SQLiteConnection.Changed += OnConnectionChanged;
 
             // CHARINDEX(find, in [, start]): 1-based, 0 when absent; case-insensitive like SQL CE's default collation.
+            // EF emits it for StartsWith/Contains, so an empty text is found at the start (as "x".StartsWith("")).
             Func<object[], object> charIndex = a =>
             {
                 string find = Convert.ToString(a[0], Inv);
                 string text = Convert.ToString(a[1], Inv);
                 long start = a.Length > 2 ? Math.Max(1, Long(a[2])) : 1;
-                if (find.Length == 0 || start > text.Length)
+                if (find.Length == 0)
+                {
+                    return start <= text.Length + 1 ? start : 0L;
+                }
+                if (start > text.Length)
                 {
                     return 0L;
                 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.Master.ProductBAL;
+using RenneLia.BusinessEntities;
 using RenneLia.Common;
 using RenneLia.Common.Resources;
 using RenneLia.Common.Settings;
@@ -67,8 +68,8 @@ namespace InventoryControls.StockVouchers
         }
 
         /// <summary>
-        /// Shows a saved count: its date, reference and narration. New lines added to it are posted
-        /// on save; PhysicalStockOperationsBAL returns no saved lines to show.
+        /// Shows a saved count: its date, reference, narration and counted lines; a line saved again
+        /// keeps its id, so it is updated rather than added.
         /// </summary>
         public void LoadPhysicalStock(Guid physicalId)
         {
@@ -83,6 +84,12 @@ namespace InventoryControls.StockVouchers
             txtReferenceNumber.Text = physicalStock.ReferenceNumber;
             txtNarration.Text = physicalStock.Narration;
             lblVoucherNumber.Text = physicalStock.VoucherNumber;
+            foreach (PhysicalLineItemEntity line in physicalStock.PhysicalLineItems ?? new List<PhysicalLineItemEntity>())
+            {
+                BatchItem batch = ((List<BatchItem>)cmbBatch.DataSource).FirstOrDefault(b => b.Id == line.BatchId);
+                GodownEntity godown = cmbGodown.Enabled ? ((IEnumerable<GodownEntity>)cmbGodown.DataSource).FirstOrDefault(g => g.GodownId == line.GodownId) : null;
+                AddLineItem(line, batch != null ? batch.Text : string.Empty, godown != null ? godown.GodownName : string.Empty);
+            }
         }
 
         public override void ClearInput()
@@ -129,14 +136,19 @@ namespace InventoryControls.StockVouchers
                 ShowMessage(cmbBatch, GistResource.DuplicateRecordTitle, string.Format(GistResource.DuplicateRecordMessage, cmbBatch.Text), MessageBoxIcon.Warning);
                 return;
             }
-            var item = new ListViewItem(cmbBatch.Text) { Tag = line };
-            item.SubItems.Add(cmbGodown.Enabled ? cmbGodown.Text : string.Empty);
+            AddLineItem(line, cmbBatch.Text, cmbGodown.Enabled ? cmbGodown.Text : string.Empty);
+            ClearLine();
+            cmbBatch.Focus();
+        }
+
+        private void AddLineItem(PhysicalLineItemEntity line, string batchText, string godownText)
+        {
+            var item = new ListViewItem(batchText) { Tag = line };
+            item.SubItems.Add(godownText);
             item.SubItems.Add(line.BulkCurrentStock.ToString());
             item.SubItems.Add(line.CurrentStock.ToString());
             item.SubItems.Add(line.Rack);
             lvLines.Items.Add(item);
-            ClearLine();
-            cmbBatch.Focus();
         }
 
         private void btnRemoveLine_Click(object sender, EventArgs e)

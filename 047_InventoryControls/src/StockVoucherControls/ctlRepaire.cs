@@ -50,8 +50,8 @@ namespace InventoryControls.StockVouchers
         }
 
         /// <summary>
-        /// Shows a saved receipt: customer, date, reference and narration. New lines added to it
-        /// are saved with it; RepaireOperationsBAL returns no saved lines to show.
+        /// Shows a saved receipt: customer, date, reference, narration and its lines; a line saved
+        /// again keeps its id, so it is updated rather than added.
         /// </summary>
         public void LoadRepaireEntry(Guid id)
         {
@@ -68,6 +68,11 @@ namespace InventoryControls.StockVouchers
             txtReferenceNumber.Text = repaire.ReferenceNumber;
             txtNarration.Text = repaire.Narration;
             chkSendAlert.Checked = repaire.SendAlert;
+            foreach (RepaireLineItemEntity line in repaire.RepaireLineItems ?? new List<RepaireLineItemEntity>())
+            {
+                BatchItem batch = ((List<BatchItem>)cmbBatch.DataSource).FirstOrDefault(b => b.Id == line.BatchId);
+                AddLineItem(line, batch != null ? batch.Text : string.Empty);
+            }
         }
 
         public override void ClearInput()
@@ -115,13 +120,18 @@ namespace InventoryControls.StockVouchers
                 DueDate = dtpDueDate.Value.Date,
                 Remark = txtRemark.Text.Trim()
             };
-            var item = new ListViewItem(cmbBatch.Text) { Tag = line };
+            AddLineItem(line, cmbBatch.Text);
+            ClearLine();
+            cmbBatch.Focus();
+        }
+
+        private void AddLineItem(RepaireLineItemEntity line, string batchText)
+        {
+            var item = new ListViewItem(batchText) { Tag = line };
             item.SubItems.Add(line.Quantity.ToString());
             item.SubItems.Add(line.DueDate.ToShortDateString());
             item.SubItems.Add(line.Remark);
             lvLines.Items.Add(item);
-            ClearLine();
-            cmbBatch.Focus();
         }
 
         private void btnRemoveLine_Click(object sender, EventArgs e)
