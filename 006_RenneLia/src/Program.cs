@@ -52,6 +52,8 @@ namespace RenneLia
             }
 
             WindowManager.OpenWindow(WindowManager.WindowInstances.MainMenu, true);
+            // The company's business, groups, accounts and ledger sums go to the sync service on a timer.
+            new BackgroundThread().RunTimer();
             Application.Run(mainWindow);
         }
     }
