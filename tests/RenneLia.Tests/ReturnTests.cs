@@ -75,6 +75,16 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void TheReturnScreensOfferTheCompanysDefaultReturnAccounts()
+        {
+            // The return screens and their settings list these accounts; the defaults a new company
+            // is given must be among them.
+            var accounts = new BAL.Masters.AccountMastersBAL.AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            Assert.Contains(accounts.GetSalesReturnAccounts(), a => a.AccountId == SettingVariables.SalesReturn.DefaultSalesReturnAccountId && a.AccountName == "Sales Return Account");
+            Assert.Contains(accounts.GetPurchaseReturnAccounts(), a => a.AccountId == SettingVariables.PurchaseReturn.DefaultPurReturnAccountId && a.AccountName == "Purchase Return Account");
+        }
+
+        [Fact]
         public void ASalesReturnPutsTheGoodsBackInStockAndReducesWhatTheCustomerOwes()
         {
             Guid batchId, godownId;
