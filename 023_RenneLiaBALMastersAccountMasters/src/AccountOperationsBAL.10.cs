@@ -87,7 +87,9 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                     CountryName = s.AccountMailingAddress.Country.CountryName,
                     CurrencyName = s.Currency.CurrencyName,
                     Phone1 = s.AccountMailingAddress.Phone1,
-                    Phone2 = s.AccountMailingAddress.Phone2
+                    Phone2 = s.AccountMailingAddress.Phone2,
+                    TaxGSTNumber = s.AccountOption.LstVATNo,
+                    DealerTypeName = s.AccountOption.TaxDealerType.TypeName
                 }).ToList();
         }
     }

@@ -95,7 +95,7 @@ namespace RenneLia.BAL.OrderVouchers
                         {
                             OrderId = item.OrderId,
                             Id = Guid.NewGuid(),
-                            SequenceNumber = GetMaxOrderLineItemNumber(),
+                            SequenceNumber = GetMaxOrderLineItemNumber() + detail.IndexOf(lineItemEntity),
                             CreatedBy = UserId,
                             CreatedOn = DateTime.Now,
                         };
