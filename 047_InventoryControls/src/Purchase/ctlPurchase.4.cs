@@ -344,7 +344,7 @@ namespace InventoryControls.Purchase
         public override void Save()
         {
             // Runs before validation, so it happens even when the save is then abandoned.
-            BeforeTransactionDelete();
+            BeforeTransactionSave();
 
             #region Validation
 

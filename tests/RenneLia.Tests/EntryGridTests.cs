@@ -1,0 +1,218 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using InventoryControls.Purchase;
+using RenneLia.BAL.Inventory.SalesBAL;
+using RenneLia.BAL.Inventory.Vouchers;
+using RenneLia.Common;
+using RenneLia.CoreControls.UserControls;
+using RenneLia.CustomControls;
+using RenneLia.InventoryForms.Purchase;
+using RenneLia.InventoryForms.SalesForm;
+using RenneLia.SalesUserControls;
+using RenneLia.Vouchers.InventoryEntities;
+using Xunit;
+
+namespace RenneLia.Tests
+{
+    /// <summary>
+    /// The sales entry control (ctlSales in frmSales) driven through its grid as a user enters a bill:
+    /// the product typed into the grid's product cell and picked from the product list the control
+    /// opens, quantity and rate typed and entered cell by cell, the customer typed and picked from
+    /// its list, then the control's Save button; read back as the sales screen loads the bill, with
+    /// the product's stock and the customer's ledger.
+    /// </summary>
+    [Collection("program database")]
+    public class EntryGridTests
+    {
+        private static readonly DateTime Dated = new DateTime(2026, 11, 3);
+
+        public EntryGridTests(ProgramDatabase database)
+        {
+            database.LogIn(Dated);
+        }
+
+        /// <summary>
+        /// A key as the message loop hands it to the focused box: PreviewKeyDown, then KeyDown.
+        /// </summary>
+        private static void Press(Control box, Keys key)
+        {
+            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new PreviewKeyDownEventArgs(key) });
+            box.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyEventArgs) }, null).Invoke(box, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Each character as a key press: the box's KeyPress handling, then the character in place
+        /// of the selection unless the box refused it.
+        /// </summary>
+        private static void TypeInto(System.Windows.Forms.TextBox box, string text)
+        {
+            MethodInfo keyPress = box.GetType().GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyPressEventArgs) }, null);
+            foreach (char character in text)
+            {
+                var e = new KeyPressEventArgs(character);
+                keyPress.Invoke(box, new object[] { e });
+                if (!e.Handled)
+                    box.SelectedText = character.ToString();
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void ASaleEnteredInTheGridIsRefusedWithoutItsCustomerThenSavedWithItsLine()
+        {
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Entry Grid Desk Lamp", 10, 200, out batchId, out godownId);
+            Guid customer = StockTests.AddParty("Entry Grid Lamp Customer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+
+            object refusedId = null, id = null;
+            bool customerFocusedOnRefusal = false;
+            string proposedRate = null, amount = null, number = null;
+            Ui.Run(() =>
+            {
+                var form = new frmSales();
+                form.Show();
+                var control = Ui.Field<ctlSales>(form, "ctlSales1");
+                var customers = Ui.Field<GistListViewWithActionBar>(control, "listViewBuyer");
+                Ui.WaitFor(() => customers.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == customer.ToString()));
+                var txtCustomer = Ui.Field<ctlGistTextBox>(control, "txtCustomer");
+                var grid = Ui.Field<GistGrid>(control, "grid");
+                GridRow row = grid.Rows[0];
+                var product = row.Cells["Product"].CellObject;
+                var quantity = row.Cells["Quantity"].CellObject;
+                var rate = row.Cells["Sales Rate"].CellObject;
+
+                // From the invoice date the window opens on, Enter goes to the bill number, and a
+                // click into the grid leaves it, which fills in the next number of the series.
+                Press(((BaseWindow)form).GetActiveControl(), Keys.Enter);
+                product.Focus();
+                number = Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber").Text;
+
+                // The product typed opens the product list on the matching product; Enter picks it,
+                // fills its rate from the default batch and moves to the quantity.
+                TypeInto(product, "Entry Grid Desk");
+                Press(product, Keys.Enter);
+                proposedRate = rate.Text;
+                TypeInto(quantity, "4");
+                Press(quantity, Keys.Enter);
+                TypeInto(rate, "450");
+                Press(rate, Keys.Enter);
+                amount = row.Cells["Amount"].CellObject.Text;
+
+                // Saved with no customer: the window keeps the bill and sends the user to the customer.
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Application.DoEvents();
+                refusedId = form.Id;
+                customerFocusedOnRefusal = txtCustomer.Focused;
+
+                TypeInto(txtCustomer, "Entry Grid Lamp Cus");
+                Press(txtCustomer, Keys.Enter);
+                var balance = Ui.Field<Control>(control, "lblBalance");
+                Ui.WaitFor(() => balance.Visible);
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Ui.WaitFor(() => form.Id != null);
+                id = form.Id.Id;
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+
+            Assert.Null(refusedId);
+            Assert.True(customerFocusedOnRefusal);
+            Assert.Equal(400m.ToString(RenneLia.Common.Settings.SettingVariables.Business.AmountFormat), proposedRate);
+            Assert.Equal(1800m.ToString(RenneLia.Common.Settings.SettingVariables.Business.AmountFormat), amount);
+            Assert.False(string.IsNullOrEmpty(number));
+
+            SaleEntity sale = new SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetSale(Guid.Parse(id.ToString()));
+            Assert.Equal(customer, sale.CustomerId);
+            Assert.Equal(number, sale.InvoiceNumber);
+            Assert.Equal(Dated, sale.InvoiceDate.Date);
+            Assert.Equal(1800m, sale.GrandTotal);
+            SalesLineItemEntity line = Assert.Single(sale.SalesLineItems);
+            Assert.Equal(batchId, line.BatchId);
+            Assert.Equal(4m, line.Quantity);
+            Assert.Equal(450m, line.SalesRate);
+            Assert.Equal(6m, StockTests.BatchStock(batchId, godownId));
+            Assert.Equal(1800m, SalesTests.Balance(customer));
+        }
+
+        [Fact]
+        public void APurchaseEnteredInTheGridIsRefusedWithATypedSupplierThenSavedWithItsLine()
+        {
+            Guid batchId, godownId;
+            StockTests.AddProduct("Entry Grid Steel Kettle", 3, 300, out batchId, out godownId);
+            Guid supplier = StockTests.AddParty("Entry Grid Kettle Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+            string number = "PB-GRID-" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
+            // A user who may enter stock vouchers but not delete them still saves a purchase.
+            GlobalVariables.UserActionPermissions.DeleteInventory = false;
+
+            object refusedId = null, id = null;
+            bool supplierFocusedOnRefusal = false;
+            string amount = null;
+            Ui.Run(() =>
+            {
+                var form = new frmPurchase();
+                form.Show();
+                var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
+                Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
+                var txtSupplier = Ui.Field<ctlGistTextBox>(control, "txtSupplier");
+                var txtInvoiceNumber = Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber");
+                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
+                GridRow row = Ui.Field<GistGrid>(control, "grid").Rows[0];
+                var product = row.Cells["Product"].CellObject;
+                var quantity = row.Cells["Quantity"].CellObject;
+                var rate = row.Cells["Pur. Rate"].CellObject;
+
+                // The supplier's bill date and number, and the supplier's name typed but not picked
+                // from its list.
+                TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
+                Press(txtInvoiceDate, Keys.Enter);
+                TypeInto(txtInvoiceNumber, number);
+                txtSupplier.Focus();
+                TypeInto(txtSupplier, "Entry Grid Kettle Sup");
+                product.Focus();
+                TypeInto(product, "Entry Grid Steel");
+                Press(product, Keys.Enter);
+                TypeInto(quantity, "6");
+                Press(quantity, Keys.Enter);
+                TypeInto(rate, "280");
+                Press(rate, Keys.Enter);
+                amount = row.Cells["Amount"].CellObject.Text;
+
+                // A supplier not picked from the list: the window keeps the bill and sends the user
+                // back to the supplier, whose list is open on the typed name; Enter picks it.
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Application.DoEvents();
+                refusedId = form.Id;
+                supplierFocusedOnRefusal = txtSupplier.Focused;
+                Press(txtSupplier, Keys.Enter);
+                var balance = Ui.Field<Control>(control, "lblBalance");
+                Ui.WaitFor(() => balance.Text.StartsWith("Balance"));
+                // The supplier's address as the window proposes it.
+                Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Ui.WaitFor(() => form.Id != null);
+                id = form.Id.Id;
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+
+            Assert.Null(refusedId);
+            Assert.True(supplierFocusedOnRefusal);
+            Assert.Equal(1680m.ToString(RenneLia.Common.Settings.SettingVariables.Business.AmountFormat), amount);
+
+            PurchaseEntity purchase = new PurchaseOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetPurchase(Guid.Parse(id.ToString()));
+            Assert.Equal(supplier, purchase.SupplierId);
+            Assert.Equal(number, purchase.InvoiceNumber);
+            Assert.Equal(Dated, purchase.InvoiceDate.Date);
+            Assert.Equal(1680m, purchase.GrandTotal);
+            PurchaseLineItemEntity line = Assert.Single(purchase.PurchaseLineItems);
+            Assert.Equal(batchId, line.BatchId);
+            Assert.Equal(6m, line.Quantity);
+            Assert.Equal(280m, line.PurchaseRate);
+            Assert.Equal(9m, StockTests.BatchStock(batchId, godownId));
+            Assert.Equal(-1680m, SalesTests.Balance(supplier));
+        }
+    }
+}
