@@ -54,6 +54,8 @@ namespace RenneLia
             WindowManager.OpenWindow(WindowManager.WindowInstances.MainMenu, true);
             // The company's business, groups, accounts and ledger sums go to the sync service on a timer.
             new BackgroundThread().RunTimer();
+            // The queued e-mail and WhatsApp alerts are sent every IntervalMinutes.
+            new System.Threading.Thread(new RenneLia.Alerts.AlertLibrary.AlertMessagePublisher().Start) { IsBackground = true }.Start();
             Application.Run(mainWindow);
         }
     }
