@@ -21,6 +21,7 @@ namespace RenneLia.Tests
 
         public string File { get; }
         public Guid BusinessId { get; }
+        public Guid YearId { get; }
 
         public ProgramDatabase()
         {
@@ -57,36 +58,54 @@ namespace RenneLia.Tests
                 LoginId = AdminLogin,
                 Password = AdminPassword
             });
+            YearId = new BAL.SqlHelper.CompanySqlHelperBAL().GetSelectedYear(BusinessId).Item1;
         }
     }
 
     public partial class ProgramDatabase
     {
         /// <summary>
-        /// The admin logs in to the company through the login window, as the start does: the window
-        /// sets the session (user, permissions, year, settings) and loads the rest in the background.
+        /// The admin logs in to the company and its first year through the login window, as the start
+        /// does: the window sets the session (user, permissions, year, settings) and loads the rest in
+        /// the background.
         /// </summary>
         public void LogIn(DateTime currentDate)
         {
+            if (!LogIn(BusinessId, YearId, AdminPassword, currentDate))
+                throw new InvalidOperationException("The admin could not log in.");
+        }
+
+        /// <summary>
+        /// Logs the admin in to a company and year through the login window; false when the window
+        /// refuses the password.
+        /// </summary>
+        public static bool LogIn(Guid businessId, Guid yearId, string password, DateTime currentDate)
+        {
             // The company and year selected, as the home screen loads them before the login window.
             var company = new BAL.SqlHelper.CompanySqlHelperBAL();
-            var year = company.GetSelectedYear(BusinessId);
-            company.SetSelectedCompany(BusinessId, year.Item1);
-            GlobalVariables.BusinessId = BusinessId;
+            company.SetSelectedCompany(businessId, yearId);
+            var year = company.GetSelectedYear(businessId);
+            GlobalVariables.BusinessId = businessId;
             GlobalVariables.YearId = year.Item1;
             GlobalVariables.YearStartDate = year.Item2;
             GlobalVariables.YearEndDate = year.Item3;
+            bool loggedIn = false;
             Ui.Run(() =>
             {
                 var login = new frmLogin();
                 login.Show();
                 Ui.Field<CustomControls.ctlGistTextBox>(login, "txtLoginName").Text = AdminLogin;
-                Ui.Field<CustomControls.ctlGistTextBox>(login, "txtPassword").Text = AdminPassword;
-                Ui.Field<System.Windows.Forms.Button>(login, "btnLogin").PerformClick();
+                Ui.Field<CustomControls.ctlGistTextBox>(login, "txtPassword").Text = password;
+                var button = Ui.Field<System.Windows.Forms.Button>(login, "btnLogin");
+                button.PerformClick();
                 var loading = Ui.Field<System.ComponentModel.BackgroundWorker>(login, "backgroundWorkerLoadConfig");
-                Ui.WaitFor(() => login.IsDisposed && !loading.IsBusy);
+                Ui.WaitFor(() => (login.IsDisposed && !loading.IsBusy) || (!login.IsDisposed && button.Enabled));
+                loggedIn = login.IsDisposed;
+                if (!login.IsDisposed)
+                    login.Close();
             });
             GlobalVariables.CurrentDate = currentDate;
+            return loggedIn;
         }
     }
 

@@ -53,9 +53,8 @@ namespace RenneLia.Business
                 int nextMonth = entity.YearEnd.Month == 12 ? 1 : entity.YearEnd.Month + 1;
                 
                 
-                // This uses YearEnd.Year even when the month wraps, so a year ending 31 Dec 2023
-                // proposes 1 Jan 2023, which is inside the current year.
-                DateTime nextMonthStartDate = new DateTime(entity.YearEnd.Year, nextMonth, 1);
+                // When the month wraps the year moves on: a year ending 31 Dec 2023 proposes 1 Jan 2024.
+                DateTime nextMonthStartDate = new DateTime(nextMonth == 1 ? entity.YearEnd.Year + 1 : entity.YearEnd.Year, nextMonth, 1);
                 this.lblSelectedFinancialYear.Text = entity.YearStart.ToString(SettingVariables.Business.DateFormat) + " : " + entity.YearEnd.ToString(SettingVariables.Business.DateFormat);
                 this.txtStartDate.TextBoxDate = nextMonthStartDate;
                 // The end date is one year after the start, less one day, so the year has no gap

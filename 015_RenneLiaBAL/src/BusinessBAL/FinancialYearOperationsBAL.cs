@@ -246,7 +246,9 @@ namespace RenneLia.BAL.BusinessBAL
                 {
                     // Without the flag, batches with negative quantity are dropped, but
                     // zero-quantity batches are still carried.
-                    batch = batches.Where(w => w.ProductId == product.ProductId && w.OpeningQuantity >= 0).ToList();
+                    // A batch's rows in a godown can be split by rack (an opening writes " ", a
+                    // sale none), so the batch's net quantity in the godown decides.
+                    batch = batches.Where(w => w.ProductId == product.ProductId && batches.Where(b => b.BatchId == w.BatchId && b.GodownId == w.GodownId).Sum(b => b.OpeningQuantity) >= 0).ToList();
                 }
                 
                 if (batch != null && batch.Count()>0)
