@@ -424,13 +424,13 @@ namespace InventoryControls.StockConversion
                 {
                     // A serial number of -1 marks the manufactured item apart from the numbered
                     // grid lines. Its amount is quantity times sales rate: 10 units at 25 gives
-                    // 250. A To godown must be selected here, or the parse fails.
+                    // 250. With no To godown selected, the production batch's godown is used.
                     var stockManufacturing = new StkJournalFinishedGoodsEntity
                     {
                         SerialNumber = -1,
                         Id = productionbatchEntity.RowId,
                         ProductId = Guid.Parse(lblFinishedGoodName.Tag.ToString()),
-                        GodownId = Guid.Parse(txtToGodown.SelectedId.ToString()),
+                        GodownId = txtToGodown.SelectedId != null ? Guid.Parse(txtToGodown.SelectedId.ToString()) : productionbatchEntity.GodownId,
                         BatchId = productionbatchEntity.BatchId,
                         Quantity = txtStockToProduce.TextBoxDecimal,
                         SalesRate = productionbatchEntity.SalesRate,

@@ -163,7 +163,7 @@ namespace InventoryControls.StockConversion
             bomOperationsBAL = new BOMOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
 
             sourceBatchSelectControl = new ctlBatchSelect(); //initializing source batch control
-            stockJournalDestBatch = new ctlStockJournalBatch(); //initializing destination batch control
+            stockJournalDestBatch = new ctlStockJournalBatch { Visible = false }; //initializing destination batch control
             SelectedVoucherTypeEnum = VoucherTypeEnum.StockJournal;
             ParentVoucherTypeEnum = VoucherTypeEnum.StockJournal;
             // The list views are created hidden and shown only when their text box or grid cell
@@ -313,6 +313,9 @@ namespace InventoryControls.StockConversion
                     // had entered.
                     destGrid.ClearRows();
                     sourceGrid.ClearRows();
+                    // The finished good is made in the BOM's godown unless a production batch
+                    // chooses another.
+                    productionbatchEntity.GodownId = bomEntity.GodownId;
 
                     // Non-by-product BOM lines are the inputs consumed and go into the source
                     // grid; by-products go into the destination grid.

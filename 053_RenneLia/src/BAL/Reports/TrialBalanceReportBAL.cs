@@ -148,8 +148,9 @@ namespace RenneLia.BAL.Reports
         }
 
         /// <summary>
-        /// Gives the net debit minus credit of postings made with Opening or JournalOpening
-        /// vouchers in the range. A positive value means debits exceed credits. It returns 0 when
+        /// Gives the net debit minus credit of postings made with Opening, OpeningBalance (a
+        /// product's opening stock) or JournalOpening vouchers in the range. A positive value means
+        /// debits exceed credits. It returns 0 when
         /// there are no such postings.
         /// </summary>
         public decimal GetOpeningDifferance(DateTime startDate, DateTime tillDate)
@@ -160,7 +161,7 @@ namespace RenneLia.BAL.Reports
 
                 var abb = DataEntity.AccountLedgers.Where(w => w.BusinessId == BusinessId && w.YearId == YearId
                        && w.TransactionDate >= startDate && w.TransactionDate <= tillDate).Join(DataEntity.VoucherTypes
-                       .Where(w => w.BusinessId == BusinessId && (w.VoucherTypeId == (short)VoucherTypes.Opening || w.VoucherTypeId == (short)VoucherTypes.JournalOpening)), t => t.VoucherTypeId, v => v.VoucherTypeId, (t, v) => t);
+                       .Where(w => w.BusinessId == BusinessId && (w.VoucherTypeId == (short)VoucherTypes.Opening || w.VoucherTypeId == (short)VoucherTypes.OpeningBalance || w.VoucherTypeId == (short)VoucherTypes.JournalOpening)), t => t.VoucherTypeId, v => v.VoucherTypeId, (t, v) => t);
 
                 // Count() guards the Sum, so an empty match returns 0 instead of summing nothing.
                 if (abb != null && abb.Count() > 0)

@@ -54,6 +54,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         z.l.SGSTAmount,
                         z.l.IGSTTaxAmount,
                         z.l.Tax2Amount,
+                        z.l.TaxAmount,
                         TransportName = z.way.Account.AccountName
                     }).ToList()
                     .Select(s => new EWayBillEntity
@@ -80,9 +81,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         Quantity = s.Quantity,
                         AssessValue = s.TaxableValue,
                         TaxRate = s.Tax,
-                        CGSTAmount = s.CGSTAmount ?? 0,
-                        SGSTAmount = s.SGSTAmount ?? 0,
-                        IGSTAmount = s.IGSTTaxAmount ?? 0,
+                        CGSTAmount = s.CGSTAmount ?? (s.IsInterstate ? 0 : (s.TaxAmount ?? 0) / 2),
+                        SGSTAmount = s.SGSTAmount ?? (s.IsInterstate ? 0 : (s.TaxAmount ?? 0) / 2),
+                        IGSTAmount = s.IGSTTaxAmount ?? (s.IsInterstate ? s.TaxAmount ?? 0 : 0),
                         CessAmount = s.Tax2Amount ?? 0,
                         IsInterstate = s.IsInterstate,
                         TransportMode = s.Way.TransportModeTypeId,

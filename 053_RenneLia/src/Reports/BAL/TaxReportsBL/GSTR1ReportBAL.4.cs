@@ -76,9 +76,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         Quantity = s.Quantity,
                         TaxPercentage = s.Tax ?? 0,
                         TaxableValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount ?? 0,
-                        CGST = s.CGSTAmount ?? 0,
-                        SGST = s.SGSTAmount ?? 0,
+                        IGST = s.IGSTTaxAmount ?? (s.Sale.IsIntrastateSales == true ? s.TaxAmount ?? 0 : 0),
+                        CGST = s.CGSTAmount ?? (s.Sale.IsIntrastateSales == true ? 0 : (s.TaxAmount ?? 0) / 2),
+                        SGST = s.SGSTAmount ?? (s.Sale.IsIntrastateSales == true ? 0 : (s.TaxAmount ?? 0) / 2),
                         Cess = s.Tax2Amount ?? 0
                     }).ToList();
                 var returns = DataEntity.SalesReturnLineItems
@@ -100,9 +100,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         OriginalDate = s.SalesReturn.OriginalInvoiceDate,
                         TaxPercentage = s.Tax ?? 0,
                         TaxableValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount ?? 0,
-                        CGST = s.CGSTAmount ?? 0,
-                        SGST = s.SGSTAmount ?? 0
+                        IGST = s.IGSTTaxAmount ?? (s.SalesReturn.IsInterstate == true ? s.TaxAmount ?? 0 : 0),
+                        CGST = s.CGSTAmount ?? (s.SalesReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2),
+                        SGST = s.SGSTAmount ?? (s.SalesReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2)
                     }).ToList();
 
                 foreach (var line in sales.Concat(returns).Where(w => string.IsNullOrEmpty(w.StateName)))

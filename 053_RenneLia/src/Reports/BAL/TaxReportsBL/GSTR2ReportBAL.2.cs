@@ -68,9 +68,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         Quantity = s.Quantity,
                         TaxPercentage = s.Tax ?? 0,
                         TaxableValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount ?? 0,
-                        CGST = s.CGSTAmount ?? 0,
-                        SGST = s.SGSTAmount ?? 0,
+                        IGST = s.IGSTTaxAmount ?? (s.Purchase.IsIntrastatePurchase == true ? s.TaxAmount ?? 0 : 0),
+                        CGST = s.CGSTAmount ?? (s.Purchase.IsIntrastatePurchase == true ? 0 : (s.TaxAmount ?? 0) / 2),
+                        SGST = s.SGSTAmount ?? (s.Purchase.IsIntrastatePurchase == true ? 0 : (s.TaxAmount ?? 0) / 2),
                         Cess = s.Tax2Amount ?? 0
                     }).ToList();
                 var returns = DataEntity.PurchaseReturnLineItems
@@ -90,9 +90,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         OriginalNumber = s.PurchaseReturn.OriginalInvoiceNo,
                         TaxPercentage = s.Tax ?? 0,
                         TaxableValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount ?? 0,
-                        CGST = s.CGSTAmount ?? 0,
-                        SGST = s.SGSTAmount ?? 0
+                        IGST = s.IGSTTaxAmount ?? (s.PurchaseReturn.IsInterstate == true ? s.TaxAmount ?? 0 : 0),
+                        CGST = s.CGSTAmount ?? (s.PurchaseReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2),
+                        SGST = s.SGSTAmount ?? (s.PurchaseReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2)
                     }).ToList();
 
                 foreach (var line in purchases.Concat(returns).Where(w => string.IsNullOrEmpty(w.StateName)))

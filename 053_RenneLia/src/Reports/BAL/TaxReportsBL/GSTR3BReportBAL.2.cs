@@ -79,9 +79,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                             : s.Sale.Account.AccountMailingAddress != null && s.Sale.Account.AccountMailingAddress.State != null ? s.Sale.Account.AccountMailingAddress.State.StateName : "",
                         Tax = s.Tax,
                         TaxableValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount ?? 0,
-                        CGST = s.CGSTAmount ?? 0,
-                        SGST = s.SGSTAmount ?? 0,
+                        IGST = s.IGSTTaxAmount ?? (s.Sale.IsIntrastateSales == true ? s.TaxAmount ?? 0 : 0),
+                        CGST = s.CGSTAmount ?? (s.Sale.IsIntrastateSales == true ? 0 : (s.TaxAmount ?? 0) / 2),
+                        SGST = s.SGSTAmount ?? (s.Sale.IsIntrastateSales == true ? 0 : (s.TaxAmount ?? 0) / 2),
                         Cess = s.Tax2Amount ?? 0
                     }).ToList();
                 var returns = DataEntity.SalesReturnLineItems.Where(w => w.SalesReturn.BusinessId == BusinessId && w.SalesReturn.YearId == YearId
@@ -95,9 +95,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                             : s.SalesReturn.Account.AccountMailingAddress != null && s.SalesReturn.Account.AccountMailingAddress.State != null ? s.SalesReturn.Account.AccountMailingAddress.State.StateName : "",
                         Tax = s.Tax,
                         TaxableValue = -s.TaxableValue,
-                        IGST = -(s.IGSTTaxAmount ?? 0),
-                        CGST = -(s.CGSTAmount ?? 0),
-                        SGST = -(s.SGSTAmount ?? 0)
+                        IGST = -(s.IGSTTaxAmount ?? (s.SalesReturn.IsInterstate == true ? s.TaxAmount ?? 0 : 0)),
+                        CGST = -(s.CGSTAmount ?? (s.SalesReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2)),
+                        SGST = -(s.SGSTAmount ?? (s.SalesReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2))
                     }).ToList();
                 return sales.Concat(returns).ToList();
             }
@@ -117,9 +117,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         CountryId = s.Purchase.Account.AccountMailingAddress != null ? s.Purchase.Account.AccountMailingAddress.CountryId : null,
                         Tax = s.Tax,
                         TaxableValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount ?? 0,
-                        CGST = s.CGSTAmount ?? 0,
-                        SGST = s.SGSTAmount ?? 0,
+                        IGST = s.IGSTTaxAmount ?? (s.Purchase.IsIntrastatePurchase == true ? s.TaxAmount ?? 0 : 0),
+                        CGST = s.CGSTAmount ?? (s.Purchase.IsIntrastatePurchase == true ? 0 : (s.TaxAmount ?? 0) / 2),
+                        SGST = s.SGSTAmount ?? (s.Purchase.IsIntrastatePurchase == true ? 0 : (s.TaxAmount ?? 0) / 2),
                         Cess = s.Tax2Amount ?? 0
                     }).ToList();
             }

@@ -12,7 +12,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
         /// One row per invoice and tax rate of the sales, sales returns, purchases and purchase
         /// returns dated from startDate to endDate inclusive; returns are negated so they net
         /// against their side. The tax goes to IGST for interstate invoices and to CGST and SGST
-        /// otherwise, as stored on the lines.
+        /// otherwise, as stored on the lines or else split from the line tax.
         /// </summary>
         public List<TaxComputationVoucherEntity> GetTaxComputationVoucherDetails(DateTime startDate, DateTime endDate)
         {
@@ -33,8 +33,8 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                     {
                         VoucherId = s.Sale.VoucherId, VoucherType = s.Sale.VoucherType.VoucherTypeName, ParentVoucherTypeId = s.Sale.VoucherType.ParentVoucherTypeId,
                         InvoiceDate = s.Sale.InvoiceDate, InvoiceNumber = s.Sale.InvoiceNumber, AccountId = s.Sale.CustomerId,
-                        IsInterstate = s.Sale.IsIntrastateSales == false, Tax = s.Tax, AssessValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount, CGST = s.CGSTAmount, SGST = s.SGSTAmount, Amount = s.LineItemAmount, Sign = 1
+                        IsInterstate = s.Sale.IsIntrastateSales == true, Tax = s.Tax, AssessValue = s.TaxableValue,
+                        IGST = s.IGSTTaxAmount ?? (s.Sale.IsIntrastateSales == true ? s.TaxAmount : 0), CGST = s.CGSTAmount ?? (s.Sale.IsIntrastateSales == true ? 0 : s.TaxAmount / 2), SGST = s.SGSTAmount ?? (s.Sale.IsIntrastateSales == true ? 0 : s.TaxAmount / 2), Amount = s.LineItemAmount, Sign = 1
                     }).ToList());
                 lines.AddRange(DataEntity.SalesReturnLineItems.Where(w => w.SalesReturn.BusinessId == BusinessId && w.SalesReturn.YearId == YearId
                     && w.SalesReturn.InvoiceDate >= startDate && w.SalesReturn.InvoiceDate <= endDate)
@@ -43,7 +43,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                         VoucherId = s.SalesReturn.VoucherId, VoucherType = s.SalesReturn.VoucherType.VoucherTypeName, ParentVoucherTypeId = s.SalesReturn.VoucherType.ParentVoucherTypeId,
                         InvoiceDate = s.SalesReturn.InvoiceDate, InvoiceNumber = s.SalesReturn.InvoiceNumber, AccountId = s.SalesReturn.CustomerId,
                         IsInterstate = s.SalesReturn.IsInterstate == true, Tax = s.Tax, AssessValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount, CGST = s.CGSTAmount, SGST = s.SGSTAmount, Amount = s.LineItemAmount, Sign = -1
+                        IGST = s.IGSTTaxAmount ?? (s.SalesReturn.IsInterstate == true ? s.TaxAmount : 0), CGST = s.CGSTAmount ?? (s.SalesReturn.IsInterstate == true ? 0 : s.TaxAmount / 2), SGST = s.SGSTAmount ?? (s.SalesReturn.IsInterstate == true ? 0 : s.TaxAmount / 2), Amount = s.LineItemAmount, Sign = -1
                     }).ToList());
                 lines.AddRange(DataEntity.PurchaseLineItems.Where(w => w.Purchase.BusinessId == BusinessId && w.Purchase.YearId == YearId
                     && w.Purchase.InvoiceDate >= startDate && w.Purchase.InvoiceDate <= endDate)
@@ -51,8 +51,8 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                     {
                         VoucherId = s.Purchase.VoucherId, VoucherType = s.Purchase.VoucherType.VoucherTypeName, ParentVoucherTypeId = s.Purchase.VoucherType.ParentVoucherTypeId,
                         InvoiceDate = s.Purchase.InvoiceDate, InvoiceNumber = s.Purchase.InvoiceNumber, AccountId = s.Purchase.SupplierId,
-                        IsInterstate = s.Purchase.IsIntrastatePurchase == false, Tax = s.Tax, AssessValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount, CGST = s.CGSTAmount, SGST = s.SGSTAmount, Amount = s.TotalAmount, Sign = 1
+                        IsInterstate = s.Purchase.IsIntrastatePurchase == true, Tax = s.Tax, AssessValue = s.TaxableValue,
+                        IGST = s.IGSTTaxAmount ?? (s.Purchase.IsIntrastatePurchase == true ? s.TaxAmount : 0), CGST = s.CGSTAmount ?? (s.Purchase.IsIntrastatePurchase == true ? 0 : s.TaxAmount / 2), SGST = s.SGSTAmount ?? (s.Purchase.IsIntrastatePurchase == true ? 0 : s.TaxAmount / 2), Amount = s.TotalAmount, Sign = 1
                     }).ToList());
                 lines.AddRange(DataEntity.PurchaseReturnLineItems.Where(w => w.PurchaseReturn.BusinessId == BusinessId && w.PurchaseReturn.YearId == YearId
                     && w.PurchaseReturn.ReturnDate >= startDate && w.PurchaseReturn.ReturnDate <= endDate)
@@ -61,7 +61,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                         VoucherId = s.PurchaseReturn.VoucherId, VoucherType = s.PurchaseReturn.VoucherType.VoucherTypeName, ParentVoucherTypeId = s.PurchaseReturn.VoucherType.ParentVoucherTypeId,
                         InvoiceDate = s.PurchaseReturn.ReturnDate, InvoiceNumber = s.PurchaseReturn.ReturnNumber, AccountId = s.PurchaseReturn.SupplierId,
                         IsInterstate = s.PurchaseReturn.IsInterstate == true, Tax = s.Tax, AssessValue = s.TaxableValue,
-                        IGST = s.IGSTTaxAmount, CGST = s.CGSTAmount, SGST = s.SGSTAmount, Amount = s.LineItemAmount, Sign = -1
+                        IGST = s.IGSTTaxAmount ?? (s.PurchaseReturn.IsInterstate == true ? s.TaxAmount : 0), CGST = s.CGSTAmount ?? (s.PurchaseReturn.IsInterstate == true ? 0 : s.TaxAmount / 2), SGST = s.SGSTAmount ?? (s.PurchaseReturn.IsInterstate == true ? 0 : s.TaxAmount / 2), Amount = s.LineItemAmount, Sign = -1
                     }).ToList());
 
                 if (taxPercentage.HasValue)
