@@ -12,13 +12,14 @@ namespace RenneLia
     /// the home screen, which leads on to the database configuration, the company, the login
     /// and the main menu.
     /// </summary>
-    static class Program
+    public static class Program
     {
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            MapEntities();
 
             // Grid cells are edited in the program's own text box.
             SourceGrid.Cells.Editors.TextBox.ControlFactory = () => new RenneLia.CustomControls.ctlGistTextBox();
@@ -57,6 +58,21 @@ namespace RenneLia
             // The queued e-mail and WhatsApp alerts are sent every IntervalMinutes.
             new System.Threading.Thread(new RenneLia.Alerts.AlertLibrary.AlertMessagePublisher().Start) { IsBackground = true }.Start();
             Application.Run(mainWindow);
+        }
+
+        /// <summary>
+        /// The data classes' mapping settings (names, formats and other fields taken from related
+        /// rows), registered once before any data is read.
+        /// </summary>
+        public static void MapEntities()
+        {
+            RenneLia.BAL.EntityMappingOperations.MapEntityOperations.MapEntities();
+            RenneLia.BAL.EntityMappingOperations.ReportMapEntityOperations.MapEntities();
+            RenneLia.BAL.Inventory.SalesBAL.SalesOperationsBAL.MapEntities();
+            RenneLia.BAL.Inventory.Vouchers.PurchaseOperationsBAL.MapEntities();
+            RenneLia.BAL.Master.ProductBAL.ProductOperationsBAL.MapEntities();
+            RenneLia.BAL.OrderVouchers.OrderConfigOperationsBAL.MapEntities();
+            RenneLia.BusinessLayer.FinancialManagement.Vouchers.VoucherOperationsBAL.MapEntities();
         }
     }
 }

@@ -40,7 +40,11 @@ namespace RenneLia.RestaurantControls
             orderSqlHelperBAL = new OrderSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId);
 
             List<RestaurentTableEntity> restaurentTableEntities = orderSqlHelperBAL.GetRestaurantTableMaster();
+            // Mono raises SelectedIndexChanged when the designer's pages are cleared, which would
+            // report "No Tables Defined" and disable the tables before they are added.
+            tabTables.SelectedIndexChanged -= tabTables_SelectedIndexChanged;
             tabTables.TabPages.Clear();
+            tabTables.SelectedIndexChanged += tabTables_SelectedIndexChanged;
 
             foreach (RestaurentTableEntity restaurentTableEntity in restaurentTableEntities)
             {

@@ -252,7 +252,7 @@ namespace RenneLia.SalesUserControls
         {
             lstProducts = posSqlHelperBAL.GetProductList(txtProductCode.Text);
 
-            if (lstProducts != null)
+            if ((lstProducts != null) && (lstProducts.Count > 0))
             {
                 txtQuantity.Text = "1";
                 base.HideMessage();

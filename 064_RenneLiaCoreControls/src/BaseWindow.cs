@@ -459,6 +459,8 @@ namespace RenneLia
             GlobalVariables.FinancialYear = string.Format("{0}-{1}", yearStartDate.Year, yearEndDate.ToString("yy"));
             if (businessGroupSharing is BusinessGroupSharing)
                 GlobalVariables.BusinessGroupSharing = (BusinessGroupSharing)businessGroupSharing;
+            else if (GlobalVariables.BusinessGroupSharing == null)
+                GlobalVariables.BusinessGroupSharing = new BusinessGroupSharing();
             // The working date stays inside the selected year.
             DateTime today = GlobalVariables.CurrentDate == default(DateTime) ? DateTime.Today : GlobalVariables.CurrentDate;
             GlobalVariables.CurrentDate = today < yearStartDate ? yearStartDate : today > yearEndDate ? yearEndDate : today;

@@ -25,6 +25,8 @@ namespace RenneLia.Tests
 
         public ProgramDatabase()
         {
+            // As the start registers them before any data is read.
+            Program.MapEntities();
             File = TestDatabase.NewFile("company");
             // The window copies its empty database from beside the running program, which under the
             // test runner is the runner; the same empty file, shipped beside the tests, is put in place.
@@ -89,6 +91,7 @@ namespace RenneLia.Tests
             GlobalVariables.YearId = year.Item1;
             GlobalVariables.YearStartDate = year.Item2;
             GlobalVariables.YearEndDate = year.Item3;
+            GlobalVariables.IsClosedYear = year.Item4;
             bool loggedIn = false;
             Ui.Run(() =>
             {

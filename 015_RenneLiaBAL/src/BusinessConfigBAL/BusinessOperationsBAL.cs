@@ -106,7 +106,7 @@ namespace RenneLia.BAL.BusinessConfigBAL
                     CanEditSales = true,
                     CantChangeSalesRate = false,
                     CantChangeSalesInvoiceNumber = false,
-                    MaxBackDaysFilter = 0
+                    MaxBackDaysFilter = null
                 });
                 DataEntity.UserRoles.Add(new UserRole
                 {

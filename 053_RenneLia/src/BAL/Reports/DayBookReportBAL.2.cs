@@ -333,10 +333,12 @@ namespace RenneLia.BAL.Reports
                     /*****************************
                     * OPENING CONTRAGENTS Transactions
                     * **************************/
+                    // Joined in memory, as below: a join with the list in the query nests one UNION
+                    // ALL per party, deeper than the database's parser takes.
                     var previousPartiesTransactions = (from w in accountLedgers
                                                        where w.YearId == YearId && w.TransactionDate < startDate
                                                        select w
-                        ).Join(allParties, p => p.AccountId, g => g, (p, g) => new
+                        ).ToList().Join(allParties, p => p.AccountId, g => g, (p, g) => new
                         {
                             p.AccountId,
                             openingBalance = p.DebitAmount - p.CreditAmount
