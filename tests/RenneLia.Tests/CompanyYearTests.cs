@@ -75,12 +75,6 @@ namespace RenneLia.Tests
             return ProgramDatabase.LogIn(businessId, new CompanySqlHelperBAL().GetSelectedYear(businessId).Item1, password, Dated);
         }
 
-        private static string MessageShown(BaseWindow window)
-        {
-            Panel panel = Ui.Field<Panel>(window, "pnlMessage");
-            return panel != null && panel.Visible ? Ui.Field<Label>(window, "lblMessageText").Text : null;
-        }
-
         [Fact]
         public void TheNextYearOpensWithThePartyBalanceAndStockAndTheOldYearCanBeSelectedAgain()
         {
@@ -136,7 +130,7 @@ namespace RenneLia.Tests
                     Ui.Field<ctlGistTextBox>(form, "txtStartDate").TextBoxDate = new DateTime(2027, 1, 1);
                     Ui.Field<ctlGistTextBox>(form, "txtEndDate").TextBoxDate = new DateTime(2027, 12, 31);
                     Ui.Field<SaveButton>(form, "btnSave").PerformClick();
-                    refused = MessageShown(form);
+                    refused = Ui.MessageShown(form);
                     form.Close();
                 });
                 Assert.Contains("already exist", refused);
@@ -185,12 +179,12 @@ namespace RenneLia.Tests
                     Ui.Field<ctlGistTextBox>(form, "txtNewPassword").Text = "hyear@456";
                     Ui.Field<ctlGistTextBox>(form, "txtConfirmPassword").Text = "hyear@457";
                     Ui.Field<SaveButton>(form, "btnSave").PerformClick();
-                    mismatch = MessageShown(form);
+                    mismatch = Ui.MessageShown(form);
 
                     Ui.Field<ctlGistTextBox>(form, "txtConfirmPassword").Text = "hyear@456";
                     Ui.Field<ctlGistTextBox>(form, "txtOldPassword").Text = "not-the-password";
                     Ui.Field<SaveButton>(form, "btnSave").PerformClick();
-                    wrongOld = MessageShown(form);
+                    wrongOld = Ui.MessageShown(form);
 
                     Ui.Field<ctlGistTextBox>(form, "txtOldPassword").Text = ProgramDatabase.AdminPassword;
                     Ui.Field<SaveButton>(form, "btnSave").PerformClick();

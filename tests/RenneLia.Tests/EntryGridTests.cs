@@ -33,33 +33,6 @@ namespace RenneLia.Tests
             database.LogIn(Dated);
         }
 
-        /// <summary>
-        /// A key as the message loop hands it to the focused box: PreviewKeyDown, then KeyDown.
-        /// </summary>
-        private static void Press(Control box, Keys key)
-        {
-            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new PreviewKeyDownEventArgs(key) });
-            box.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyEventArgs) }, null).Invoke(box, new object[] { new KeyEventArgs(key) });
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Each character as a key press: the box's KeyPress handling, then the character in place
-        /// of the selection unless the box refused it.
-        /// </summary>
-        private static void TypeInto(System.Windows.Forms.TextBox box, string text)
-        {
-            MethodInfo keyPress = box.GetType().GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyPressEventArgs) }, null);
-            foreach (char character in text)
-            {
-                var e = new KeyPressEventArgs(character);
-                keyPress.Invoke(box, new object[] { e });
-                if (!e.Handled)
-                    box.SelectedText = character.ToString();
-                Application.DoEvents();
-            }
-        }
-
         [Fact]
         public void ASaleEnteredInTheGridIsRefusedWithoutItsCustomerThenSavedWithItsLine()
         {
@@ -86,19 +59,19 @@ namespace RenneLia.Tests
 
                 // From the invoice date the window opens on, Enter goes to the bill number, and a
                 // click into the grid leaves it, which fills in the next number of the series.
-                Press(((BaseWindow)form).GetActiveControl(), Keys.Enter);
+                Ui.Press(((BaseWindow)form).GetActiveControl(), Keys.Enter);
                 product.Focus();
                 number = Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber").Text;
 
                 // The product typed opens the product list on the matching product; Enter picks it,
                 // fills its rate from the default batch and moves to the quantity.
-                TypeInto(product, "Entry Grid Desk");
-                Press(product, Keys.Enter);
+                Ui.TypeInto(product, "Entry Grid Desk");
+                Ui.Press(product, Keys.Enter);
                 proposedRate = rate.Text;
-                TypeInto(quantity, "4");
-                Press(quantity, Keys.Enter);
-                TypeInto(rate, "450");
-                Press(rate, Keys.Enter);
+                Ui.TypeInto(quantity, "4");
+                Ui.Press(quantity, Keys.Enter);
+                Ui.TypeInto(rate, "450");
+                Ui.Press(rate, Keys.Enter);
                 amount = row.Cells["Amount"].CellObject.Text;
 
                 // Saved with no customer: the window keeps the bill and sends the user to the customer.
@@ -107,8 +80,8 @@ namespace RenneLia.Tests
                 refusedId = form.Id;
                 customerFocusedOnRefusal = txtCustomer.Focused;
 
-                TypeInto(txtCustomer, "Entry Grid Lamp Cus");
-                Press(txtCustomer, Keys.Enter);
+                Ui.TypeInto(txtCustomer, "Entry Grid Lamp Cus");
+                Ui.Press(txtCustomer, Keys.Enter);
                 var balance = Ui.Field<Control>(control, "lblBalance");
                 Ui.WaitFor(() => balance.Visible);
                 Ui.Field<Button>(control, "btnSave").PerformClick();
@@ -166,18 +139,18 @@ namespace RenneLia.Tests
 
                 // The supplier's bill date and number, and the supplier's name typed but not picked
                 // from its list.
-                TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
-                Press(txtInvoiceDate, Keys.Enter);
-                TypeInto(txtInvoiceNumber, number);
+                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
+                Ui.Press(txtInvoiceDate, Keys.Enter);
+                Ui.TypeInto(txtInvoiceNumber, number);
                 txtSupplier.Focus();
-                TypeInto(txtSupplier, "Entry Grid Kettle Sup");
+                Ui.TypeInto(txtSupplier, "Entry Grid Kettle Sup");
                 product.Focus();
-                TypeInto(product, "Entry Grid Steel");
-                Press(product, Keys.Enter);
-                TypeInto(quantity, "6");
-                Press(quantity, Keys.Enter);
-                TypeInto(rate, "280");
-                Press(rate, Keys.Enter);
+                Ui.TypeInto(product, "Entry Grid Steel");
+                Ui.Press(product, Keys.Enter);
+                Ui.TypeInto(quantity, "6");
+                Ui.Press(quantity, Keys.Enter);
+                Ui.TypeInto(rate, "280");
+                Ui.Press(rate, Keys.Enter);
                 amount = row.Cells["Amount"].CellObject.Text;
 
                 // A supplier not picked from the list: the window keeps the bill and sends the user
@@ -186,7 +159,7 @@ namespace RenneLia.Tests
                 Application.DoEvents();
                 refusedId = form.Id;
                 supplierFocusedOnRefusal = txtSupplier.Focused;
-                Press(txtSupplier, Keys.Enter);
+                Ui.Press(txtSupplier, Keys.Enter);
                 var balance = Ui.Field<Control>(control, "lblBalance");
                 Ui.WaitFor(() => balance.Text.StartsWith("Balance"));
                 // The supplier's address as the window proposes it.

@@ -155,27 +155,6 @@ namespace RenneLia.Tests
         }
 
         /// <summary>
-        /// Runs the work in the tab window the program's screens open in, as Program.Main makes it.
-        /// </summary>
-        private static void InTabWindow(Action work)
-        {
-            Ui.Run(() =>
-            {
-                UIGlobalVariables.Window = new TabWindow();
-                clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-                UIGlobalVariables.Window.Show();
-                try
-                {
-                    work();
-                }
-                finally
-                {
-                    UIGlobalVariables.Window.Close();
-                }
-            });
-        }
-
-        /// <summary>
         /// Opens the menu row's screen and waits until its report has loaded.
         /// </summary>
         private static T Open<T>(WindowManager.WindowInstances instance) where T : Form
@@ -234,7 +213,7 @@ namespace RenneLia.Tests
             List<KeyValuePair<TrialBalanceDisplayEntity, Dictionary<string, string>>> rows = null;
             List<KeyValuePair<AccountLedgerSummaryEntity, Dictionary<string, string>>> debtors = null, creditors = null;
             string debitTotal = null, creditTotal = null, debtorsTitle = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var trial = Open<frmTrialBalance>(WindowManager.WindowInstances.Trial_Balance);
                 rows = Rows<TrialBalanceDisplayEntity>(trial, "listControl");
@@ -278,7 +257,7 @@ namespace RenneLia.Tests
             Dictionary<string, decimal> shown = null;
             List<KeyValuePair<ClosingStockEntity, Dictionary<string, string>>> detail = null;
             string expenses = null, income = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var profitLoss = Open<frmProfitLoss>(WindowManager.WindowInstances.Profit_And_Loss);
                 var rows = Rows<ProfitLossDisplayEntity>(profitLoss, "listExpenseControl");
@@ -345,7 +324,7 @@ namespace RenneLia.Tests
 
             List<KeyValuePair<BalanceSheetDisplayEntity, Dictionary<string, string>>> liabilities = null, assets = null;
             string liabilityTotal = null, assetTotal = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var sheet = Open<frmBalanceSheet>(WindowManager.WindowInstances.Balance_Sheet);
                 liabilities = Rows<BalanceSheetDisplayEntity>(sheet, "listLiabilitesControl");
@@ -377,7 +356,7 @@ namespace RenneLia.Tests
                 .GetSale(salesId).InvoiceNumber;
 
             List<Dictionary<string, string>> bills = null, billsByDueDays = null;
-            Action read = () => InTabWindow(() =>
+            Action read = () => Ui.InTabWindow(() =>
             {
                 bills = Rows<PendingBillsReportEntity>(Open<frmPendingBills>(WindowManager.WindowInstances.PendingBills), "pendingBillsControl")
                     .Where(r => r.Key.AccountId == customer).Select(r => r.Value).ToList();
@@ -418,7 +397,7 @@ namespace RenneLia.Tests
 
             List<KeyValuePair<LedgerReportDetailEntity, Dictionary<string, string>>> rows = null;
             string title = null, totals = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var debtors = Open<frmAccountBalanceListReport>(WindowManager.WindowInstances.Debtor_Balance_List);
                 DoubleClick(debtors, "accountLedgerListviewControl", i => ((AccountLedgerSummaryEntity)i.RowObject).AccountId == customer);

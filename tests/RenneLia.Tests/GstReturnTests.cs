@@ -322,9 +322,7 @@ namespace RenneLia.Tests
             List<string> shownNumbers = null;
             Ui.Run(() =>
             {
-                UIGlobalVariables.Window = new TabWindow();
-                clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-                UIGlobalVariables.Window.Show();
+                Ui.OpenTabWindow();
                 try
                 {
                     var form = (frmEWayBillList)WindowManager.OpenWindow(WindowManager.WindowInstances.EWayBillListUpdate, true, false);
@@ -367,9 +365,7 @@ namespace RenneLia.Tests
             string invoiceNumber = null;
             Ui.Run(() =>
             {
-                UIGlobalVariables.Window = new TabWindow();
-                clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-                UIGlobalVariables.Window.Show();
+                Ui.OpenTabWindow();
                 try
                 {
                     var months = (frmTaxComputationMonthSummary)WindowManager.OpenWindow(WindowManager.WindowInstances.TaxComputationSummary, true, false);

@@ -13,12 +13,6 @@ namespace RenneLia.Tests
     [Collection("program database")]
     public class LoginWindowTests
     {
-        private static string MessageShown(BaseWindow window)
-        {
-            Panel panel = Ui.Field<Panel>(window, "pnlMessage");
-            return panel != null && panel.Visible ? Ui.Field<Label>(window, "lblMessageText").Text : null;
-        }
-
         [Fact]
         public void TheLoginWindowShowsMessagesWaitsAsksAndValidatesADecimal()
         {
@@ -28,7 +22,7 @@ namespace RenneLia.Tests
                 {
                     form.Show();
                     Ui.Field<Button>(form, "btnLogin").PerformClick();
-                    Assert.Equal(GistResource.LoginErrMessage, MessageShown(form));
+                    Assert.Equal(GistResource.LoginErrMessage, Ui.MessageShown(form));
 
                     form.ShowWait();
                     Assert.True(Ui.Field<Panel>(form, "pnlWait").Visible);
@@ -46,7 +40,7 @@ namespace RenneLia.Tests
                     Assert.True(form.ValidateInput(amount));
                     amount.Text = "12a";
                     Assert.False(form.ValidateInput(amount));
-                    Assert.Contains("number", MessageShown(form));
+                    Assert.Contains("number", Ui.MessageShown(form));
                 }
             });
         }

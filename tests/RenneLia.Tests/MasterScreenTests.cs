@@ -34,12 +34,6 @@ namespace RenneLia.Tests
             database.LogIn(DateTime.Now);
         }
 
-        private static string MessageShown(BaseWindow window)
-        {
-            Panel panel = Ui.Field<Panel>(window, "pnlMessage");
-            return panel != null && panel.Visible ? Ui.Field<Label>(window, "lblMessageText").Text : null;
-        }
-
         [Fact]
         public void AUnitIsSavedThroughItsControlAndAnEmptyNameIsRefused()
         {
@@ -56,7 +50,7 @@ namespace RenneLia.Tests
                     name.Text = "  ";
                     save.PerformClick();
                     Assert.Null(control.Id);
-                    Assert.NotNull(MessageShown(form));
+                    Assert.NotNull(Ui.MessageShown(form));
 
                     name.Text = "Dozen Box";
                     save.PerformClick();
@@ -65,7 +59,7 @@ namespace RenneLia.Tests
                     // The same name again is a duplicate and is not saved a second time.
                     name.Text = "Dozen Box";
                     save.PerformClick();
-                    Assert.Contains("Dozen Box", MessageShown(form));
+                    Assert.Contains("Dozen Box", Ui.MessageShown(form));
                     Assert.Single(units.GetListByNameEquals("Dozen Box"));
                 }
             });
@@ -94,7 +88,7 @@ namespace RenneLia.Tests
                 account.Text = "Typed Account";
                 Ui.Field<SaveButton>(form, "btnSave").PerformClick();
                 Assert.False(form.IsDisposed);
-                Assert.NotNull(MessageShown(form));
+                Assert.NotNull(Ui.MessageShown(form));
                 Assert.Equal(warnBefore, configurations.GetPurchaseConfiguration().WarnOnNegativeStock);
 
                 account.SelectedId = pickedAccount;

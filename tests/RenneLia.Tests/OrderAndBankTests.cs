@@ -43,12 +43,6 @@ namespace RenneLia.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
-        private static string ShownMessage(Form form)
-        {
-            var shown = Ui.Field<Control>(form, "lblMessageText");
-            return shown != null && shown.Parent != null && shown.Parent.Visible ? shown.Text : null;
-        }
-
         /// <summary>
         /// Fills frmPurchaseOrder (supplier, number, one grid line per product, quantity and rate),
         /// clicks Save and gives back the id the window keeps and the message it showed.
@@ -74,7 +68,7 @@ namespace RenneLia.Tests
                 }
                 Ui.Field<SaveButton>(form, "btnSave").PerformClick();
                 id = form.Id != null ? form.Id.Id : null;
-                shownMessage = ShownMessage(form);
+                shownMessage = Ui.MessageShown(form);
                 form.Close();
             });
             message = shownMessage;
@@ -205,9 +199,7 @@ namespace RenneLia.Tests
             {
                 // The screen is opened in the tab window as the menu opens it: its save opens the
                 // order's print preview beside it.
-                UIGlobalVariables.Window = new TabWindow();
-                clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-                UIGlobalVariables.Window.Show();
+                Ui.OpenTabWindow();
                 var form = (frmSalesOrder)WindowManager.OpenWindow(WindowManager.WindowInstances.SalesOrder, true);
                 var control = Ui.Field<ctlSalesOrder>(form, "SalesOrderControl");
                 var customerBox = Ui.Field<ctlGistTextBox>(control, "txtCustomer");
@@ -355,7 +347,7 @@ namespace RenneLia.Tests
                 // A bank date before the cheque date is refused and nothing is saved.
                 chequeRow().Cells[bankDateColumn].Value = Dated.AddDays(-1).ToString("d");
                 Ui.Field<Button>(control, "btnSave").PerformClick();
-                refusal = ShownMessage(form);
+                refusal = Ui.MessageShown(form);
                 chequeRow().Cells[bankDateColumn].Value = bankDate.ToString("d");
                 Ui.Field<Button>(control, "btnSave").PerformClick();
                 // After the save the screen lists the pending lines again.

@@ -47,8 +47,7 @@ namespace RenneLia.Tests
                 Ui.Field<Button>(entry, "btnAddLine").PerformClick();
             }
             Ui.Field<Button>(entry, "btnSave").PerformClick();
-            var shown = Ui.Field<Control>(form, "lblMessageText");
-            message = shown != null && shown.Parent != null && shown.Parent.Visible ? shown.Text : null;
+            message = Ui.MessageShown(form);
             return id;
         }
 

@@ -41,26 +41,10 @@ namespace RenneLia.Tests
             database.LogIn(Dated);
         }
 
-        /// <summary>
-        /// A key as the message loop hands it to the focused control: PreviewKeyDown, then KeyDown.
-        /// </summary>
-        private static void Press(Control box, Keys key)
-        {
-            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new PreviewKeyDownEventArgs(key) });
-            box.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyEventArgs) }, null).Invoke(box, new object[] { new KeyEventArgs(key) });
-            Application.DoEvents();
-        }
-
         private static void Click(Control label)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { EventArgs.Empty });
             Application.DoEvents();
-        }
-
-        private static string ShownMessage(Form form)
-        {
-            var shown = Ui.Field<Control>(form, "lblMessageText");
-            return shown != null && shown.Parent != null && shown.Parent.Visible ? shown.Text : null;
         }
 
         /// <summary>
@@ -80,13 +64,6 @@ namespace RenneLia.Tests
             return counterId;
         }
 
-        private static void OpenTabWindow()
-        {
-            UIGlobalVariables.Window = new TabWindow();
-            clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-            UIGlobalVariables.Window.Show();
-        }
-
         [Fact]
         public void APosBillScannedAndPaidIsSavedWithItsLineItsStockAndItsCash()
         {
@@ -100,7 +77,7 @@ namespace RenneLia.Tests
             string lineAmount = null, netAmount = null, counterLabel = null;
             Ui.Run(() =>
             {
-                OpenTabWindow();
+                Ui.OpenTabWindow();
                 var form = (frmPOSSales)WindowManager.OpenWindow(WindowManager.WindowInstances.POSSales, true);
                 var control = Ui.Field<ctlPOSSales>(form, "salesPOSControl");
                 Ui.WaitFor(() => !Ui.Field<System.ComponentModel.BackgroundWorker>(control, "backgroundWorkerDefaultValues").IsBusy);
@@ -112,11 +89,11 @@ namespace RenneLia.Tests
                 // The start of the product's name finds its one batch, which goes straight on the
                 // bill at its sales rate; the line is then opened again and its quantity changed.
                 code.Text = "Pos Masala Tea";
-                Press(code, Keys.Enter);
+                Ui.Press(code, Keys.Enter);
                 lines.Items[0].Selected = true;
-                Press(lines, Keys.Enter);
+                Ui.Press(lines, Keys.Enter);
                 Ui.Field<Control>(control, "txtQuantity").Text = "3";
-                Press(Ui.Field<Control>(control, "txtRate"), Keys.Enter);
+                Ui.Press(Ui.Field<Control>(control, "txtRate"), Keys.Enter);
                 lineAmount = lines.Items[0].SubItems[4].Text;
                 netAmount = Ui.Field<Control>(control, "lblNetAmount").Text;
 
@@ -161,7 +138,7 @@ namespace RenneLia.Tests
             object emptyBillId = null;
             Ui.Run(() =>
             {
-                OpenTabWindow();
+                Ui.OpenTabWindow();
                 var form = (frmPOSSales)WindowManager.OpenWindow(WindowManager.WindowInstances.POSSales, true);
                 var control = Ui.Field<ctlPOSSales>(form, "salesPOSControl");
                 Ui.WaitFor(() => !Ui.Field<System.ComponentModel.BackgroundWorker>(control, "backgroundWorkerDefaultValues").IsBusy);
@@ -171,8 +148,8 @@ namespace RenneLia.Tests
 
                 // A code no product, batch or serial carries.
                 code.Text = "POS-NO-SUCH-CODE";
-                Press(code, Keys.Enter);
-                notFound = ShownMessage(form);
+                Ui.Press(code, Keys.Enter);
+                notFound = Ui.MessageShown(form);
                 linesAfterUnknown = lines.Items.Count;
 
                 // An empty bill is not saved.
@@ -181,12 +158,12 @@ namespace RenneLia.Tests
 
                 // A line changed to a negative quantity keeps its quantity.
                 code.Text = "Pos Refused Sugar";
-                Press(code, Keys.Enter);
+                Ui.Press(code, Keys.Enter);
                 lines.Items[0].Selected = true;
-                Press(lines, Keys.Enter);
+                Ui.Press(lines, Keys.Enter);
                 var quantity = Ui.Field<Control>(control, "txtQuantity");
                 quantity.Text = "-2";
-                Press(Ui.Field<Control>(control, "txtRate"), Keys.Enter);
+                Ui.Press(Ui.Field<Control>(control, "txtRate"), Keys.Enter);
                 quantityLeft = quantity.Text;
                 lineQuantity = lines.Items[0].SubItems[1].Text;
                 UIGlobalVariables.Window.Close();
@@ -217,7 +194,7 @@ namespace RenneLia.Tests
             bool listedAfterCollection = true;
             Ui.Run(() =>
             {
-                OpenTabWindow();
+                Ui.OpenTabWindow();
                 var form = (frmCounterPendingSales)WindowManager.OpenWindow(WindowManager.WindowInstances.SalesCounterPendingBillList, true);
                 var control = Ui.Field<ctlCounterPendingSales>(form, "counterPendingSalesControl");
                 var bills = Ui.Field<ListView>(control, "lvBills");
@@ -228,7 +205,7 @@ namespace RenneLia.Tests
 
                 // Nothing ticked: nothing is collected.
                 Ui.Field<Button>(control, "btnMarkPaid").PerformClick();
-                refusal = ShownMessage(form);
+                refusal = Ui.MessageShown(form);
 
                 row.Checked = true;
                 Ui.Field<Button>(control, "btnMarkPaid").PerformClick();
@@ -267,7 +244,7 @@ namespace RenneLia.Tests
                 // the pointer throws on the next mouse move, and the unhandled error exits the
                 // windows.
                 Cursor.Position = new System.Drawing.Point(0, 0);
-                OpenTabWindow();
+                Ui.OpenTabWindow();
                 var form = (frmRestaurant)WindowManager.OpenWindow(WindowManager.WindowInstances.RestaurantEntry, true);
                 var tablesControl = Ui.Field<ctlRestaurantTables>(form, "restaurantTablesControl");
                 // The first product group's dishes listed (the group the dish was made in).
@@ -278,14 +255,14 @@ namespace RenneLia.Tests
 
                 // The dish typed and picked; its batch, two plates and a remark for the kitchen.
                 search.Text = "Pos Paneer Tikka";
-                Press(search, Keys.Enter);
+                Ui.Press(search, Keys.Enter);
                 var batchQuantity = Ui.Field<ctlSelectBatchQty>(tablesControl, "selectBatchQtyControl");
                 var quantity = Ui.Field<ctlGistTextBox>(batchQuantity, "txtQuantity");
                 quantity.Text = "2";
-                Press(quantity, Keys.Enter);
+                Ui.Press(quantity, Keys.Enter);
                 var remarks = Ui.Field<ctlGistTextBox>(batchQuantity, "txtRemarks");
                 remarks.Text = "less spicy";
-                Press(remarks, Keys.Enter);
+                Ui.Press(remarks, Keys.Enter);
                 orderId = order.Id;
                 orderTotal = Ui.Field<Control>(order, "lblOrderTotal").Text;
 
@@ -295,7 +272,7 @@ namespace RenneLia.Tests
                 ListViewItem listed = orders.Items.Cast<ListViewItem>().Single(i => ((SalesOrderEntity)i.Tag).OrderId.ToString() == orderId.ToString());
                 orders.SelectedItems.Clear();
                 listed.Selected = true;
-                Press(orders, Keys.Enter);
+                Ui.Press(orders, Keys.Enter);
                 kitchenTitle = Ui.Field<Control>(kitchen, "lblOrder").Text;
                 kitchenLine = Ui.Field<ListView>(kitchen, "listViewItems").Items.Cast<ListViewItem>().Single()
                     .SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();

@@ -181,9 +181,7 @@ namespace RenneLia.Tests
             Ui.Run(() =>
             {
                 // The tab window the program's screens open in, as Program.Main makes it.
-                UIGlobalVariables.Window = new TabWindow();
-                clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-                UIGlobalVariables.Window.Show();
+                Ui.OpenTabWindow();
                 try
                 {
                     var register = (frmSalesRegister)WindowManager.OpenWindow(WindowManager.WindowInstances.SalesRegister, true, false);

@@ -145,27 +145,6 @@ namespace RenneLia.Tests
         }
 
         /// <summary>
-        /// Runs the work with the program's tab window open, as Program.Main makes it.
-        /// </summary>
-        private static void InTabWindow(Action action)
-        {
-            Ui.Run(() =>
-            {
-                UIGlobalVariables.Window = new TabWindow();
-                clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-                UIGlobalVariables.Window.Show();
-                try
-                {
-                    action();
-                }
-                finally
-                {
-                    UIGlobalVariables.Window.Close();
-                }
-            });
-        }
-
-        /// <summary>
         /// Opens a screen from the menu, a new one even when an earlier test's is still stored.
         /// </summary>
         private static T Open<T>(WindowManager.WindowInstances instance)
@@ -231,7 +210,7 @@ namespace RenneLia.Tests
 
             ProductStockCustomEntity stock = null;
             List<ProductLedgerReportEntity> ledger = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var summary = OpenReport<frmProductStockList>(WindowManager.WindowInstances.Product_Stock_Summary);
                 stock = Rows<ProductStockCustomEntity>(summary.ReportListViewControl).Single(r => r.ProductId == productId);
@@ -267,7 +246,7 @@ namespace RenneLia.Tests
 
             List<ProductRegisterEntity> sales = null;
             List<ProductPurchaseSalesRegisterEntity> bought = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 // Each register opens with its side list: the product, then the supplier is picked.
                 var register = OpenReport<frmProductRegister>(WindowManager.WindowInstances.ProductSalesRegister);
@@ -302,7 +281,7 @@ namespace RenneLia.Tests
             List<ProductBatchStockList> batches = null;
             List<ExpiredProductListEntity> expiring = null;
             List<ReorderLevelListEntity> reorder = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 batches = Rows<ProductBatchStockList>(OpenReport<frmBatchStockList>(WindowManager.WindowInstances.ProductBatchStock).ListViewObject);
                 expiring = Rows<ExpiredProductListEntity>(OpenReport<frmExpiredStockList>(WindowManager.WindowInstances.ExpiredProductStock).ListViewObject);
@@ -336,7 +315,7 @@ namespace RenneLia.Tests
 
             ProductAgingMISEntity product = null;
             AccountMonthlyClosingMISEntity account = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var products = Open<frmProductMonthlySales>(WindowManager.WindowInstances.MISProductMonthlySales);
                 Ui.WaitFor(() => Ui.Field<Dictionary<string, decimal>>(products, "monthlySummary").Count > 0 && Ui.Field<GistListView>(products, "gistListViewSummary").Items.Count > 0);
@@ -363,7 +342,7 @@ namespace RenneLia.Tests
             Sell(Cash, productId, batchId, godownId, 3, 600);
 
             ProductWiseProfitMISEntity profit = null;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var report = Open<frmProductProfit>(WindowManager.WindowInstances.MISProductProfit);
                 var list = ListIn(report);
@@ -384,7 +363,7 @@ namespace RenneLia.Tests
             Guid productId = StockTests.AddProduct("StockMis Dashboard Pistachio", 10, 700, out batchId, out godownId);
 
             decimal before = 0, after = 0;
-            InTabWindow(() =>
+            Ui.InTabWindow(() =>
             {
                 var dashboard = Open<frmDashboard>(WindowManager.WindowInstances.Dashboard);
                 var list = ListIn(Ui.Field<ctlDashboardSummary>(dashboard, "dashboardSummaryControl"));

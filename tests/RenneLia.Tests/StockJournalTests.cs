@@ -38,32 +38,6 @@ namespace RenneLia.Tests
         }
 
         /// <summary>
-        /// A key as the message loop hands it to the focused box: PreviewKeyDown, then KeyDown.
-        /// </summary>
-        private static void Press(Control box, Keys key)
-        {
-            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new PreviewKeyDownEventArgs(key) });
-            box.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyEventArgs) }, null).Invoke(box, new object[] { new KeyEventArgs(key) });
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Each character as a key press, put in place of the selection unless the box refused it.
-        /// </summary>
-        private static void TypeInto(System.Windows.Forms.TextBox box, string text)
-        {
-            MethodInfo keyPress = box.GetType().GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyPressEventArgs) }, null);
-            foreach (char character in text)
-            {
-                var e = new KeyPressEventArgs(character);
-                keyPress.Invoke(box, new object[] { e });
-                if (!e.Handled)
-                    box.SelectedText = character.ToString();
-                Application.DoEvents();
-            }
-        }
-
-        /// <summary>
         /// A product typed into a grid line's product cell and picked from the list the control
         /// opens, then its quantity typed and entered.
         /// </summary>
@@ -72,20 +46,13 @@ namespace RenneLia.Tests
             GridRow row = Ui.Field<GistGrid>(control, grid).Rows[0];
             var productCell = row.Cells["Product Name"].CellObject;
             productCell.Focus();
-            TypeInto(productCell, product);
-            Press(productCell, Keys.Enter);
+            Ui.TypeInto(productCell, product);
+            Ui.Press(productCell, Keys.Enter);
             var quantityCell = row.Cells["Quantity"].CellObject;
             quantityCell.Focus();
             quantityCell.SelectAll();
-            TypeInto(quantityCell, quantity);
-            Press(quantityCell, Keys.Enter);
-        }
-
-        private static void OpenTabWindow()
-        {
-            UIGlobalVariables.Window = new TabWindow();
-            clsUIGlobalVariables.Window = UIGlobalVariables.Window;
-            UIGlobalVariables.Window.Show();
+            Ui.TypeInto(quantityCell, quantity);
+            Ui.Press(quantityCell, Keys.Enter);
         }
 
         /// <summary>
@@ -99,7 +66,7 @@ namespace RenneLia.Tests
             string shownMessage = null;
             Ui.Run(() =>
             {
-                OpenTabWindow();
+                Ui.OpenTabWindow();
                 var form = (frmStockJournal)WindowManager.OpenWindow(screen, true);
                 var control = Ui.Field<ctlStockJournal>(form, "ctlStockJournal1");
                 control.SaveAccountEvent += (s, e) => id = (Guid)e.Id;
@@ -109,8 +76,7 @@ namespace RenneLia.Tests
                 fill(control);
                 Ui.Field<Button>(control, "btnSave").PerformClick();
                 Application.DoEvents();
-                var shown = Ui.Field<Control>(form, "lblMessageText");
-                shownMessage = shown != null && shown.Parent != null && shown.Parent.Visible ? shown.Text : null;
+                shownMessage = Ui.MessageShown(form);
                 UIGlobalVariables.Window.Close();
             });
             message = shownMessage;
@@ -163,14 +129,14 @@ namespace RenneLia.Tests
             string reopenedTo = null, reopenedLine = null;
             Ui.Run(() =>
             {
-                OpenTabWindow();
+                Ui.OpenTabWindow();
                 var list = (frmStockJournalList)WindowManager.OpenWindow(WindowManager.WindowInstances.Stock_Journal_List, true);
                 ObjectListView rows = Ui.Field<ctlCustomObjectListViewControl>(list, "listControl").OLVListControl;
                 Func<OLVListItem> row = () => rows.Items.OfType<OLVListItem>().FirstOrDefault(i => ((StockJournalListEntity)i.RowObject).JournalId == id.Value);
                 Ui.WaitFor(() => row() != null);
                 cells = rows.Columns.Cast<OLVColumn>().ToDictionary(c => c.Name, c => row().SubItems[c.Index].Text);
                 row().Selected = true;
-                Press(rows, Keys.Enter);
+                Ui.Press(rows, Keys.Enter);
                 var control = Application.OpenForms.OfType<frmStockJournal>().Select(f => Ui.Field<ctlStockJournal>(f, "ctlStockJournal1"))
                     .Single(c => id.Value.Equals(c.Id));
                 reopenedTo = Ui.Field<ctlGistTextBox>(control, "txtToGodown").Text;
@@ -202,12 +168,12 @@ namespace RenneLia.Tests
                 Assert.Contains(Ui.Field<GistListViewWithActionBar>(control, "listviewBOM").Items.Cast<ListViewItem>(), i => i.Text == "Journal Towel Recipe");
                 var bom = Ui.Field<ctlGistTextBox>(control, "txtBOMName");
                 bom.Focus();
-                TypeInto(bom, "Journal Towel");
-                Press(bom, Keys.Enter);
+                Ui.TypeInto(bom, "Journal Towel");
+                Ui.Press(bom, Keys.Enter);
                 var produce = Ui.Field<ctlGistTextBox>(control, "txtStockToProduce");
                 produce.Focus();
                 produce.SelectAll();
-                TypeInto(produce, "4");
+                Ui.TypeInto(produce, "4");
                 Ui.Field<ctlGistTextBox>(control, "txtNarration").Focus();
             }, out message);
 

@@ -107,5 +107,70 @@ namespace RenneLia.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// The tab window the program's screens open in, shown as Program.Main makes it.
+        /// </summary>
+        public static void OpenTabWindow()
+        {
+            UI.UIGlobalVariables.Window = new TabWindow();
+            UI.clsUIGlobalVariables.Window = UI.UIGlobalVariables.Window;
+            UI.UIGlobalVariables.Window.Show();
+        }
+
+        /// <summary>
+        /// Runs the work with the tab window open, and closes it after.
+        /// </summary>
+        public static void InTabWindow(Action work)
+        {
+            Run(() =>
+            {
+                OpenTabWindow();
+                try
+                {
+                    work();
+                }
+                finally
+                {
+                    UI.UIGlobalVariables.Window.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// A key as the message loop hands it to the focused control: PreviewKeyDown, then KeyDown.
+        /// </summary>
+        public static void Press(Control box, Keys key)
+        {
+            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new PreviewKeyDownEventArgs(key) });
+            box.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyEventArgs) }, null).Invoke(box, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Each character as a key press: the box's KeyPress handling, then the character in place
+        /// of the selection unless the box refused it.
+        /// </summary>
+        public static void TypeInto(System.Windows.Forms.TextBox box, string text)
+        {
+            MethodInfo keyPress = box.GetType().GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyPressEventArgs) }, null);
+            foreach (char character in text)
+            {
+                var e = new KeyPressEventArgs(character);
+                keyPress.Invoke(box, new object[] { e });
+                if (!e.Handled)
+                    box.SelectedText = character.ToString();
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// The message the window shows in its message panel; null when none is shown.
+        /// </summary>
+        public static string MessageShown(Form form)
+        {
+            var shown = Field<Control>(form, "lblMessageText");
+            return shown != null && shown.Parent != null && shown.Parent.Visible ? shown.Text : null;
+        }
     }
 }

@@ -52,8 +52,7 @@ namespace RenneLia.Tests
                 }
                 Ui.Field<RenneLia.CustomControls.SaveButton>(form, "btnSave").PerformClick();
                 id = form.Id != null ? form.Id.Id : null;
-                var shown = Ui.Field<Control>(form, "lblMessageText");
-                shownMessage = shown != null && shown.Parent != null && shown.Parent.Visible ? shown.Text : null;
+                shownMessage = Ui.MessageShown(form);
                 form.Close();
             });
             message = shownMessage;
