@@ -25,6 +25,7 @@ namespace RenneLia
         private NormalLabel lblWait;
         private NormalProgressBar progressWait;
         private Timer timerHideProgress;
+        private Control messageAnchor;
         private Control currentPopup;
         private Control popupAnchor;
         private ctlMessageYesNo activeConfirmation;
@@ -106,6 +107,7 @@ namespace RenneLia
             lblMessageTitle.Bounds = new Rectangle(6, 6, titleSize.Width + 4, titleSize.Height);
             lblMessageText.Bounds = new Rectangle(6, hasTitle ? titleSize.Height + 10 : 6, Math.Min(maxWidth - 12, textSize.Width + 4), textSize.Height + 2);
             pnlMessage.Size = new Size(Math.Min(maxWidth, Math.Max(titleSize.Width, textSize.Width) + 18), lblMessageText.Bottom + 8);
+            messageAnchor = anchor;
             pnlMessage.Location = anchor == null
                 ? new Point(4, Math.Max(0, ClientSize.Height - pnlMessage.Height - 4))
                 : PlaceNear(anchor, pnlMessage.Size);
@@ -118,6 +120,15 @@ namespace RenneLia
         {
             if (pnlMessage != null)
                 pnlMessage.Visible = false;
+        }
+
+        /// <summary>
+        /// Hides the message shown next to control, once that control is put right.
+        /// </summary>
+        internal void HideMessage(Control control)
+        {
+            if (messageAnchor == control)
+                HideMessage();
         }
 
         /// <summary>
@@ -351,14 +362,15 @@ namespace RenneLia
 
         /// <summary>
         /// Checks every visible, enabled ctlGistTextBox in container (the whole window when null) in
-        /// tab order; the first invalid one gets the focus and, when asked, its message.
+        /// tab order; the first invalid one gets the focus and its message: the screens stop their save
+        /// on false (most pass false for showMessage), so the message says which field is wanted.
         /// </summary>
         public bool ValidateInput(Control container = null, bool showMessage = true)
         {
             IEnumerable<ctlGistTextBox> boxes = container is ctlGistTextBox ? new[] { (ctlGistTextBox)container } : InputBoxes(container ?? this);
             foreach (ctlGistTextBox box in boxes)
             {
-                if (box.Visible && box.Enabled && box.ParentGrid == null && !box.IsValid(showMessage))
+                if (box.Visible && box.Enabled && box.ParentGrid == null && !box.IsValid(true))
                 {
                     box.SetFocus();
                     return false;

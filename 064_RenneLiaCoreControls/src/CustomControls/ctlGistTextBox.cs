@@ -129,23 +129,31 @@ namespace RenneLia.CustomControls
             set
             {
                 listDataRows = value;
-                if (value == null)
-                    return;
-                ListDataSourceHeader idHeader = ListDataHeaders?.FirstOrDefault(h => h.IsPrimaryField || h.ColumnName == ListDataIdField);
-                List<ListDataSourceHeader> shown = DisplayedHeaders();
-                listItems = new List<ListViewItem>();
-                foreach (ListDataSourceValue row in value)
-                {
-                    Func<string, string> cell = name => row.Values != null && name != null && row.Values.ContainsKey(name) ? row.Values[name] : string.Empty;
-                    ListViewItem item = new ListViewItem(shown.Count > 0 ? cell(shown[0].ColumnName) : string.Empty);
-                    foreach (ListDataSourceHeader header in shown.Skip(1))
-                        item.SubItems.Add(cell(header.ColumnName));
-                    item.Tag = idHeader != null ? cell(idHeader.ColumnName) : null;
-                    listItems.Add(item);
-                }
+                if (value != null)
+                    ItemsFromRows();
             }
         }
         private List<ListDataSourceValue> listDataRows;
+
+        /// <summary>
+        /// The list's items from ListDataRows; again when the list opens, as callers add the rows
+        /// (and headers) after setting them.
+        /// </summary>
+        private void ItemsFromRows()
+        {
+            ListDataSourceHeader idHeader = ListDataHeaders?.FirstOrDefault(h => h.IsPrimaryField || h.ColumnName == ListDataIdField);
+            List<ListDataSourceHeader> shown = DisplayedHeaders();
+            listItems = new List<ListViewItem>();
+            foreach (ListDataSourceValue row in listDataRows)
+            {
+                Func<string, string> cell = name => row.Values != null && name != null && row.Values.ContainsKey(name) ? row.Values[name] : string.Empty;
+                ListViewItem item = new ListViewItem(shown.Count > 0 ? cell(shown[0].ColumnName) : string.Empty);
+                foreach (ListDataSourceHeader header in shown.Skip(1))
+                    item.SubItems.Add(cell(header.ColumnName));
+                item.Tag = idHeader != null ? cell(idHeader.ColumnName) : null;
+                listItems.Add(item);
+            }
+        }
 
         public decimal TextBoxDecimal
         {
@@ -310,6 +318,9 @@ namespace RenneLia.CustomControls
                 }
             }
             TextBoxValueChanged?.Invoke(this, new TextValueChangedEventArgs { ColumnName = ColumnName, TextBoxControl = this });
+            // A message about this box goes once the value is put right, so it no longer covers the field below.
+            if (ParentGrid == null && FindForm() is BaseWindow && IsValid(false))
+                ((BaseWindow)FindForm()).HideMessage(this);
         }
 
         protected override bool IsInputKey(Keys keyData)
@@ -527,9 +538,14 @@ namespace RenneLia.CustomControls
             }
         }
 
+        /// <summary>
+        /// A whole number given without decimals (a count, a code, a choice of ValidValue, a value
+        /// set from a short or int) stays whole, as its callers parse it; others show two places or more.
+        /// </summary>
         private static string FormatDecimal(decimal value)
         {
-            return value.ToString("0.00##", CultureInfo.CurrentCulture);
+            bool whole = (decimal.GetBits(value)[3] & 0xFF0000) == 0;
+            return value.ToString(whole ? "0" : "0.00##", CultureInfo.CurrentCulture);
         }
 
         private static bool TryParseDecimal(string text, out decimal value)
@@ -585,6 +601,8 @@ namespace RenneLia.CustomControls
 
         private void ShowList()
         {
+            if (listDataRows != null)
+                ItemsFromRows();
             if (listItems == null && (IsBooleanValue || IsDrCr))
                 listItems = (IsBooleanValue ? new[] { "Yes", "No" } : new[] { "Dr", "Cr" }).Select(t => new ListViewItem(t) { Tag = t }).ToList();
             if (ListviewControl == null && listItems == null)
