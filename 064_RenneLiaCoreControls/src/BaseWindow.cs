@@ -470,6 +470,9 @@ namespace RenneLia
             StartDate = yearStartDate;
             EndDate = GlobalVariables.CurrentDate;
             OnBusinessAndYearChanged();
+            // Every other open window (the home screen, the menus) follows the new company and year.
+            foreach (BaseWindow window in Application.OpenForms.OfType<BaseWindow>().Where(w => w != this).ToList())
+                window.OnBusinessAndYearChanged();
         }
 
         internal virtual void OnBusinessAndYearChanged()

@@ -13,9 +13,10 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// The program's start (issue 15): what Program.Main does up to Application.Run, on the
+    /// The program's start (issues 15, 20): what Program.Main does up to Application.Run, on the
     /// configured database with its company, reaches the home screen in the tab window, which
-    /// offers the login.
+    /// opens the login window; after the login the home screen's menu is enabled and F2 opens the
+    /// main menu.
     /// </summary>
     [Collection("program database")]
     public class StartTests
@@ -28,7 +29,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void TheStartPathOpensTheHomeScreenInTheTabWindowAndOffersTheLogin()
+        public void TheStartPathGoesThroughTheLoginWindowToTheHomeScreenAndTheMainMenu()
         {
             Ui.Run(() =>
             {
@@ -60,12 +61,24 @@ namespace RenneLia.Tests
                 Assert.Contains(UIGlobalVariables.Window.Tabs, t => t.Content == home);
                 Assert.Equal(database.BusinessId, GlobalVariables.BusinessId);
                 Assert.Equal("Shree Traders", GlobalVariables.BusinessName);
-                Button login = Ui.Field<Button>(home, "btnLogin");
-                Assert.True(login.Enabled);
                 Assert.False(Ui.Field<Control>(home, "btnInitDBConfigurations").Visible);
-                // The home screen goes on to open the login window beside it.
-                Assert.Contains(UIGlobalVariables.Window.Tabs, t => t.Content is frmLogin);
+                Assert.False(Ui.Field<Control>(home, "panelMainButtons").Enabled && Ui.Field<Control>(home, "panelMain").Enabled);
+                // The home screen goes on to open the login window beside it; the admin logs in there.
+                var login = (frmLogin)UIGlobalVariables.Window.Tabs.Single(t => t.Content is frmLogin).Content;
                 Assert.Equal(Guid.Empty, GlobalVariables.UserId);
+                Ui.Field<RenneLia.CustomControls.ctlGistTextBox>(login, "txtLoginName").Text = ProgramDatabase.AdminLogin;
+                Ui.Field<RenneLia.CustomControls.ctlGistTextBox>(login, "txtPassword").Text = ProgramDatabase.AdminPassword;
+                Ui.Field<Button>(login, "btnLogin").PerformClick();
+                var loading = Ui.Field<System.ComponentModel.BackgroundWorker>(login, "backgroundWorkerLoadConfig");
+                Ui.WaitFor(() => login.IsDisposed && !loading.IsBusy);
+
+                // The home screen follows the login: its menu is enabled, and F2 opens the main menu.
+                Assert.NotEqual(Guid.Empty, GlobalVariables.UserId);
+                Assert.True(Ui.Field<Control>(home, "panelMainButtons").Enabled);
+                Assert.True(Ui.Field<Control>(home, "panelMain").Enabled);
+                Ui.Press(home, Keys.F2);
+                Ui.WaitFor(() => UIGlobalVariables.Window.Tabs.Any(t => t.Content is frmMainEntryMenu)
+                    && !Ui.Field<System.ComponentModel.BackgroundWorker>(home, "backgroundWorkerLoadConfig").IsBusy);
 
                 UIGlobalVariables.Window.Close();
             });

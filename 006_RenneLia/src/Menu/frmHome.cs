@@ -522,6 +522,8 @@ namespace RenneLia.Menu
         void businessAndDBConfig_FormClosedCompleted(object sender, WindowCloseEventArgs e)
         {
             e.Form.FormClosedCompleted -= new EventHandler<WindowCloseEventArgs>(businessAndDBConfig_FormClosedCompleted);
+            if (e.Form.IsConnectionStringFound)
+                VerifyConditionToActivateMenu(e);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
