@@ -31,7 +31,8 @@ namespace RenneLia.UserManagementForms
             CanPrint = false;
             userOperations = new UserOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
 
-            roleListView = new GistListViewWithActionBar { Visible = false };
+            // Beside the role box, as the company window places its lists.
+            roleListView = new GistListViewWithActionBar { Visible = false, Top = txtRole.Top, Left = txtRole.Left + txtRole.Width };
             Controls.Add(roleListView);
             txtRole.ListviewControl = roleListView;
             BindRoles();
