@@ -122,7 +122,7 @@ namespace RenneLia
 
         /// <summary>
         /// Asks a yes/no question next to control without blocking; the answer comes through the
-        /// returned control's MessageClose and through MessageYesNoClosedCompleted.
+        /// returned control's MessageClose and through MessageYesNoClosedCompleted (sent by control).
         /// </summary>
         public ctlMessageYesNo ShowConfirmationMessage(Control control, string title, string message)
         {
@@ -143,7 +143,7 @@ namespace RenneLia
                 BeginInvoke(new Action(() => { Controls.Remove(box); box.Dispose(); }));
                 if (focusBack != null && focusBack.CanFocus)
                     focusBack.Focus();
-                MessageYesNoClosedCompleted?.Invoke(this, new WindowCloseEventArgs { Form = this, Id = Id, Result = e.Result });
+                MessageYesNoClosedCompleted?.Invoke(control ?? this, new WindowCloseEventArgs { Form = this, Id = Id, Result = e.Result });
             };
             box.FocusDefaultButton();
             return box;

@@ -191,6 +191,7 @@ namespace RenneLia.AccountControls
             // 
             // colAccount
             // 
+            this.colAccount.CellTemplate = new RenneLia.CustomControls.GridComboBoxCell();
             this.colAccount.HeaderText = "Account";
             this.colAccount.Name = "colAccount";
             this.colAccount.Width = 250;

@@ -206,6 +206,7 @@ namespace RenneLia.InventoryForms.ChallanForms
             // 
             // colProduct
             // 
+            this.colProduct.CellTemplate = new RenneLia.CustomControls.GridComboBoxCell();
             this.colProduct.HeaderText = "Product";
             this.colProduct.Name = "colProduct";
             this.colProduct.Width = 280;

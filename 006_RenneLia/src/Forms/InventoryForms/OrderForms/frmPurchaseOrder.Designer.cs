@@ -209,6 +209,7 @@ namespace RenneLia.Forms.InventoryForms.OrderForms
             // 
             // colProduct
             // 
+            this.colProduct.CellTemplate = new RenneLia.CustomControls.GridComboBoxCell();
             this.colProduct.HeaderText = "Product";
             this.colProduct.Name = "colProduct";
             this.colProduct.Width = 280;
