@@ -591,7 +591,9 @@ namespace SourceGrid
 
         void View_Scroll(object sender, ScrollEventArgs e)
         {
-            if (editingEditor != null && !EndEdit(true, true))
+            // Mono raises Scroll also when the grid is resized (a list docked beside it shown); the
+            // edit ends only when the rows or columns moved the edited cell.
+            if (editingEditor != null && view.GetCellDisplayRectangle(editColumn, editRow, false).Location != editingControl.Location && !EndEdit(true, true))
             {
                 EndEdit(false, true);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using InventoryControls.Purchase;
 using InventoryControls.TaxControls;
@@ -13,6 +14,7 @@ using RenneLia.Common;
 using RenneLia.CommonEntities;
 using RenneLia.CoreControls.MsgBox;
 using RenneLia.CustomControls;
+using RenneLia.Forms.AccountForms;
 using RenneLia.Forms.InventoryForms.OrderForms;
 using RenneLia.InventoryForms.Purchase;
 using RenneLia.Menu;
@@ -224,6 +226,63 @@ namespace RenneLia.Tests
             Assert.True(asked);
             Assert.True(popupShown);
             Assert.NotEqual(Guid.Empty, created);
+        }
+
+        /// <summary>
+        /// Keyboard input as the window system hands it in: a character message per character, then
+        /// a key down and up, posted to the focused control's window and taken from the queue.
+        /// </summary>
+        private static void Post(Control focused, string text, Keys key)
+        {
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null,
+                new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            Action<int, int> send = (message, wParam) => post.Invoke(null, new object[] { focused.Handle, Enum.ToObject(msg, message), (IntPtr)wParam, IntPtr.Zero });
+            foreach (char c in text)
+                send(0x0102, c);
+            send(0x0100, (int)key);
+            send(0x0101, (int)key);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AStatePickedWithEnterOnTheBulkTaxNumberGridIsSaved()
+        {
+            StockTests.AddParty("Screen Bulk State Customer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            Func<DataGridView, DataGridViewRow> customerRow = view => view.Rows.Cast<DataGridViewRow>()
+                .Single(r => Convert.ToString(r.Cells["AccountName"].FormattedValue) == "Screen Bulk State Customer");
+            string reopened = null;
+            Ui.Run(() =>
+            {
+                // As Program.Main sets it: the grid's text editors are the program's text boxes.
+                SourceGrid.Cells.Editors.TextBox.ControlFactory = () => new ctlGistTextBox();
+                using (var form = new frmBulkUpdateTaxNumber())
+                {
+                    form.Show();
+                    var control = Ui.Field<ctlBulkTaxNumberUpdate>(form, "bulkTaxNumberUpdateControl");
+                    var grid = Ui.Field<SourceGrid.DataGrid>(control, "gridAccounts");
+                    DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                    Ui.WaitFor(() => !Ui.Field<NormalProgressBar>(control, "normalProgressBar1").Visible && view.Rows.Count > 0);
+                    // The state typed opens the state list on the matching state; Enter picks it.
+                    view.Focus();
+                    view.CurrentCell = customerRow(view).Cells["StateName"];
+                    var editor = (ctlGistTextBox)((SourceGrid.Cells.Editors.TextBox)grid.Columns[2].Editor).Control;
+                    Ui.WaitFor(() => editor.Visible && editor.ContainsFocus);
+                    editor.Text = string.Empty;
+                    Post(editor, "Punja", Keys.Enter);
+                }
+                using (var form = new frmBulkUpdateTaxNumber())
+                {
+                    form.Show();
+                    var control = Ui.Field<ctlBulkTaxNumberUpdate>(form, "bulkTaxNumberUpdateControl");
+                    DataGridView view = Ui.Field<SourceGrid.DataGrid>(control, "gridAccounts").Controls.OfType<DataGridView>().Single();
+                    Ui.WaitFor(() => !Ui.Field<NormalProgressBar>(control, "normalProgressBar1").Visible && view.Rows.Count > 0);
+                    reopened = Convert.ToString(customerRow(view).Cells["StateName"].FormattedValue);
+                }
+            });
+
+            Assert.Equal("Punjab", reopened);
         }
     }
 }

@@ -358,10 +358,16 @@ namespace RenneLia.CustomControls
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            base.OnKeyDown(e);
+            GistListViewWithActionBar list = CurrentList;
+            // A SourceGrid editor's KeyDown handler ends the edit on Enter and the arrows: with the
+            // list open, Enter picks from it first and the arrows stay in it.
+            bool listInGridEditor = ControlInGrid && ParentGrid == null && ListVisible;
+            if (listInGridEditor && e.KeyCode == Keys.Enter && list.SelectedItems.Count > 0)
+                SelectListItem(list.SelectedItems[0]);
+            if (!listInGridEditor || (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down))
+                base.OnKeyDown(e);
             if (e.Handled)
                 return;
-            GistListViewWithActionBar list = CurrentList;
             switch (e.KeyCode)
             {
                 case Keys.Up:
