@@ -60,6 +60,8 @@ namespace RenneLia.Utility.ImportExcelData
             this.btnImport = new Button { Text = "Import", Size = new Size(86, 28), Anchor = AnchorStyles.Top | AnchorStyles.Right, Enabled = false };
             this.btnClose = new Button { Text = "Close", Size = new Size(86, 28), Anchor = AnchorStyles.Top | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
             this.ClientSize = new Size(820, 560);
+            // The footer takes the window's width before its right-anchored buttons are placed in it.
+            this.pnlFooter.Width = this.ClientSize.Width;
             this.btnPreview.Location = new Point(this.ClientSize.Width - 276, 8);
             this.btnImport.Location = new Point(this.ClientSize.Width - 186, 8);
             this.btnClose.Location = new Point(this.ClientSize.Width - 96, 8);

@@ -253,7 +253,9 @@ namespace RenneLia.BaseForm
         /// </summary>
         private void ShowSendOptions()
         {
-            if (Id == null || !CanPrint)
+            // Sending needs only a saved voucher: the sales screen prints through its own buttons
+            // and keeps CanPrint off.
+            if (Id == null)
                 return;
             ContextMenuStrip menu = new ContextMenuStrip();
             Action<string, string, EventHandler<PrintEventArgs>> add = (text, prompt, handler) =>

@@ -10,8 +10,17 @@ namespace RenneLia.CustomControls
     {
     }
 
+    /// <summary>
+    /// Drawn as it is measured (GDI+): under Mono an auto-sized label measured for GDI+ but drawn by
+    /// TextRenderer (the program starts with compatible text rendering off) is left a line too low
+    /// when it has a border, and TextRenderer then draws no text at all.
+    /// </summary>
     public class NormalLabel : Label
     {
+        public NormalLabel()
+        {
+            UseCompatibleTextRendering = true;
+        }
     }
 
     public class BoldLabel : Label
@@ -19,6 +28,8 @@ namespace RenneLia.CustomControls
         public BoldLabel()
         {
             Font = new Font(Font, FontStyle.Bold);
+            // As NormalLabel.
+            UseCompatibleTextRendering = true;
         }
     }
 

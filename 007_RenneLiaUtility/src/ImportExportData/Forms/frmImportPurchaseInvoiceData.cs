@@ -17,11 +17,15 @@ namespace RenneLia.Utility.ImportExportData.Forms
 
         public frmImportPurchaseInvoiceData()
         {
-            this.ctlImportPurchaseLineItems1 = new ctlImportPurchaseLineItems { Dock = DockStyle.Fill };
+            this.ctlImportPurchaseLineItems1 = new ctlImportPurchaseLineItems();
             this.ctlImportPurchaseLineItems1.OnClose += CtlImportPurchaseLineItems1_OnClose;
             this.Text = "Import Purchase Invoice Items";
             this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(Math.Max(800, this.ctlImportPurchaseLineItems1.Width), Math.Max(560, this.ctlImportPurchaseLineItems1.Height));
+            // The items keep their laid-out size and scroll across where the screen is narrower.
+            this.AutoScroll = true;
+            Rectangle screen = Screen.PrimaryScreen.WorkingArea;
+            this.ClientSize = new Size(Math.Min(screen.Width - 16, this.ctlImportPurchaseLineItems1.Width),
+                Math.Min(screen.Height - 40, this.ctlImportPurchaseLineItems1.Height + SystemInformation.HorizontalScrollBarHeight));
             this.Controls.Add(this.ctlImportPurchaseLineItems1);
         }
 
