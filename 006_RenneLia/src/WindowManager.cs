@@ -889,7 +889,11 @@ namespace RenneLia
                     form2 = new RenneLia.ReportForms.FinancialReports.CostCenterReports.frmCostCenterReport();
                     break;
                 case WindowInstances.InvVoucherPrintConfig:
-                    form2= new RenneLia.ConfigurationForms.frmInvVoucherPrintConfig();
+                    RenneLia.ConfigurationForms.frmInvVoucherPrintConfig invPrintConfig = new RenneLia.ConfigurationForms.frmInvVoucherPrintConfig();
+                    // From the menu the sales settings; a voucher screen's print settings bind its own
+                    // type after this.
+                    invPrintConfig.BindDetails(Enums.VoucherTypeEnum.Sales, (short)Enums.VoucherTypeEnum.Sales);
+                    form2 = invPrintConfig;
                     break;
                 case WindowInstances.BuyerDiscount:
                     form2 = new RenneLia.InventoryForms.frmBuyerDiscount();
@@ -1003,7 +1007,11 @@ namespace RenneLia
                     form2 = new RenneLia.Forms.ConfigurationForms.frmRegisterSoftware();
                     break;
                 case WindowInstances.VoucherRenumbering:
-                    form2 = new RenneLia.Forms.AccountForms.frmVoucherRenumbering();
+                    RenneLia.Forms.AccountForms.frmVoucherRenumbering renumbering = new RenneLia.Forms.AccountForms.frmVoucherRenumbering();
+                    // From the menu no voucher screen names the type, so the payments of the year are
+                    // listed; a voucher screen's Voucher Renumbering binds its own type after this.
+                    renumbering.BindVoucherType(Enums.VoucherTypeEnum.Payment, (short)Enums.VoucherTypeEnum.Payment, GlobalVariables.YearStartDate);
+                    form2 = renumbering;
                     break;
                 case WindowInstances.ProductBatchSerial:
                     form2 = new RenneLia.Forms.InventoryForms.MasterForms.frmProductBatchSerial();
@@ -1194,7 +1202,11 @@ namespace RenneLia
                     form2 = new RenneLia.Forms.OtherForms.frmCurrencyMasterList();
                     break;
                 case WindowInstances.AccVoucherPrintConfig:
-                    form2 = new RenneLia.ConfigurationForms.frmAccVoucherPrintConfig();
+                    RenneLia.ConfigurationForms.frmAccVoucherPrintConfig accPrintConfig = new RenneLia.ConfigurationForms.frmAccVoucherPrintConfig();
+                    // From the menu the payment settings; a voucher screen's print settings bind its own
+                    // type after this.
+                    accPrintConfig.BindDetails(Enums.VoucherTypeEnum.Payment, (short)Enums.VoucherTypeEnum.Payment);
+                    form2 = accPrintConfig;
                     break;
                 case WindowInstances.ProductMultipleUpdate:
                     form2 = new RenneLia.Forms.InventoryForms.MasterForms.frmProductMultiUpdate();

@@ -1,6 +1,6 @@
 // Stands in for Oranikle.ReportDesigner.DesignerForm, the RDL report designer. There is no visual
-// designer here: the form says so and lets the given layout files' XML be edited and saved, with
-// the default parameters listed for reference.
+// designer here: the form says so and lets the given layout files' XML, or one opened or newly
+// created (with the default parameters), be edited and saved.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -58,10 +58,24 @@ namespace Oranikle.ReportDesigner
             close.Dock = DockStyle.Right;
             close.Click += delegate { Close(); };
 
+            // As the designer's File menu: a new layout (with the default parameters) or an
+            // existing one, each in a tab of its own.
+            Button newLayout = new Button();
+            newLayout.Text = "&New...";
+            newLayout.Dock = DockStyle.Right;
+            newLayout.Click += delegate { NewLayout(); save.Enabled = files.TabPages.Count > 0; };
+
+            Button open = new Button();
+            open.Text = "&Open...";
+            open.Dock = DockStyle.Right;
+            open.Click += delegate { OpenLayout(); save.Enabled = files.TabPages.Count > 0; };
+
             Panel footer = new Panel();
             footer.Dock = DockStyle.Bottom;
             footer.Height = 32;
             footer.Controls.Add(status);
+            footer.Controls.Add(newLayout);
+            footer.Controls.Add(open);
             footer.Controls.Add(save);
             footer.Controls.Add(close);
 
@@ -82,6 +96,61 @@ namespace Oranikle.ReportDesigner
         public static bool HideSQLConnection { get; set; }
 
         public static List<ReportParm> DefaultParameters { get; set; }
+
+        void OpenLayout()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Report layouts (*.rdl;*.rdlc)|*.rdl;*.rdlc|All files (*.*)|*.*" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    AddFile(dialog.FileName);
+                    files.SelectedIndex = files.TabPages.Count - 1;
+                }
+            }
+        }
+
+        void NewLayout()
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Report layouts (*.rdl)|*.rdl", DefaultExt = "rdl", FileName = "Report1.rdl" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                try
+                {
+                    File.WriteAllText(dialog.FileName, NewLayoutXml());
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    status.Text = "Not created: " + ex.Message;
+                    return;
+                }
+                AddFile(dialog.FileName);
+                files.SelectedIndex = files.TabPages.Count - 1;
+            }
+        }
+
+        /// <summary>
+        /// An empty RDL report carrying the default parameters.
+        /// </summary>
+        internal static string NewLayoutXml()
+        {
+            XNamespace rdl = "http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition";
+            XElement report = new XElement(rdl + "Report",
+                new XElement(rdl + "Width", "7.5in"),
+                new XElement(rdl + "Body", new XElement(rdl + "Height", "2in"), new XElement(rdl + "ReportItems")));
+            if (DefaultParameters != null && DefaultParameters.Count > 0)
+            {
+                report.AddFirst(new XElement(rdl + "ReportParameters", DefaultParameters.Select(p => new XElement(rdl + "ReportParameter",
+                    new XAttribute("Name", p.Name),
+                    new XElement(rdl + "DataType", p.DataType),
+                    new XElement(rdl + "Nullable", p.AllowNull.ToString().ToLowerInvariant()),
+                    new XElement(rdl + "AllowBlank", p.AllowBlank.ToString().ToLowerInvariant()),
+                    new XElement(rdl + "Prompt", p.Name)))));
+            }
+            return new XDocument(new XDeclaration("1.0", "utf-8", null), report).ToString();
+        }
 
         void AddFile(string fileName)
         {

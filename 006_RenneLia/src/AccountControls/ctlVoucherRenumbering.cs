@@ -90,7 +90,7 @@ namespace RenneLia.AccountControls
             string amountFormat = SettingVariables.Business != null ? SettingVariables.Business.AmountFormat : "0.00";
             foreach (VoucherCustomEntity voucher in voucherBAL.GetVoucherListByDateRange(voucherTypeId, dtpFrom.Value.Date, dtpTo.Value.Date))
             {
-                gridVouchers.Rows.Add(voucher.Dated.ToString(dateFormat), voucher.ManualNumber, voucher.TotalAmount.ToString(amountFormat), voucher.Narration);
+                gridVouchers.Rows.Add(voucher.Dated.ToString(dateFormat), voucher.VoucherNumber, voucher.TotalAmount.ToString(amountFormat), voucher.Narration);
             }
         }
 

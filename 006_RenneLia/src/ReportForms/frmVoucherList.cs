@@ -48,6 +48,20 @@ namespace RenneLia.ReportForms
             listControl.FormatCellEventArgs += new EventHandler<FormatCellEventArgs>(listControl_FormatCellEventArgs);
             listControl.DoubleClickEventArgs += new EventHandler<ReportListviewDoubleClickEventArgs>(listControl_DoubleClickEventArgs);
             ReportListViewControl = listControl;
+            Load += frmVoucherList_Load;
+        }
+
+        /// <summary>
+        /// From the menu no voucher screen sets the type, so once the opening call has returned the
+        /// list shows the payments; a voucher screen's list key has set its own type by then.
+        /// </summary>
+        private void frmVoucherList_Load(object sender, EventArgs e)
+        {
+            BeginInvoke((Action)(() =>
+            {
+                if (voucherTypeEnum == 0)
+                    ShowVoucherList(VoucherTypeEnum.Payment);
+            }));
         }
 
         public void ShowVoucherList(VoucherTypeEnum   voucherType)

@@ -40,6 +40,21 @@ namespace RenneLia.ReportForms.Ledgers
             ListViewObject.FormatCellEventArgs += listControl_FormatCellEventArgs;
             ReportListViewControl = ListViewObject;
             ReportListViewControl.BringToFront();
+            Load += frmAccountLedgerReport_Load;
+        }
+
+        /// <summary>
+        /// From the menu no account is given: once the opening call has returned without a ledger or
+        /// day book to show, the account picker the books use lists every account, and the one chosen
+        /// opens its ledger here.
+        /// </summary>
+        private void frmAccountLedgerReport_Load(object sender, EventArgs e)
+        {
+            BeginInvoke((Action)(() =>
+            {
+                if (!accountId.HasValue && Title == Text)
+                    WindowManager.OpenWindow(WindowManager.WindowInstances.SelectAccount, true);
+            }));
         }
 
         /// <summary>

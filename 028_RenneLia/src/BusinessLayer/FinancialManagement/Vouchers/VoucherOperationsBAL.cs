@@ -1183,11 +1183,11 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
         }
 
         /// <summary>
-        /// Method to set manual number of voucher from voucher number
+        /// Method to set the number of a voucher (its manual number too where that was the same)
         /// </summary>
         /// <param name="voucherId">Voucher id</param>
         /// <param name="voucherNumber">Voucher number</param>
-        /// <returns>Return manual number of voucher</returns>
+        /// <returns>Return the new number of the voucher</returns>
         public string SetVoucherNumber(Guid voucherId, long voucherNumber)
         {
             using (InitDataEntity())
@@ -1195,13 +1195,20 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                 var voucherEntity = DataEntity.Vouchers.Where(w => w.YearId == this.YearId && w.VoucherId == voucherId).FirstOrDefault();
                 if (voucherEntity != null)
                 {
-                    // The manual number is the type's prefix, the number, then the suffix. For
-                    // example, prefix "INV/" with number 42 and an empty suffix gives "INV/42".
-                    voucherEntity.ManualNumber = string.Format("{0}{1}{2}",
+                    // The number is the type's prefix, the number, then the suffix. For example,
+                    // prefix "INV/" with number 42 and an empty suffix gives "INV/42". The manual
+                    // number takes it only where it was the voucher's own number: a purchase keeps
+                    // the supplier's bill number there.
+                    string number = string.Format("{0}{1}{2}",
                         voucherEntity.VoucherType.Prefix, voucherNumber, voucherEntity.VoucherType.Sufix);
+                    if (voucherEntity.ManualNumber == voucherEntity.VoucherNumber)
+                    {
+                        voucherEntity.ManualNumber = number;
+                    }
+                    voucherEntity.VoucherNumber = number;
                     SaveChanges(MethodInfo.GetCurrentMethod());
 
-                    return voucherEntity.ManualNumber;
+                    return number;
                 }
             }
 
