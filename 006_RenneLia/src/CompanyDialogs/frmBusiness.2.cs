@@ -213,22 +213,23 @@ namespace RenneLia.CompanyDialogs
         #region Other methods
 
         /// <summary>
-        /// Any text that is not one of the three enum names falls back to Exclusive.
+        /// Any text that is not one of the three tax type names (GST, VAT, Others) falls back to
+        /// Others.
         /// </summary>
         private short GetTaxType(string taxTypeText)
         {
-            short returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.Exclusive;
-            if (taxTypeText == RenneLia.Enums.BusinessTaxTypeEnum.Inclusive.ToString())
+            short returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.Others;
+            if (taxTypeText == RenneLia.Enums.BusinessTaxTypeEnum.GST.ToString())
             {
-                returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.Inclusive;
+                returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.GST;
             }
-            else if (taxTypeText == RenneLia.Enums.BusinessTaxTypeEnum.Exclusive.ToString())
+            else if (taxTypeText == RenneLia.Enums.BusinessTaxTypeEnum.Others.ToString())
             {
-                returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.Exclusive;
+                returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.Others;
             }
-            else if (taxTypeText == RenneLia.Enums.BusinessTaxTypeEnum.NoTax.ToString())
+            else if (taxTypeText == RenneLia.Enums.BusinessTaxTypeEnum.VAT.ToString())
             {
-                returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.NoTax;
+                returnValue = (short)RenneLia.Enums.BusinessTaxTypeEnum.VAT;
             }
             return returnValue;
         }
@@ -378,9 +379,9 @@ namespace RenneLia.CompanyDialogs
             businessTaxTypeListview.Columns.Add("Tax Type");
             // Each item's Tag holds the enum value as a short, matching what GetTaxType returns
             // for the same text.
-            businessTaxTypeListview.Items.Add(new ListViewItem() { Text = BusinessTaxTypeEnum.Inclusive.ToString(), Tag = (short)BusinessTaxTypeEnum.Inclusive });
-            businessTaxTypeListview.Items.Add(new ListViewItem() { Text = BusinessTaxTypeEnum.Exclusive.ToString(), Tag = (short)BusinessTaxTypeEnum.Exclusive });
-            businessTaxTypeListview.Items.Add(new ListViewItem() { Text = BusinessTaxTypeEnum.NoTax.ToString(), Tag = (short)BusinessTaxTypeEnum.NoTax });
+            businessTaxTypeListview.Items.Add(new ListViewItem() { Text = BusinessTaxTypeEnum.GST.ToString(), Tag = (short)BusinessTaxTypeEnum.GST });
+            businessTaxTypeListview.Items.Add(new ListViewItem() { Text = BusinessTaxTypeEnum.Others.ToString(), Tag = (short)BusinessTaxTypeEnum.Others });
+            businessTaxTypeListview.Items.Add(new ListViewItem() { Text = BusinessTaxTypeEnum.VAT.ToString(), Tag = (short)BusinessTaxTypeEnum.VAT });
             businessTaxTypeListview.Left = this.txtTaxType.Left + this.txtState.Width;
             BindCountryAndBusinessType();
         }

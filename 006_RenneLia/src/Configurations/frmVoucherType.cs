@@ -250,9 +250,12 @@ namespace RenneLia.Configurations
             // parse throws.
             VoucherTypeEnum mainVoucher = (VoucherTypeEnum) short.Parse(this.txtMainVoucherType.SelectedId.ToString());
 
-            // Only GST is requested, so the tax type picker offers GST entries only.
+            // Only GST is requested, so the tax type picker offers GST entries only: every other
+            // type is passed as an exclusion.
             List<DutyTaxTypeEnum> dutyTaxTypeEnums = new List<DutyTaxTypeEnum>();
-            dutyTaxTypeEnums.Add(DutyTaxTypeEnum.GST);
+            foreach (DutyTaxTypeEnum dutyTaxType in Enum.GetValues(typeof(DutyTaxTypeEnum)))
+                if (dutyTaxType != DutyTaxTypeEnum.GST)
+                    dutyTaxTypeEnums.Add(dutyTaxType);
             SystemOperationsBAL dutyTaxTypeBAL = new SystemOperationsBAL(
                 GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             ReadOnlyCollection<DutyTaxTypeEntity> dutyTaxTypeEntities = dutyTaxTypeBAL.GetDutyTaxTypes(dutyTaxTypeEnums);
@@ -292,6 +295,9 @@ namespace RenneLia.Configurations
         /// </summary>
         private void btnShow_Click(object sender, EventArgs e)
         {
+            // Nothing to load until a base category is chosen.
+            if (this.txtMainVoucherType.SelectedId == null)
+                return;
             VoucherTypeEnum mainVoucher = (VoucherTypeEnum)short.Parse(this.txtMainVoucherType.SelectedId.ToString());
 
             if (mainVoucher == VoucherTypeEnum.Sales || mainVoucher == VoucherTypeEnum.Purchase || mainVoucher == VoucherTypeEnum.CreditNote || mainVoucher == VoucherTypeEnum.DebitNote || mainVoucher == VoucherTypeEnum.RawMaterialsConsumption)
@@ -471,7 +477,7 @@ namespace RenneLia.Configurations
                 this.txtVoucherTypeName.Text,
                 this.txtPrefix.Text,
                 this.txtSuffix.Text,
-                int.Parse(this.txtStartNumber.Text),
+                (int)this.txtStartNumber.TextBoxDecimal,
                 this.txtIsTaxInvoice.TextBoxBoolean,
                 taxTypeId,
                 this.txtIsExciseInvoice.TextBoxBoolean,

@@ -125,9 +125,13 @@ namespace RenneLia.BAL.BusinessConfigBAL
                 RaiseSaveBusinessEvent("Creating accounts", 55);
                 short currencyId = DataEntity.Countries.Where(w => w.CountryId == entity.CountryId).Select(s => s.DefaultCurrencyId).FirstOrDefault();
                 List<Account> accounts = AddAccounts(businessId, userId, yearId, entity.BusinessType, currencyId, entity.YearStart, groupIds);
+                if (entity.BusinessTaxType == (short)BusinessTaxTypeEnum.GST)
+                {
+                    SetGSTAccounts(DataEntity.BusinessTaxes.Local.First(w => w.BusinessId == businessId), accounts);
+                }
 
                 RaiseSaveBusinessEvent("Creating voucher types", 70);
-                AddVoucherTypes(businessId);
+                AddVoucherTypes(businessId, entity.BusinessTaxType);
 
                 RaiseSaveBusinessEvent("Creating inventory masters", 80);
                 AddInventoryMasters(businessId, userId);
@@ -523,9 +527,29 @@ namespace RenneLia.BAL.BusinessConfigBAL
         }
 
         /// <summary>
-        /// One voucher type per system voucher type, with the same id, acting as its own parent.
+        /// A GST business keeps its tax on the GST ledgers made from the system accounts: IGST,
+        /// CGST and SGST, with their output and input ledgers.
         /// </summary>
-        private void AddVoucherTypes(Guid businessId)
+        private static void SetGSTAccounts(BusinessTax businessTax, List<Account> accounts)
+        {
+            Func<string, Guid?> accountNamed = name => accounts.Where(w => w.AccountName == name).Select(s => (Guid?)s.AccountId).FirstOrDefault();
+            businessTax.SeperateGSTAccounts = true;
+            businessTax.IGSTAccountId = accountNamed("IGST");
+            businessTax.CGSTAccountId = accountNamed("CGST");
+            businessTax.SGSTAccountId = accountNamed("SGST");
+            businessTax.OutIGSTAccountId = accountNamed("Output IGST");
+            businessTax.OutCGSTAccountId = accountNamed("Output CGST");
+            businessTax.OutSGSTAccountId = accountNamed("Output SGST");
+            businessTax.InputIGSTAccountId = accountNamed("Input IGST");
+            businessTax.InputCGSTAccountId = accountNamed("Input CGST");
+            businessTax.InputSGSTAccountId = accountNamed("Input SGST");
+        }
+
+        /// <summary>
+        /// One voucher type per system voucher type, with the same id, acting as its own parent;
+        /// in a GST business the tax invoices carry the GST tax type, whose tax ledgers they post to.
+        /// </summary>
+        private void AddVoucherTypes(Guid businessId, short businessTaxType)
         {
             using (SystemBaseClass systemData = new SystemBaseClass(UserId, businessId, YearId))
             {
@@ -545,6 +569,7 @@ namespace RenneLia.BAL.BusinessConfigBAL
                             StartEstimateNumber = systemVoucherType.StartEstimateNumber,
                             ParentVoucherTypeId = systemVoucherType.VoucherTypeId,
                             IsTaxInvoice = systemVoucherType.IsTaxInvoice,
+                            TaxTypeId = systemVoucherType.IsTaxInvoice && businessTaxType == (short)BusinessTaxTypeEnum.GST ? (short)DutyTaxTypeEnum.GST : (short?)null,
                             IsPOS = false
                         });
                     }
