@@ -185,8 +185,9 @@ namespace RenneLia.Tests
             TrialBalanceAgrees();
         }
 
-        private static void Sell(string customer, string product, decimal rate)
+        private static RenneLia.Vouchers.InventoryEntities.SaleEntity Sell(string customer, string product, decimal rate)
         {
+            object id = null;
             Ui.Run(() =>
             {
                 var form = new frmSales();
@@ -202,9 +203,11 @@ namespace RenneLia.Tests
                 Ui.WaitFor(() => balance.Visible);
                 Ui.Field<Button>(control, "btnSave").PerformClick();
                 Ui.WaitFor(() => form.Id != null);
+                id = form.Id.Id;
                 form.DonotConfirmForClose = true;
                 form.Close();
             });
+            return new RenneLia.BAL.Inventory.SalesBAL.SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetSale(Guid.Parse(id.ToString()));
         }
 
         [Fact]
@@ -216,12 +219,51 @@ namespace RenneLia.Tests
             Party("Gst Mysuru Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor, 29, "29CCCCC2222C1Z5");
             decimal cgst = SalesTests.Balance(Ledger("CGST")), sgst = SalesTests.Balance(Ledger("SGST")), igst = SalesTests.Balance(Ledger("IGST"));
 
-            Sell("Gst Pune Buyer", "Gst Copper", 1000);
-            Sell("Gst Mysuru Buyer", "Gst Tea", 1000);
+            var withinState = Sell("Gst Pune Buyer", "Gst Copper", 1000);
+            var toKarnataka = Sell("Gst Mysuru Buyer", "Gst Tea", 1000);
+
+            // The lines keep their tax, from which the GST returns split CGST/SGST or IGST.
+            Assert.Equal(180m, withinState.SalesLineItems.Single().TaxAmount);
+            Assert.NotEqual(true, withinState.IsIntrastateSales);
+            Assert.Equal(50m, toKarnataka.SalesLineItems.Single().TaxAmount);
+            Assert.Equal(true, toKarnataka.IsIntrastateSales);
 
             Assert.Equal(-90m, SalesTests.Balance(Ledger("CGST")) - cgst);
             Assert.Equal(-90m, SalesTests.Balance(Ledger("SGST")) - sgst);
             Assert.Equal(-50m, SalesTests.Balance(Ledger("IGST")) - igst);
+            TrialBalanceAgrees();
+        }
+
+        [Fact]
+        public void APosBillPostsItsTaxSplitCgstAndSgst()
+        {
+            TaxedProduct("Gst Pos Kettle", 18);
+            var counters = new RenneLia.BAL.Master.InventoryMastersBAL.CounterOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            if (counters.GetByMachineName(System.Net.Dns.GetHostName()) == null)
+                counters.UpdateCounterOtherDetails(counters.Add(new RenneLia.Master.InventoryMasterEntities.CounterEntity { CounterName = "Gst Counter", AllowCashCollection = true }),
+                    DateTime.Now, GlobalVariables.UserId, string.Empty, System.Net.Dns.GetHostName());
+            decimal cgst = SalesTests.Balance(Ledger("CGST")), sgst = SalesTests.Balance(Ledger("SGST"));
+
+            object id = null;
+            Ui.InTabWindow(() =>
+            {
+                var form = (RenneLia.InventoryForms.SalesForm.frmPOSSales)WindowManager.OpenWindow(WindowManager.WindowInstances.POSSales, true);
+                var control = Ui.Field<ctlPOSSales>(form, "salesPOSControl");
+                Ui.WaitFor(() => !Ui.Field<System.ComponentModel.BackgroundWorker>(control, "backgroundWorkerDefaultValues").IsBusy);
+                Application.DoEvents();
+                var code = Ui.Field<Control>(control, "txtProductCode");
+                code.Text = "Gst Pos Kett";
+                Ui.Press(code, Keys.Enter);
+                Ui.Field<Control>(control, "txtPayRefNumber").Text = "Cash";
+                var save = Ui.Field<Control>(control, "lblSavePrint");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(save, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+                id = form.Id != null ? form.Id.Id : null;
+            });
+
+            Assert.NotNull(id);
+            Assert.Equal(-90m, SalesTests.Balance(Ledger("CGST")) - cgst);
+            Assert.Equal(-90m, SalesTests.Balance(Ledger("SGST")) - sgst);
             TrialBalanceAgrees();
         }
 

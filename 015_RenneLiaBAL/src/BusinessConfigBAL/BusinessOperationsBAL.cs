@@ -125,10 +125,6 @@ namespace RenneLia.BAL.BusinessConfigBAL
                 RaiseSaveBusinessEvent("Creating accounts", 55);
                 short currencyId = DataEntity.Countries.Where(w => w.CountryId == entity.CountryId).Select(s => s.DefaultCurrencyId).FirstOrDefault();
                 List<Account> accounts = AddAccounts(businessId, userId, yearId, entity.BusinessType, currencyId, entity.YearStart, groupIds);
-                if (entity.BusinessTaxType == (short)BusinessTaxTypeEnum.GST)
-                {
-                    SetGSTAccounts(DataEntity.BusinessTaxes.Local.First(w => w.BusinessId == businessId), accounts);
-                }
 
                 RaiseSaveBusinessEvent("Creating voucher types", 70);
                 AddVoucherTypes(businessId, entity.BusinessTaxType);
@@ -138,6 +134,11 @@ namespace RenneLia.BAL.BusinessConfigBAL
 
                 RaiseSaveBusinessEvent("Creating configurations", 90);
                 AddConfigurations(businessId, userId, accounts);
+                if (entity.BusinessTaxType == (short)BusinessTaxTypeEnum.GST)
+                {
+                    SetGSTAccounts(DataEntity.BusinessTaxes.Local.First(w => w.BusinessId == businessId), accounts);
+                    DataEntity.SalesVoucherConfigurations.Local.First(w => w.BusinessId == businessId).ShowTaxColumn = true;
+                }
 
                 SaveChanges(MethodBase.GetCurrentMethod());
                 RaiseSaveBusinessEvent("Business created", 100);
@@ -528,7 +529,8 @@ namespace RenneLia.BAL.BusinessConfigBAL
 
         /// <summary>
         /// A GST business keeps its tax on the GST ledgers made from the system accounts: IGST,
-        /// CGST and SGST, with their output and input ledgers.
+        /// CGST and SGST, with their output and input ledgers; its sales show the tax column, from
+        /// which the sales and POS screens split the tax onto them.
         /// </summary>
         private static void SetGSTAccounts(BusinessTax businessTax, List<Account> accounts)
         {
