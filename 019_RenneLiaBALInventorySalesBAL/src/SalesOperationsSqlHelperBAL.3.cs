@@ -509,7 +509,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                                 // the Deal text.
                                 sqlParameters.Add(new SqlParametersEntity { ParameterName = "OutwardQuantity", DbType = DbType.Decimal, Value = item.Quantity + DataTypeConversion.FreeQuantityOnly(item.Deal) });
                                 sqlParameters.Add(new SqlParametersEntity { ParameterName = "BulkOutwardQuantity", DbType = DbType.Decimal, Value = item.BulkQuantity });
-                                sqlParameters.Add(new SqlParametersEntity { ParameterName = "Rack", DbType = DbType.String, Value = item.Rack ?? (object)System.DBNull.Value });
+                                sqlParameters.Add(new SqlParametersEntity { ParameterName = "Rack", DbType = DbType.String, Value = string.IsNullOrEmpty(item.Rack) ? " " : item.Rack });
                                 sqlParameters.Add(new SqlParametersEntity { ParameterName = "BatchId", DbType = DbType.Guid, Value = item.BatchId });
                                 sqlParameters.Add(new SqlParametersEntity { ParameterName = "ProductId", DbType = DbType.Guid, Value = item.ProductId });
                                 sqlParameters.Add(new SqlParametersEntity { ParameterName = "Deal", DbType = DbType.String, Value = item.Deal ?? (object)System.DBNull.Value });

@@ -13,7 +13,7 @@ namespace RenneLia.MISUserControls.ProductMIS
 {
     /// <summary>
     /// Each product's balance at the end of every month of the year: purchased less sold
-    /// quantity, carried from April on (the opening stock and returns are not in these figures).
+    /// quantity, carried from April on from the opening stock (returns are not in these figures).
     /// </summary>
     public class frmProductMonthlyBalalnce : MISBaseForm
     {
@@ -33,17 +33,17 @@ namespace RenneLia.MISUserControls.ProductMIS
 
         protected override void DoLoadReportAsyncRecords(object sender, DoWorkEventArgs e)
         {
-            lstBalance = GetMonthlyBalance(productMISReportBAL.GetProductMonthlyPurchaseStock(), productMISReportBAL.GetProductMonthlySalesStock());
+            lstBalance = GetMonthlyBalance(productMISReportBAL.GetProductMonthlyPurchaseStock(), productMISReportBAL.GetProductMonthlySalesStock(), productMISReportBAL.GetProductOpeningStock());
             base.DoLoadReportAsyncRecords(sender, e);
         }
 
         /// <summary>
-        /// Per product, month by month from April to March, the running total of the purchased
-        /// less the sold quantity.
+        /// Per product, month by month from April to March, the running total of the opening stock
+        /// and the purchased less the sold quantity.
         /// </summary>
-        internal static List<ProductAgingMISEntity> GetMonthlyBalance(List<ProductAgingMISEntity> purchases, List<ProductAgingMISEntity> sales)
+        internal static List<ProductAgingMISEntity> GetMonthlyBalance(List<ProductAgingMISEntity> purchases, List<ProductAgingMISEntity> sales, List<ProductAgingMISEntity> openings)
         {
-            var products = (purchases ?? new List<ProductAgingMISEntity>()).Concat(sales ?? new List<ProductAgingMISEntity>())
+            var products = (purchases ?? new List<ProductAgingMISEntity>()).Concat(sales ?? new List<ProductAgingMISEntity>()).Concat(openings ?? new List<ProductAgingMISEntity>())
                 .GroupBy(g => g.ProductId)
                 .Select(s => s.First())
                 .OrderBy(o => o.ProductName)
@@ -53,8 +53,9 @@ namespace RenneLia.MISUserControls.ProductMIS
             {
                 var purchase = purchases == null ? null : purchases.FirstOrDefault(f => f.ProductId == product.ProductId);
                 var sale = sales == null ? null : sales.FirstOrDefault(f => f.ProductId == product.ProductId);
+                var opening = openings == null ? null : openings.FirstOrDefault(f => f.ProductId == product.ProductId);
                 var months = new decimal[12];
-                decimal balance = 0;
+                decimal balance = Enumerable.Range(0, 12).Sum(index => GetMonth(opening, index));
                 for (int index = 0; index < 12; index++)
                 {
                     balance += GetMonth(purchase, index) - GetMonth(sale, index);

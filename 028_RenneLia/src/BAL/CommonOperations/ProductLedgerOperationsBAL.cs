@@ -58,7 +58,8 @@ namespace RenneLia.BAL.CommonOperations
             productLedger.OutwardQuantity = !isInward ? quantity : decimal.Zero;
             productLedger.BulkInwardQuantity = isInward ? bulkQuantity : decimal.Zero;
             productLedger.BulkOutwardQuantity = !isInward ? bulkQuantity : decimal.Zero;
-            productLedger.Rack = string.IsNullOrEmpty(rack) ? string.Empty : rack;
+            // An empty rack is stored as one space, as the opening stock stores it.
+            productLedger.Rack = string.IsNullOrEmpty(rack) ? " " : rack;
             productLedger.BatchId = batchId;
             productLedger.ProductId = productId;
             productLedger.Deal = deal;

@@ -49,6 +49,7 @@ namespace RenneLia.BAL.Reports
                         if (cashAssetGroupObects != null) listOfCashBankAccounts = cashAssetGroupObects.Select(x => x.GroupId).ToList();
 
                         var bankOdAccountssGroups = new List<AccountGroupSystemIdEnum>() {
+                        AccountGroupSystemIdEnum.BankAccounts,
                         AccountGroupSystemIdEnum.BankOverDraft                       
                     };
 
@@ -123,7 +124,7 @@ namespace RenneLia.BAL.Reports
                                                    select w
                        ).Join(bankAccounts, p => p.Account.GroupId, g => g, (p, g) => p.DebitAmount - p.CreditAmount);
 
-                    // Opening bank balance is counted only over groups under BankOverDraft. The
+                    // Opening bank balance is counted over the bank account and BankOverDraft groups. The
                     // same debit minus credit rule as cash applies, and no rows gives 0.
                     result.PreviousBankBalance = aggregateOpeningCredit1.Any() ? aggregateOpeningCredit1.Sum() : 0;
 

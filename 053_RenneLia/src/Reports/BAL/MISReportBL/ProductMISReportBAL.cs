@@ -90,6 +90,29 @@ namespace RenneLia.Reports.BAL.MISReportBL
         }
 
         /// <summary>
+        /// Opening stock quantity per product for the year; bulk quantities are converted to
+        /// loose units by the product's conversion rate.
+        /// </summary>
+        public List<ProductAgingMISEntity> GetProductOpeningStock()
+        {
+            using (InitDataEntity())
+            {
+                var rows = DataEntity.ProductBatchOpenings.Where(w => w.ProductBatch.Product.BusinessId == BusinessId && w.YearId == YearId)
+                    .Select(s => new ProductMonthQuantity
+                    {
+                        ProductId = s.ProductBatch.ProductId,
+                        ProductName = s.ProductBatch.Product.ProductName,
+                        GroupName = s.ProductBatch.Product.ProductGroup.GroupName,
+                        CategoryName = s.ProductBatch.Product.ProductCategory != null ? s.ProductBatch.Product.ProductCategory.CategoryName : "",
+                        MFDName = s.ProductBatch.Product.Manufacturer != null ? s.ProductBatch.Product.Manufacturer.MFDName : "",
+                        QuantityFormat = s.ProductBatch.Product.ProductOption != null ? s.ProductBatch.Product.ProductOption.QuantityFormat : "",
+                        Quantity = s.OpeningQuantity + s.BulkOpeningQuantity * s.ProductBatch.Product.UnitConversionRate
+                    }).ToList();
+                return ToMonthly(rows);
+            }
+        }
+
+        /// <summary>
         /// Sold quantity per product and month; bulk quantities are converted to loose units by
         /// the product's conversion rate.
         /// </summary>

@@ -41,6 +41,11 @@ namespace RenneLia.Forms.ReportForms.FinancialReports.LedgersNBooks
             splitContainer1.Panel2.Controls.Add(cashBankListControl);
             ReportListViewControl = ListViewObject;
             ReportListViewControl.BringToFront();
+            ReportListViewControl.FormatCellEventArgs += (s, e) =>
+            {
+                if (e.Column.Name == "Dated")
+                    e.SubItem.Text = ((LedgerReportDetailEntity)e.Model).Dated.ToString(SettingVariables.Business.DateFormat);
+            };
             RefreshReport();
         }
 
