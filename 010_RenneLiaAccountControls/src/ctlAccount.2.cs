@@ -304,6 +304,8 @@ namespace RenneLia.AccountControls
                     }
                     break;
 
+                case EnumSpace.AccountTypeEnum.Creditors:
+                case EnumSpace.AccountTypeEnum.Transporter:
                 case EnumSpace.AccountTypeEnum.Client:
                     panelAddress.Visible = true;
                     panelAdvance.Visible = true;
@@ -332,6 +334,7 @@ namespace RenneLia.AccountControls
                     }
                     break;
 
+                case EnumSpace.AccountTypeEnum.Other:
                 case EnumSpace.AccountTypeEnum.AssetOrLiability:
                     panelAddress.Visible = true;
                     panelAdvance.Visible = false;

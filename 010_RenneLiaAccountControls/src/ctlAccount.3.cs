@@ -122,13 +122,14 @@ namespace RenneLia.AccountControls
                 return;
             }
 
-            // The account type chooses which add or update call runs. Creditor, Debtor and
+            // The account type chooses which add or update call runs. Creditor, Transporter, Debtor and
             // DebtorCreditor share one debtor/creditor call; Banks has its own; every other type
             // goes to the default branch, the only one that carries tax type, tax class, rate and
             // ITC settings.
             switch (SelectedAccountType)
             {
                 case Enums.AccountTypeEnum.Creditor:
+                case Enums.AccountTypeEnum.Transporter:
                     // Id is still null here, so the id returned by the add call becomes accountId;
                     // the pending-bill save, the parent form's Id and SaveAccountEvent all use it.
                     // On update, accountId keeps the value parsed from Id.

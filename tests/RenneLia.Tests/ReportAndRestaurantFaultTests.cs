@@ -4,10 +4,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
+using RenneLia.AccountControls;
+using RenneLia.AccountForms;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.Reports;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
+using RenneLia.CommonUserControls;
 using RenneLia.CoreControls.ReportControls;
 using RenneLia.CustomControls;
 using RenneLia.Forms.ReportForms.FinancialReports;
@@ -36,6 +39,15 @@ namespace RenneLia.Tests
         public ReportAndRestaurantFaultTests(ProgramDatabase database)
         {
             database.LogIn(Dated);
+        }
+
+        /// <summary>
+        /// The user picks the first row of the box's list that matches.
+        /// </summary>
+        private static void Pick(ctlGistTextBox box, Func<ListViewItem, bool> row)
+        {
+            ListViewItem item = Ui.Field<List<ListViewItem>>(box, "listItems").First(row);
+            typeof(ctlGistTextBox).GetMethod("SelectItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { item.Tag, item.Text, item });
         }
 
         private static List<T> Rows<T>(ctlCustomObjectListViewControl list)
@@ -125,6 +137,51 @@ namespace RenneLia.Tests
             List<ClosingStockEntity> lamp = stock.Where(s => s.ProductId == productId).ToList();
             Assert.Equal(8m, lamp.Sum(s => s.InwardQuantity - s.OutwardQuantity));
             Assert.Equal(800m, lamp.Sum(s => s.StockValue));
+        }
+
+        [Fact]
+        public void ATransporterSavedOnItsScreenWithItsGstinIsPickedOnTheEwayBill()
+        {
+            Guid creditors = new AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetAccountGroupBySystemDefinedId(Enums.AccountGroupSystemIdEnum.SundryCreditors).GroupId;
+            bool addressShown = false;
+            string transporterId = null;
+            Ui.Run(() =>
+            {
+                Ui.OpenTabWindow();
+                // The Transporter Master: name, group, address, phone, currency, dealer type and
+                // GSTIN entered, and saved.
+                var master = (frmAccount)WindowManager.OpenWindow(WindowManager.WindowInstances.TransporterMaster, true);
+                var account = Ui.Field<ctlAccount>(master, "ctlAccount1");
+                Ui.WaitFor(() => Ui.Field<List<ListViewItem>>(Ui.Field<ctlGistTextBox>(account, "txtCurrency"), "listItems") != null);
+                typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(account, new object[] { EventArgs.Empty });
+                addressShown = Ui.Field<Control>(account, "panelAddress").Visible;
+                Ui.Field<ctlGistTextBox>(account, "txtAccountName").Text = "Fault Road Carriers";
+                Ui.Field<ctlGistTextBox>(account, "txtGroupName").SelectData(creditors, "Sundry Creditors");
+                Ui.Field<ctlGistTextBox>(account, "txtLstVatGSTNo").Text = "27AAACF1234K1Z5";
+                Ui.Field<ctlGistTextBox>(account, "txtAddress1").Text = "4 Transport Nagar";
+                Ui.Field<ctlGistTextBox>(account, "txtPhone1").Text = "9822000111";
+                Ui.Field<ctlGistTextBox>(account, "txtOpeningBalance").Text = "0";
+                Pick(Ui.Field<ctlGistTextBox>(account, "txtCurrency"), i => i.Tag != null && i.Tag.ToString() == ((short)Enums.CurrenciesEnum.INR).ToString());
+                Pick(Ui.Field<ctlGistTextBox>(account, "txtDealerType"), i => i.Tag != null);
+                account.Save();
+                object saved = master.Id != null ? master.Id.Id : null;
+
+                // The sales screen's e-way bill details: the transporter picked from its list.
+                var sales = (Form)WindowManager.OpenWindow(WindowManager.WindowInstances.Sales, true);
+                var bill = Ui.Field<Control>(sales, "ctlSales1");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Ui.Field<Control>(bill, "lblEWaybillDetail"), new object[] { EventArgs.Empty });
+                var eway = Ui.Field<ctlEWaybillDetail>(bill, "ewaybillDetailControl");
+                var transporters = Ui.Field<ListView>(eway, "transporterAccountListView");
+                Ui.WaitFor(() => transporters.Items.Cast<ListViewItem>().Any(i => i.Text == "Fault Road Carriers"));
+                Ui.Field<ctlGistTextBox>(eway, "txtTransporter").SelectData(Guid.Parse(saved.ToString()), "Fault Road Carriers");
+                transporterId = Ui.Field<Control>(eway, "txtTransporterId").Text;
+                UIGlobalVariables.Window.Close();
+            });
+
+            Assert.True(addressShown);
+            Assert.Equal("27AAACF1234K1Z5", transporterId);
         }
     }
 }
