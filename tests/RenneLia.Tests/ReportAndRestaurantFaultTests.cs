@@ -21,6 +21,9 @@ using RenneLia.Reports.Entities;
 using RenneLia.Reports.Entities.AccountReportEntity;
 using RenneLia.Reports.Entities.MISReportEntity;
 using RenneLia.UI;
+using RenneLia.Utility.ImportExportData.Classes.Entities;
+using RenneLia.Utility.ImportExportData.ExcelUserControls;
+using RenneLia.Utility.ImportExportData.Forms;
 using Xunit;
 
 namespace RenneLia.Tests
@@ -182,6 +185,63 @@ namespace RenneLia.Tests
 
             Assert.True(addressShown);
             Assert.Equal("27AAACF1234K1Z5", transporterId);
+        }
+
+        [Fact]
+        public void PurchaseLinesImportFromASheetWithItsNumbersAndItsUnusedSlotsUnmapped()
+        {
+            string file = System.IO.Path.Combine(TestDatabase.Folder, "lines-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var workbook = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = workbook.AddWorksheet("Lines");
+                sheet.Cell(1, 1).Value = "Item";
+                sheet.Cell(1, 2).Value = "Qty";
+                sheet.Cell(1, 3).Value = "Rate";
+                sheet.Cell(1, 4).Value = "Remarks";
+                sheet.Cell(2, 1).Value = "Fault Import Tea";
+                sheet.Cell(2, 2).Value = 12;
+                sheet.Cell(2, 3).Value = 45.5;
+                sheet.Cell(2, 4).Value = "loose";
+                workbook.SaveAs(file);
+            }
+
+            // The field list ships beside the program; the test runner loads its copy of the
+            // program's assembly from elsewhere.
+            string schemas = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ctlImportPurchaseLineItems).Assembly.Location), "App_Data", "XMLs");
+            System.IO.Directory.CreateDirectory(schemas);
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "XMLs", "InvoiceSchema.xml"), System.IO.Path.Combine(schemas, "InvoiceSchema.xml"), true);
+
+            List<ImportInvoiceEntity> lines = null;
+            Ui.Run(() =>
+            {
+                using (var form = new frmImportPurchaseInvoiceData())
+                {
+                    form.Show();
+                    var import = Ui.Field<ctlImportPurchaseLineItems>(form, "ctlImportPurchaseLineItems1");
+                    // The file chosen, as the file dialog hands it over, and its fields loaded.
+                    Ui.Field<Label>(import, "lblFilePath").Text = file;
+                    var sheets = Ui.Field<ComboBox>(import, "cmbSheets");
+                    sheets.DataSource = new List<string> { "Lines" };
+                    sheets.SelectedIndex = 0;
+                    var loadFields = Ui.Field<Button>(import, "btnLoadFields");
+                    loadFields.Visible = true;
+                    loadFields.PerformClick();
+                    // Three columns mapped; the other slots, and the remarks column, left unmapped.
+                    Ui.Field<ComboBox>(import, "cmbExcelField1").Text = "Item";
+                    Ui.Field<ComboBox>(import, "cmbField1").Text = "Product Name";
+                    Ui.Field<ComboBox>(import, "cmbExcelField2").Text = "Qty";
+                    Ui.Field<ComboBox>(import, "cmbField2").Text = "Quantity";
+                    Ui.Field<ComboBox>(import, "cmbExcelField3").Text = "Rate";
+                    Ui.Field<ComboBox>(import, "cmbField3").Text = "Purchase Rate";
+                    Ui.Field<Button>(import, "btnShowData").PerformClick();
+                    lines = Ui.Field<List<ImportInvoiceEntity>>(import, "lstData");
+                }
+            });
+
+            ImportInvoiceEntity line = Assert.Single(lines);
+            Assert.Equal("Fault Import Tea", line.ProductName);
+            Assert.Equal(12m, line.Quantity);
+            Assert.Equal(45.5m, line.PurchaseRate);
         }
     }
 }

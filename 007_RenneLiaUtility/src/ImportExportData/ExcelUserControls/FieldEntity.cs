@@ -6,7 +6,10 @@ namespace RenneLia.Utility.ImportExportData.ExcelUserControls
     /// </summary>
     class FieldEntity
     {
-        public string FieldName { get; set; }
+        /// <summary>
+        /// Empty for the blank entry, so its combo shows no text rather than the type's name.
+        /// </summary>
+        public string FieldName { get; set; } = string.Empty;
         public string FieldType { get; set; }
         public bool IsRequired { get; set; }
     }
