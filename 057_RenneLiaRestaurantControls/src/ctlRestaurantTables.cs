@@ -51,14 +51,14 @@ namespace RenneLia.RestaurantControls
                 tabTables.TabPages.Add(new TabPage(restaurentTableEntity.TableName));
             }
             // The tab list is cleared and rebuilt from the table master, so index 1 exists only
-            // when at least two tables are returned. Fewer makes this assignment throw.
-            tabTables.SelectedIndex = 1;
+            // when at least two tables are returned; one table opens on itself.
+            tabTables.SelectedIndex = Math.Min(1, tabTables.TabCount - 1);
 
             LoadAsync(null);
             
             BindOrderTabPage();
             tabProductGroups.SelectedIndexChanged += TabProductGroups_SelectedIndexChanged;
-            
+            tabTables.DoubleClick += (sender, e) => AddTable();
         }
 
         private void TabProductGroups_SelectedIndexChanged(object sender, EventArgs e)
@@ -79,12 +79,18 @@ namespace RenneLia.RestaurantControls
 
         private void BindOrderTabPage()
         {
-            // With no tables the tab control is disabled and an error is shown, so no order
+            // With no tables, and none added, the tab control is disabled, so no order
             // control is ever bound.
             if (tabTables.TabCount <= 0)
             {
+                // The restaurant screen is its own table master: with no tables the user is asked
+                // to add the first one; a double-click on the tables adds the next.
+                if (new RenneLia.CoreControls.MsgBox.ctlMessageYesNo().Show("Create Tables First from 'Table Master'. Add a table now?", "No Tables Defined", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    AddTable();
+                    return;
+                }
                 tabTables.Enabled = false;
-                base.ShowMessage(this, "No Tables Defined", "Create Tables First from 'Table Master'.", MessageBoxIcon.Error);
                 return;
             }
             // Each table page creates its order control once and keeps it in Tag. Later selections
@@ -118,6 +124,19 @@ namespace RenneLia.RestaurantControls
                 restaurantTableOrder = (ctlRestaurantOrders)tabTables.TabPages[tabTables.SelectedIndex].Tag;
             }
             tabProductGroups.Focus();
+        }
+
+        /// <summary>
+        /// Adds a table to the table master, named by its number, and opens its page.
+        /// </summary>
+        private void AddTable()
+        {
+            string tableName = string.Format("Table {0}", tabTables.TabCount + 1);
+            orderSqlHelperBAL.AddRestaurantTableMaster(new RestaurentTableEntity { TableName = tableName });
+            tabTables.Enabled = true;
+            tabTables.TabPages.Add(new TabPage(tableName));
+            tabTables.SelectedIndex = tabTables.TabCount - 1;
+            BindOrderTabPage();
         }
 
         private void RestaurantOrders_ControlCloseEvent(object sender, WindowCloseEventArgs e)

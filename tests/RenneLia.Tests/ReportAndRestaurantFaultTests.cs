@@ -7,19 +7,25 @@ using BrightIdeasSoftware;
 using RenneLia.AccountControls;
 using RenneLia.AccountForms;
 using RenneLia.BAL.Masters.AccountMastersBAL;
+using RenneLia.BAL.OrderVouchers;
 using RenneLia.BAL.Reports;
+using RenneLia.BAL.SqlHelper;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.CommonUserControls;
 using RenneLia.CoreControls.ReportControls;
 using RenneLia.CustomControls;
+using RenneLia.DAL.SqlHelperDAL.Entities;
+using RenneLia.Forms.InventoryForms.Restaurant;
 using RenneLia.Forms.ReportForms.FinancialReports;
 using RenneLia.Forms.ReportForms.FinancialReports.LedgersNBooks;
 using RenneLia.MISUserControls.ProductMIS;
+using RenneLia.Order.OrderEntities;
 using RenneLia.ReportForms.FinancialReports;
 using RenneLia.Reports.Entities;
 using RenneLia.Reports.Entities.AccountReportEntity;
 using RenneLia.Reports.Entities.MISReportEntity;
+using RenneLia.RestaurantControls;
 using RenneLia.UI;
 using RenneLia.Utility.ImportExportData.Classes.Entities;
 using RenneLia.Utility.ImportExportData.ExcelUserControls;
@@ -242,6 +248,74 @@ namespace RenneLia.Tests
             Assert.Equal("Fault Import Tea", line.ProductName);
             Assert.Equal(12m, line.Quantity);
             Assert.Equal(45.5m, line.PurchaseRate);
+        }
+
+        [Fact]
+        public void ARestaurantWithNoTablesMakesItsTablesOnItsScreenAndTakesAnOrderAtOne()
+        {
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Fault Table Veg Biryani", 20, 80, out batchId, out godownId);
+            // A new restaurant: the tables made so far are set aside, and put back at the end.
+            var tables = new OrderSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId);
+            List<RestaurentTableEntity> kept = tables.GetRestaurantTableMaster();
+            kept.ForEach(t => tables.DeleteRestaurantTableMaster(t.TableId));
+
+            object orderId = null;
+            string[] tabsAfterReopen = null, tabsAfterDoubleClick = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Cursor.Position = new System.Drawing.Point(0, 0);
+                    // The user answers Yes when the screen offers to add a table.
+                    var answer = new Timer { Interval = 200 };
+                    answer.Tick += (s, e) =>
+                    {
+                        Form asked = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "No Tables Defined");
+                        if (asked != null)
+                            asked.DialogResult = DialogResult.Yes;
+                    };
+                    answer.Start();
+                    Ui.OpenTabWindow();
+                    var form = (frmRestaurant)WindowManager.OpenWindow(WindowManager.WindowInstances.RestaurantEntry, true);
+                    answer.Stop();
+                    var tablesControl = Ui.Field<ctlRestaurantTables>(form, "restaurantTablesControl");
+                    Ui.WaitFor(() => Ui.Field<ctlSearchRestaurantProduct>(tablesControl, "searchRestaurantProduct") != null
+                        && Ui.Field<ListView>(Ui.Field<ctlSearchRestaurantProduct>(tablesControl, "searchRestaurantProduct"), "gistListView1").Items.Count > 0);
+
+                    // The dish picked for the new table: one plate.
+                    var search = Ui.Field<ctlSearchRestaurantProduct>(tablesControl, "searchRestaurantProduct").SearchBox();
+                    search.Text = "Fault Table Veg";
+                    Ui.Press(search, Keys.Enter);
+                    var batchQuantity = Ui.Field<ctlSelectBatchQty>(tablesControl, "selectBatchQtyControl");
+                    var quantity = Ui.Field<ctlGistTextBox>(batchQuantity, "txtQuantity");
+                    quantity.Text = "1";
+                    Ui.Press(quantity, Keys.Enter);
+                    Ui.Press(Ui.Field<ctlGistTextBox>(batchQuantity, "txtRemarks"), Keys.Enter);
+                    orderId = Ui.Field<ctlRestaurantOrders>(tablesControl, "restaurantTableOrder").Id;
+                    form.Close();
+
+                    // Opened again on its one table; a double-click on the tables adds the next.
+                    form = (frmRestaurant)WindowManager.OpenWindow(WindowManager.WindowInstances.RestaurantEntry, true);
+                    var tabs = Ui.Field<TabControl>(Ui.Field<ctlRestaurantTables>(form, "restaurantTablesControl"), "tabTables");
+                    tabsAfterReopen = tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tabs, new object[] { EventArgs.Empty });
+                    tabsAfterDoubleClick = tabs.TabPages.Cast<TabPage>().Select(t => t.Text + (t == tabs.SelectedTab ? "*" : "")).ToArray();
+                    UIGlobalVariables.Window.Close();
+                });
+            }
+            finally
+            {
+                tables.GetRestaurantTableMaster().ForEach(t => tables.DeleteRestaurantTableMaster(t.TableId));
+                kept.ForEach(t => tables.AddRestaurantTableMaster(t));
+            }
+
+            Assert.NotNull(orderId);
+            SalesOrderEntity saved = new SalesOrderOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).Get(Guid.Parse(orderId.ToString()));
+            Assert.Equal("Table 1", saved.TableName);
+            Assert.Equal(productId, Assert.Single(saved.SalesOrderLineItems).ProductId);
+            Assert.Equal(new[] { "Table 1" }, tabsAfterReopen);
+            Assert.Equal(new[] { "Table 1", "Table 2*" }, tabsAfterDoubleClick);
         }
     }
 }
