@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace EasyTabs
@@ -17,6 +18,7 @@ namespace EasyTabs
         readonly Dictionary<TitleBarTab, TabButtons> buttons = new Dictionary<TitleBarTab, TabButtons>();
         readonly Dictionary<Form, TitleBarTab> hostedForms = new Dictionary<Form, TitleBarTab>();
         TitleBarTab selectedTab;
+        bool shown;
 
         public TitleBarTabs()
         {
@@ -77,8 +79,38 @@ namespace EasyTabs
             if (tab != null && IsLive(tab.Content))
             {
                 tab.Content.Visible = true;
+                if (selectedTab != tab)
+                {
+                    // Another tab was selected while this one was opening (from its Load): that
+                    // one is shown, as the strip marks it.
+                    tab.Content.Visible = false;
+                    return;
+                }
                 tab.Content.BringToFront();
                 tab.Content.Focus();
+                if (previous != tab && shown)
+                {
+                    RaiseEnter(tab.Content);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The form shown in a tab gets its Enter event, as a form does when the focus moves into
+        /// it: when its tab is selected in the shown window, or when the window is first shown.
+        /// </summary>
+        static void RaiseEnter(Form form)
+        {
+            typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            shown = true;
+            if (selectedTab != null && IsLive(selectedTab.Content))
+            {
+                RaiseEnter(selectedTab.Content);
             }
         }
 

@@ -65,6 +65,8 @@ namespace RenneLia.Tests
                 Assert.False(Ui.Field<Control>(home, "panelMainButtons").Enabled && Ui.Field<Control>(home, "panelMain").Enabled);
                 // The home screen goes on to open the login window beside it; the admin logs in there.
                 var login = (frmLogin)UIGlobalVariables.Window.Tabs.Single(t => t.Content is frmLogin).Content;
+                // Its company list stays left of the login boxes.
+                Assert.True(Ui.Field<Control>(login, "pnlCompanies").Right < Ui.Field<Control>(login, "pnlLogin").Left);
                 Assert.Equal(Guid.Empty, GlobalVariables.UserId);
                 Ui.Field<RenneLia.CustomControls.ctlGistTextBox>(login, "txtLoginName").Text = ProgramDatabase.AdminLogin;
                 Ui.Field<RenneLia.CustomControls.ctlGistTextBox>(login, "txtPassword").Text = ProgramDatabase.AdminPassword;
@@ -79,6 +81,9 @@ namespace RenneLia.Tests
                 Ui.Press(home, Keys.F2);
                 Ui.WaitFor(() => UIGlobalVariables.Window.Tabs.Any(t => t.Content is frmMainEntryMenu)
                     && !Ui.Field<System.ComponentModel.BackgroundWorker>(home, "backgroundWorkerLoadConfig").IsBusy);
+                // The window shows the form of the tab the strip marks (the main menu, or the
+                // registration window it opens at once).
+                Assert.All(UIGlobalVariables.Window.Tabs, t => Assert.Equal(t == UIGlobalVariables.Window.SelectedTab, t.Content.Visible));
 
                 UIGlobalVariables.Window.Close();
             });

@@ -15,6 +15,9 @@ namespace RenneLia
         public TabWindow()
         {
             Text = GlobalVariables.SoftwareProductName;
+            // The working area's size already before the window manager maximizes it, so the
+            // screens laid out when their tab opens (in their Enter event) fit the window.
+            Size = Screen.PrimaryScreen.WorkingArea.Size;
             WindowState = FormWindowState.Maximized;
             StartPosition = FormStartPosition.CenterScreen;
             KeyPreview = true;
