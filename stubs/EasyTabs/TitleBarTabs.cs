@@ -83,7 +83,10 @@ namespace EasyTabs
                 {
                     // Another tab was selected while this one was opening (from its Load): that
                     // one is shown, as the strip marks it.
-                    tab.Content.Visible = false;
+                    if (IsLive(tab.Content))
+                    {
+                        tab.Content.Visible = false;
+                    }
                     return;
                 }
                 tab.Content.BringToFront();
