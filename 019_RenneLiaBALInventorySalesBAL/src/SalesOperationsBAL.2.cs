@@ -191,9 +191,9 @@ namespace RenneLia.BAL.Inventory.SalesBAL
             productLedger.OutwardQuantity = !isInward ? quantity : decimal.Zero;
             productLedger.BulkInwardQuantity = isInward ? bulkQuantity : decimal.Zero;
             productLedger.BulkOutwardQuantity = !isInward ? bulkQuantity : decimal.Zero;
-            // A null rack is stored as an empty string, so the column never holds null from this
-            // path.
-            productLedger.Rack = String.IsNullOrEmpty(rack) ? String.Empty : rack;
+            // An empty rack is stored as one space, as the opening stock stores it, so the column
+            // never holds null from this path.
+            productLedger.Rack = String.IsNullOrEmpty(rack) ? " " : rack;
             productLedger.BatchId = batchId;
             productLedger.ProductId = productId;
             productLedger.Deal = deal;

@@ -278,8 +278,8 @@ namespace RenneLia.BAL.Inventory.Vouchers
                 productLedger.OutwardQuantity = !isInward ? quantity : 0;
                 productLedger.BulkInwardQuantity = isInward ? bulkQuantity : 0;
                 productLedger.BulkOutwardQuantity = !isInward ? bulkQuantity : 0;
-                // Null rack is stored as an empty string.
-                productLedger.Rack = string.IsNullOrEmpty(rack) ? string.Empty : rack;
+                // An empty rack is stored as one space, as the opening stock stores it.
+                productLedger.Rack = string.IsNullOrEmpty(rack) ? " " : rack;
                 productLedger.BatchId = batchId;
                 productLedger.ProductId = productId;
 
