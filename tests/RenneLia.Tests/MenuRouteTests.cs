@@ -91,6 +91,8 @@ namespace RenneLia.Tests
         public void TheAccountLedgerOpenedFromTheMenuOffersTheAccountsAndShowsTheOneChosen()
         {
             Guid party = StockTests.AddParty("Menu Ledger Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+            // A picker another test's tab window left open is not reused.
+            WindowManager.WindowClosed(WindowManager.WindowInstances.SelectAccount);
             Ui.InTabWindow(() =>
             {
                 SavePayment(party, "120.00");

@@ -41,6 +41,13 @@ namespace RenneLia.ReportForms.Ledgers
             ReportListViewControl = ListViewObject;
             ReportListViewControl.BringToFront();
             Load += frmAccountLedgerReport_Load;
+            // As the product ledger does for its two instances, so the next open builds a new
+            // window instead of finding the closed one's tab.
+            FormClosed += (s, e) =>
+            {
+                WindowManager.WindowClosed(WindowManager.WindowInstances.Account_Ledger);
+                WindowManager.WindowClosed(WindowManager.WindowInstances.Day_Book_LedgerOnly);
+            };
         }
 
         /// <summary>
