@@ -186,6 +186,11 @@ namespace RenneLia.Tests
             bool asked = false, popupShown = false;
             Guid created;
             short? taxType = SetPurchaseTaxType((short)Enums.DutyTaxTypeEnum.GST);
+            // The question is asked by a company that keeps a tax account per rate, not one whose GST
+            // goes to its separate IGST, CGST and SGST accounts.
+            var businessTax = RenneLia.Common.Settings.SettingVariables.Business.BusinessTax;
+            bool separateAccounts = businessTax.SeperateGSTAccounts;
+            businessTax.SeperateGSTAccounts = false;
             try
             {
                 Ui.Run(() =>
@@ -221,6 +226,7 @@ namespace RenneLia.Tests
             finally
             {
                 SetPurchaseTaxType(taxType);
+                businessTax.SeperateGSTAccounts = separateAccounts;
             }
 
             Assert.True(asked);
