@@ -99,15 +99,17 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                     BillAdjustment = (bool?)s.AccountOption.BillAdjustment,
                     CreditLimit = (decimal?)s.AccountOption.CreditLimit,
                     CreditDays = (short?)s.AccountOption.CreditDays,
-                    ChargesAfterDue = (decimal?)s.AccountOption.ChargesAfterDue,
-                    Opening = s.AccountFinancialYearMappings.Where(w => w.YearId == YearId).FirstOrDefault()
+                    ChargesAfterDue = (decimal?)s.AccountOption.ChargesAfterDue
                 }).ToList();
+                Dictionary<Guid, AccountFinancialYearMapping> openings = GetOpenings(accounts);
 
                 return rows.Select(s =>
                 {
-                    decimal debit = s.Opening != null ? s.Opening.OpeningBalanceDebit.GetValueOrDefault() : 0;
-                    decimal credit = s.Opening != null ? s.Opening.OpeningBalanceCredit.GetValueOrDefault() : 0;
-                    DateTime openingDate = s.Opening != null ? s.Opening.OpeningDate : DateTime.Today;
+                    AccountFinancialYearMapping opening;
+                    openings.TryGetValue(s.AccountId, out opening);
+                    decimal debit = opening != null ? opening.OpeningBalanceDebit.GetValueOrDefault() : 0;
+                    decimal credit = opening != null ? opening.OpeningBalanceCredit.GetValueOrDefault() : 0;
+                    DateTime openingDate = opening != null ? opening.OpeningDate : DateTime.Today;
                     return new MultipleAccountEntity
                     {
                         AccountId = s.AccountId,
@@ -331,14 +333,16 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                 s.AccountMailingAddress.Country.CountryName,
                 PAN = s.AccountMailingAddress.PanITNumber,
                 DealerTypeId = (short?)s.AccountOption.DealerTypeId,
-                VATLSTGSTIN = s.AccountOption.LstVATNo,
-                Opening = s.AccountFinancialYearMappings.Where(w => w.YearId == YearId).FirstOrDefault()
+                VATLSTGSTIN = s.AccountOption.LstVATNo
             }).ToList();
+            Dictionary<Guid, AccountFinancialYearMapping> openings = GetOpenings(accounts);
 
             return rows.Select(s =>
             {
-                decimal debit = s.Opening != null ? s.Opening.OpeningBalanceDebit.GetValueOrDefault() : 0;
-                decimal credit = s.Opening != null ? s.Opening.OpeningBalanceCredit.GetValueOrDefault() : 0;
+                AccountFinancialYearMapping opening;
+                openings.TryGetValue(s.AccountId, out opening);
+                decimal debit = opening != null ? opening.OpeningBalanceDebit.GetValueOrDefault() : 0;
+                decimal credit = opening != null ? opening.OpeningBalanceCredit.GetValueOrDefault() : 0;
                 return new AccountListReportEntity
                 {
                     AccountId = s.AccountId,
@@ -361,9 +365,18 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                     VATLSTGSTIN = s.VATLSTGSTIN,
                     AccountOpeningAmount = debit > 0 ? debit : credit,
                     AccountOpeningType = debit > 0 ? "Dr" : "Cr",
-                    AccountOpeningDate = s.Opening != null ? s.Opening.OpeningDate : DateTime.Today
+                    AccountOpeningDate = opening != null ? opening.OpeningDate : DateTime.Today
                 };
             }).ToList();
+        }
+
+        /// <summary>
+        /// The current year's opening of each of the accounts, by account (a join SQL CE and its stand-in both run).
+        /// </summary>
+        private Dictionary<Guid, AccountFinancialYearMapping> GetOpenings(IQueryable<Account> accounts)
+        {
+            return accounts.SelectMany(s => s.AccountFinancialYearMappings).Where(w => w.YearId == YearId).ToList()
+                .GroupBy(g => g.AccountId).ToDictionary(g => g.Key, g => g.First());
         }
 
         #endregion

@@ -101,6 +101,7 @@ namespace RenneLia.DAL.VoucherData.VoucherEntities
         public virtual Account Account2 { get; set; }
         public virtual Account Account3 { get; set; }
         public virtual VoucherType VoucherType { get; set; }
+        public virtual PurchaseFormula PurchaseFormula { get; set; }
         public virtual ICollection<PurchaseLineItem> PurchaseLineItems { get; set; }
         public virtual Godown Godown { get; set; }
         public virtual SalesMan SalesMan { get; set; }

@@ -575,9 +575,9 @@ namespace InventoryControls
             // expected to enforce this. The returned id becomes this.Id, so a second save of the
             // same screen updates instead of inserting.
             Id = productOperationsBAL.AddUpdateProduct(productId, this.txtProductName.Text, this.txtAlias.Text
-                    , ProductAdvanceEntity.CategoryId, (ManufacturerId == Guid.Empty) ? (Guid?)null : ManufacturerId
-                    , (unitId == Guid.Empty) ? (Guid?)null : unitId
+                    , ProductAdvanceEntity.CategoryId, (unitId == Guid.Empty) ? (Guid?)null : unitId
                     , (bulkUnitId == Guid.Empty) ? (Guid?)null : bulkUnitId
+                    , (ManufacturerId == Guid.Empty) ? (Guid?)null : ManufacturerId
                     , Guid.Parse(System.Convert.ToString(this.txtGroupName.SelectedId)), this.txtDescription.Text, this.txtComposition.Text
                     , ProductAdvanceEntity.MinimumStock, ProductAdvanceEntity.ReorderLevel, this.txtIsActive.TextBoxBoolean, true, null, null, null
                     , txtDiscount.TextBoxDecimal, this.txtPurTax.TextBoxDecimal, txtSaleTax.TextBoxDecimal, txtCess.TextBoxDecimal

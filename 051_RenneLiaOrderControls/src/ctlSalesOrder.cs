@@ -554,7 +554,7 @@ namespace RenneLia.OrderControls
                 {
                     selectedOrderType = orderConfigOperationsBAL.GetOrderType(short.Parse(Convert.ToString(txtOrderType.SelectedId)));
                 }
-                foreach (SalesOrderLineItemEntity li in order.SalesOrderLineItems)
+                foreach (SalesOrderLineItemEntity li in order.SalesOrderLineItems.OrderBy(o => o.SequenceNumber))
                 {
                     var gridRow = AddEmptyRow();
 

@@ -103,7 +103,7 @@ namespace RenneLia.Enums
             /// <summary>
             /// Other names for the types above keep their ids. DebtorCreditor, CreditCustomer,
             /// AssetOrLiability, AccountGroups and Sales share switches with those names, so they get
-            /// new ids from 12 up.
+            /// new ids from 12 up. BankBalance is no account's type (banks are Bank), so it gets one too.
             /// </summary>
             Creditor = Supplier,
             Creditors = Supplier,
@@ -116,13 +116,13 @@ namespace RenneLia.Enums
             BankAccount = Bank,
             Client = Customer,
             Banks = Bank,
-            BankBalance = Bank,
             Others = Other,
             DebtorCreditor = 12,
             CreditCustomer = 13,
             AssetOrLiability = 14,
             AccountGroups = 15,
-            Sales = 16
+            Sales = 16,
+            BankBalance = 17
 
         }
 

@@ -646,9 +646,9 @@ namespace InventoryControls.MasterControls
                 {
                     if (row.Cells.ContainsKey(RawAmountColumn))
                     {
-                        // A row counts toward the total only when its amount cell has a
-                        // SelectedId. A row with an amount but no SelectedId adds nothing.
-                        if (((ctlGistTextBox)row.Cells[RawAmountColumn].CellObject).SelectedId != null)
+                        // A row counts toward the total only when its product cell has a
+                        // SelectedId. A row with an amount but no product adds nothing.
+                        if (((ctlGistTextBox)row.Cells[RawProductNameColumn].CellObject).SelectedId != null)
                         {
                             var ctlAmount = ((ctlGistTextBox)row.Cells[RawAmountColumn].CellObject);
                             amount = amount + ctlAmount.TextBoxDecimal;
@@ -1179,14 +1179,14 @@ namespace InventoryControls.MasterControls
         /// <returns>Return BOMProducts</returns>
         private List<BOMProductEntity> GetProducts()
         {
-            // Every row that is not deleted becomes a line, including the trailing blank row.
-            // Cells that are empty or missing leave the entity's defaults in place. Raw lines come
-            // first, then by-product lines flagged IsByProduct.
+            // Every row that is not deleted and has a product becomes a line, so the trailing blank
+            // rows are left out. Cells that are empty or missing leave the entity's defaults in
+            // place. Raw lines come first, then by-product lines flagged IsByProduct.
             List<BOMProductEntity> boms = new List<BOMProductEntity>();
             BOMProductEntity bomProductEntity;
             foreach (GridRow dr in this.rawMaterialGrid.Rows)
             {
-                if (!dr.IsDeleted)
+                if (!dr.IsDeleted && ((ctlGistTextBox)dr.Cells[RawProductNameColumn].CellObject).SelectedId != null)
                 {
                     bomProductEntity = new BOMProductEntity();
                     // A row keeps its stored line id in RowId, and Guid.Empty marks a line not yet
@@ -1246,7 +1246,7 @@ namespace InventoryControls.MasterControls
 
             foreach (GridRow dr in this.byProductGrid.Rows)
             {
-                if (!dr.IsDeleted)
+                if (!dr.IsDeleted && ((ctlGistTextBox)dr.Cells[ByProductNameColumn].CellObject).SelectedId != null)
                 {
                     bomProductEntity = new BOMProductEntity();
                     bomProductEntity.IsByProduct = true;

@@ -16,6 +16,8 @@ namespace InventoryControls
         private void InitializeComponent()
         {
             this.lblTitle = new RenneLia.CustomControls.BoldLabel();
+            this.txtProductName = new RenneLia.CustomControls.ctlGistTextBox();
+            this.lblProductName = new RenneLia.CustomControls.NormalLabel();
             this.txtBatchNumber = new RenneLia.CustomControls.ctlGistTextBox();
             this.lblBatchNumber = new RenneLia.CustomControls.NormalLabel();
             this.txtMfgDate = new RenneLia.CustomControls.ctlGistTextBox();
@@ -42,6 +44,18 @@ namespace InventoryControls
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(500, 24);
             this.lblTitle.Text = "New Batch";
+            // 
+            // txtProductName
+            // 
+            this.lblProductName.Location = new System.Drawing.Point(500, 35);
+            this.lblProductName.Name = "lblProductName";
+            this.lblProductName.Size = new System.Drawing.Size(80, 20);
+            this.lblProductName.Text = "Product";
+            this.txtProductName.RequiredField = true;
+            this.txtProductName.Location = new System.Drawing.Point(580, 32);
+            this.txtProductName.Name = "txtProductName";
+            this.txtProductName.Size = new System.Drawing.Size(360, 24);
+            this.txtProductName.TabIndex = 0;
             // 
             // txtBatchNumber
             // 
@@ -158,6 +172,8 @@ namespace InventoryControls
             // 
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.lblTitle);
+            this.Controls.Add(this.lblProductName);
+            this.Controls.Add(this.txtProductName);
             this.Controls.Add(this.lblBatchNumber);
             this.Controls.Add(this.txtBatchNumber);
             this.Controls.Add(this.lblMfgDate);
@@ -178,10 +194,13 @@ namespace InventoryControls
             this.Controls.Add(this.btnClose);
             this.Name = "ctlBatchMaster";
             this.Size = new System.Drawing.Size(500, 312);
+            this.Load += new System.EventHandler(this.ctlBatchMaster_Load);
             this.ResumeLayout(false);
         }
 
         private RenneLia.CustomControls.BoldLabel lblTitle;
+        private RenneLia.CustomControls.ctlGistTextBox txtProductName;
+        private RenneLia.CustomControls.NormalLabel lblProductName;
         private RenneLia.CustomControls.ctlGistTextBox txtBatchNumber;
         private RenneLia.CustomControls.NormalLabel lblBatchNumber;
         private RenneLia.CustomControls.ctlGistTextBox txtMfgDate;

@@ -33,6 +33,15 @@ namespace InventoryControls
         }
 
         /// <summary>
+        /// The product field lists the active products, for a batch entered from the menu.
+        /// </summary>
+        private void ctlBatchMaster_Load(object sender, EventArgs e)
+        {
+            ProductOperationsBAL productOperationsBAL = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            txtProductName.BindProduct(productOperationsBAL.GetActiveProducts(), false, false);
+        }
+
+        /// <summary>
         /// Starts a new batch for the product, its rates prefilled from the product's default batch.
         /// </summary>
         public void SetValue(Guid productId)
@@ -42,6 +51,8 @@ namespace InventoryControls
             ProductOperationsBAL productOperationsBAL = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             ProductEntity product = productOperationsBAL.GetProduct(productId);
             lblTitle.Text = product != null ? string.Format("New Batch of {0}", product.ProductName) : "New Batch";
+            txtProductName.Text = product != null ? product.ProductName : string.Empty;
+            txtProductName.SelectedId = product != null ? (object)productId : null;
             ProductBatchEntity defaultBatch = productOperationsBAL.GetProductDefaultBatch(productId);
             if (defaultBatch != null)
             {
@@ -72,7 +83,11 @@ namespace InventoryControls
 
         public override void Save()
         {
-            if (productId == Guid.Empty || !((RenneLia.BaseWindow)ParentForm).ValidateInput(this))
+            if (txtProductName.SelectedId != null)
+            {
+                productId = Guid.Parse(Convert.ToString(txtProductName.SelectedId));
+            }
+            if (!((RenneLia.BaseWindow)ParentForm).ValidateInput(this) || productId == Guid.Empty)
             {
                 return;
             }
