@@ -25,6 +25,7 @@ using RenneLia.Forms.InventoryForms.OrderForms;
 using RenneLia.InventoryForms;
 using RenneLia.InventoryForms.Purchase;
 using RenneLia.InventoryForms.SalesForm;
+using RenneLia.Master.Account.Entities;
 using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.OrderControls;
@@ -80,6 +81,26 @@ namespace RenneLia.Tests
                 var list = UIGlobalVariables.Window.Tabs.Select(t => t.Content).OfType<frmAccountList>().Single();
                 Ui.WaitFor(() => list.ListViewObject.Items.Count > 0, 60);
                 names = list.ListViewObject.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+            });
+            Assert.Contains(name, names);
+        }
+
+        [Fact]
+        public void MultipleAccountLoadsTheDebtorsForUpdate()
+        {
+            string name = Unique("Multi Debtor ");
+            StockTests.AddParty(name, Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            List<string> names = null;
+            Ui.Run(() =>
+            {
+                var form = new frmMultipleAccount();
+                form.Show();
+                var control = Ui.Field<ctlMultipleAccountUpdate>(form, "ctlMultipleAccount1");
+                Ui.Field<RadioButton>(control, "rbDebtors").Checked = true;
+                Ui.Field<Button>(control, "btnLoad").PerformClick();
+                names = Ui.Field<List<MultipleAccountEntity>>(control, "lstAccounts").Select(a => a.AccountName).ToList();
+                form.DonotConfirmForClose = true;
+                form.Close();
             });
             Assert.Contains(name, names);
         }
