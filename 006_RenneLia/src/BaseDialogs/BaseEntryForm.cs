@@ -22,6 +22,7 @@ namespace RenneLia.BaseDialogs
         public BaseEntryForm()
         {
             InitializeComponent();
+            ApplyHeaderAndFooterLayout();
             base.ShowSpeechRecogniser = true;
             base.OnSpeaking += BaseEntryForm_OnSpeaking;
             base.OnSpeakingON += BaseEntryForm_OnSpeakingON;
