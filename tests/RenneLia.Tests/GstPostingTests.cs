@@ -196,6 +196,10 @@ namespace RenneLia.Tests
                 var customers = Ui.Field<GistListViewWithActionBar>(control, "listViewBuyer");
                 Ui.WaitFor(() => customers.Items.Cast<ListViewItem>().Any(i => i.Text.StartsWith(customer)));
                 Ui.Press(((BaseWindow)form).GetActiveControl(), Keys.Enter);
+                // With a second sales series (the voucher type test adds one) the series is picked first.
+                var voucherType = Ui.Field<ctlGistTextBox>(control, "txtVoucherType");
+                if (voucherType.Enabled)
+                    Pick(voucherType, "Sales");
                 Line(Ui.Field<GistGrid>(control, "grid").Rows[0], product, "Sales Rate", 1, rate, null);
                 var txtCustomer = Ui.Field<ctlGistTextBox>(control, "txtCustomer");
                 Pick(txtCustomer, customer);
@@ -232,6 +236,89 @@ namespace RenneLia.Tests
             Assert.Equal(-90m, SalesTests.Balance(Ledger("SGST")) - sgst);
             Assert.Equal(-50m, SalesTests.Balance(Ledger("IGST")) - igst);
             TrialBalanceAgrees();
+        }
+
+        /// <summary>
+        /// The GSTR-3B workbook the export window fills for September: 3.1(a) taxable value, IGST, CGST, SGST.
+        /// </summary>
+        private static double[] Gstr3B()
+        {
+            string file = System.IO.Path.Combine(TestDatabase.Folder, "gst3b-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var workbook = new ClosedXML.Excel.XLWorkbook())
+            {
+                workbook.Worksheets.Add("GSTR-3B").Cell(1, 1).Value = "Header";
+                workbook.SaveAs(file);
+            }
+            new RenneLia.Utility.ImportExportData.Classes.GSTROperations.GSTR3BExportOperations(new DateTime(2026, 9, 1), new DateTime(2026, 10, 1).AddTicks(-1), file,
+                GlobalVariables.BusinessId, GlobalVariables.YearId, GlobalVariables.UserId).GenerateGSRTR3B();
+            using (var read = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = read.Worksheet("GSTR-3B");
+                return Enumerable.Range(3, 4).Select(c => sheet.Cell(11, c).IsEmpty() ? 0 : sheet.Cell(11, c).GetDouble()).ToArray();
+            }
+        }
+
+        private static RenneLia.Reports.Entities.TaxEntity.TaxComputationMonthEntity September()
+        {
+            return new RenneLia.Reports.BAL.TaxReportsBL.TaxComputation.TaxComputationReportBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetTaxComputationMonthlySummary().Single(m => m.MonthId == 9);
+        }
+
+        [Fact]
+        public void TheGstr3BExportAndTheTaxComputationCarryTheSalesCgstSgstAndIgst()
+        {
+            TaxedProduct("Gst Brass Lamp", 18);
+            TaxedProduct("Gst Jute Mat", 5);
+            Party("Gst Thane Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor, 27, "27DDDDD3333D1Z5");
+            Party("Gst Hubli Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor, 29, "29EEEEE4444E1Z5");
+            double[] before = Gstr3B();
+            var monthBefore = September();
+
+            Sell("Gst Thane Buyer", "Gst Brass", 1000);
+            Sell("Gst Hubli Buyer", "Gst Jute", 1000);
+
+            Assert.Equal(new[] { 2000d, 50d, 90d, 90d }, Gstr3B().Zip(before, (a, b) => Math.Round(a - b, 2)).ToArray());
+            var month = September();
+            Assert.Equal(2000m, month.SalesAssessValue - monthBefore.SalesAssessValue);
+            Assert.Equal(230m, month.SalesTaxAmount - monthBefore.SalesTaxAmount);
+        }
+
+        [Fact]
+        public void AB2CReportImportedByTheOnlineStoreFindsTheGstAccounts()
+        {
+            decimal cgst = SalesTests.Balance(Ledger("CGST")), sgst = SalesTests.Balance(Ledger("SGST")), igst = SalesTests.Balance(Ledger("IGST"));
+            string csv = OnlineStoreImportTests.WriteReport("AT-MWS-" + Guid.NewGuid().ToString("N").Substring(0, 6), "AT-MWS-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+
+            var results = OnlineStoreImportTests.Import(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId, csv);
+
+            Assert.Equal(new[] { "Imported", "Imported" }, results.Select(r => r.Message));
+            // 1000 within the state with 90 CGST and 90 SGST; 500 and a 50 shipping charge to Karnataka with 90 and 9 IGST.
+            Assert.Equal(-90m, SalesTests.Balance(Ledger("CGST")) - cgst);
+            Assert.Equal(-90m, SalesTests.Balance(Ledger("SGST")) - sgst);
+            Assert.Equal(-99m, SalesTests.Balance(Ledger("IGST")) - igst);
+            TrialBalanceAgrees();
+        }
+
+        [Fact]
+        public void TheBalanceSheetBalancesAsTheTrialBalanceDoes()
+        {
+            TaxedProduct("Gst Clay Lamp", 18);
+            Party("Gst Sangli Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor, 27, "27FFFFF5555F1Z5");
+            Sell("Gst Sangli Buyer", "Gst Clay", 1000);
+
+            List<RenneLia.Reports.Entities.ReportListviewEntity.BalanceSheetDisplayEntity> liabilities = null, assets = null;
+            Ui.InTabWindow(() =>
+            {
+                var sheet = WindowManager.OpenWindow(WindowManager.WindowInstances.Balance_Sheet, true, false);
+                Ui.WaitFor(() => Ui.Field<NormalProgressBar>(sheet, "normalProgressBar1").Value == 100);
+                Func<string, List<RenneLia.Reports.Entities.ReportListviewEntity.BalanceSheetDisplayEntity>> rows = name => Ui.Field<RenneLia.CoreControls.ReportControls.ctlCustomObjectListViewControl>(sheet, name)
+                    .OLVListControl.Items.OfType<BrightIdeasSoftware.OLVListItem>().Select(i => i.RowObject).OfType<RenneLia.Reports.Entities.ReportListviewEntity.BalanceSheetDisplayEntity>().ToList();
+                liabilities = rows("listLiabilitesControl");
+                assets = rows("listAssetControl");
+            });
+
+            TrialBalanceAgrees();
+            Assert.Equal(assets.Sum(r => r.Balance), -liabilities.Sum(r => r.Balance));
         }
 
         [Fact]

@@ -80,6 +80,11 @@ namespace RenneLia.Tests
         /// </summary>
         private List<VoucherImportResultEntity> Import(string csv)
         {
+            return Import(userId, database.BusinessId, yearId, csv);
+        }
+
+        internal static List<VoucherImportResultEntity> Import(Guid userId, Guid businessId, Guid yearId, string csv)
+        {
             List<VoucherImportResultEntity> results = null;
             Ui.Run(() =>
             {
@@ -91,7 +96,7 @@ namespace RenneLia.Tests
                     var marshal = new Control();
                     marshal.CreateControl();
                     System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext(marshal));
-                    results = ImportThroughWindows(csv);
+                    results = ImportThroughWindows(userId, businessId, yearId, csv);
                 }
                 finally
                 {
@@ -104,11 +109,11 @@ namespace RenneLia.Tests
         /// <summary>
         /// The import window's Load and Next; the verify window, modal, is driven from a timer.
         /// </summary>
-        private List<VoucherImportResultEntity> ImportThroughWindows(string csv)
+        private static List<VoucherImportResultEntity> ImportThroughWindows(Guid userId, Guid businessId, Guid yearId, string csv)
         {
             List<VoucherImportResultEntity> results = null;
             string message = null;
-            var form = new frmImportMWSTaxReport(userId, database.BusinessId, yearId, Gstin) { IsB2BRecord = false };
+            var form = new frmImportMWSTaxReport(userId, businessId, yearId, Gstin) { IsB2BRecord = false };
             form.Show();
             Ui.Field<TextBox>(form, "textBoxFilePath").Text = csv;
             Ui.Field<Button>(form, "btnLoad").PerformClick();
@@ -182,7 +187,7 @@ namespace RenneLia.Tests
         /// <summary>
         /// An Amazon B2C tax report: every column of the report in its order, two shipments filled in.
         /// </summary>
-        private static string WriteReport(string first, string second)
+        internal static string WriteReport(string first, string second)
         {
             string[] columns = typeof(RenneLia.OnlineStore.MWS.SqlHelper.MWSOrderB2CEntity).GetProperties().Select(p => p.Name).ToArray();
             var rows = new[]
