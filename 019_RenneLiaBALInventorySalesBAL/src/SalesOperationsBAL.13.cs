@@ -64,9 +64,9 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         VoucherName = s.VoucherType.VoucherTypeName,
                         TaxAmount = s.TaxAmount,
                         ReconcileDate = s.ReconcileDate,
-                        IGSTTaxAmount = s.IGSTTotal.HasValue ? s.IGSTTotal.Value : 0,
-                        CGSTTaxAmount = s.CGSTTotal.HasValue ? s.CGSTTotal.Value : 0,
-                        SGSTTaxAmount = s.SGSTTotal.HasValue ? s.SGSTTotal.Value : 0,
+                        IGSTTaxAmount = s.IGSTTotal.HasValue ? s.IGSTTotal.Value : s.IsIntrastateSales == true ? s.TaxAmount ?? 0 : 0,
+                        CGSTTaxAmount = s.CGSTTotal.HasValue ? s.CGSTTotal.Value : s.IsIntrastateSales == true ? 0 : (s.TaxAmount ?? 0) / 2,
+                        SGSTTaxAmount = s.SGSTTotal.HasValue ? s.SGSTTotal.Value : s.IsIntrastateSales == true ? 0 : (s.TaxAmount ?? 0) / 2,
                         StateName = (s.SalesAccountAddress != null && s.SalesAccountAddress.State != null ? s.SalesAccountAddress.State.StateName : string.Empty),
                         YearId = s.YearId
                     })

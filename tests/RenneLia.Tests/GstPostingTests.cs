@@ -182,6 +182,10 @@ namespace RenneLia.Tests
             Assert.Equal(-2230m, SalesTests.Balance(supplier));
             Assert.Equal(115m, SalesTests.Balance(Ledger("CGST")) - cgst);
             Assert.Equal(115m, SalesTests.Balance(Ledger("SGST")) - sgst);
+            // The purchase register's GST columns carry the split.
+            var row = new RenneLia.Reports.OnScreen.BAL.PurchaseRegisterReportBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetPurchaseRegister(GlobalVariables.YearStartDate, GlobalVariables.YearEndDate).Single(r => r.PurchaseId == Guid.Parse(id.ToString()));
+            Assert.Equal(new[] { 0m, 115m, 115m }, new[] { row.IGST, row.CGST, row.SGST });
             TrialBalanceAgrees();
         }
 
@@ -274,13 +278,21 @@ namespace RenneLia.Tests
             double[] before = Gstr3B();
             var monthBefore = September();
 
-            Sell("Gst Thane Buyer", "Gst Brass", 1000);
-            Sell("Gst Hubli Buyer", "Gst Jute", 1000);
+            var withinState = Sell("Gst Thane Buyer", "Gst Brass", 1000);
+            var toKarnataka = Sell("Gst Hubli Buyer", "Gst Jute", 1000);
 
             Assert.Equal(new[] { 2000d, 50d, 90d, 90d }, Gstr3B().Zip(before, (a, b) => Math.Round(a - b, 2)).ToArray());
             var month = September();
             Assert.Equal(2000m, month.SalesAssessValue - monthBefore.SalesAssessValue);
             Assert.Equal(230m, month.SalesTaxAmount - monthBefore.SalesTaxAmount);
+            // The sales register's GST columns and the inventory tax reconciliation split it too.
+            var register = new RenneLia.Reports.OnScreen.BAL.SalesRegisterReportBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetSalesRegister(GlobalVariables.YearStartDate, GlobalVariables.YearEndDate);
+            var within = register.Single(r => r.SalesId == withinState.SalesId);
+            Assert.Equal(new[] { 0m, 90m, 90m }, new[] { within.IGST, within.CGST, within.SGST });
+            Assert.Equal(50m, register.Single(r => r.SalesId == toKarnataka.SalesId).IGST);
+            var reconcile = new RenneLia.BAL.Inventory.SalesBAL.SalesOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetTaxReconciliationEntries((bool?)null);
+            Assert.Equal(90m, reconcile.Single(r => r.VoucherId == withinState.SalesId).CGSTTaxAmount);
+            Assert.Equal(50m, reconcile.Single(r => r.VoucherId == toKarnataka.SalesId).IGSTTaxAmount);
         }
 
         [Fact]

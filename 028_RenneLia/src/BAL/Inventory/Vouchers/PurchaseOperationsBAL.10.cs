@@ -75,9 +75,9 @@ namespace RenneLia.BAL.Inventory.Vouchers
                     VoucherName = s.VoucherType.VoucherTypeName,
                     TaxAmount = s.TaxAmount,
                     ReconcileDate = s.ReconcileDate,
-                    IGSTTaxAmount = s.IGSTTotal != null ? s.IGSTTotal.Value : 0,
-                    CGSTTaxAmount = s.CGSTTotal != null ? s.CGSTTotal.Value : 0,
-                    SGSTTaxAmount = s.SGSTTotal != null ? s.SGSTTotal.Value : 0,
+                    IGSTTaxAmount = s.IGSTTotal != null ? s.IGSTTotal.Value : s.IsIntrastatePurchase == true ? s.TaxAmount ?? 0 : 0,
+                    CGSTTaxAmount = s.CGSTTotal != null ? s.CGSTTotal.Value : s.IsIntrastatePurchase == true ? 0 : (s.TaxAmount ?? 0) / 2,
+                    SGSTTaxAmount = s.SGSTTotal != null ? s.SGSTTotal.Value : s.IsIntrastatePurchase == true ? 0 : (s.TaxAmount ?? 0) / 2,
                     StateName = s.PurchaseAccountAddress != null && s.PurchaseAccountAddress.State != null ? s.PurchaseAccountAddress.State.StateName : "",
                 }).OrderBy(o => o.InvoiceDate).ToList();
             }

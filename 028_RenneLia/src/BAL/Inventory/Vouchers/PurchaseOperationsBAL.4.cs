@@ -136,6 +136,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                 // purchase's key.
                 purchase.VoucherId = purchaseId;
                 purchase.LineItemTotal = lineItemTotal;
+                purchase.TaxAmount = lineItemTotalTax;
                 purchase.IsIntrastatePurchase = isIntrastatePurchase;
                 purchase.SalesManId = salesManId;
                 purchase.IsReverseChargable = isReverseChargable;
