@@ -334,7 +334,6 @@ namespace RenneLia.AccountControls
                     }
                     break;
 
-                case EnumSpace.AccountTypeEnum.Other:
                 case EnumSpace.AccountTypeEnum.AssetOrLiability:
                     panelAddress.Visible = true;
                     panelAdvance.Visible = false;

@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using RenneLia.AccountControls;
+using RenneLia.AccountForms;
+using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Common;
+using RenneLia.CustomControls;
 using RenneLia.ReportForms;
 using Xunit;
 
@@ -29,6 +35,32 @@ namespace RenneLia.Tests
                 var list = (frmAccountList)WindowManager.OpenWindow(WindowManager.WindowInstances.Account_List, true, true);
                 Ui.WaitFor(() => list.ListViewObject.Items.Cast<ListViewItem>().Any(i => (Guid)i.Tag == party));
             });
+        }
+    
+        [Fact]
+        public void AnOtherAccountIsSavedWithoutAnAddressItWouldNotStore()
+        {
+            Guid income = new AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetAccountGroupBySystemDefinedId(Enums.AccountGroupSystemIdEnum.IndirectIncome).GroupId;
+            object saved = null;
+            Ui.InTabWindow(() =>
+            {
+                var master = (frmAccount)WindowManager.OpenWindow(WindowManager.WindowInstances.Other_Accounts, true);
+                var account = Ui.Field<ctlAccount>(master, "ctlAccount1");
+                var currency = Ui.Field<ctlGistTextBox>(account, "txtCurrency");
+                Ui.WaitFor(() => Ui.Field<List<ListViewItem>>(currency, "listItems") != null);
+                typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(account, new object[] { EventArgs.Empty });
+                Ui.Field<ctlGistTextBox>(account, "txtAccountName").Text = "Menu Commission Received";
+                Ui.Field<ctlGistTextBox>(account, "txtGroupName").SelectData(income, "Indirect Income");
+                Ui.Field<ctlGistTextBox>(account, "txtOpeningBalance").Text = "0";
+                Ui.Field<ctlGistTextBox>(account, "txtOpeningBalanceType").TextBoxDrCr = Enums.AmountTypeEnum.Cr;
+                ListViewItem inr = Ui.Field<List<ListViewItem>>(currency, "listItems").First(i => i.Tag != null && i.Tag.ToString() == ((short)Enums.CurrenciesEnum.INR).ToString());
+                typeof(ctlGistTextBox).GetMethod("SelectItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(currency, new object[] { inr.Tag, inr.Text, inr });
+                account.Save();
+                saved = master.Id != null ? master.Id.Id : null;
+                master.DonotConfirmForClose = true;
+            });
+            Assert.NotNull(saved);
         }
     }
 }
