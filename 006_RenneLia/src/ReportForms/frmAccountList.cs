@@ -241,11 +241,11 @@ namespace RenneLia.ReportForms
         private void frmAccountList_Enter(object sender, EventArgs e)
         {
             // From the menu no account screen sets the type, so once the opening call has returned
-            // the list shows the sundry debtors, as Multiple Account does; F4 has set its own by then.
+            // the list shows the other accounts, the menu's first account screen; F4 has set its own by then.
             BeginInvoke((Action)(() =>
             {
                 if (accountType == 0)
-                    LoadAccounts(AccountTypeEnum.SundryDebtors, this.Title);
+                    LoadAccounts(AccountTypeEnum.Others, this.Title);
             }));
         }
 
