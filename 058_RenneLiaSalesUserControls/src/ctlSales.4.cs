@@ -255,6 +255,10 @@ namespace RenneLia.SalesUserControls {
         }
 
         private void txtInvoiceNumber_OnKeyPreview(object sender, PreviewKeyDownEventArgs e) {
+            // Enter on an empty number fills the next bill number, as leaving the box does, before
+            // the box checks that a number is given.
+            if (e.KeyCode == Keys.Return && string.IsNullOrEmpty(txtInvoiceNumber.Text))
+                SetBillNumber();
         }
 
         #region Product Method

@@ -28,12 +28,13 @@ namespace RenneLia.Tests
         [Fact]
         public void TheAccountListOpenedFromTheMenuListsTheAccounts()
         {
-            Guid party = StockTests.AddParty("Menu List Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            Guid cash = new AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetCashBankAccounts()
+                .First(a => a.AccountTypeId == (short)Enums.AccountTypeEnum.Cash).AccountId;
             WindowManager.WindowClosed(WindowManager.WindowInstances.Account_List);
             Ui.InTabWindow(() =>
             {
                 var list = (frmAccountList)WindowManager.OpenWindow(WindowManager.WindowInstances.Account_List, true, true);
-                Ui.WaitFor(() => list.ListViewObject.Items.Cast<ListViewItem>().Any(i => (Guid)i.Tag == party));
+                Ui.WaitFor(() => list.ListViewObject.Items.Cast<ListViewItem>().Any(i => (Guid)i.Tag == cash));
             });
         }
     
@@ -61,6 +62,24 @@ namespace RenneLia.Tests
                 master.DonotConfirmForClose = true;
             });
             Assert.NotNull(saved);
+        }
+    
+        [Fact]
+        public void NewSalesOffersTheNextBillNumberOnEnter()
+        {
+            string number = null;
+            Ui.InTabWindow(() =>
+            {
+                var sales = (Form)WindowManager.OpenWindow(WindowManager.WindowInstances.Sales, true);
+                Ui.Field<ToolStripItem>(sales, "btnNewSale").PerformClick();
+                // The screen's own focus moves settle first.
+                Application.DoEvents();
+                var box = Ui.Field<ctlGistTextBox>(Ui.Field<Control>(sales, "ctlSales1"), "txtInvoiceNumber");
+                box.Focus();
+                Ui.Press(box, Keys.Enter);
+                number = box.Text;
+            });
+            Assert.False(string.IsNullOrEmpty(number));
         }
     }
 }
