@@ -1417,7 +1417,8 @@ namespace RenneLia.SalesUserControls
             // 
             // ctlPOSSales
             // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.pnlBillDetails);
             this.Controls.Add(this.normalPanel1);
             this.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);

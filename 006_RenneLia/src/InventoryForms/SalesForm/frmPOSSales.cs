@@ -36,6 +36,8 @@ namespace RenneLia.InventoryForms.SalesForm
             salesPOSControl = new RenneLia.SalesUserControls.ctlPOSSales();
             pnlBody.Controls.Add(salesPOSControl);
             salesPOSControl.Dock = DockStyle.Fill;
+            // Its layout is kept in 9x20 font units, as the sales screen's; scaled to this form's font.
+            salesPOSControl.PerformAutoScale();
             salesPOSControl.SaveSalesEvent += new EventHandler<SaveEventArgs>(SalesPOSControl_SaveSalesEvent);
 
         }
