@@ -4,8 +4,11 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace SpreadsheetLight
 {
@@ -15,6 +18,8 @@ namespace SpreadsheetLight
     public class SLDocument : IDisposable
     {
         private readonly XLWorkbook workbook;
+        private readonly string fileName;
+        private readonly bool readWithStylesPart;
         private IXLWorksheet worksheet;
 
         /// <summary>
@@ -22,8 +27,40 @@ namespace SpreadsheetLight
         /// </summary>
         public SLDocument(string fileName)
         {
-            workbook = new XLWorkbook(fileName);
+            this.fileName = fileName;
+            MemoryStream unstyled = WithStylesPart(fileName);
+            readWithStylesPart = unstyled != null;
+            workbook = readWithStylesPart ? new XLWorkbook(unstyled) : new XLWorkbook(fileName);
             worksheet = workbook.Worksheets.First();
+        }
+
+        /// <summary>
+        /// A workbook written without a styles part (some programs leave it out) is read with the
+        /// plainest one added, as ClosedXML reads such a sheet's number cells as empty; null when the
+        /// workbook has its styles.
+        /// </summary>
+        private static MemoryStream WithStylesPart(string fileName)
+        {
+            MemoryStream stream = new MemoryStream();
+            using (FileStream file = File.OpenRead(fileName))
+            {
+                file.CopyTo(stream);
+            }
+            using (SpreadsheetDocument document = SpreadsheetDocument.Open(stream, true))
+            {
+                if (document.WorkbookPart.WorkbookStylesPart != null)
+                {
+                    return null;
+                }
+                document.WorkbookPart.AddNewPart<WorkbookStylesPart>().Stylesheet = new Stylesheet(
+                    new Fonts(new Font()),
+                    new Fills(new Fill(new PatternFill { PatternType = PatternValues.None }), new Fill(new PatternFill { PatternType = PatternValues.Gray125 })),
+                    new Borders(new Border()),
+                    new CellStyleFormats(new CellFormat()),
+                    new CellFormats(new CellFormat()));
+            }
+            stream.Position = 0;
+            return stream;
         }
 
         /// <summary>
@@ -159,6 +196,11 @@ namespace SpreadsheetLight
         /// </summary>
         public void Save()
         {
+            if (readWithStylesPart)
+            {
+                workbook.SaveAs(fileName);
+                return;
+            }
             workbook.Save();
         }
 

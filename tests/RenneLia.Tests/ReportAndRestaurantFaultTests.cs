@@ -197,19 +197,26 @@ namespace RenneLia.Tests
         public void PurchaseLinesImportFromASheetWithItsNumbersAndItsUnusedSlotsUnmapped()
         {
             string file = System.IO.Path.Combine(TestDatabase.Folder, "lines-" + Guid.NewGuid().ToString("N") + ".xlsx");
-            using (var workbook = new ClosedXML.Excel.XLWorkbook())
+            // Written as some programs write a sheet: numbers as numbers, strings inline, and no
+            // styles part.
+            string[] cells = { "Item", "Qty", "Rate", "Remarks", "Fault Import Tea", "12", "45.5", "loose" };
+            Func<int, string> cell = i => string.Format(i == 5 || i == 6 ? "<c r=\"{0}\"><v>{1}</v></c>" : "<c r=\"{0}\" t=\"inlineStr\"><is><t>{1}</t></is></c>",
+                (char)('A' + i % 4) + (i / 4 + 1).ToString(), cells[i]);
+            const string main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main", rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+            var parts = new Dictionary<string, string>
             {
-                var sheet = workbook.AddWorksheet("Lines");
-                sheet.Cell(1, 1).Value = "Item";
-                sheet.Cell(1, 2).Value = "Qty";
-                sheet.Cell(1, 3).Value = "Rate";
-                sheet.Cell(1, 4).Value = "Remarks";
-                sheet.Cell(2, 1).Value = "Fault Import Tea";
-                sheet.Cell(2, 2).Value = 12;
-                sheet.Cell(2, 3).Value = 45.5;
-                sheet.Cell(2, 4).Value = "loose";
-                workbook.SaveAs(file);
-            }
+                ["[Content_Types].xml"] = "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
+                    + "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
+                ["_rels/.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
+                ["xl/workbook.xml"] = "<workbook xmlns=\"" + main + "\" xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Lines\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
+                ["xl/_rels/workbook.xml.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
+                ["xl/worksheets/sheet1.xml"] = "<worksheet xmlns=\"" + main + "\"><sheetData><row r=\"1\">" + string.Concat(Enumerable.Range(0, 4).Select(cell))
+                    + "</row><row r=\"2\">" + string.Concat(Enumerable.Range(4, 4).Select(cell)) + "</row></sheetData></worksheet>",
+            };
+            using (var zip = System.IO.Compression.ZipFile.Open(file, System.IO.Compression.ZipArchiveMode.Create))
+                foreach (var part in parts)
+                    using (var writer = new System.IO.StreamWriter(zip.CreateEntry(part.Key).Open()))
+                        writer.Write(part.Value);
 
             // The field list ships beside the program; the test runner loads its copy of the
             // program's assembly from elsewhere.
