@@ -1417,8 +1417,7 @@ namespace RenneLia.SalesUserControls
             // 
             // ctlPOSSales
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.pnlBillDetails);
             this.Controls.Add(this.normalPanel1);
             this.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);

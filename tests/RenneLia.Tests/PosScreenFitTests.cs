@@ -10,7 +10,7 @@ namespace RenneLia.Tests
 {
     /// <summary>
     /// The POS screen (frmPOSSales / ctlPOSSales) in a 1366x768 main window: its payment side's
-    /// buttons and pay modes lie inside the window, the buttons side by side.
+    /// buttons, pay modes and buyer boxes lie inside the window, the buttons side by side.
     /// </summary>
     [Collection("program database")]
     public class PosScreenFitTests
@@ -24,6 +24,7 @@ namespace RenneLia.Tests
         public void ThePosPaymentSideFitsA1366By768Window()
         {
             Rectangle window = Rectangle.Empty, savePrint = Rectangle.Empty, saveOnly = Rectangle.Empty, close = Rectangle.Empty, cash = Rectangle.Empty, card = Rectangle.Empty;
+            Rectangle wallet = Rectangle.Empty, refNumber = Rectangle.Empty, customerName = Rectangle.Empty, address = Rectangle.Empty;
             Ui.InTabWindow(() =>
             {
                 UIGlobalVariables.Window.WindowState = FormWindowState.Normal;
@@ -42,10 +43,14 @@ namespace RenneLia.Tests
                 close = onScreen("btnClose");
                 cash = onScreen("rbCash");
                 card = onScreen("rbCard");
+                wallet = onScreen("rbWallet");
+                refNumber = onScreen("txtPayRefNumber");
+                customerName = onScreen("txtCustomerName");
+                address = onScreen("txtAddress");
                 form.Close();
             });
 
-            foreach (Rectangle shown in new[] { savePrint, saveOnly, close, cash, card })
+            foreach (Rectangle shown in new[] { savePrint, saveOnly, close, cash, card, wallet, refNumber, customerName, address })
             {
                 Assert.True(window.Contains(shown), shown + " lies outside the window " + window);
             }

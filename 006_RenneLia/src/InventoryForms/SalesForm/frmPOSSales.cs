@@ -34,10 +34,17 @@ namespace RenneLia.InventoryForms.SalesForm
             this.DonotCloseOnEscape = true;
             CanList = true;
             salesPOSControl = new RenneLia.SalesUserControls.ctlPOSSales();
+            // Its layout spans a full-HD screen (1906 px); its parts are scaled to the width the window gives it.
+            float laidOutWidth = salesPOSControl.Width;
+            salesPOSControl.SizeChanged += (s, e) =>
+            {
+                float ratio = salesPOSControl.Width / laidOutWidth;
+                if (salesPOSControl.Width == 0 || ratio == 1) return;
+                laidOutWidth = salesPOSControl.Width;
+                foreach (Control part in salesPOSControl.Controls) part.Scale(new SizeF(ratio, ratio));
+            };
             pnlBody.Controls.Add(salesPOSControl);
             salesPOSControl.Dock = DockStyle.Fill;
-            // Its layout is kept in 9x20 font units, as the sales screen's; scaled to this form's font.
-            salesPOSControl.PerformAutoScale();
             salesPOSControl.SaveSalesEvent += new EventHandler<SaveEventArgs>(SalesPOSControl_SaveSalesEvent);
 
         }
