@@ -506,7 +506,8 @@ namespace RenneLia.BAL.OrderVouchers
                         Tax = s.Tax,
                         TaxAmount = s.TaxAmount,
                         UpdatedBy = s.UpdatedBy,
-                        UpdatedOn = s.UpdatedOn
+                        UpdatedOn = s.UpdatedOn,
+                        Unit = s.Product != null && s.Product.Unit != null ? s.Product.Unit.UnitName : ""
                     }).ToList();
                 }
 

@@ -129,11 +129,12 @@ namespace RenneLia.BaseForm
 
         /// <summary>
         /// After a save, asks whether to print the voucher just saved; Yes runs Print(), or
-        /// PrintPreview() when preview is true.
+        /// PrintPreview() when preview is true. The screens that call it keep CanPrint off (it
+        /// governs the generic print label only), so it is not checked here.
         /// </summary>
         public void PrintAfterSave(RenneLia.Enums.VoucherTypeEnum parentVoucherType, short voucherTypeId, UserControl voucherControl, bool preview = false)
         {
-            if (Id == null || !CanPrint)
+            if (Id == null)
                 return;
             ShowConfirmationMessage(voucherControl ?? (Control)this, "Print", "Do you want to print this voucher?").MessageClose += (s, e) =>
             {
@@ -201,7 +202,9 @@ namespace RenneLia.BaseForm
                 ShowSearch();
             else if (e.KeyCode == Keys.F4 && CanList && actions)
                 List();
-            else if (e.KeyCode == Keys.F5 && CanPrint && actions)
+            // F5 runs the screen's own Print (the voucher screens keep CanPrint off and print the
+            // saved voucher themselves); a screen without one has the empty base Print.
+            else if (e.KeyCode == Keys.F5 && actions)
                 Print();
             else if (e.KeyCode == Keys.F6 && CanClear && actions)
                 ClearInput();

@@ -139,6 +139,37 @@ namespace RenneLia.InventoryForms.ChallanForms
             base.List();
         }
 
+        void LoadPrintPreviewInvoice(bool preview)
+        {
+            // Print and preview do nothing until a challan has been loaded or saved and Id is set.
+            if (this.Id != null)
+            {
+                RenneLia.ReportForms.Invoices.frmDeliveryChallanPreview frmReport = WindowManager.OpenWindow(WindowManager.WindowInstances.DeliveryChallanPreview, true) as RenneLia.ReportForms.Invoices.frmDeliveryChallanPreview;
+                frmReport.PrintInvoice(Guid.Parse(Id.Id.ToString()), preview);
+            }
+        }
+
+        protected override void Print()
+        {
+            this.LoadPrintPreviewInvoice(false);
+            base.Print();
+        }
+
+        protected override void PrintPreview()
+        {
+            this.LoadPrintPreviewInvoice(true);
+            base.PrintPreview();
+        }
+
+        /// <summary>
+        /// After a save, offers printing the challan as the sales screens do.
+        /// </summary>
+        protected override void AfterSave()
+        {
+            this.PrintAfterSave(Enums.VoucherTypeEnum.DeliveryChallan, SelectedVoucherTypeId, null);
+            base.AfterSave();
+        }
+
         private void BindLists()
         {
             List<AccountEntity> accounts = new AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetAllActiveAccounts()

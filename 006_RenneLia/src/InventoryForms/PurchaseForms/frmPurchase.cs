@@ -99,6 +99,25 @@ namespace RenneLia.InventoryForms.Purchase
             AfterSave();
         }
 
+        void LoadPrintPreviewInvoice(bool preview)
+        {
+            // Print and preview do nothing until a purchase has been loaded or saved and Id is set.
+            if (this.Id != null)
+            {
+                ReportForms.Invoices.frmPurchaseInvoicePreview frmReport = RenneLia.WindowManager.OpenWindow(RenneLia.WindowManager.WindowInstances.PurchaseInvoicePreview, true) as ReportForms.Invoices.frmPurchaseInvoicePreview;
+                frmReport.PrintInvoice(Guid.Parse(Id.Id.ToString()), preview);
+            }
+        }
+        protected override void Print()
+        {
+            this.LoadPrintPreviewInvoice(false);
+            base.Print();
+        }
+        protected override void PrintPreview()
+        {
+            this.LoadPrintPreviewInvoice(true);
+            base.PrintPreview();
+        }
         /// <summary>
         /// Printing after save uses the voucher type currently selected in the control.
         /// </summary>

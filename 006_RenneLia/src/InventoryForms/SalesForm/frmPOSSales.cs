@@ -71,7 +71,7 @@ namespace RenneLia.InventoryForms.SalesForm
         {
             if (this.Id != null)
             {
-                if (SettingVariables.Sales.InvoiceRdlcName.Equals(SettingVariables.SystemSettings.CustomSalesInvoiceFileName))
+                if (string.Equals(SettingVariables.Sales.InvoiceRdlcName, SettingVariables.SystemSettings.CustomSalesInvoiceFileName))
                 {
                     ReportForms.frmCustomReportPreview custom = (ReportForms.frmCustomReportPreview)WindowManager.OpenWindow(WindowManager.WindowInstances.CustomReportViewer, true);
                     custom.ReportTitle = Path.GetFileNameWithoutExtension(SettingVariables.SystemSettings.CustomSalesInvoiceFileName);

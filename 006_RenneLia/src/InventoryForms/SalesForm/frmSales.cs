@@ -407,7 +407,7 @@ namespace RenneLia.InventoryForms.SalesForm
                 // When the configured invoice report name matches the custom invoice file name,
                 // the custom report viewer is used. All other cases go to the standard invoice
                 // preview.
-                if (Settings.SettingVariables.Sales.InvoiceRdlcName.Equals(SettingVariables.SystemSettings.CustomSalesInvoiceFileName))
+                if (string.Equals(Settings.SettingVariables.Sales.InvoiceRdlcName, SettingVariables.SystemSettings.CustomSalesInvoiceFileName))
                 {
                     RenneLia.ReportForms.frmCustomReportPreview frmPreview = (RenneLia.ReportForms.frmCustomReportPreview)WindowManager.OpenWindow(WindowManager.WindowInstances.CustomReportViewer, true, false, null, false);
                     frmPreview.ReportTitle = IO.Path.GetFileNameWithoutExtension(Settings.SettingVariables.SystemSettings.CustomSalesInvoiceFileName);

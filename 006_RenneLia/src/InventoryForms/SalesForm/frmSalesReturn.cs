@@ -92,6 +92,25 @@ namespace RenneLia.InventoryForms.SalesForms
             AfterSave();
         }
 
+        void LoadPrintPreviewInvoice(bool preview)
+        {
+            // Print and preview do nothing until a return has been loaded or saved and Id is set.
+            if (this.Id != null)
+            {
+                ReportForms.Invoices.frmSalesReturnInvoicePreview frmReport = RenneLia.WindowManager.OpenWindow(RenneLia.WindowManager.WindowInstances.SalesReturnInvoicePreview, true) as ReportForms.Invoices.frmSalesReturnInvoicePreview;
+                frmReport.PrintInvoice(Guid.Parse(Id.Id.ToString()), preview);
+            }
+        }
+        protected override void Print()
+        {
+            this.LoadPrintPreviewInvoice(false);
+            base.Print();
+        }
+        protected override void PrintPreview()
+        {
+            this.LoadPrintPreviewInvoice(true);
+            base.PrintPreview();
+        }
         /// <summary>
         /// Printing after save uses the voucher type currently selected in the control.
         /// </summary>

@@ -83,7 +83,10 @@ namespace RenneLia.ReportForms.Invoices
                 {
                     salesOrderPrintEntity.Address1 = salesOrder.Account.AccountMailingAddress.Address1;
                     salesOrderPrintEntity.Address2 = salesOrder.Account.AccountMailingAddress.Address2;
-                    // A missing state leaves an empty slot, for example "Pune,  - 411001".
+                    // The account's address carries only the state's id; its name is read from the
+                    // state list. A missing state leaves an empty slot, for example "Pune,  - 411001".
+                    if (salesOrder.Account.AccountMailingAddress.State == null && salesOrder.Account.AccountMailingAddress.StateId != null)
+                        salesOrder.Account.AccountMailingAddress.State = new RenneLia.BAL.SystemBAL.StateMasterBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetState(salesOrder.Account.AccountMailingAddress.StateId.Value);
                     salesOrderPrintEntity.CityState = String.Format("{0}, {1} - {2}", salesOrder.Account.AccountMailingAddress.City, (salesOrder.Account.AccountMailingAddress.State != null ? salesOrder.Account.AccountMailingAddress.State.StateName : String.Empty), salesOrder.Account.AccountMailingAddress.PinCode);
                     if (!String.IsNullOrEmpty(salesOrder.Account.AccountMailingAddress.Phone1) || !String.IsNullOrEmpty(salesOrder.Account.AccountMailingAddress.Phone2))
                     {
@@ -153,6 +156,7 @@ namespace RenneLia.ReportForms.Invoices
                         var lineItemEntity = new SalesOrderPrintLineItemEntity();
                         lineItemEntity.ProductName = lineItem.ProductName;
                         lineItemEntity.Quantity = lineItem.Quantity;
+                        lineItemEntity.Unit = lineItem.Unit;
                         lineItemEntity.Rate = lineItem.Rate;
                         lineItemEntity.TaxPercentage = lineItem.Tax;
                         lineItemEntity.Amount = lineItem.Amount;

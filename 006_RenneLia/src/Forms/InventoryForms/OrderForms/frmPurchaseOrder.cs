@@ -116,6 +116,22 @@ namespace RenneLia.Forms.InventoryForms.OrderForms
             base.List();
         }
 
+        /// <summary>
+        /// The saved order opens in its preview, as a saved sales order does.
+        /// </summary>
+        protected override void AfterSave()
+        {
+            PrintPreview();
+            base.AfterSave();
+        }
+
+        protected override void PrintPreview()
+        {
+            RenneLia.ReportForms.Invoices.frmPurchaseOrderPreview frmOrder = (RenneLia.ReportForms.Invoices.frmPurchaseOrderPreview)WindowManager.OpenWindow(WindowManager.WindowInstances.PurchaseOrderPreview, true);
+            frmOrder.PrintInvoice(Guid.Parse(this.Id.Id.ToString()));
+            base.PrintPreview();
+        }
+
         private void ClearEntry()
         {
             orderId = null;
