@@ -49,7 +49,8 @@ namespace RenneLia.CustomControls
         {
             textBoxInput = this;
             cueLabel = new Label { AutoSize = true, ForeColor = Color.Gray, Location = new Point(1, 0), Visible = false, Cursor = Cursors.IBeam };
-            cueLabel.Click += (s, e) => Focus();
+            // On mouse-down: a quick click under Mono may raise no Click on the label.
+            cueLabel.MouseDown += (s, e) => Focus();
             Controls.Add(cueLabel);
             Enter += GistTextBox_Enter;
             Leave += GistTextBox_Leave;
@@ -278,7 +279,7 @@ namespace RenneLia.CustomControls
         private void GistTextBox_Enter(object sender, EventArgs e)
         {
             textOnEnter = Text;
-            UpdateCue();
+            UpdateCue(true);
             if (PutCursorToEndOnfocus)
                 SelectionStart = Text.Length;
             else
@@ -298,7 +299,7 @@ namespace RenneLia.CustomControls
             if (list != null && !KeepListVisible && IsHandleCreated)
                 BeginInvoke(new Action(() => { if (!list.Focused) HideListData(); }));
             FormatValue();
-            UpdateCue();
+            UpdateCue(false);
             OnLeave?.Invoke(this, new TextBoxOnLeaveEventArgs());
             // Values already typed are checked on leaving; a missing required value waits for Enter or save.
             if (Text.Trim().Length == 0 || IsValid(true))
@@ -434,8 +435,14 @@ namespace RenneLia.CustomControls
 
         private void UpdateCue()
         {
+            UpdateCue(Focused);
+        }
+
+        // Enter and Leave name the focus: under Mono, Focused still tells the old state while they run.
+        private void UpdateCue(bool focused)
+        {
             cueLabel.BackColor = BackColor;
-            cueLabel.Visible = showLabel && !string.IsNullOrEmpty(label) && Text.Length == 0 && !Focused;
+            cueLabel.Visible = showLabel && !string.IsNullOrEmpty(label) && Text.Length == 0 && !focused;
         }
 
         #endregion
