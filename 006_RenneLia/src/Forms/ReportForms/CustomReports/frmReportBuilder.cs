@@ -36,7 +36,9 @@ namespace RenneLia.Forms.ReportForms.CustomReports
             Height = 700;
             StartPosition = FormStartPosition.CenterScreen;
             reportBuilderOperations = new ReportBuilderOperations();
-            lstReports = new ListBox { Dock = DockStyle.Left, Width = 220, DisplayMember = "ReportName" };
+            lstReports = new ListBox { Dock = DockStyle.Left, Width = 220, DisplayMember = "ReportName", FormattingEnabled = true };
+            // ReportName is not browsable, so DisplayMember alone shows the class name.
+            lstReports.Format += (s, e) => e.Value = ((ReportTemplateEntity)e.ListItem).ReportName;
             lstReports.DoubleClick += (s, e) => EditSelected();
             var pnlHeader = new NormalPanel { Dock = DockStyle.Top, Height = 64 };
             txtReportName = new System.Windows.Forms.TextBox { Left = 90, Top = 6, Width = 220 };

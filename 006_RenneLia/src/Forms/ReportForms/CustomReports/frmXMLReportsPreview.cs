@@ -24,7 +24,9 @@ namespace RenneLia.Forms.ReportForms.CustomReports
             Title = "Custom Reports";
             WindowState = FormWindowState.Maximized;
             KeyPreview = true;
-            lstReports = new ListBox { Dock = DockStyle.Left, Width = 260, DisplayMember = "ReportName" };
+            lstReports = new ListBox { Dock = DockStyle.Left, Width = 260, DisplayMember = "ReportName", FormattingEnabled = true };
+            // ReportName is not browsable, so DisplayMember alone shows the class name.
+            lstReports.Format += (s, e) => e.Value = ((ReportTemplateEntity)e.ListItem).ReportName;
             printPreviewControl = new PrintPreviewControl { Dock = DockStyle.Fill, UseAntiAlias = true };
             Controls.Add(printPreviewControl);
             Controls.Add(lstReports);
