@@ -1,6 +1,7 @@
 // Stands in for Oranikle.ReportDesigner.DesignerForm, the RDL report designer. There is no visual
 // designer here: the form says so and lets the given layout files' XML, or one opened or newly
-// created (with the default parameters), be edited and saved.
+// created (with the default parameters), be edited and saved. New and opened layouts start in the
+// company's report-settings folder, where the program keeps its custom layouts.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,6 +10,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
+using RenneLia.Common;
+using RenneLia.Common.Settings;
 
 namespace Oranikle.ReportDesigner
 {
@@ -97,9 +100,24 @@ namespace Oranikle.ReportDesigner
 
         public static List<ReportParm> DefaultParameters { get; set; }
 
+        /// <summary>
+        /// The folder of the layout shown, else the company's folder under the report settings
+        /// (as frmCustomReportPreview keeps the custom invoice), made when missing.
+        /// </summary>
+        string LayoutFolder()
+        {
+            if (files.SelectedTab != null)
+            {
+                return Path.GetDirectoryName((string)files.SelectedTab.Tag);
+            }
+            string folder = Path.Combine(SettingVariables.SystemSettings.ReportSettingPath, GlobalVariables.BusinessId.ToString());
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
         void OpenLayout()
         {
-            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Report layouts (*.rdl;*.rdlc)|*.rdl;*.rdlc|All files (*.*)|*.*" })
+            using (OpenFileDialog dialog = new OpenFileDialog { InitialDirectory = LayoutFolder(), Filter = "Report layouts (*.rdl;*.rdlc)|*.rdl;*.rdlc|All files (*.*)|*.*" })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
@@ -111,7 +129,7 @@ namespace Oranikle.ReportDesigner
 
         void NewLayout()
         {
-            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Report layouts (*.rdl)|*.rdl", DefaultExt = "rdl", FileName = "Report1.rdl" })
+            using (SaveFileDialog dialog = new SaveFileDialog { InitialDirectory = LayoutFolder(), Filter = "Report layouts (*.rdl)|*.rdl", DefaultExt = "rdl", FileName = "Report1.rdl" })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
@@ -163,6 +181,11 @@ namespace Oranikle.ReportDesigner
             try
             {
                 editor.Text = File.ReadAllText(fileName);
+                // An empty layout (a custom invoice with no stored template) opens as a new one.
+                if (editor.Text.Trim().Length == 0)
+                {
+                    editor.Text = NewLayoutXml();
+                }
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
