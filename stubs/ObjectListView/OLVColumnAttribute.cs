@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace BrightIdeasSoftware
@@ -49,6 +50,8 @@ namespace BrightIdeasSoftware
         /// Replaces the list's columns with one OLVColumn per [OLVColumn] property of the type: the aspect is
         /// the property, Name is the attribute's Name (else the property name), Text its Title. Columns are
         /// ordered by DisplayIndex (declaration order where it is absent), then the visible ones are shown.
+        /// A type with no [OLVColumn] property gets a column per public property, titled from its name, as
+        /// ObjectListView's Generator makes them.
         /// </summary>
         public static void GenerateColumns(ObjectListView olv, Type type)
         {
@@ -58,13 +61,16 @@ namespace BrightIdeasSoftware
             }
             var columns = new List<OLVColumn>();
             int declared = 0;
-            foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            PropertyInfo[] properties = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+            bool allProperties = !properties.Any(p => Attribute.IsDefined(p, typeof(OLVColumnAttribute)));
+            foreach (PropertyInfo property in properties)
             {
                 var attribute = (OLVColumnAttribute)Attribute.GetCustomAttribute(property, typeof(OLVColumnAttribute));
-                if (attribute == null)
+                if (attribute == null && !allProperties)
                 {
                     continue;
                 }
+                attribute = attribute ?? new OLVColumnAttribute { Title = Regex.Replace(property.Name.Replace('_', ' '), "(?<=[a-z])(?=[A-Z])", " ") };
                 var column = new OLVColumn
                 {
                     AspectName = property.Name,

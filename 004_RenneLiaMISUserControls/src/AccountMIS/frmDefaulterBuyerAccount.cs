@@ -128,7 +128,7 @@ namespace RenneLia.MISUserControls.AccountMIS
                 // Measured from the current date, not the chosen date, so rows report days idle as
                 // of today. For example, a current date of 10 March and a last transaction on 20
                 // January give 49. "0" rounds away any time-of-day fraction.
-                e.SubItem.Text = (GlobalVariables.CurrentDate - entity.LastTransactionDate).TotalDays.ToString("0");
+                e.SubItem.Text = (GlobalVariables.CurrentDate.Date - entity.LastTransactionDate.Date).TotalDays.ToString("0");
             }
         }
 

@@ -3,6 +3,7 @@
 //  - builds System.Data.SQLite.EF6's provider manifest without its constructor, which calls
 //    SQLiteConnection.ParseConnectionString(string, bool, bool), a method that 2.0.4 replaced (MissingMethodException);
 //  - gives EF the SQL CE store type names and manifest token "4.0" (SqlCeProviderManifest);
+//  - divides decimals as decimals, as SQL CE does (DecimalDivision);
 //  - turns last_rows_affected() (a function only SQLite.Interop defines) into changes() in INSERT/UPDATE;
 //  - creates the tables from the SSDL (CreateDatabase, CreateDatabaseScript, DatabaseExists, DeleteDatabase).
 using System.Collections.Concurrent;
@@ -10,6 +11,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
+using System.Data.Entity.Core.Common.CommandTrees.ExpressionBuilder;
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.SQLite;
 using System.Data.SQLite.EF6;
@@ -40,6 +42,10 @@ namespace System.Data.SqlServerCe
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest manifest, DbCommandTree commandTree)
         {
             SqlCeProviderManifest sqlCeManifest = manifest as SqlCeProviderManifest;
+            if (commandTree is DbQueryCommandTree)
+            {
+                commandTree = DecimalDivision.Rewrite((DbQueryCommandTree)commandTree);
+            }
             DbCommandDefinition definition = Sqlite.CreateCommandDefinition(sqlCeManifest != null ? sqlCeManifest.SqliteManifest : manifest, commandTree);
             if (!(commandTree is DbInsertCommandTree || commandTree is DbUpdateCommandTree))
             {
@@ -163,6 +169,30 @@ namespace System.Data.SqlServerCe
                 dataSource = Path.Combine(directory, dataSource.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
             }
             return dataSource;
+        }
+
+        // SQL CE divides decimal by decimal with a decimal result; SQLite divides two whole values as integers (a numeric
+        // column holds a whole value as INTEGER), so 50 / 250 gives 0. A decimal division's dividend is multiplied by
+        // 1.0, which SQLite computes as REAL, so the quotient keeps its fraction.
+        private sealed class DecimalDivision : DefaultExpressionVisitor
+        {
+            internal static DbQueryCommandTree Rewrite(DbQueryCommandTree tree)
+            {
+                DbExpression query = new DecimalDivision().VisitExpression(tree.Query);
+                return query == tree.Query ? tree : new DbQueryCommandTree(tree.MetadataWorkspace, tree.DataSpace, query, true,
+                    tree.UseDatabaseNullSemantics, tree.DisableFilterOverProjectionSimplificationForCustomFunctions);
+            }
+
+            public override DbExpression Visit(DbArithmeticExpression expression)
+            {
+                DbArithmeticExpression visited = (DbArithmeticExpression)base.Visit(expression);
+                PrimitiveType type = visited.ResultType.EdmType as PrimitiveType;
+                if (visited.ExpressionKind != DbExpressionKind.Divide || type == null || type.PrimitiveTypeKind != PrimitiveTypeKind.Decimal)
+                {
+                    return visited;
+                }
+                return visited.Arguments[0].Multiply(DbExpression.FromDecimal(1.0m)).Divide(visited.Arguments[1]);
+            }
         }
 
         // System.Data.SQLite.EF6's own manifest, built without its constructor: the base

@@ -41,24 +41,22 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
                 // Both ends are inclusive, so a row dated exactly at endDate counts; if endDate is
                 // earlier than startDate nothing matches and the result is empty.
                 var inLedgers = ledgers.Where(w => w.ReferenceDated >= startDate && w.ReferenceDated <= endDate);
-                // Left join on batch: each in-range row is paired with every earlier row of the
-                // same batch, or with null when the batch has no earlier row, so such rows open at
-                // zero.
-                return (from l in inLedgers
-                        join op in outLedgers on l.BatchId equals op.BatchId into ops
-                        from opn in ops.DefaultIfEmpty()
+                // The batches with an in-range row, with every row up to endDate: the earlier rows
+                // feed the opening once each, so a batch without earlier rows opens at zero.
+                return (from l in ledgers.Where(w => w.ReferenceDated <= endDate && inLedgers.Any(i => i.BatchId == w.BatchId))
+                        let opn = l.ReferenceDated < startDate
                         select new
                         {
                             // Products with no manufacturer fall into one group keyed by
                             // Guid.Empty and named "Undefined".
                             MfgId = l.ProductBatch.Product.Manufacturer != null ? l.ProductBatch.Product.Manufacturer.MFDId : Guid.Empty,
                             MfgName = l.ProductBatch.Product.Manufacturer != null ? l.ProductBatch.Product.Manufacturer.MFDName : "Undefined",
-                            OpenQuantity = opn != null ? opn.InwardQuantity - opn.OutwardQuantity : 0,
-                            OpenBulkQuantity = opn != null ? opn.BulkInwardQuantity - opn.BulkOutwardQuantity : 0,
-                            InwardQuantity = l.InwardQuantity,
-                            OutwardQuantity = l.OutwardQuantity,
-                            BulkInwardQuantity = l.BulkInwardQuantity,
-                            BulkOutwardQuantity = l.BulkOutwardQuantity
+                            OpenQuantity = opn ? l.InwardQuantity - l.OutwardQuantity : 0,
+                            OpenBulkQuantity = opn ? l.BulkInwardQuantity - l.BulkOutwardQuantity : 0,
+                            InwardQuantity = opn ? 0 : l.InwardQuantity,
+                            OutwardQuantity = opn ? 0 : l.OutwardQuantity,
+                            BulkInwardQuantity = opn ? 0 : l.BulkInwardQuantity,
+                            BulkOutwardQuantity = opn ? 0 : l.BulkOutwardQuantity
                         } into g
                         group g by new { g.MfgId, g.MfgName }
                             into s
@@ -99,9 +97,8 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
                     // year.
                     var outLedgers = ledgers.Where(w => w.ReferenceDated < startDate);
                     var inLedgers = ledgers.Where(w => w.ReferenceDated >= startDate && w.ReferenceDated <= endDate);
-                    return (from l in inLedgers
-                            join op in outLedgers on l.BatchId equals op.BatchId into ops
-                            from opn in ops.DefaultIfEmpty()
+                    return (from l in ledgers.Where(w => w.ReferenceDated <= endDate && inLedgers.Any(i => i.BatchId == w.BatchId))
+                            let opn = l.ReferenceDated < startDate
                             select new
                             {
                                 // Product name, id, group name and quantity format together form
@@ -110,12 +107,12 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
                                 l.ProductBatch.Product.ProductName,
                                 ProductId = l.ProductBatch.Product.ProductId,
                                 l.ProductBatch.Product.ProductGroup.GroupName,
-                                OpenQuantity = opn != null ? opn.InwardQuantity - opn.OutwardQuantity : 0,
-                                OpenBulkQuantity = opn != null ? opn.BulkInwardQuantity - opn.BulkOutwardQuantity : 0,
-                                InwardQuantity = l.InwardQuantity,
-                                OutwardQuantity = l.OutwardQuantity,
-                                BulkInwardQuantity = l.BulkInwardQuantity,
-                                BulkOutwardQuantity = l.BulkOutwardQuantity,
+                                OpenQuantity = opn ? l.InwardQuantity - l.OutwardQuantity : 0,
+                                OpenBulkQuantity = opn ? l.BulkInwardQuantity - l.BulkOutwardQuantity : 0,
+                                InwardQuantity = opn ? 0 : l.InwardQuantity,
+                                OutwardQuantity = opn ? 0 : l.OutwardQuantity,
+                                BulkInwardQuantity = opn ? 0 : l.BulkInwardQuantity,
+                                BulkOutwardQuantity = opn ? 0 : l.BulkOutwardQuantity,
                                 QuantityFormat = l.ProductBatch.Product.ProductOption != null ? l.ProductBatch.Product.ProductOption.QuantityFormat : "0"
                             } into g
                             group g by new { g.ProductId, g.ProductName, g.GroupName, g.QuantityFormat }
