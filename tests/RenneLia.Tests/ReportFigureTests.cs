@@ -197,6 +197,94 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void TheBuyerCategorizationTilesShowTheirFigures()
+        {
+            Guid buyer = StockTests.AddParty("RF Occasional " + Guid.NewGuid().ToString("N").Substring(0, 6), Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            Guid batchId, godownId;
+            Guid productId = AddProduct("RF Occasional Cup " + buyer.ToString("N").Substring(0, 6), null, 10, 100, out batchId, out godownId);
+            // An Occasional buyer: one bill of 3,000 for 6 pieces.
+            Sell(buyer, productId, batchId, godownId, 6, 500, Dated);
+
+            string count = null;
+            int inked = 0;
+            Ui.InTabWindow(() =>
+            {
+                var report = Open<Control>(WindowManager.WindowInstances.MISBuyerCategorization);
+                var tile = report.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<ctlBuyerCategorization>().Single(t => Ui.Field<Label>(t, "lblLabel").Text == "Occasional");
+                Ui.WaitFor(() => !Ui.Field<System.ComponentModel.BackgroundWorker>(tile, "loadWorker").IsBusy);
+                Application.DoEvents();
+                var figure = Ui.Field<CustomLinkLabel>(tile, "lblBuyerCount");
+                count = figure.Text;
+                // The figure as the tile paints it: its text in the link colour within the label.
+                using (var image = new System.Drawing.Bitmap(figure.Width, figure.Height))
+                {
+                    using (var graphics = System.Drawing.Graphics.FromImage(image))
+                        typeof(Control).GetMethod("OnPaint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(figure, new object[] { new PaintEventArgs(graphics, figure.ClientRectangle) });
+                    for (int x = 0; x < image.Width; x++)
+                        for (int y = 0; y < image.Height; y++)
+                            inked += image.GetPixel(x, y).A > 0 && image.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
+                }
+            });
+
+            Assert.True(int.Parse(count) >= 1);
+            Assert.NotEqual(0, inked);
+        }
+
+        [Fact]
+        public void ACustomersCreditDaysTypedOnItsScreenPutTheBillsDueDateAfterThem()
+        {
+            string name = "RF Credit " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid groupId = new RenneLia.BAL.Masters.AccountMastersBAL.AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetAccountGroupBySystemDefinedId(Enums.AccountGroupSystemIdEnum.SundryDebtors).GroupId;
+            object id = null;
+            string message = null;
+            Ui.Run(() =>
+            {
+                var form = new RenneLia.AccountForms.frmAccount(Enums.AccountTypeEnum.SundryDebtors);
+                form.Show();
+                var control = Ui.Field<RenneLia.AccountControls.ctlAccount>(form, "ctlAccount1");
+                var currency = Ui.Field<ctlGistTextBox>(control, "txtCurrency");
+                Ui.WaitFor(() => currency.ListviewControl != null);
+                Ui.Field<ctlGistTextBox>(control, "txtAccountName").Text = name;
+                Ui.Field<ctlGistTextBox>(control, "txtGroupName").Text = "Sundry Debtors";
+                Ui.Field<ctlGistTextBox>(control, "txtGroupName").SelectedId = groupId;
+                Ui.Field<ctlGistTextBox>(control, "txtAddress1").Text = "3 Market Road";
+                Ui.Field<ctlGistTextBox>(control, "txtPhone1").Text = "020 5550 4321";
+                Ui.Field<ctlGistTextBox>(control, "txtPhone2").Text = "98220 12345";
+                Ui.Field<ctlGistTextBox>(control, "txtOpeningBalance").Text = "0";
+                currency.Focus();
+                Ui.TypeInto(currency, "Indian");
+                Ui.Press(currency, Keys.Enter);
+                var dealer = Ui.Field<ctlGistTextBox>(control, "txtDealerType");
+                dealer.Focus();
+                Ui.TypeInto(dealer, "Unregis");
+                Ui.Press(dealer, Keys.Enter);
+                // The user types 15 into the credit days and moves on.
+                var days = Ui.Field<ctlGistTextBox>(control, "txtCreditDays");
+                days.Focus();
+                Ui.TypeInto(days, "15");
+                Ui.Field<ctlGistTextBox>(control, "txtChargesAfterDue").Focus();
+                Application.DoEvents();
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Application.DoEvents();
+                id = form.Id != null ? form.Id.Id : null;
+                message = Ui.MessageShown(form);
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+            Assert.True(id != null, message);
+            Guid customer = Guid.Parse(id.ToString());
+            Guid batchId, godownId;
+            Guid productId = AddProduct("RF Credit Plate " + customer.ToString("N").Substring(0, 6), null, 10, 100, out batchId, out godownId);
+            Sell(customer, productId, batchId, godownId, 2, 150, Dated.AddDays(-3));
+
+            var bill = new RenneLia.BAL.Reports.PendingBillsReport(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetPendingBillByDueDays(GlobalVariables.YearStartDate, Dated).Single(b => b.AccountId == customer);
+            Assert.Equal(Dated.AddDays(12), bill.DueDate);
+        }
+
+        [Fact]
         public void TheDashboardsGridsShowTheirColumns()
         {
             List<ctlCustomObjectListViewControl> lists = null;

@@ -103,8 +103,46 @@ namespace RenneLia.CustomControls
         }
     }
 
+    /// <summary>
+    /// Under Mono a LinkLabel moves a right-aligned or centred text by its alignment twice (a right-aligned one out of
+    /// sight) and looks for its link there; such a text is drawn in place here, and a click on it follows the link.
+    /// </summary>
     public class CustomLinkLabel : LinkLabel
     {
+        private bool Shifted
+        {
+            get { return ((int)TextAlign & 0x111) == 0; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!Shifted)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            int align = (int)TextAlign;
+            using (Font font = new Font(Font, Font.Style | FontStyle.Underline))
+            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
+            using (Brush back = new SolidBrush(BackColor))
+            using (Brush brush = new SolidBrush(Enabled ? LinkColor : DisabledLinkColor))
+            {
+                format.Alignment = (align & 0x444) != 0 ? StringAlignment.Far : StringAlignment.Center;
+                format.LineAlignment = (align & 0x7) != 0 ? StringAlignment.Near : (align & 0x70) != 0 ? StringAlignment.Center : StringAlignment.Far;
+                e.Graphics.FillRectangle(back, ClientRectangle);
+                e.Graphics.DrawString(Text, font, brush, ClientRectangle, format);
+            }
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (!Shifted || Links.Count == 0 || e.Button != MouseButtons.Left)
+            {
+                base.OnMouseUp(e);
+                return;
+            }
+            OnLinkClicked(new LinkLabelLinkClickedEventArgs(Links[0], e.Button));
+        }
     }
 
     public class CustomTextBox : System.Windows.Forms.TextBox
