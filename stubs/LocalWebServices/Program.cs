@@ -8,6 +8,8 @@
 //    ledger sums to {url}CreateUpdate...
 //  - QuickPayAPIURL, the QuickPay API: 006 frmQuickPaySync POSTs JSON to {url}/Tenant, /Business,
 //    /Year, /User, /Account, /AccountBalance and /Sales.
+//  - GSTAPIURL, the e-invoice / e-way bill API (GstApi.cs), and the AI server's recommendations
+//    (Recommendations.cs), each on its own listener.
 // One HttpListener on the three addresses. Chat messages are kept in memory per business; every
 // other POST is appended as one JSON line to <data folder>/<its path, '/' as '_'>.jsonl, and the
 // sync service's last-update GETs are answered from those lines.
@@ -41,6 +43,10 @@ namespace LocalWebServices
                 settings[(string)setting.Attribute("key")] = (string)setting.Attribute("value");
             }
             Directory.CreateDirectory(args[1]);
+            // The e-invoice / e-way bill API (GstApi.cs) and the AI server's recommendations (Recommendations.cs,
+            // settings from the AI program's config, AI_CONFIG or Gist.AI.exe.config beside this program).
+            GstApi.Start(new Uri(settings["GSTAPIURL"]), args[1]);
+            Recommendations.Start(Environment.GetEnvironmentVariable("AI_CONFIG") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gist.AI.exe.config"));
             new LocalServices(new Uri(settings["MessageAPIURL"]), new Uri(settings["SyncServiceEndPoint"]), new Uri(settings["QuickPayAPIURL"]), args[1]).Run();
             return 0;
         }

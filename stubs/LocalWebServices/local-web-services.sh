@@ -1,16 +1,18 @@
 #!/bin/bash
-# Stands in for the program's remote message, sync and QuickPay services (App.config's MessageAPIURL,
-# SyncServiceEndPoint and QuickPayAPIURL): runs LocalWebServices.exe (this folder, built with the
+# Stands in for the program's remote message, sync, QuickPay and GST API services (App.config's MessageAPIURL,
+# SyncServiceEndPoint, QuickPayAPIURL and GSTAPIURL) and the AI server's recommendations: runs LocalWebServices.exe (this folder, built with the
 # solution) under Mono in the background, listening on the three addresses the config names.
 #
 #   local-web-services.sh start   builds the server if missing, starts it, waits until it answers
 #   local-web-services.sh stop    stops the server this script started
 #
 # Settings (environment, with defaults): WEB_SERVICES_CONFIG=006_RenneLia/App.config (the addresses),
+# AI_CONFIG=005_RenneLiaAI/App.config (AIHost and AIUserId of the recommendations, on port 80: needs root),
 # WEB_SERVICES_STATE=${TMPDIR:-/tmp}/local-web-services (pid file, log, and the posts in data/).
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
 CONFIG="${WEB_SERVICES_CONFIG:-$HERE/../../006_RenneLia/App.config}"
+export AI_CONFIG="${AI_CONFIG:-$HERE/../../005_RenneLiaAI/App.config}"
 STATE="${WEB_SERVICES_STATE:-${TMPDIR:-/tmp}/local-web-services}"
 EXE="$HERE/bin/Debug/net48/LocalWebServices.exe"
 
