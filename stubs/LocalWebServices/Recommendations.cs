@@ -37,9 +37,22 @@ namespace LocalWebServices
 
         /// <summary>
         /// Answers on http://{AIHost}/recommendations/ in the background, from the uploads of the
-        /// AI program's config's SFTP user.
+        /// AI program's config's SFTP user. Port 80 needs root: when it can't be had, the other
+        /// services still run.
         /// </summary>
         public static void Start(string aiConfig)
+        {
+            try
+            {
+                Listen(aiConfig);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("Recommendations not started: {0}", ex.Message);
+            }
+        }
+
+        static void Listen(string aiConfig)
         {
             var settings = XDocument.Load(aiConfig).Descendants("appSettings").Elements("add")
                 .ToDictionary(s => (string)s.Attribute("key"), s => (string)s.Attribute("value"));
