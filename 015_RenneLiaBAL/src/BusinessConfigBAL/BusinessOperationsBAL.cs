@@ -760,6 +760,8 @@ namespace RenneLia.BAL.BusinessConfigBAL
                 }
                 estimate.EnableEstimateOption = enableEstimateOption;
                 estimate.EstimatePassword = estimatePassword;
+                // The login window's estimate list (CompanySqlHelperBAL.GetAllBusiness) reads the business's own flag.
+                DataEntity.BusinessConfigurations.Where(w => w.BusinessId == businessId).First().EnableEstimate = enableEstimateOption;
                 SaveChanges(MethodBase.GetCurrentMethod());
                 return true;
             }
