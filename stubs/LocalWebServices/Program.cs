@@ -41,6 +41,8 @@ namespace LocalWebServices
                 settings[(string)setting.Attribute("key")] = (string)setting.Attribute("value");
             }
             Directory.CreateDirectory(args[1]);
+            Orders.Read(settings, args[1]);
+            AddIns.Read(settings);
             new LocalServices(new Uri(settings["MessageAPIURL"]), new Uri(settings["SyncServiceEndPoint"]), new Uri(settings["QuickPayAPIURL"]), args[1]).Run();
             return 0;
         }
@@ -84,7 +86,7 @@ namespace LocalWebServices
         {
             using (var listener = new HttpListener())
             {
-                foreach (string prefix in new[] { messageUrl, syncUrl, quickPayUrl }.Select(s => s.GetLeftPart(UriPartial.Authority) + "/").Distinct())
+                foreach (string prefix in new[] { messageUrl, syncUrl, quickPayUrl, Orders.Url, AddIns.Url }.Where(s => s != null).Select(s => s.GetLeftPart(UriPartial.Authority) + "/").Distinct())
                 {
                     listener.Prefixes.Add(prefix);
                 }
@@ -120,6 +122,10 @@ namespace LocalWebServices
         {
             Uri url = context.Request.Url;
             bool isPost = context.Request.HttpMethod == "POST";
+            if (Orders.Answer(context) || AddIns.Answer(context))
+            {
+                return;
+            }
             string body = null;
             if (isPost)
             {

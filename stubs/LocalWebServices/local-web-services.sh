@@ -26,6 +26,7 @@ start_server()
 {
     [ -f "$EXE" ] || dotnet build "$HERE/LocalWebServices.csproj" -nologo -v q -clp:ErrorsOnly
     mkdir -p "$STATE/data"
+    [ -f "$STATE/data/Orders.json" ] || cp "$HERE/Orders.sample.json" "$STATE/data/Orders.json"
     stop_server
     mono "$EXE" "$CONFIG" "$STATE/data" >"$STATE/server.log" 2>&1 &
     echo $! > "$STATE/server.pid"

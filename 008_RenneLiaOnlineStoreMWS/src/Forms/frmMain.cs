@@ -144,7 +144,10 @@ namespace RenneLia.OnlineStore.MWS.Forms
         #region utilities
         private void btnConfigure_Click(object sender, EventArgs e)
         {
-            ShowConfigurationForm();
+            if (ShowConfigurationForm() == DialogResult.OK)
+            {
+                LoadSavedConfiguration();
+            }
         }
 
         private DialogResult ShowConfigurationForm()

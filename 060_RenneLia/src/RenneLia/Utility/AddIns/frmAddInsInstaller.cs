@@ -142,7 +142,7 @@ namespace RenneLia.Utility.AddIns
             {
                 string fileXml = string.Empty;
                 client.UseDefaultCredentials = true;
-                fileXml = client.DownloadString("http://download.plugins.example/plugins/LorraDorPlugins.xml");
+                fileXml = client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["AddInsPluginListURL"] ?? "http://download.plugins.example/plugins/LorraDorPlugins.xml");
                 if (!string.IsNullOrEmpty(fileXml))
                 {
                     byte[] bytes = System.Text.Encoding.UTF8.GetBytes(fileXml);
