@@ -11,6 +11,7 @@
 // One HttpListener on the three addresses. Chat messages are kept in memory per business; every
 // other POST is appended as one JSON line to <data folder>/<its path, '/' as '_'>.jsonl, and the
 // sync service's last-update GETs are answered from those lines.
+// Orders.cs and AddIns.cs serve the online store's orders (MWSOrdersServiceURL) and the add-ins list (AddInsPluginListURL).
 //
 //   mono LocalWebServices.exe <App.config holding the three settings> <data folder>
 using System;
