@@ -13,6 +13,7 @@
 // One HttpListener on the three addresses. Chat messages are kept in memory per business; every
 // other POST is appended as one JSON line to <data folder>/<its path, '/' as '_'>.jsonl, and the
 // sync service's last-update GETs are answered from those lines.
+// Orders.cs and AddIns.cs serve the online store's orders (MWSOrdersServiceURL) and the add-ins list (AddInsPluginListURL).
 //
 //   mono LocalWebServices.exe <App.config holding the three settings> <data folder>
 using System;
@@ -47,6 +48,8 @@ namespace LocalWebServices
             // settings from the AI program's config, AI_CONFIG or Gist.AI.exe.config beside this program).
             GstApi.Start(new Uri(settings["GSTAPIURL"]), args[1]);
             Recommendations.Start(Environment.GetEnvironmentVariable("AI_CONFIG") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gist.AI.exe.config"));
+            Orders.Read(settings, args[1]);
+            AddIns.Read(settings);
             new LocalServices(new Uri(settings["MessageAPIURL"]), new Uri(settings["SyncServiceEndPoint"]), new Uri(settings["QuickPayAPIURL"]), args[1]).Run();
             return 0;
         }
@@ -90,7 +93,7 @@ namespace LocalWebServices
         {
             using (var listener = new HttpListener())
             {
-                foreach (string prefix in new[] { messageUrl, syncUrl, quickPayUrl }.Select(s => s.GetLeftPart(UriPartial.Authority) + "/").Distinct())
+                foreach (string prefix in new[] { messageUrl, syncUrl, quickPayUrl, Orders.Url, AddIns.Url }.Where(s => s != null).Select(s => s.GetLeftPart(UriPartial.Authority) + "/").Distinct())
                 {
                     listener.Prefixes.Add(prefix);
                 }
@@ -126,6 +129,10 @@ namespace LocalWebServices
         {
             Uri url = context.Request.Url;
             bool isPost = context.Request.HttpMethod == "POST";
+            if (Orders.Answer(context) || AddIns.Answer(context))
+            {
+                return;
+            }
             string body = null;
             if (isPost)
             {
