@@ -212,6 +212,9 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                     CreatedFromExternalModule = createdFromExternalModule,
                     CreatedOn = DateTime.Now,
                     CreatedBy = UserId,
+                    // As the account screen's save stamps an account, so the web sync sends it.
+                    UpdatedOn = DateTime.Now,
+                    UpdatedBy = UserId,
                     ECommerceGSTIN = ecomGSTIN,
                     IsActive = isActive
                 };
