@@ -208,6 +208,12 @@ namespace RenneLia.SalesUserControls
                 SalesOperationsSqlHelperBAL _salesOperationsSqlHelper = new SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
                 Id = _salesOperationsSqlHelper.AddSales(salesEntity);
             }
+            // The sale's alert is queued when e-mail or WhatsApp is set up and sales alerts are on,
+            // as the older sales screen asked of its BAL.
+            if ((SettingVariables.AlertSetting.EmailConfigured || SettingVariables.AlertSetting.WhatsAppConfigured) && SettingVariables.AlertSetting.DeliveryOptions.SalesInvoice)
+            {
+                new RenneLia.Alerts.AlertBusinessLayer.MessageOperations().AddSalesAlertMessage(Id);
+            }
         }
 
         private void backgroundWorkerSave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

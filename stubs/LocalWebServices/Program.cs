@@ -41,6 +41,8 @@ namespace LocalWebServices
                 settings[(string)setting.Attribute("key")] = (string)setting.Attribute("value");
             }
             Directory.CreateDirectory(args[1]);
+            // The alert e-mails' mail server (MailServer.cs) on MAIL_SERVER_PORT (2525), its mails under <data folder>/mail.
+            new System.Threading.Thread(new MailServer(int.Parse(Environment.GetEnvironmentVariable("MAIL_SERVER_PORT") ?? "2525"), Path.Combine(args[1], "mail")).Run) { IsBackground = true }.Start();
             new LocalServices(new Uri(settings["MessageAPIURL"]), new Uri(settings["SyncServiceEndPoint"]), new Uri(settings["QuickPayAPIURL"]), args[1]).Run();
             return 0;
         }

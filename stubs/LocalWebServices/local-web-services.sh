@@ -7,7 +7,8 @@
 #   local-web-services.sh stop    stops the server this script started
 #
 # Settings (environment, with defaults): WEB_SERVICES_CONFIG=006_RenneLia/App.config (the addresses),
-# WEB_SERVICES_STATE=${TMPDIR:-/tmp}/local-web-services (pid file, log, and the posts in data/).
+# WEB_SERVICES_STATE=${TMPDIR:-/tmp}/local-web-services (pid file, log, and the posts in data/),
+# MAIL_SERVER_PORT=2525 (the alert e-mails' SMTP receiver on 127.0.0.1; its mails in data/mail/).
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
 CONFIG="${WEB_SERVICES_CONFIG:-$HERE/../../006_RenneLia/App.config}"
@@ -32,7 +33,7 @@ start_server()
     port=$(sed -n 's/.*key="QuickPayAPIURL" value="[a-z]*:\/\/[^:\/]*:\([0-9]*\).*/\1/p' "$CONFIG")
     for i in $(seq 1 100); do
         if (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
-            echo "Local web services up (see $STATE/server.log); posts land in $STATE/data/"
+            echo "Local web services up (see $STATE/server.log); posts land in $STATE/data/, mails sent to 127.0.0.1:${MAIL_SERVER_PORT:-2525} in $STATE/data/mail/"
             return 0
         fi
         sleep 0.1
