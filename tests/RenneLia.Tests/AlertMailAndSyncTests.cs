@@ -97,7 +97,8 @@ namespace RenneLia.Tests
             new AlertMessagePublisher().PublishMessages();
 
             Assert.DoesNotContain(new MessageOperations().GetUndeliveredMessages(), m => m.MessageId == queued.MessageId);
-            string mail = Directory.GetFiles(Path.Combine(LocalWebServer.DataFolder, "mail"), "*.eml").Select(File.ReadAllText)
+            // Only this run's mails: the server's data folder outlives the test database.
+            string mail = Directory.GetFiles(Path.Combine(LocalWebServer.DataFolder, "mail"), "*.eml").Where(f => File.GetLastWriteTime(f) >= queued.AlertDate.AddSeconds(-1)).Select(File.ReadAllText)
                 .Single(m => m.Contains("X-Envelope-To: " + email) && m.Contains("Sales Invoice# " + number));
             Assert.Contains("X-Envelope-From: alerts@shreetraders.test", mail);
             Assert.Contains("Alert Mail Copper Kettle Qty:2", mail);

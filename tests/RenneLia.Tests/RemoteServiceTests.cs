@@ -57,7 +57,10 @@ namespace RenneLia.Tests
         public void Dispose()
         {
             if (server != null && !server.HasExited)
+            {
                 server.Kill();
+                server.WaitForExit();
+            }
         }
     }
 
