@@ -238,5 +238,38 @@ namespace RenneLia.Tests
             Assert.StartsWith("Pune, " + state, cityState);
             Assert.Equal("Bag", shownUnit);
         }
+
+        [Fact]
+        public void F5OnASavedPurchaseOrderOpensItsPreviewAgain()
+        {
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Print Order Steel Pipe", 0, 45, out batchId, out godownId);
+            Guid supplier = StockTests.AddParty("Print Order Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+            string shown = null;
+            Ui.InTabWindow(() =>
+            {
+                Func<frmPurchaseOrderPreview> preview = () => Application.OpenForms.OfType<frmPurchaseOrderPreview>()
+                    .Concat(UIGlobalVariables.Window.Tabs.Select(t => t.Content).OfType<frmPurchaseOrderPreview>()).FirstOrDefault(f => !f.IsDisposed);
+                var form = (RenneLia.Forms.InventoryForms.OrderForms.frmPurchaseOrder)WindowManager.OpenWindow(WindowManager.WindowInstances.PurchaseOrder, true);
+                Ui.Field<ComboBox>(form, "cboSupplier").SelectedValue = supplier;
+                var grid = Ui.Field<DataGridView>(form, "gridItems");
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells[Ui.Field<DataGridViewColumn>(form, "colProduct").Index].Value = productId;
+                row.Cells[Ui.Field<DataGridViewColumn>(form, "colQuantity").Index].Value = "10";
+                row.Cells[Ui.Field<DataGridViewColumn>(form, "colRate").Index].Value = "45";
+                Ui.Field<SaveButton>(form, "btnSave").PerformClick();
+                // The saved order opens in its preview; that one is closed and F5 opens it again.
+                Ui.WaitFor(() => preview() != null);
+                preview().Close();
+                Ui.WaitFor(() => preview() == null);
+                Ui.Press(form, Keys.F5);
+                Ui.WaitFor(() => preview() != null);
+                shown = Shown(preview());
+                form.DonotConfirmForClose = true;
+            });
+            Assert.Contains("Print Order Supplier", shown);
+            Assert.Contains("Print Order Steel Pipe", shown);
+            Assert.Contains("450", shown);
+        }
     }
 }

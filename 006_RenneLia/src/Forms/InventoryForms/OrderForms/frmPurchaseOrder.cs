@@ -132,6 +132,14 @@ namespace RenneLia.Forms.InventoryForms.OrderForms
             base.PrintPreview();
         }
 
+        protected override void Print()
+        {
+            // F5 opens the preview of the order loaded or just saved.
+            if (this.Id != null)
+                PrintPreview();
+            base.Print();
+        }
+
         private void ClearEntry()
         {
             orderId = null;
