@@ -224,6 +224,12 @@ namespace Microsoft.Reporting.WinForms
                     page.ImportRow(row);
                 }
             }
+            // Mono's grid keeps the first column it was scrolled to across a rebinding and fails on a
+            // table with fewer columns; the current cell at the first column scrolls it back first.
+            if (grid.Rows.Count > 0 && grid.Columns.Count > 0)
+            {
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+            }
             grid.DataSource = page;
             lblPage.Text = string.Format("Page {0} of {1}", pageIndex + 1, pageCount);
             btnFirst.Enabled = btnPrevious.Enabled = pageIndex > 0;
