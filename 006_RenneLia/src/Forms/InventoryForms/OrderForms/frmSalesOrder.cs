@@ -107,6 +107,13 @@ namespace RenneLia.Forms.InventoryForms.OrderForms
             frmOrder.PrintInvoice(Guid.Parse(this.Id.Id.ToString()));
             base.PrintPreview();
         }
+        protected override void Print()
+        {
+            // F5 opens the preview of the order loaded or just saved.
+            if (this.Id != null)
+                PrintPreview();
+            base.Print();
+        }
         private void frmSalesOrder_FormClosed(object sender, FormClosedEventArgs e)
         {
             WindowManager.WindowClosed(WindowManager.WindowInstances.SalesOrder);
