@@ -61,12 +61,12 @@ namespace LocalWebServices
                         new XElement("FileName", FileName),
                         new XElement("RunAfterInstall", "false"),
                         new XElement("DownloadUrl", zip.AbsoluteUri)));
-                Respond(context, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(new XDocument(list).ToString()));
+                LocalServices.Respond(context, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(new XDocument(list).ToString()));
                 return true;
             }
             if (request.AbsolutePath == zip.AbsolutePath)
             {
-                Respond(context, "application/zip", Zip());
+                LocalServices.Respond(context, 200, "application/zip", Zip());
                 return true;
             }
             return false;
@@ -87,13 +87,5 @@ namespace LocalWebServices
             }
         }
 
-        static void Respond(HttpListenerContext context, string contentType, byte[] bytes)
-        {
-            context.Response.StatusCode = 200;
-            context.Response.ContentType = contentType;
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
-        }
     }
 }

@@ -70,12 +70,12 @@ namespace LocalWebServices
                         answer = Answer(context.Request);
                     }
                     Console.WriteLine("{0} {1}: {2}", context.Request.HttpMethod, context.Request.Url.AbsolutePath, answer == null ? "404" : (string)answer["status_desc"]);
-                    Respond(context, answer == null ? 404 : 200, answer == null ? string.Empty : answer.ToString(Formatting.None));
+                    LocalServices.Respond(context, answer == null ? 404 : 200, answer == null ? string.Empty : answer.ToString(Formatting.None));
                 }
                 catch (Exception ex)
                 {
                     Console.Error.WriteLine("{0} {1}: {2}", context.Request.HttpMethod, context.Request.Url, ex);
-                    Respond(context, 500, ex.Message);
+                    LocalServices.Respond(context, 500, ex.Message);
                 }
             }
         }
@@ -294,14 +294,5 @@ namespace LocalWebServices
             return new JObject { { "status_cd", "0" }, { "status_desc", description } };
         }
 
-        static void Respond(HttpListenerContext context, int status, string body)
-        {
-            byte[] bytes = Encoding.UTF8.GetBytes(body);
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json; charset=utf-8";
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
-        }
     }
 }

@@ -66,12 +66,7 @@ namespace LocalWebServices
                     }
                 }
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(new XDocument(new XElement("ListOrdersResult", orders)).ToString());
-            context.Response.StatusCode = 200;
-            context.Response.ContentType = "text/xml; charset=utf-8";
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            LocalServices.Respond(context, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(new XDocument(new XElement("ListOrdersResult", orders)).ToString()));
             return true;
         }
 

@@ -281,11 +281,18 @@ namespace LocalWebServices
             return string.Format("{{\"BusinessId\":\"{0}\",\"UpdatedOn\":\"{1}\"}}", businessId, latest.Replace("/", "\\/"));
         }
 
-        static void Respond(HttpListenerContext context, int status, string body)
+        internal static void Respond(HttpListenerContext context, int status, string body)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(body);
+            Respond(context, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(body));
+        }
+
+        /// <summary>
+        /// Every service's answer: the status, the content and its type, then the response closed.
+        /// </summary>
+        internal static void Respond(HttpListenerContext context, int status, string contentType, byte[] bytes)
+        {
             context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json; charset=utf-8";
+            context.Response.ContentType = contentType;
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();

@@ -74,23 +74,23 @@ namespace LocalWebServices
                     string[] path = context.Request.Url.AbsolutePath.Trim('/').Split('/');
                     if (path.Length != 4 || (path[1] != "SimilarItemRecommendations" && path[1] != "PopularityItemRecommendations"))
                     {
-                        Respond(context, 404, string.Empty);
+                        LocalServices.Respond(context, 404, string.Empty);
                         continue;
                     }
                     List<string[]> lines = SalesLines(Guid.ParseExact(path[2], "N"));
                     if (lines == null)
                     {
-                        Respond(context, 404, "No sales uploaded for this business.");
+                        LocalServices.Respond(context, 404, "No sales uploaded for this business.");
                         continue;
                     }
                     Guid customerId = Guid.Parse(path[3]);
                     var scores = path[1] == "SimilarItemRecommendations" ? Similar(lines, customerId) : Popular(lines);
-                    Respond(context, 200, DataFrameJson(scores));
+                    LocalServices.Respond(context, 200, DataFrameJson(scores));
                 }
                 catch (Exception ex)
                 {
                     Console.Error.WriteLine("{0}: {1}", context.Request.Url, ex);
-                    Respond(context, 500, ex.Message);
+                    LocalServices.Respond(context, 500, ex.Message);
                 }
             }
         }
@@ -142,14 +142,5 @@ namespace LocalWebServices
             return JsonConvert.SerializeObject(frame.ToString(Formatting.None)) + "\n";
         }
 
-        static void Respond(HttpListenerContext context, int status, string body)
-        {
-            byte[] bytes = Encoding.UTF8.GetBytes(body);
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json; charset=utf-8";
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
-        }
     }
 }
