@@ -158,7 +158,7 @@ namespace RenneLia.Tests
                 Assert.Equal(invoiceNumber, b2b.Cell(5, 3).GetString());
                 Assert.Equal(Dated.ToString("dd-MMM-yyyy"), b2b.Cell(5, 4).GetString());
                 Assert.Equal(1180d, b2b.Cell(5, 5).GetDouble());
-                Assert.Equal("Maharashtra", b2b.Cell(5, 6).GetString(), StringComparer.OrdinalIgnoreCase);
+                Assert.Equal("27-Maharashtra", b2b.Cell(5, 6).GetString());
                 Assert.Equal(18d, b2b.Cell(5, 11).GetDouble());
                 Assert.Equal(1000d, b2b.Cell(5, 12).GetDouble());
                 // Only the one sale of the month.

@@ -44,8 +44,8 @@ namespace RenneLia.BAL.Reports
 
         /// <summary>
         /// Day-wise inward, outward and closing stock of one product from startDate to endDate;
-        /// openingBalance is the stock before startDate in the year. Closing values use the last
-        /// purchase and sales rates seen up to that day.
+        /// openingBalance is the stock before startDate in the year. Closing values are the stock
+        /// summary's of that day, and the rates those values per unit of closing stock.
         /// </summary>
         public List<ProductDailySummaryReportEntity> GetProductStockDailySummary(Guid productId, DateTime startDate, DateTime endDate, out decimal openingBalance)
         {
@@ -55,8 +55,6 @@ namespace RenneLia.BAL.Reports
                     && w.ReferenceDated <= endDate).ToList();
                 var opening = rows.Where(w => w.ReferenceDated < startDate).ToList();
                 openingBalance = opening.Sum(s => s.InwardQuantity - s.OutwardQuantity);
-                decimal purchaseRate = opening.Where(w => w.PurchaseRate.HasValue).Select(s => s.PurchaseRate.Value).LastOrDefault();
-                decimal salesRate = opening.Where(w => w.SalesRate.HasValue).Select(s => s.SalesRate.Value).LastOrDefault();
                 decimal closing = openingBalance;
                 var result = new List<ProductDailySummaryReportEntity>();
                 foreach (var day in rows.Where(w => w.ReferenceDated >= startDate).OrderBy(o => o.ReferenceDated).ThenBy(t => t.SerialNumber).GroupBy(g => g.ReferenceDated.Date))
@@ -64,8 +62,8 @@ namespace RenneLia.BAL.Reports
                     decimal inward = day.Sum(s => s.InwardQuantity);
                     decimal outward = day.Sum(s => s.OutwardQuantity);
                     closing += inward - outward;
-                    purchaseRate = day.Where(w => w.PurchaseRate.HasValue).Select(s => s.PurchaseRate.Value).DefaultIfEmpty(purchaseRate).Last();
-                    salesRate = day.Where(w => w.SalesRate.HasValue).Select(s => s.SalesRate.Value).DefaultIfEmpty(salesRate).Last();
+                    var stock = GetSummarisedProductStock(null, startDate, day.Max(m => m.ReferenceDated)).Where(w => w.ProductId == productId).ToList();
+                    decimal purchaseValue = stock.Sum(s => s.StockPurchaseValue), salesValue = stock.Sum(s => s.StockSalesValue);
                     result.Add(new ProductDailySummaryReportEntity
                     {
                         ProductId = productId,
@@ -73,10 +71,10 @@ namespace RenneLia.BAL.Reports
                         InwardStock = inward,
                         OutwardStock = outward,
                         ClosingStock = closing,
-                        PurchaseRate = purchaseRate,
-                        SalesRate = salesRate,
-                        ClosingStockPurchaseValue = closing * purchaseRate,
-                        ClosingStockSalesValue = closing * salesRate,
+                        PurchaseRate = closing != 0 ? purchaseValue / closing : 0,
+                        SalesRate = closing != 0 ? salesValue / closing : 0,
+                        ClosingStockPurchaseValue = purchaseValue,
+                        ClosingStockSalesValue = salesValue,
                         VoucherAmount = day.Sum(s => s.Amount ?? 0)
                     });
                 }

@@ -191,7 +191,7 @@ namespace RenneLia.Reports.BAL.MISReportBL
         /// <summary>
         /// Puts the buyers of the period into the category whose ranges they fall in: months with a
         /// purchase, invoices, distinct products, amount and quantity. A range whose upper bound
-        /// is zero has no upper bound.
+        /// is zero has no upper bound. Never holds the buyers (customers) with no sale in the period.
         /// </summary>
         public BuyerCategorizationSummaryMISEntity GetBuyerCategorization(DateTime startDate, DateTime endDate, BuyerCategorizationSettingEntity setting)
         {
@@ -215,6 +215,19 @@ namespace RenneLia.Reports.BAL.MISReportBL
                         s.Quantity,
                         s.LineItemAmount
                     }).ToList();
+
+                if (setting.BuyerCategory == (short)BuyerCategoryEnum.Never)
+                {
+                    short customer = (short)AccountTypeEnum.Customer;
+                    var buyerIds = new HashSet<Guid>(lines.Select(s => s.BuyerId));
+                    var never = DataEntity.Accounts.Where(w => w.BusinessId == BusinessId && w.AccountTypeId == customer).ToList().Where(w => !buyerIds.Contains(w.AccountId)).ToList();
+                    return new BuyerCategorizationSummaryMISEntity
+                    {
+                        BuyerCategoryType = setting.BuyerCategory,
+                        BuyerCount = never.Count,
+                        BuyerCategorizationDetail = never.Select(s => new BuyerCategorizationMISEntity { BuyerId = s.AccountId, BuyerName = s.AccountName }).OrderBy(o => o.BuyerName).ToList()
+                    };
+                }
 
                 Func<decimal, decimal, decimal, bool> inRange = (value, from, till) => value >= from && (till <= 0 || value <= till);
                 var buyers = lines.GroupBy(g => g.BuyerId).Where(b =>

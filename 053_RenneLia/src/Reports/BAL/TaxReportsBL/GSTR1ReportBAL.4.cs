@@ -25,6 +25,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
             public string GSTIN { get; set; }
             public string AccountName { get; set; }
             public string StateName { get; set; }
+            public int? StateId { get; set; }
             public short? CountryId { get; set; }
             public bool IsInterstate { get; set; }
             public bool IsReverseCharge { get; set; }
@@ -66,6 +67,8 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         AccountName = s.Sale.Account.AccountName,
                         StateName = s.Sale.SalesAccountAddress != null && s.Sale.SalesAccountAddress.State != null ? s.Sale.SalesAccountAddress.State.StateName
                             : s.Sale.Account.AccountMailingAddress != null && s.Sale.Account.AccountMailingAddress.State != null ? s.Sale.Account.AccountMailingAddress.State.StateName : null,
+                        StateId = s.Sale.SalesAccountAddress != null && s.Sale.SalesAccountAddress.State != null ? (int?)s.Sale.SalesAccountAddress.State.StateId
+                            : s.Sale.Account.AccountMailingAddress != null && s.Sale.Account.AccountMailingAddress.State != null ? (int?)s.Sale.Account.AccountMailingAddress.State.StateId : null,
                         CountryId = s.Sale.Account.AccountMailingAddress != null ? s.Sale.Account.AccountMailingAddress.CountryId : null,
                         IsInterstate = s.Sale.IsIntrastateSales.HasValue && s.Sale.IsIntrastateSales.Value,
                         IsReverseCharge = s.Sale.IsGSTReverseCharge,
@@ -93,6 +96,8 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         AccountName = s.SalesReturn.Account.AccountName,
                         StateName = s.SalesReturn.SalesReturnAccountAddress != null && s.SalesReturn.SalesReturnAccountAddress.State != null ? s.SalesReturn.SalesReturnAccountAddress.State.StateName
                             : s.SalesReturn.Account.AccountMailingAddress != null && s.SalesReturn.Account.AccountMailingAddress.State != null ? s.SalesReturn.Account.AccountMailingAddress.State.StateName : null,
+                        StateId = s.SalesReturn.SalesReturnAccountAddress != null && s.SalesReturn.SalesReturnAccountAddress.State != null ? (int?)s.SalesReturn.SalesReturnAccountAddress.State.StateId
+                            : s.SalesReturn.Account.AccountMailingAddress != null && s.SalesReturn.Account.AccountMailingAddress.State != null ? (int?)s.SalesReturn.Account.AccountMailingAddress.State.StateId : null,
                         CountryId = s.SalesReturn.Account.AccountMailingAddress != null ? s.SalesReturn.Account.AccountMailingAddress.CountryId : null,
                         IsInterstate = s.SalesReturn.IsInterstate.HasValue && s.SalesReturn.IsInterstate.Value,
                         ReasonId = s.SalesReturn.ReturnReasonId,
@@ -105,9 +110,10 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         SGST = s.SGSTAmount ?? (s.SalesReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2)
                     }).ToList();
 
-                foreach (var line in sales.Concat(returns).Where(w => string.IsNullOrEmpty(w.StateName)))
+                // The place of supply as GST returns write it, the state's GST code (its id) and name: "27-Maharashtra".
+                foreach (var line in sales.Concat(returns))
                 {
-                    line.StateName = businessState;
+                    line.StateName = string.IsNullOrEmpty(line.StateName) ? stateId.ToString("00") + "-" + businessState : line.StateId.Value.ToString("00") + "-" + line.StateName;
                 }
                 Func<GSTR1Line, bool> domestic = line => countryId == 0 || !line.CountryId.HasValue || line.CountryId.Value == countryId;
                 Func<GSTR1Line, bool> registered = line => !string.IsNullOrWhiteSpace(line.GSTIN);

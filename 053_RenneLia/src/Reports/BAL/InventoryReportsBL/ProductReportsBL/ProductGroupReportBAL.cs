@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RenneLia.BAL.Reports;
 using RenneLia.BusinessLayer;
 using RenneLia.Reports.ListView.Entities;
 
@@ -24,8 +25,6 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
             public DateTime Dated { get; set; }
             public decimal Inward { get; set; }
             public decimal Outward { get; set; }
-            public decimal PurchaseRate { get; set; }
-            public decimal SalesRate { get; set; }
             public decimal Amount { get; set; }
         }
 
@@ -48,26 +47,25 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
                 Dated = s.ReferenceDated,
                 Inward = s.InwardQuantity + s.BulkInwardQuantity * s.Product.UnitConversionRate,
                 Outward = s.OutwardQuantity + s.BulkOutwardQuantity * s.Product.UnitConversionRate,
-                PurchaseRate = s.PurchaseRate ?? s.ProductBatch.PurchaseRate,
-                SalesRate = s.SalesRate ?? s.ProductBatch.SalesRate,
                 Amount = s.Amount ?? 0
             }).ToList();
         }
 
         /// <summary>
         /// One row per product group with its inward, outward and closing stock for the year, the
-        /// closing stock valued at the group's average purchase and sales rates.
+        /// closing stock valued as the stock summary values it; the rates are that value per unit.
         /// </summary>
         public List<ProductGroupSummaryReportEntity> GetGroupStockSummary()
         {
+            var stock = new ProductReportBAL(UserId, BusinessId, YearId).GetSummarisedProductStock();
             using (InitDataEntity())
             {
                 return GetRows(null, null).GroupBy(g => new { g.GroupId, g.GroupName })
                     .Select(s =>
                     {
                         var closing = s.Sum(m => m.Inward - m.Outward);
-                        var purchaseRate = s.Average(m => m.PurchaseRate);
-                        var salesRate = s.Average(m => m.SalesRate);
+                        var purchaseValue = stock.Where(w => w.ProductGroupId == s.Key.GroupId).Sum(m => m.StockPurchaseValue);
+                        var salesValue = stock.Where(w => w.ProductGroupId == s.Key.GroupId).Sum(m => m.StockSalesValue);
                         return new ProductGroupSummaryReportEntity
                         {
                             GroupId = s.Key.GroupId,
@@ -75,10 +73,10 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
                             InwardStock = s.Sum(m => m.Inward),
                             OutwardStock = s.Sum(m => m.Outward),
                             ClosingStock = closing,
-                            PurchaseRate = purchaseRate,
-                            SalesRate = salesRate,
-                            ClosingStockPurchaseValue = closing * purchaseRate,
-                            ClosingStockSalesValue = closing * salesRate,
+                            PurchaseRate = closing != 0 ? purchaseValue / closing : 0,
+                            SalesRate = closing != 0 ? salesValue / closing : 0,
+                            ClosingStockPurchaseValue = purchaseValue,
+                            ClosingStockSalesValue = salesValue,
                             VoucherAmount = s.Sum(m => m.Amount)
                         };
                     }).OrderBy(o => o.GroupName).ToList();
@@ -87,24 +85,32 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
 
         /// <summary>
         /// One row per day of the range with stock movement in the group. The opening balance is
-        /// the group's stock before the start date; the caller runs the closing balance.
+        /// the group's stock before the start date; the caller runs the closing balance and values
+        /// it at the rates, which are the stock summary's value of the day's closing stock per unit.
         /// </summary>
         public List<ProductGroupDailySummaryReportEntity> GetGroupStockDailySummary(Guid groupId, DateTime startDate, DateTime endDate, out decimal openingBalance)
         {
+            var products = new ProductReportBAL(UserId, BusinessId, YearId);
             using (InitDataEntity())
             {
                 var rows = GetRows(groupId, endDate);
-                openingBalance = rows.Where(w => w.Dated < startDate).Sum(m => m.Inward - m.Outward);
-                return rows.Where(w => w.Dated >= startDate).GroupBy(g => g.Dated.Date)
-                    .Select(s => new ProductGroupDailySummaryReportEntity
+                var closing = openingBalance = rows.Where(w => w.Dated < startDate).Sum(m => m.Inward - m.Outward);
+                return rows.Where(w => w.Dated >= startDate).GroupBy(g => g.Dated.Date).OrderBy(o => o.Key)
+                    .Select(s =>
                     {
-                        Dated = s.Key,
-                        InwardStock = s.Sum(m => m.Inward),
-                        OutwardStock = s.Sum(m => m.Outward),
-                        PurchaseRate = s.Average(m => m.PurchaseRate),
-                        SalesRate = s.Average(m => m.SalesRate),
-                        VoucherAmount = s.Sum(m => m.Amount)
-                    }).OrderBy(o => o.Dated).ToList();
+                        closing += s.Sum(m => m.Inward - m.Outward);
+                        var stock = products.GetSummarisedProductStock(groupId, startDate, s.Max(m => m.Dated));
+                        return new ProductGroupDailySummaryReportEntity
+                        {
+                            GroupId = groupId,
+                            Dated = s.Key,
+                            InwardStock = s.Sum(m => m.Inward),
+                            OutwardStock = s.Sum(m => m.Outward),
+                            PurchaseRate = closing != 0 ? stock.Sum(m => m.StockPurchaseValue) / closing : 0,
+                            SalesRate = closing != 0 ? stock.Sum(m => m.StockSalesValue) / closing : 0,
+                            VoucherAmount = s.Sum(m => m.Amount)
+                        };
+                    }).ToList();
             }
         }
     }
