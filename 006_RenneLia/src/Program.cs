@@ -20,6 +20,7 @@ namespace RenneLia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             MapEntities();
+            Application.ThreadException += ReportError;
 
             // Grid cells are edited in the program's own text box.
             SourceGrid.Cells.Editors.TextBox.ControlFactory = () => new RenneLia.CustomControls.ctlGistTextBox();
@@ -58,6 +59,17 @@ namespace RenneLia
             // The queued e-mail and WhatsApp alerts are sent every IntervalMinutes.
             new System.Threading.Thread(new RenneLia.Alerts.AlertLibrary.AlertMessagePublisher().Start) { IsBackground = true }.Start();
             Application.Run(mainWindow);
+        }
+
+        /// <summary>
+        /// What Windows Forms does with an exception that leaves an event handler: the action stops,
+        /// its message is shown and the program goes on.
+        /// </summary>
+        public static void ReportError(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            // The inventory screens' permission check has shown its refusal already.
+            if (e.Exception.Message != RenneLia.Common.Resources.GistResource.UnAuthorisedMsg)
+                new RenneLia.CoreControls.MsgBox.ctlMessageYesNo().Show(e.Exception.Message, RenneLia.Common.Resources.GistResource.ErrorTitle);
         }
 
         /// <summary>
