@@ -168,12 +168,12 @@ namespace RenneLia.Business
         }
 
         /// <summary>
-        /// Runs on every close of the confirmation box and never reads e, so the chosen answer is
-        /// not checked here. The year id is read again from the text box at that moment, not
-        /// captured when the box was opened.
+        /// Deletes the year on a Yes answer only. The year id is read again from the text box at
+        /// that moment, not captured when the box was opened.
         /// </summary>
         void MessageDeleteYear_MessageClose(object sender, MsgBoxFormCloseEventArgs e)
         {
+            if (e.Result != DialogResult.Yes) return;
             var financialYearOperationsBAL = new FinancialYearOperationsBAL(selectedBusinessId, GlobalVariables.UserId);
             var yearId = Guid.Parse(txtFinancialYear.SelectedId.ToString());
             var result = financialYearOperationsBAL.DeleteFinancialYear(selectedBusinessId, yearId);

@@ -119,10 +119,9 @@ namespace RenneLia.BAL.OrderVouchers
                 orderTypeObj.ShowDueDate = entity.ShowDueDate;
                 orderTypeObj.ShowTax = entity.ShowTax;
                 orderTypeObj.ShowTerms = entity.ShowTerms;
+                orderTypeObj.Terms = entity.Terms;
                 orderTypeObj.TypeName = entity.TypeName;
 
-                // Terms is read by GetOrderType but is never written here, so its stored value is
-                // left as it was.
                 SaveChanges(MethodBase.GetCurrentMethod());
             }
 
