@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,7 +34,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void DeletingAYearAnsweredNoKeepsItAndYesDeletesIt()
+        public void DeletingAYearAnsweredNoKeepsItYesDeletesItAndTheLastYearIsRefused()
         {
             Guid businessId = new BusinessOperationsBAL().AddNewBusinessDetails(new BusinessConfigAddUpdateEntity
             {
@@ -44,28 +45,32 @@ namespace RenneLia.Tests
                 LoginId = ProgramDatabase.AdminLogin, Password = ProgramDatabase.AdminPassword
             });
             var years = new FinancialYearOperationsBAL(businessId, GlobalVariables.UserId);
+            Guid firstYear = new CompanySqlHelperBAL().GetSelectedYear(businessId).Item1;
             Guid nextYear = years.AddFinancialYear(businessId, new DateTime(2027, 4, 1), new DateTime(2028, 3, 31), new DateTime(2027, 4, 1));
-            bool closed = false;
+            var closed = new List<bool>();
+            string refused = null;
             Ui.Run(() =>
             {
-                var list = new frmListFinancialYear();
-                list.Show();
-                list.BindList(businessId, "Slip Year Traders");
-                var box = Ui.Field<ctlGistTextBox>(list, "txtFinancialYear");
-                box.Text = box.ListDataRows.Single(r => r.Values["YearId"] == nextYear.ToString()).Values["Year"];
-                box.SelectedId = nextYear.ToString();
-                foreach (string answer in new[] { "btnNo", "btnYes" })
+                // As the user does: the year picked in the list, Delete, then the answer given.
+                foreach (var step in new[] { Tuple.Create(nextYear, "btnNo"), Tuple.Create(nextYear, "btnYes"), Tuple.Create(firstYear, "btnYes") })
                 {
+                    var list = new frmListFinancialYear();
+                    list.Show();
+                    list.BindList(businessId, "Slip Year Traders");
+                    var box = Ui.Field<ctlGistTextBox>(list, "txtFinancialYear");
+                    box.Text = box.ListDataRows.Single(r => r.Values["YearId"] == step.Item1.ToString()).Values["Year"];
+                    box.SelectedId = step.Item1.ToString();
                     Ui.Field<ToolStripButton>(list, "tsbDeleteYear").PerformClick();
-                    Ui.Field<Button>(Ui.Field<ctlMessageYesNo>(list, "messageYesNo"), answer).PerformClick();
+                    Ui.Field<Button>(Ui.Field<ctlMessageYesNo>(list, "messageYesNo"), step.Item2).PerformClick();
                     Application.DoEvents();
-                    if (answer == "btnNo")
-                        Assert.Equal(2, years.GetFinancialYears(businessId).Count);
+                    closed.Add(list.IsDisposed);
+                    refused = list.IsDisposed ? null : Ui.MessageShown(list);
+                    list.Close();
                 }
-                closed = list.IsDisposed;
             });
-            Assert.True(closed);
-            Assert.Null(years.GetFinancialYears(businessId).SingleOrDefault(y => y.YearId == nextYear));
+            Assert.Equal(new[] { false, true, false }, closed);
+            Assert.Contains("Atleast one financial year needed", refused);
+            Assert.Equal(firstYear, Assert.Single(years.GetFinancialYears(businessId)).YearId);
         }
 
         [Fact]

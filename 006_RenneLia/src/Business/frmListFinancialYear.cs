@@ -176,9 +176,9 @@ namespace RenneLia.Business
             if (e.Result != DialogResult.Yes) return;
             var financialYearOperationsBAL = new FinancialYearOperationsBAL(selectedBusinessId, GlobalVariables.UserId);
             var yearId = Guid.Parse(txtFinancialYear.SelectedId.ToString());
-            var result = financialYearOperationsBAL.DeleteFinancialYear(selectedBusinessId, yearId);
-            // A false result is reported as the last remaining year. No other cause is shown to
-            // the user.
+            // The business's only year is kept (a false result), and reported as the last
+            // remaining year.
+            var result = financialYearOperationsBAL.GetFinancialYears(selectedBusinessId).Count > 1 && financialYearOperationsBAL.DeleteFinancialYear(selectedBusinessId, yearId);
             if (result) { Close(); }
             else { ShowMessage("Can't delete financial year. Atleast one financial year needed."); }
         }
