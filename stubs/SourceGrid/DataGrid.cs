@@ -30,6 +30,7 @@ namespace SourceGrid
         int editRow = -1;
         int editColumn = -1;
         bool endingEdit;
+        bool valueWritten;
         bool movingCurrentCell;
         bool refocusingGrid;
         Keys previewedKey = Keys.None;
@@ -300,12 +301,14 @@ namespace SourceGrid
                         return false;
                     }
                 }
+                changed |= valueWritten;
 
                 CellContext context = column < Columns.Count ? ContextFor(row, column) : null;
                 editingEditor = null;
                 editingControl = null;
                 editRow = -1;
                 editColumn = -1;
+                valueWritten = false;
 
                 if (focusGrid && control.ContainsFocus)
                 {
@@ -391,6 +394,14 @@ namespace SourceGrid
             if (IsDisposed || editingEditor == null)
             {
                 return;
+            }
+            // As in SourceGrid, the text typed is in the row when the controllers see the Return or
+            // Tab that ends the edit, while the cell is still editing.
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
+            {
+                bool changed;
+                Columns[editColumn].TrySetValue(view.Rows[editRow].DataBoundItem, editingEditor, editingControl.Text, out changed);
+                valueWritten |= changed;
             }
             CellContext context = ContextFor(editRow, editColumn);
             foreach (ControllerBase controller in Controller.Items)

@@ -46,7 +46,7 @@ namespace RenneLia.Tests
         /// A company of the test's own, added as the company window adds one, its first year
         /// starting on the given day.
         /// </summary>
-        private static Guid AddCompany(string name, DateTime yearStart)
+        internal static Guid AddCompany(string name, DateTime yearStart)
         {
             return new BusinessOperationsBAL().AddNewBusinessDetails(new BusinessConfigAddUpdateEntity
             {

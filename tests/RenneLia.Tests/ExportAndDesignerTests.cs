@@ -33,7 +33,7 @@ namespace RenneLia.Tests
         /// Acts once on the first open window that matches, from a timer, so a modal window the
         /// program opens can be driven while it waits.
         /// </summary>
-        private static void WhenOpen(Func<Form, bool> match, Action<Form> act)
+        internal static void WhenOpen(Func<Form, bool> match, Action<Form> act)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -50,7 +50,7 @@ namespace RenneLia.Tests
         /// <summary>
         /// Answers the next file dialog with the name typed and Save/Open pressed.
         /// </summary>
-        private static void AnswerFileDialog(string fileName)
+        internal static void AnswerFileDialog(string fileName)
         {
             WhenOpen(f => f.GetType().FullName.EndsWith("DialogForm"), form =>
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 using ClosedXML.Excel;
@@ -8,6 +9,7 @@ using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.Common;
 using RenneLia.DAL.SqlHelperDAL.Entities;
 using RenneLia.Enums;
+using RenneLia.Master.AccountMasterEntities;
 
 namespace RenneLia.Utility.ImportExcelData
 {
@@ -59,9 +61,17 @@ namespace RenneLia.Utility.ImportExcelData
                 int row = 2;
                 foreach (AccountSqlHelperEntity account in accounts)
                 {
+                    AccountEntity detail = accountOperations.GetAccount(account.AccountId, false, false);
+                    AccountMailingAddressEntity address = detail.AccountMailingAddress ?? new AccountMailingAddressEntity();
+                    AccountFinancialYearMappingEntity year = detail.AccountFinancialYearMappings.FirstOrDefault(y => y.YearId == GlobalVariables.YearId) ?? new AccountFinancialYearMappingEntity();
                     sheet.Cell(row, 1).Value = account.AccountName;
+                    // SetValue keeps a code or phone as text, with its leading zeros.
+                    sheet.Cell(row, 2).SetValue(detail.Alias ?? string.Empty);
                     sheet.Cell(row, 3).Value = account.Address1 ?? string.Empty;
                     sheet.Cell(row, 5).Value = account.City ?? string.Empty;
+                    sheet.Cell(row, 7).SetValue(address.Phone1 ?? string.Empty);
+                    sheet.Cell(row, 8).SetValue(address.Email ?? string.Empty);
+                    sheet.Cell(row, 10).Value = buyers ? (year.OpeningBalanceDebit ?? 0) - (year.OpeningBalanceCredit ?? 0) : (year.OpeningBalanceCredit ?? 0) - (year.OpeningBalanceDebit ?? 0);
                     row++;
                 }
                 workbook.SaveAs(fileName);
