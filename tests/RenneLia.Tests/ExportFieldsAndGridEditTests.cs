@@ -12,7 +12,6 @@ using RenneLia.Common;
 using RenneLia.CustomControls;
 using RenneLia.Enums;
 using RenneLia.Master.Account.Entities;
-using RenneLia.Master.AccountMasterEntities;
 using RenneLia.Utility.ImportExcelData;
 using RenneLia.Utility.ImportExcelData.ExcelUserControls;
 using Xunit;
