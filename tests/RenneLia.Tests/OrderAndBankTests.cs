@@ -9,6 +9,7 @@ using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.OrderVouchers;
 using RenneLia.Common;
+using RenneLia.Common.Settings;
 using RenneLia.CustomControls;
 using RenneLia.Forms.InventoryForms.OrderForms;
 using RenneLia.InventoryForms.ChallanForms;
@@ -322,7 +323,7 @@ namespace RenneLia.Tests
                 row.Cells[Ui.Field<DataGridViewColumn>(control, "colAccount").Index].Value = supplier;
                 row.Cells[Ui.Field<DataGridViewColumn>(control, "colAmount").Index].Value = "1800.00";
                 row.Cells[Ui.Field<DataGridViewColumn>(control, "colChequeNo").Index].Value = cheque;
-                row.Cells[Ui.Field<DataGridViewColumn>(control, "colChequeDate").Index].Value = Dated.ToString("d");
+                row.Cells[Ui.Field<DataGridViewColumn>(control, "colChequeDate").Index].Value = Dated.ToString(SettingVariables.Business.DateFormat);
                 Ui.Field<Button>(control, "btnSave").PerformClick();
                 voucherId = form.Id != null ? form.Id.Id : null;
                 form.Close();
@@ -345,10 +346,10 @@ namespace RenneLia.Tests
                 pendingBefore = chequeRow() != null;
                 int bankDateColumn = Ui.Field<DataGridViewColumn>(control, "colReconcileDate").Index;
                 // A bank date before the cheque date is refused and nothing is saved.
-                chequeRow().Cells[bankDateColumn].Value = Dated.AddDays(-1).ToString("d");
+                chequeRow().Cells[bankDateColumn].Value = Dated.AddDays(-1).ToString(SettingVariables.Business.DateFormat);
                 Ui.Field<Button>(control, "btnSave").PerformClick();
                 refusal = Ui.MessageShown(form);
-                chequeRow().Cells[bankDateColumn].Value = bankDate.ToString("d");
+                chequeRow().Cells[bankDateColumn].Value = bankDate.ToString(SettingVariables.Business.DateFormat);
                 Ui.Field<Button>(control, "btnSave").PerformClick();
                 // After the save the screen lists the pending lines again.
                 pendingAfter = chequeRow() != null;

@@ -60,7 +60,7 @@ namespace RenneLia.AccountControls
                 if (!string.IsNullOrWhiteSpace(dateText))
                 {
                     DateTime parsed;
-                    if (!DateTime.TryParse(dateText, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed))
+                    if (!DateTime.TryParseExact(dateText, SettingVariables.Business.DateFormat, GlobalVariables.CurrentCulture, DateTimeStyles.None, out parsed))
                     {
                         ShowMessage(gridEntries, "Bank Reconcile", string.Format("The bank date on line {0} is not a date.", row.Index + 1), MessageBoxIcon.Error);
                         return;

@@ -478,7 +478,7 @@ namespace RenneLia.AccountControls
                     DrCr = side == Enums.AmountTypeEnum.Debit ? DebitText : CreditText,
                     SerialNumber = serialNumber,
                     ChequeNo = Convert.ToString(row.Cells[colChequeNo.Index].Value, CultureInfo.CurrentCulture),
-                    ChequeDate = DateTime.TryParse(chequeDateText, out chequeDate) ? chequeDate : (DateTime?)null,
+                    ChequeDate = DateTime.TryParseExact(chequeDateText, SettingVariables.Business.DateFormat, GlobalVariables.CurrentCulture, DateTimeStyles.None, out chequeDate) ? chequeDate : (DateTime?)null,
                     BankName = Convert.ToString(row.Cells[colBankName.Index].Value, CultureInfo.CurrentCulture),
                     Narration = Convert.ToString(row.Cells[colLineNarration.Index].Value, CultureInfo.CurrentCulture),
                     BusinessId = GlobalVariables.BusinessId,

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.Common;
+using RenneLia.Common.Settings;
 using RenneLia.CommonEntities;
 using RenneLia.CustomControls;
 using RenneLia.EventArguments;
@@ -46,7 +48,21 @@ namespace RenneLia.CommonUserControls
             {
                 // Only the e-way bill number and date are edited here.
                 foreach (DataGridViewColumn column in gridEWayBill.Columns)
+                {
                     column.ReadOnly = column.DataPropertyName != "EWayBillNumber" && column.DataPropertyName != "EWayBillDate";
+                    if (column.DataPropertyName.EndsWith("Date"))
+                        column.DefaultCellStyle.Format = SettingVariables.Business.DateFormat;
+                }
+            };
+            gridEWayBill.DataError += (s, e) =>
+            {
+                // The grid reads a typed date in the machine's culture; it is typed in the business's date format.
+                DateTime date;
+                if (DateTime.TryParseExact(Convert.ToString(gridEWayBill.CurrentCell.EditedFormattedValue), SettingVariables.Business.DateFormat, GlobalVariables.CurrentCulture, DateTimeStyles.None, out date))
+                {
+                    gridEWayBill.CurrentCell.Value = date;
+                    gridEWayBill.CancelEdit();
+                }
             };
             Controls.Add(gridEWayBill);
             Controls.Add(pnlTop);

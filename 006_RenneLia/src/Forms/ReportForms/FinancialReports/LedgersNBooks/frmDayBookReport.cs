@@ -29,7 +29,7 @@ namespace RenneLia.Forms.ReportForms.FinancialReports.LedgersNBooks
         public frmDayBookReport()
         {
             DateFilter = Enums.DateFilterTypeEnum.DateRange;
-            StartDate = GlobalVariables.CurrentDate < GlobalVariables.YearEndDate ? GlobalVariables.CurrentDate : GlobalVariables.YearEndDate;
+            StartDate = (GlobalVariables.CurrentDate < GlobalVariables.YearEndDate ? GlobalVariables.CurrentDate : GlobalVariables.YearEndDate).Date;
             EndDate = StartDate;
             Text = "Day Book";
             Title = "Day Book";
