@@ -3,7 +3,7 @@
 //  - builds System.Data.SQLite.EF6's provider manifest without its constructor, which calls
 //    SQLiteConnection.ParseConnectionString(string, bool, bool), a method that 2.0.4 replaced (MissingMethodException);
 //  - gives EF the SQL CE store type names and manifest token "4.0" (SqlCeProviderManifest);
-//  - divides decimals as decimals, as SQL CE does (DecimalDivision);
+//  - divides decimals as decimals and compares decimal parameters as numbers, as SQL CE does (DecimalDivision);
 //  - turns last_rows_affected() (a function only SQLite.Interop defines) into changes() in INSERT/UPDATE;
 //  - creates the tables from the SSDL (CreateDatabase, CreateDatabaseScript, DatabaseExists, DeleteDatabase).
 using System.Collections.Concurrent;
@@ -192,6 +192,14 @@ namespace System.Data.SqlServerCe
                     return visited;
                 }
                 return visited.Arguments[0].Multiply(DbExpression.FromDecimal(1.0m)).Divide(visited.Arguments[1]);
+            }
+
+            // System.Data.SQLite binds a decimal parameter as text, which equals no number where no column affinity
+            // converts it (e.g. "CASE WHEN Tax IS NULL THEN 0 ELSE Tax END = @p"); times 1.0 it is a number.
+            public override DbExpression Visit(DbParameterReferenceExpression expression)
+            {
+                PrimitiveType type = expression.ResultType.EdmType as PrimitiveType;
+                return type != null && type.PrimitiveTypeKind == PrimitiveTypeKind.Decimal ? expression.Multiply(DbExpression.FromDecimal(1.0m)) : expression;
             }
         }
 
