@@ -70,6 +70,7 @@ namespace RenneLia.SalesUserControls
 
                         lineItem.Id = row.RowId;
                         lineItem.ProductId = Guid.Parse(selectedId.ToString());
+                        lineItem.UnitId = productSqlHelperBAL.GetProduct(lineItem.ProductId).SalesUnitId;
                         lineItem.SerialNumber = productCount;
                         lineItem.Quantity = ((ctlGistTextBox)row.Cells[QuantityGridColumn].CellObject).TextBoxDecimal;
                         lineItem.SalesRate = ((ctlGistTextBox)row.Cells[SalesRateGridColumn].CellObject).ActualValue;

@@ -52,6 +52,7 @@ namespace InventoryControls.Purchase
                         serialNumber++;
                         lineItem.SerialNumber = serialNumber;
                         lineItem.ProductId = Guid.Parse(productNameCell.SelectedId.ToString());
+                        lineItem.UnitId = productOperationsBAL.GetProduct(lineItem.ProductId).PurchaseUnitId;
                         if (SettingVariables.Purchase.ShowAdditionalProductDescription)
                         {
                             lineItem.AdditionalDescription = ((ctlGistTextBox)row.Cells[AdditionalDescGridColumn].CellObject).Text;

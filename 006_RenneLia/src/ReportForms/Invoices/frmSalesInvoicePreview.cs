@@ -178,6 +178,7 @@ namespace RenneLia.ReportForms.Invoices
                     AdditionalDescription = p.Description,
                     BatchNumber = p.BatchNumber,
                     ProductName = p.ProductName,
+                    ProductCode = p.ProductCode,
                     Quantity = p.Quantity,
                     Price = p.Rate,
                     StrExpDate = p.ExpDate.HasValue ? p.ExpDate.Value.ToString("MM-yy") : String.Empty,

@@ -10,6 +10,7 @@ namespace RenneLia.Vouchers.InventoryEntities
         public System.Guid VoucherId { get; set; }
         public int SeuenceNumber { get; set; }
         public string ProductName { get; set; }
+        public string ProductCode { get; set; }
         public System.Guid ProductId { get; set; }
         public string HSNCode { get; set; }
         public string Description { get; set; }
