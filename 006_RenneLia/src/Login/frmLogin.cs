@@ -123,7 +123,7 @@ namespace RenneLia.Login
                     GlobalVariables.UserActionPermissions.CantChangeSalesRate = user.CantChangeSalesRate.HasValue ? user.CantChangeSalesRate.Value : false;
                     GlobalVariables.UserActionPermissions.CantChangeSalesInvoiceNumber = user.CantChangeSalesInvoiceNumber.HasValue ? user.CantChangeSalesInvoiceNumber.Value : false;
 
-                    frmMainEntryMenu.LoadBusinessConfigurations();
+                    frmMainEntryMenu.LoadBusinessConfigurations(businessId);
                     new CompanySqlHelperBAL().SetSelectedCompany(businessId, financialYearId);
 
 

@@ -15,10 +15,10 @@ using RenneLia.DAL.SqlHelperDAL.Entities;
 namespace RenneLia.Forms.ConfigurationForms
 {
     /// <summary>
-    /// Attaches an existing database file (single user edition): the connection is pointed at the
-    /// file as frmLogin does when a business is chosen, the businesses in it are read and listed in
-    /// %AppData%\Gist\DBConfig\AttachedDatabase.obj as external databases, and the login screen
-    /// opens so one of them can be chosen. A file without businesses leaves the connection as it was.
+    /// Attaches an existing database file (single user edition): the businesses in the file are read
+    /// and listed in %AppData%\Gist\DBConfig\AttachedDatabase.obj as external databases beside the
+    /// main database's, the stored connection is left as it was, and the login screen opens so one
+    /// of them can be chosen (frmLogin then switches to the chosen business's file).
     /// </summary>
     public partial class frmAttachDatabase : BaseWindow
     {
@@ -104,10 +104,10 @@ namespace RenneLia.Forms.ConfigurationForms
             {
                 btnAttach.WaitOver();
             }
+            RestoreConnection(previousConnection);
 
             if (businesses.Count == 0)
             {
-                RestoreConnection(previousConnection);
                 ShowMessage(btnAttach, "Attach Database", "The database holds no business.", MessageBoxIcon.Information);
                 return;
             }
@@ -133,6 +133,12 @@ namespace RenneLia.Forms.ConfigurationForms
                     SelectedBusinessTypeName = business.SelectedBusinessTypeName,
                     Path = databasePath
                 });
+            }
+            // The main database's businesses are listed too, as frmBusiness adds them, so they stay
+            // on the login after a business of the attached file has been chosen.
+            foreach (BusinessHelperEntity business in new CompanySqlHelperBAL().GetAllBusiness(true).Where(w => !attachedDatabases.Any(a => a.BusinessId == w.BusinessId)))
+            {
+                attachedDatabases.Add(new AttachDatabaseEntity { BusinessId = business.BusinessId, BusinessName = business.BusinessName, AttachDate = DateTime.Now, DateFormat = business.DateFormat, IsEstimate = business.EnableEstimate, IsExternal = false, SelectedBusinessTypeName = business.SelectedBusinessTypeName, Path = previousConnection.DatabaseName });
             }
             serializeObject.Serialize(attachedDatabases, configPath);
 

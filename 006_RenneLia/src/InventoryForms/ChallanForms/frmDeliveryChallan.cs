@@ -94,7 +94,7 @@ namespace RenneLia.InventoryForms.ChallanForms
                 int index = gridItems.Rows.Add();
                 DataGridViewRow row = gridItems.Rows[index];
                 row.Cells[colId.Index].Value = line.Id;
-                row.Cells[colProduct.Index].Value = line.ProductId;
+                row.Cells[colProduct.Index].Value = productBAL.GetProductBatch(line.BatchId).ProductId;
                 row.Cells[colQuantity.Index].Value = line.Quantity.ToString(CultureInfo.CurrentCulture);
                 row.Cells[colRate.Index].Value = line.SalesRate.ToString(CultureInfo.CurrentCulture);
                 row.Cells[colAmount.Index].Value = line.Amount.ToString(CultureInfo.CurrentCulture);

@@ -1,9 +1,17 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using RenneLia.BAL.Inventory.SalesBAL;
+using RenneLia.BAL.SqlHelper;
 using RenneLia.BaseForm;
+using RenneLia.Common;
+using RenneLia.Common.Settings;
 using RenneLia.EventArguments;
 using RenneLia.ReportForms.Invoices;
+using RenneLia.InventoryForms.SalesForm;
+using RenneLia.Order.OrderEntities;
 using RenneLia.RestaurantControls;
+using RenneLia.Vouchers.InventoryEntities;
 
 namespace RenneLia.Forms.InventoryForms.Restaurant
 {
@@ -42,11 +50,22 @@ namespace RenneLia.Forms.InventoryForms.Restaurant
 
         /// <summary>
         /// The order is saved before the bill is asked for; the bill itself is made in the sales
-        /// window.
+        /// window, which is handed a new bill holding the order's lines (as LoadSales takes one).
         /// </summary>
         void restaurantTablesControl_GenerateBillEvent(object sender, SaveEventArgs e)
         {
-            WindowManager.OpenWindow(WindowManager.WindowInstances.Sales, true);
+            SalesOrderEntity order = (SalesOrderEntity)e.AdditionalInfo;
+            ProductSqlHelperBAL productBAL = new ProductSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId);
+            long sequence;
+            frmSales sales = (frmSales)WindowManager.OpenWindow(WindowManager.WindowInstances.Sales, true);
+            sales.LoadSales(Guid.Empty, new SaleEntity
+            {
+                InvoiceNumber = new SalesOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetMaxVoucherNumber((short)Enums.VoucherTypeEnum.Sales, out sequence),
+                InvoiceDate = GlobalVariables.CurrentDate,
+                CustomerId = order.CustomerId,
+                SalesAccountId = SettingVariables.Sales.DefaultSalesAccountId,
+                SalesLineItems = order.SalesOrderLineItems.Select(s => new SalesLineItemEntity { BatchId = s.BatchId.Value, GodownId = s.GodownId, Quantity = s.Quantity, SalesRate = s.Amount / s.Quantity, Tax = s.Tax, TaxAmount = s.TaxAmount, LineItemAmount = s.NetAmount ?? s.Amount, ProductBatch = productBAL.GetProductBatch(s.BatchId.Value) }).ToList()
+            });
         }
 
         void restaurantTablesControl_ControlCloseEvent(object sender, WindowCloseEventArgs e)
