@@ -336,6 +336,13 @@ namespace RenneLia.InventoryForms.ChallanForms
 
         private void gridItems_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono makes a new line a row of the grid only after CellEndEdit (till then its cells read
+            // empty), so a new line is taken up once its edit is over.
+            if (e.RowIndex == gridItems.NewRowIndex)
+            {
+                gridItems.BeginInvoke((MethodInvoker)delegate { if (e.RowIndex < gridItems.NewRowIndex) gridItems_CellEndEdit(sender, e); });
+                return;
+            }
             // A product chosen on a line brings its sales rate.
             if (e.ColumnIndex == colProduct.Index && gridItems.Rows[e.RowIndex].Cells[colProduct.Index].Value is Guid
                 && ToDecimal(gridItems.Rows[e.RowIndex].Cells[colRate.Index].Value) == 0)
