@@ -116,6 +116,8 @@ namespace RenneLia.Tests
             sale.isIntrastateSales = interstate;
             sale.totalTaxAmount = quantity * rate * tax / 100;
             sale.grandTotal += sale.totalTaxAmount;
+            sale.taxBreakup = interstate ? new Dictionary<Guid, decimal> { { TaxRateAndUnitTests.TaxAccount("Output IGST"), sale.totalTaxAmount } }
+                : new Dictionary<Guid, decimal> { { TaxRateAndUnitTests.TaxAccount("Output CGST"), sale.totalTaxAmount / 2 }, { TaxRateAndUnitTests.TaxAccount("Output SGST"), sale.totalTaxAmount / 2 } };
             sale.lstSalesLineitem[0].Tax = tax;
             sale.lstSalesLineitem[0].TaxAmount = sale.totalTaxAmount;
             return new SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddSales(sale);

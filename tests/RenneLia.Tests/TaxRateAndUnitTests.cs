@@ -44,7 +44,7 @@ namespace RenneLia.Tests
             database.LogIn(Dated);
         }
 
-        private static Guid TaxAccount(string name)
+        internal static Guid TaxAccount(string name)
         {
             return new AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetTaxAccounts().Single(a => a.AccountName == name).AccountId;
         }
