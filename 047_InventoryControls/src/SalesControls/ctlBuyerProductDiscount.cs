@@ -92,7 +92,7 @@ namespace InventoryControls.SalesControls
                 : discounts.GroupBy(g => g.ProductId)
                     .Select(s => s.LastOrDefault(l => l.DiscountPercentage.HasValue) ?? s.First()).ToList();
             CreateDiscountOperations().SaveBuyerDiscount(boundBuyerId, boundGroupOnly, lines);
-            ShowMessage(btnSave, GistResource.SuccessTitle, GistResource.SuccessMsg, MessageBoxIcon.Information);
+            ShowMessage(btnSave, GistResource.SuccessTitle, string.Format(GistResource.SuccessMsg, "Save"), MessageBoxIcon.Information);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
