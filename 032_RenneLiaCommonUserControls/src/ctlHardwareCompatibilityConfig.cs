@@ -63,7 +63,7 @@ namespace RenneLia.CommonUserControls
             }
             new SerializeObject().Serialize(config, Path.Combine(settings.HardwareSettingsPath, settings.ScreenFileName));
             GlobalVariables.ScreenResolutionConfig = config;
-            ShowMessage(btnSave, GistResource.SuccessTitle, GistResource.SuccessMsg, MessageBoxIcon.Information);
+            ShowMessage(btnSave, GistResource.SuccessTitle, string.Format(GistResource.SuccessMsg, "Save"), MessageBoxIcon.Information);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
