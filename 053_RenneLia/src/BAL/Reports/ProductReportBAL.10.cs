@@ -56,13 +56,15 @@ namespace RenneLia.BAL.Reports
                 var opening = rows.Where(w => w.ReferenceDated < startDate).ToList();
                 openingBalance = opening.Sum(s => s.InwardQuantity - s.OutwardQuantity);
                 decimal closing = openingBalance;
+                // The stock summary of the product's group, which holds the product's value.
+                Guid groupId = DataEntity.Products.Where(w => w.ProductId == productId).Select(s => s.GroupId).FirstOrDefault();
                 var result = new List<ProductDailySummaryReportEntity>();
                 foreach (var day in rows.Where(w => w.ReferenceDated >= startDate).OrderBy(o => o.ReferenceDated).ThenBy(t => t.SerialNumber).GroupBy(g => g.ReferenceDated.Date))
                 {
                     decimal inward = day.Sum(s => s.InwardQuantity);
                     decimal outward = day.Sum(s => s.OutwardQuantity);
                     closing += inward - outward;
-                    var stock = GetSummarisedProductStock(null, startDate, day.Max(m => m.ReferenceDated)).Where(w => w.ProductId == productId).ToList();
+                    var stock = GetSummarisedProductStock(groupId, startDate, day.Max(m => m.ReferenceDated)).Where(w => w.ProductId == productId).ToList();
                     decimal purchaseValue = stock.Sum(s => s.StockPurchaseValue), salesValue = stock.Sum(s => s.StockSalesValue);
                     result.Add(new ProductDailySummaryReportEntity
                     {

@@ -57,15 +57,15 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
         /// </summary>
         public List<ProductGroupSummaryReportEntity> GetGroupStockSummary()
         {
-            var stock = new ProductReportBAL(UserId, BusinessId, YearId).GetSummarisedProductStock();
+            var stock = new ProductReportBAL(UserId, BusinessId, YearId).GetSummarisedProductStock().ToLookup(k => k.ProductGroupId);
             using (InitDataEntity())
             {
                 return GetRows(null, null).GroupBy(g => new { g.GroupId, g.GroupName })
                     .Select(s =>
                     {
                         var closing = s.Sum(m => m.Inward - m.Outward);
-                        var purchaseValue = stock.Where(w => w.ProductGroupId == s.Key.GroupId).Sum(m => m.StockPurchaseValue);
-                        var salesValue = stock.Where(w => w.ProductGroupId == s.Key.GroupId).Sum(m => m.StockSalesValue);
+                        var purchaseValue = stock[s.Key.GroupId].Sum(m => m.StockPurchaseValue);
+                        var salesValue = stock[s.Key.GroupId].Sum(m => m.StockSalesValue);
                         return new ProductGroupSummaryReportEntity
                         {
                             GroupId = s.Key.GroupId,
