@@ -100,6 +100,28 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void SalesSettingsWithAnEmptyDefaultAccountSayItIsRequiredAndSaveNothing()
+        {
+            var configurations = new ConfigManagerOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            Guid? salesAccountBefore = configurations.GetSalesConfiguration()?.DefaultSalesAccountId;
+            Ui.Run(() =>
+            {
+                using (frmSalesConfig form = new frmSalesConfig())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var settings = Ui.Field<Control>(form, "ctlSalesConfig1");
+                    ctlGistTextBox account = Ui.Field<ctlGistTextBox>(settings, "txtDefaultSalesAccount");
+                    account.SelectedId = null;
+                    account.Text = string.Empty;
+                    Ui.Field<SaveButton>(settings, "saveButton1").PerformClick();
+                    Assert.Equal("Default Sales Account is required.", Ui.MessageShown(form));
+                }
+            });
+            Assert.Equal(salesAccountBefore, configurations.GetSalesConfiguration()?.DefaultSalesAccountId);
+        }
+
+        [Fact]
         public void ANewUserWithARoleLogsInAndKeepsThePermissionsSavedForIt()
         {
             string roleId = null;

@@ -86,6 +86,8 @@ namespace InventoryControls.SalesControls
             this.txtDefaultRoundOffAccount.Location = new System.Drawing.Point(208, 8);
             this.txtDefaultRoundOffAccount.Size = new System.Drawing.Size(250, 24);
             this.txtDefaultRoundOffAccount.TabIndex = 0;
+            this.txtDefaultRoundOffAccount.Label = "Default Round Off Account";
+            this.txtDefaultRoundOffAccount.RequiredField = true;
             System.Windows.Forms.Label lblCaption0 = new RenneLia.CustomControls.NormalLabel();
             lblCaption0.Location = new System.Drawing.Point(8, 11);
             lblCaption0.Size = new System.Drawing.Size(190, 20);
@@ -99,6 +101,8 @@ namespace InventoryControls.SalesControls
             this.txtDefaultDiscountAccount.Location = new System.Drawing.Point(678, 8);
             this.txtDefaultDiscountAccount.Size = new System.Drawing.Size(250, 24);
             this.txtDefaultDiscountAccount.TabIndex = 1;
+            this.txtDefaultDiscountAccount.Label = "Default Discount Account";
+            this.txtDefaultDiscountAccount.RequiredField = true;
             System.Windows.Forms.Label lblCaption1 = new RenneLia.CustomControls.NormalLabel();
             lblCaption1.Location = new System.Drawing.Point(478, 11);
             lblCaption1.Size = new System.Drawing.Size(190, 20);
@@ -112,6 +116,8 @@ namespace InventoryControls.SalesControls
             this.txtDefaultSalesAccount.Location = new System.Drawing.Point(208, 38);
             this.txtDefaultSalesAccount.Size = new System.Drawing.Size(250, 24);
             this.txtDefaultSalesAccount.TabIndex = 2;
+            this.txtDefaultSalesAccount.Label = "Default Sales Account";
+            this.txtDefaultSalesAccount.RequiredField = true;
             System.Windows.Forms.Label lblCaption2 = new RenneLia.CustomControls.NormalLabel();
             lblCaption2.Location = new System.Drawing.Point(8, 41);
             lblCaption2.Size = new System.Drawing.Size(190, 20);
