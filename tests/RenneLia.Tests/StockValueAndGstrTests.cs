@@ -221,7 +221,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void TheGstr1ExportWritesThePlaceOfSupplyAsTheStatesCodeAndName()
+        public void TheGstr1ExportWritesThePlaceOfSupplyAsTheStatesCodeAndNameAndAllTheHsnTax()
         {
             var states = new StateMasterBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetStates((short)Enums.CountryIdEnum.India);
             int maharashtra = states.Single(s => s.StateName == "Maharashtra").StateId, karnataka = states.Single(s => s.StateName == "Karnataka").StateId;
@@ -243,6 +243,8 @@ namespace RenneLia.Tests
             Guid productId = AddProduct("SVG Gstr Tawa " + tag, groupId, 10, 400, 500, out batchId, out godownId);
             Sell(AddBuyer("SVG Gstr Pune " + tag, maharashtra, puneGstin), productId, batchId, godownId, 2, 500, 18, false);
             Sell(AddBuyer("SVG Gstr Bengaluru " + tag, karnataka, bengaluruGstin), productId, batchId, godownId, 3, 500, 5, true);
+            // The same product at the same rate to a buyer across the state: its HSN tax is IGST, the Pune bill's CGST + SGST.
+            Sell(AddBuyer("SVG Gstr Mysuru " + tag, karnataka, string.Empty), productId, batchId, godownId, 1, 500, 18, true);
 
             // As frmGSTR1Export.Export: the month into the workbook the user picked, the JSON beside it.
             string workbook = Path.Combine(TestDatabase.Folder, "gstr1-" + tag, "GSTR1.xlsx");
@@ -264,6 +266,10 @@ namespace RenneLia.Tests
                 var b2b = read.Worksheet("b2b").RowsUsed().Where(r => r.RowNumber() > 4).ToDictionary(r => r.Cell(1).GetString(), r => r.Cell(6).GetString());
                 Assert.Equal("27-Maharashtra", b2b[puneGstin]);
                 Assert.Equal("29-Karnataka", b2b[bengaluruGstin]);
+                // The JSON's HSN rows carry all the month's tax, as the HSN sheet does.
+                var hsn = read.Worksheet("hsn").RowsUsed().Where(r => r.RowNumber() > 4).ToList();
+                Assert.Equal(hsn.Sum(r => (decimal)(r.Cell(8).GetDouble() + r.Cell(9).GetDouble() + r.Cell(10).GetDouble())),
+                    json.Hsn.Data.Sum(d => (d.Iamt ?? 0) + (d.Camt ?? 0) + (d.Samt ?? 0)));
             }
         }
     }

@@ -221,7 +221,8 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                     new GSTR1_Exempted_Entity { Description = "Intra-State supplies to unregistered persons", NilRatedValue = nilRated.Where(w => !w.IsInterstate && !registered(w)).Sum(m => m.TaxableValue) }
                 };
 
-                result.HSN_Entity = sales.GroupBy(g => new { HSNCode = g.HSNCode ?? "", g.Unit, g.TaxPercentage })
+                // A row is either IGST or CGST + SGST, as the JSON export writes it.
+                result.HSN_Entity = sales.GroupBy(g => new { HSNCode = g.HSNCode ?? "", g.Unit, g.TaxPercentage, g.IsInterstate })
                     .Select(s => new GSTR1_HSN_Entity
                     {
                         HSNCode = s.Key.HSNCode,
