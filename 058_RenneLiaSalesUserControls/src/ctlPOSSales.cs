@@ -758,7 +758,9 @@ namespace RenneLia.SalesUserControls
                 {
                     BatchId = product.BatchId,
                     ProductId = product.ProductId,
+                    UnitId = new ProductSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId).GetProduct(product.ProductId).SalesUnitId,
                     Quantity = product.Quantity,
+                    PurchaseRate = product.PurchaseRate,
                     SalesRate = product.SalesRate,
                     Discount1 = product.DiscountPercentage,
                     Discount1Amount = product.DiscountAmount,
