@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using RenneLia.BAL.Inventory.SalesBAL;
+using RenneLia.BAL.OrderVouchers;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.BaseForm;
 using RenneLia.Common;
@@ -23,6 +24,7 @@ namespace RenneLia.Forms.InventoryForms.Restaurant
     public partial class frmRestaurant : BaseEntryFormWrapper
     {
         private ctlRestaurantTables restaurantTablesControl;
+        private SalesOrderEntity billingOrder;
 
         public frmRestaurant()
         {
@@ -66,6 +68,19 @@ namespace RenneLia.Forms.InventoryForms.Restaurant
                 SalesAccountId = SettingVariables.Sales.DefaultSalesAccountId,
                 SalesLineItems = order.SalesOrderLineItems.Select(s => new SalesLineItemEntity { BatchId = s.BatchId.Value, GodownId = s.GodownId, Quantity = s.Quantity, SalesRate = s.Amount / s.Quantity, Tax = s.Tax, TaxAmount = s.TaxAmount, LineItemAmount = s.NetAmount ?? s.Amount, ProductBatch = productBAL.GetProductBatch(s.BatchId.Value) }).ToList()
             });
+            billingOrder = order;
+            sales.SaveSalesEvent += new EventHandler<SaveEventArgs>(sales_SaveSalesEvent);
+        }
+
+        /// <summary>
+        /// The saved bill closes the order: it is marked billed with the sale's id, which frees its
+        /// table, and is reloaded into its table tab.
+        /// </summary>
+        void sales_SaveSalesEvent(object sender, SaveEventArgs e)
+        {
+            ((frmSales)e.Form).SaveSalesEvent -= new EventHandler<SaveEventArgs>(sales_SaveSalesEvent);
+            new SalesOrderOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).ChangeOrderStatus(billingOrder.OrderId, (short)Enums.RestaurantTableStatus.Bill_Generated, Guid.Parse(e.Id.ToString()));
+            restaurantTablesControl.AfterBillGenerate(billingOrder);
         }
 
         void restaurantTablesControl_ControlCloseEvent(object sender, WindowCloseEventArgs e)
