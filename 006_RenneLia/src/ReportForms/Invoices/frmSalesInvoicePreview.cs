@@ -187,6 +187,7 @@ namespace RenneLia.ReportForms.Invoices
                     LineItemTotal = p.Amount,
                     QuantityFormat = p.QuantityFormat,
                     TaxPercentage = p.TaxPercentage,
+                    TaxAmount = p.TaxAmount,
                     StrMRP = p.MRP.ToString(amountFormat),
                     StrPrice = p.Rate.ToString(amountFormat),
                     StrQuantity = p.Quantity.ToString(p.QuantityFormat),
