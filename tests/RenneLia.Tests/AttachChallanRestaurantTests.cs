@@ -205,7 +205,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void GenerateBillOpensTheSalesScreenWithTheOrderAndTheBillSavesItsTotal()
+        public void GenerateBillOpensTheSalesScreenWithTheOrderAndTheSavedBillClosesTheOrder()
         {
             Guid batchId, godownId;
             StockTests.AddProduct("Bill Table Dal Makhani", 20, 60, out batchId, out godownId);
@@ -216,7 +216,8 @@ namespace RenneLia.Tests
 
             decimal orderTotal = 0;
             string[] billLines = null;
-            object saleId = null;
+            object saleId = null, orderId = null;
+            string tableName = null;
             Ui.InTabWindow(() =>
             {
                 Cursor.Position = new System.Drawing.Point(0, 0);
@@ -239,6 +240,8 @@ namespace RenneLia.Tests
                 // Generate Bill: the order saved and billed on the sales screen.
                 Ui.Field<Button>(order, "saveButton1").PerformClick();
                 orderTotal = order.SalesOrderEntity.NetAmount;
+                orderId = order.Id;
+                tableName = order.SalesOrderEntity.TableName;
                 var sales = UIGlobalVariables.Window.Tabs.Select(t => t.Content).OfType<frmSales>().Single();
                 var control = Ui.Field<ctlSales>(sales, "ctlSales1");
                 billLines = Ui.Field<GistGrid>(control, "grid").Rows.Where(r => r.Cells["Product"].CellObject.SelectedId != null)
@@ -252,6 +255,12 @@ namespace RenneLia.Tests
             // The table may hold an earlier test's open order; this order's dishes come last.
             Assert.Equal(new[] { "Bill Table Dal Makhani x 2", "Bill Table Butter Naan x 4" }, billLines.Skip(billLines.Length - 2));
             Assert.Equal(orderTotal, new SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetSale(Guid.Parse(saleId.ToString())).GrandTotal);
+            // The saved bill closes the order with its sale and frees the table.
+            var orders = new SalesOrderOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            SalesOrderEntity billed = orders.Get(Guid.Parse(orderId.ToString()));
+            Assert.Equal((short)Enums.RestaurantTableStatus.Bill_Generated, billed.RestaurantStatus);
+            Assert.Equal(Guid.Parse(saleId.ToString()), billed.SalesId);
+            Assert.Null(orders.GetRestaurantIncompleteTableOrder(tableName));
         }
     }
 }

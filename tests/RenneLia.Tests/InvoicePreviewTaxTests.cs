@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using RenneLia.Common;
 using RenneLia.ReportForms.Invoices;
 using RenneLia.Reports.Core;
@@ -28,8 +27,7 @@ namespace RenneLia.Tests
             Guid productId = StockTests.AddProduct("Preview Tax Copper Bottle", 10, 300, out batchId, out godownId);
             Guid customer = StockTests.AddParty("Preview Tax Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
             // 2 x 600 at 18% within the state, as ctlSales saves it: the tax only on the line and in the ledger.
-            var salesId = (Guid)typeof(StockValueAndGstrTests).GetMethod("Sell", BindingFlags.NonPublic | BindingFlags.Static)
-                .Invoke(null, new object[] { customer, productId, batchId, godownId, 2m, 600m, 18m, false });
+            Guid salesId = StockValueAndGstrTests.Sell(customer, productId, batchId, godownId, 2, 600, 18, false);
 
             InvoiceEntity invoice = null;
             Ui.Run(() =>

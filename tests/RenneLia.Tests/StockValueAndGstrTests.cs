@@ -109,7 +109,7 @@ namespace RenneLia.Tests
         /// A bill of one line taxed at the rate, built as ctlSales builds one; inter-state when the
         /// buyer is in another state.
         /// </summary>
-        private static Guid Sell(Guid customerId, Guid productId, Guid batchId, Guid godownId, decimal quantity, decimal rate, decimal tax, bool interstate)
+        internal static Guid Sell(Guid customerId, Guid productId, Guid batchId, Guid godownId, decimal quantity, decimal rate, decimal tax, bool interstate)
         {
             SalesSaveEntity sale = StockTests.SaleOf(customerId, productId, batchId, godownId, quantity, rate);
             sale.invoiceDate = Sold;
