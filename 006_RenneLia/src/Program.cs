@@ -58,7 +58,29 @@ namespace RenneLia
             new BackgroundThread().RunTimer();
             // The queued e-mail and WhatsApp alerts are sent every IntervalMinutes.
             new System.Threading.Thread(new RenneLia.Alerts.AlertLibrary.AlertMessagePublisher().Start) { IsBackground = true }.Start();
-            Application.Run(mainWindow);
+            Run(mainWindow);
+        }
+
+        /// <summary>
+        /// The main window's message loop. Mono hands a key to the controls (a button's mnemonic,
+        /// Return on a button) outside the handler that raises Application.ThreadException: an error
+        /// the key's action throws ends the loop; it is reported as a click's is, and the loop goes
+        /// on with the same window and its tabs.
+        /// </summary>
+        public static void Run(Form mainWindow)
+        {
+            while (true)
+            {
+                try
+                {
+                    Application.Run(mainWindow);
+                    return;
+                }
+                catch (Exception ex) when (!mainWindow.IsDisposed)
+                {
+                    Application.OnThreadException(ex);
+                }
+            }
         }
 
         /// <summary>
