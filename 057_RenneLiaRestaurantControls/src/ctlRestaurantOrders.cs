@@ -213,6 +213,9 @@ namespace RenneLia.RestaurantControls
 
             this.Id = salesOrderEntity.OrderId;
             this.salesId = salesOrderEntity.SalesId;
+            // The stored order is the one the timer shows and the next save writes, under its own number.
+            this.SalesOrderEntity = salesOrderEntity;
+            this.orderNumber = salesOrderEntity.OrderNumber;
             this.txtDate.TextBoxDate = salesOrderEntity.OrderDate;
             this.txtTime.Value = salesOrderEntity.OrderDate;
             this.txtMobileNumber.Text = salesOrderEntity.MobileNumber;

@@ -217,7 +217,7 @@ namespace RenneLia.Tests
             decimal orderTotal = 0;
             string[] billLines = null;
             object saleId = null, orderId = null;
-            string tableName = null;
+            string tableName = null, orderNumber = null;
             Ui.InTabWindow(() =>
             {
                 Cursor.Position = new System.Drawing.Point(0, 0);
@@ -242,6 +242,7 @@ namespace RenneLia.Tests
                 orderTotal = order.SalesOrderEntity.NetAmount;
                 orderId = order.Id;
                 tableName = order.SalesOrderEntity.TableName;
+                orderNumber = order.SalesOrderEntity.OrderNumber;
                 var sales = UIGlobalVariables.Window.Tabs.Select(t => t.Content).OfType<frmSales>().Single();
                 var control = Ui.Field<ctlSales>(sales, "ctlSales1");
                 billLines = Ui.Field<GistGrid>(control, "grid").Rows.Where(r => r.Cells["Product"].CellObject.SelectedId != null)
@@ -250,6 +251,9 @@ namespace RenneLia.Tests
                 Ui.WaitFor(() => sales.Id != null);
                 saleId = sales.Id.Id;
                 sales.DonotConfirmForClose = true;
+                // The billed order back on its table: the tables' timer ticks and the order is saved as a draft.
+                typeof(ctlRestaurantTables).GetMethod("timerCheckTime_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tablesControl, new object[] { null, EventArgs.Empty });
+                order.SaveOrder();
             });
 
             // The table may hold an earlier test's open order; this order's dishes come last.
@@ -260,6 +264,7 @@ namespace RenneLia.Tests
             SalesOrderEntity billed = orders.Get(Guid.Parse(orderId.ToString()));
             Assert.Equal((short)Enums.RestaurantTableStatus.Bill_Generated, billed.RestaurantStatus);
             Assert.Equal(Guid.Parse(saleId.ToString()), billed.SalesId);
+            Assert.Equal(orderNumber, billed.OrderNumber);
             Assert.Null(orders.GetRestaurantIncompleteTableOrder(tableName));
         }
     }
