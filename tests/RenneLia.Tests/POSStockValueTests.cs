@@ -1,14 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RenneLia.BAL.Inventory.SalesBAL;
-using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.BAL.Reports;
 using RenneLia.Common;
-using RenneLia.Common.Settings;
 using RenneLia.InventoryForms.SalesForm;
 using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.SalesUserControls;
@@ -58,30 +55,10 @@ namespace RenneLia.Tests
             // A lamp sold by the box, opened and bought at 200, as the unit, product and purchase screens save them.
             Guid unitId = new UnitOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
                 .Add(new UnitEntity { UnitName = "Pos Lamp Box", BusinessId = GlobalVariables.BusinessId });
-            Guid godownId = new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetDefaultGodown().GodownId;
-            Guid productId = Guid.NewGuid();
-            var opening = new ProductOpeningEntity
-            {
-                BusinessId = GlobalVariables.BusinessId, VoucherTypeId = 7, YearId = GlobalVariables.YearId, GrandTotal = 1000, LineItemTotal = 1000,
-                BatchOpening = new List<ProductBatchOpeningEntity> { new ProductBatchOpeningEntity { OpeningId = Guid.NewGuid(), ProductId = productId, BatchNumber = "-",
-                    GodownId = godownId, OpeningQuantity = 5, PurchaseRate = 200, SalesRate = 300, Amount = 1000, OpeningDate = GlobalVariables.YearStartDate } }
-            };
-            var products = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
-            productId = products.AddUpdateProduct(productId, "Pos Stock Value Lamp", "Pos Stock Value Lamp", null, unitId, unitId, null,
-                new ProductGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).List().First().GroupId, string.Empty, string.Empty, 0, 0, true, true, null, null, null,
-                0, 0, 0, 0, false, false, false, false, false, 1, null, null, 0, true, true, 1000, null, 0, 0, 0, string.Empty, false, 0,
-                opening, GlobalVariables.YearStartDate, new List<ProductAliasEntity>());
-            Guid batchId = products.GetProductBatchOpening(productId).Single().BatchId;
-            var line = new PurchaseLineItemEntity { PurLineItemId = Guid.NewGuid(), SerialNumber = 1, ProductId = productId, BatchId = batchId, GodownId = godownId,
-                Quantity = 10, PurchaseRate = 200, Amount = 2000, TotalAmount = 2000, TaxableValue = 2000 };
-            new PurchaseOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddUpdatePurchase(
-                Guid.Empty, (short)Enums.VoucherTypeEnum.Purchase, 0, Dated, "PSV-1", null, string.Empty,
-                StockTests.AddParty("Pos Lamp Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor), string.Empty,
-                SettingVariables.Purchase.DefaultPurchaseAccountId, SettingVariables.Purchase.DefaultDiscountAccountId, 0, 0,
-                SettingVariables.Purchase.DefaultRoundOffAccountId, 2000, 0, 0, string.Empty, false, false, 2000, 0, 0, 0, null, null,
-                false, null, null, 0, 0, SettingVariables.Purchase.ItemChargePerQtyAccountId, SettingVariables.Purchase.ItemChargeFixAmountAccountId,
-                false, null, new List<PurchaseLineItemEntity> { line }, new List<PurchaseSalesExpenceEntity>(), 0, 0, 0, 0, 0,
-                new Dictionary<Guid, decimal>(), new Dictionary<Guid, decimal>(), new Dictionary<Guid, decimal>(), null, null);
+            Guid batchId, godownId;
+            Guid productId = StockValueAndGstrTests.AddProduct("Pos Stock Value Lamp", new ProductGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).List().First().GroupId,
+                5, 200, 300, out batchId, out godownId, unitId);
+            StockValueAndGstrTests.Purchase(productId, batchId, godownId, 10, 200);
 
             // One lamp scanned on the POS screen and saved (Save & Print).
             object id = null;

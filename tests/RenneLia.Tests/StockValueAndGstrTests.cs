@@ -56,9 +56,10 @@ namespace RenneLia.Tests
         }
 
         /// <summary>
-        /// A product of the group with its opening stock in one batch, as ctlProduct saves one.
+        /// A product of the group (and of the unit, when given) with its opening stock in one batch,
+        /// as ctlProduct saves one.
         /// </summary>
-        private static Guid AddProduct(string name, Guid groupId, decimal openingQuantity, decimal purchaseRate, decimal salesRate, out Guid batchId, out Guid godownId)
+        internal static Guid AddProduct(string name, Guid groupId, decimal openingQuantity, decimal purchaseRate, decimal salesRate, out Guid batchId, out Guid godownId, Guid? unitId = null)
         {
             godownId = new RenneLia.BAL.Master.InventoryMastersBAL.GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetDefaultGodown().GodownId;
             Guid productId = Guid.NewGuid();
@@ -76,7 +77,7 @@ namespace RenneLia.Tests
                 }
             };
             var products = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
-            productId = products.AddUpdateProduct(productId, name, name, null, null, null, null, groupId, string.Empty, string.Empty, 0, 0, true, true, null, null, null,
+            productId = products.AddUpdateProduct(productId, name, name, null, unitId, unitId, null, groupId, string.Empty, string.Empty, 0, 0, true, true, null, null, null,
                 0, 0, 0, 0, false, false, false, false, false, 1, null, null, 0, true, true, openingQuantity * purchaseRate, null, 0, 0, 0, string.Empty, false, 0,
                 opening, GlobalVariables.YearStartDate, new List<ProductAliasEntity>());
             batchId = products.GetProductBatchOpening(productId).Single().BatchId;
@@ -86,7 +87,7 @@ namespace RenneLia.Tests
         /// <summary>
         /// An untaxed purchase of one line, with the arguments ctlPurchase.Save hands the BAL.
         /// </summary>
-        private static void Purchase(Guid productId, Guid batchId, Guid godownId, decimal quantity, decimal rate)
+        internal static void Purchase(Guid productId, Guid batchId, Guid godownId, decimal quantity, decimal rate)
         {
             decimal amount = quantity * rate;
             var line = new PurchaseLineItemEntity
