@@ -69,6 +69,8 @@ namespace RenneLia.Forms.InventoryForms.Restaurant
                 SalesLineItems = order.SalesOrderLineItems.Select(s => new SalesLineItemEntity { BatchId = s.BatchId.Value, GodownId = s.GodownId, Quantity = s.Quantity, SalesRate = s.Amount / s.Quantity, Tax = s.Tax, TaxAmount = s.TaxAmount, LineItemAmount = s.NetAmount ?? s.Amount, ProductBatch = productBAL.GetProductBatch(s.BatchId.Value) }).ToList()
             });
             billingOrder = order;
+            // Once however often Generate Bill is pressed before the bill is saved.
+            sales.SaveSalesEvent -= new EventHandler<SaveEventArgs>(sales_SaveSalesEvent);
             sales.SaveSalesEvent += new EventHandler<SaveEventArgs>(sales_SaveSalesEvent);
         }
 
