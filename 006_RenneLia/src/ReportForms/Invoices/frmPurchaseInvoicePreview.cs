@@ -73,6 +73,7 @@ namespace RenneLia.ReportForms.Invoices
                 InvoiceNumber = voucher.InvoiceNumber,
                 InvoiceDate = voucher.InvoiceDate.ToString(SettingVariables.Business.DateFormat ?? "dd/MM/yyyy"),
                 SupplierName = voucher.Account != null ? voucher.Account.AccountName : string.Empty,
+                TaxNumber = voucher.Account != null && voucher.Account.AccountOption != null ? voucher.Account.AccountOption.LstVATNo : string.Empty,
                 Narration = voucher.Narration,
                 AmountFormat = amountFormat,
                 InvoiceItems = new List<PurchaseInvoiceDetailEntity>()
@@ -82,7 +83,7 @@ namespace RenneLia.ReportForms.Invoices
                 var address = voucher.Account.AccountMailingAddress;
                 invoice.Address1 = address.Address1;
                 invoice.Address2 = address.Address2;
-                invoice.CityState = string.Format("{0} - {1}", address.City, address.PinCode);
+                invoice.CityState = string.Format("{0} - {1} , {2} - {3}", address.City, address.PinCode, address.State != null ? address.State.Code : string.Empty, address.State != null ? address.State.StateName : string.Empty);
                 invoice.Phone = address.Phone1;
                 invoice.Licence1 = address.License1;
                 invoice.Licence2 = address.License2;
@@ -95,6 +96,7 @@ namespace RenneLia.ReportForms.Invoices
                 {
                     SerialNumber = serial,
                     ProductName = line.ProductBatch != null ? line.ProductBatch.ProductName : string.Empty,
+                    ProductCode = line.ProductBatch != null ? line.ProductBatch.Alias : string.Empty,
                     BatchNumber = line.ProductBatch != null ? line.ProductBatch.BatchNumber : string.Empty,
                     ExpDate = line.ProductBatch != null && line.ProductBatch.ExpDate.HasValue ? line.ProductBatch.ExpDate.Value.ToString("MM-yy") : string.Empty,
                     Quantity = line.Quantity,

@@ -224,6 +224,7 @@ namespace RenneLia.ReportForms.MultiPrintInvoice
                                           Address1 = s.Address1,
                                           Address2 = s.Address2,
                                           TaxNumber = s.CustomerVATNumber,
+                                          CustomerVATNumber = s.CustomerVATNumber,
                                           CityState = string.Format("{0} , {1} - {2}",s.City,s.StateCode,s.State),
                                           AmountFormat = SettingVariables.Business.AmountFormat,
                                           BasicTotal = s.BasicAmount,
