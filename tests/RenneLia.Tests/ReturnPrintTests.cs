@@ -147,11 +147,20 @@ namespace RenneLia.Tests
                 Ui.Field<ToolStripItem>(form, "tsbPrintSelected").PerformClick();
                 timer.Dispose();
             });
-            var text = new StringBuilder();
-            foreach (PdfSharp.Pdf.PdfPage page in PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages)
-                foreach (PdfSharp.Pdf.PdfDictionary content in page.Contents.Elements.Select(e => e is PdfSharp.Pdf.Advanced.PdfReference ? ((PdfSharp.Pdf.Advanced.PdfReference)e).Value : e).OfType<PdfSharp.Pdf.PdfDictionary>())
-                    text.Append(Encoding.GetEncoding(1252).GetString(content.Stream.UnfilteredValue));
-            Assert.Contains("27AAACB5678K1Z2", text.ToString());
+            Func<string, string> pdfText = path =>
+            {
+                var text = new StringBuilder();
+                foreach (PdfSharp.Pdf.PdfPage page in PdfSharp.Pdf.IO.PdfReader.Open(path, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages)
+                    foreach (PdfSharp.Pdf.PdfDictionary content in page.Contents.Elements.Select(e => e is PdfSharp.Pdf.Advanced.PdfReference ? ((PdfSharp.Pdf.Advanced.PdfReference)e).Value : e).OfType<PdfSharp.Pdf.PdfDictionary>())
+                        text.Append(Encoding.GetEncoding(1252).GetString(content.Stream.UnfilteredValue));
+                return text.ToString();
+            };
+            Assert.Contains("27AAACB5678K1Z2", pdfText(file));
+
+            // The same bill's own PDF, as the sales window's PDF and WhatsApp exports write it.
+            string single = file + ".one.pdf";
+            Ui.Run(() => { using (var preview = new frmSalesInvoicePreview()) preview.ExportPDF(single, salesId); });
+            Assert.Contains("27AAACB5678K1Z2", pdfText(single));
         }
     }
 }

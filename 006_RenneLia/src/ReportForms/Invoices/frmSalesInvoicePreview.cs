@@ -149,6 +149,7 @@ namespace RenneLia.ReportForms.Invoices
                 Address1 = s.Address1,
                 Address2 = s.Address2,
                 TaxNumber = s.CustomerVATNumber,
+                CustomerVATNumber = s.CustomerVATNumber,
                 CityState = string.Format("{0} , {1} - {2}", s.City, s.StateCode, s.State),
                 AmountFormat = amountFormat,
                 BasicTotal = s.BasicAmount,
