@@ -1353,7 +1353,9 @@ namespace InventoryControls.PurchaseReturnControls
                                              TaxBreakup = taxBreakup,
                                              VoucherTypeId = (short)SelectedVoucherTypeEnum,
                                              IsInterstate = isInterstate,
-                                             ReturnReasonId = short.Parse(txtReturnType.SelectedId.ToString())
+                                             ReturnReasonId = short.Parse(txtReturnType.SelectedId.ToString()),
+                                             OriginalInvoiceNo = txtOriginalInvoiceNo.Text,
+                                             OriginalInvoiceDate = txtOriginalInvoiceDate.TextBoxDate
                                             };
 
             // AddUpdate returns the id, so a new voucher gets its id here. Later saves then update

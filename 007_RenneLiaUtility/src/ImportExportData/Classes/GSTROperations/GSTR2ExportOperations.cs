@@ -152,7 +152,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         excel.SetCellValue(row, 4, item.RefundVoucherNumber);
                         excel.SetCellValue(row, 5, item.ReturnInvoiceDate.ToString("dd-MMM-yyyy"));
 
-                        excel.SetCellValue(row, 6, "N");    // Cancellation
+                        excel.SetCellValue(row, 6, item.IsPreGST ? "Y" : "N");    // Pre GST
                         excel.SetCellValue(row, 7, item.DocumentType);// Note type dr/Cr/Refund
                         // A zero reason falls back to enum value 1 for the descriptive text only.
                         // The numeric prefix still uses the raw value, so reason 0 reads "00-"
@@ -166,10 +166,9 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         excel.SetCellValueNumeric(row, 11, item.TaxPercentage.ToString("0.00"));
                         excel.SetCellValueNumeric(row, 12, item.TaxableValue.ToString("0.00"));
                         excel.SetCellValueNumeric(row, 13, item.IsInterstate ? item.TaxPaidValue.ToString("0.00") : "0.00");
-                        excel.SetCellValueNumeric(row, 13, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
-                        excel.SetCellValueNumeric(row, 13, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
-                        excel.SetCellValueNumeric(row, 13, item.CessAmount.ToString("0.00"));
-                        excel.SetCellValue(row, 14, item.IsPreGST ? "Y" : "N");
+                        excel.SetCellValueNumeric(row, 14, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
+                        excel.SetCellValueNumeric(row, 15, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
+                        excel.SetCellValueNumeric(row, 16, item.CessAmount.ToString("0.00"));
 
                         if (string.IsNullOrEmpty(item.StateName) || item.StateName == "-")
                         {

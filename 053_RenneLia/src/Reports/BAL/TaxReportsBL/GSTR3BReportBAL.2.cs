@@ -7,8 +7,9 @@ using RenneLia.Reports.Entities.TaxEntity;
 namespace RenneLia.Reports.BAL.TaxReportsBL
 {
     /// <summary>
-    /// The GSTR-3B figures of a period, read from the sales, sales return and purchase lines of
-    /// the current business and year. Sales returns reduce the outward figures.
+    /// The GSTR-3B figures of a period, read from the sales, sales return, purchase and purchase
+    /// return lines of the current business and year. Sales returns reduce the outward figures,
+    /// purchase returns the inward ones.
     /// </summary>
     public partial class GSTR3BReportBAL
     {
@@ -107,7 +108,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
         {
             using (InitDataEntity())
             {
-                return DataEntity.PurchaseLineItems.Where(w => w.Purchase.BusinessId == BusinessId && w.Purchase.YearId == YearId
+                var purchases = DataEntity.PurchaseLineItems.Where(w => w.Purchase.BusinessId == BusinessId && w.Purchase.YearId == YearId
                         && w.Purchase.InvoiceDate >= periodStart && w.Purchase.InvoiceDate <= periodEnd)
                     .Select(s => new GSTLine
                     {
@@ -122,6 +123,20 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         SGST = s.SGSTAmount ?? (s.Purchase.IsIntrastatePurchase == true ? 0 : (s.TaxAmount ?? 0) / 2),
                         Cess = s.Tax2Amount ?? 0
                     }).ToList();
+                var returns = DataEntity.PurchaseReturnLineItems.Where(w => w.PurchaseReturn.BusinessId == BusinessId && w.PurchaseReturn.YearId == YearId
+                        && w.PurchaseReturn.ReturnDate >= periodStart && w.PurchaseReturn.ReturnDate <= periodEnd)
+                    .Select(s => new GSTLine
+                    {
+                        IsInterstate = s.PurchaseReturn.IsInterstate.HasValue && s.PurchaseReturn.IsInterstate.Value,
+                        DealerTypeId = s.PurchaseReturn.PurchaseReturnAccountAddress != null ? s.PurchaseReturn.PurchaseReturnAccountAddress.DealerTypeId : s.PurchaseReturn.Account.AccountOption != null ? s.PurchaseReturn.Account.AccountOption.DealerTypeId : null,
+                        CountryId = s.PurchaseReturn.Account.AccountMailingAddress != null ? s.PurchaseReturn.Account.AccountMailingAddress.CountryId : null,
+                        Tax = s.Tax,
+                        TaxableValue = -s.TaxableValue,
+                        IGST = -(s.IGSTTaxAmount ?? (s.PurchaseReturn.IsInterstate == true ? s.TaxAmount ?? 0 : 0)),
+                        CGST = -(s.CGSTAmount ?? (s.PurchaseReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2)),
+                        SGST = -(s.SGSTAmount ?? (s.PurchaseReturn.IsInterstate == true ? 0 : (s.TaxAmount ?? 0) / 2))
+                    }).ToList();
+                return purchases.Concat(returns).ToList();
             }
         }
 
