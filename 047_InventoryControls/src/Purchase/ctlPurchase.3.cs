@@ -606,7 +606,7 @@ namespace InventoryControls.Purchase
 
                 if (supplierAddressEntity != null && isInterstatePurchase)
                 {
-                    if (!supplierAddressEntity.DealerTypeId.HasValue || (supplierAddressEntity.DealerTypeId.HasValue && supplierAddressEntity.DealerTypeId.Value != (short)DealerTaxTypeEnum.UnregisteredDealer))
+                    if (supplierAddressEntity.DealerTypeId.HasValue && supplierAddressEntity.DealerTypeId.Value == (short)DealerTaxTypeEnum.UnregisteredDealer)
                     {
                         this.ShowMessage("INVALID !! Interstate purchase from un-registered supplier.");
                     }

@@ -384,7 +384,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                                 priorLedgerEntry = salesReturnLineItem.ProductLedgers.FirstOrDefault();
                             }
                             salesReturnLineItem.SerialNumber = serialNumber;
-                            salesReturnLineItem.Amount = lineItem.Amount;
+                            salesReturnLineItem.Amount = lineItem.LineItemAmount;
                             salesReturnLineItem.TaxableValue = lineItem.TaxableValue;
                             salesReturnLineItem.BatchId = lineItem.BatchId;
                             salesReturnLineItem.Deal = lineItem.Deal;
@@ -414,7 +414,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             ProductLedger productLedgerEntry = productLedger.AddUpdateProductLedger(priorLedgerEntry, salesReturnLineItem.GodownId,
                                 salesReturn.VoucherTypeId, salesReturn.SalesReturnId, salesReturn.InvoiceDate, salesReturn.InvoiceNumber, lineItem.ProductId,
                                 salesReturnLineItem.BatchId, null, salesReturnLineItem.BulkQuantity, (salesReturnLineItem.Quantity + DataTypeConversion.FreeQuantityOnly(salesReturnLineItem.Deal)), salesReturnLineItem.Rack,
-                                true, salesReturnLineItem.Deal, null, salesReturnLineItem.BulkPurchaseRate, salesReturnLineItem.PurchaseRate, salesReturnLineItem.BulkSalesRate,
+                                true, salesReturnLineItem.Deal, this.DataEntity.Products.Where(w => w.ProductId == lineItem.ProductId).Select(w => w.SalesUnitId).FirstOrDefault(), salesReturnLineItem.BulkPurchaseRate, salesReturnLineItem.PurchaseRate, salesReturnLineItem.BulkSalesRate,
                                 salesReturnLineItem.SalesRate, salesReturnLineItem.MRP, salesReturnLineItem.Amount, salesReturnLineItem.Quantity != 0 ? salesReturnLineItem.Amount / salesReturnLineItem.Quantity : 0, salesReturn.Narration, false);
 
                             // The line's ledger collection is replaced with just the single
