@@ -456,7 +456,7 @@ namespace InventoryControls
             gridColumnOpeningDate.RequiredField = true;
             gridColumnOpeningDate.IsLastColumn = true;
             gridColumnOpeningDate.ColumnWidth = 100;
-            gridColumnOpeningDate.ValueType = GridColumn.DataType.MonthYear;
+            gridColumnOpeningDate.ValueType = GridColumn.DataType.Date;
             gridColumnOpeningDate.TextAlignment = GridColumn.TextAlign.Center;
             lstGridColumn.Add(gridColumnOpeningDate);
 

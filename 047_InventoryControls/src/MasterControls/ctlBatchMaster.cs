@@ -99,7 +99,7 @@ namespace InventoryControls
                 ShowMessage(txtBatchNumber, GistResource.DuplicateRecordTitle, string.Format(GistResource.DuplicateRecordMessage, batchNumber), MessageBoxIcon.Warning);
                 return;
             }
-            Guid batchId = productOperationsBAL.AddUpdateBatch(productId, null, batchNumber, ParseDate(txtExpDate), ParseDate(txtMfgDate), null, null,
+            Guid batchId = productOperationsBAL.AddUpdateBatch(productId, null, batchNumber, txtExpDate.TextBoxExpDateFormat, txtMfgDate.TextBoxExpDateFormat, null, null,
                 txtPurchaseRate.TextBoxDecimal, txtSalesRate.TextBoxDecimal, 0, 0, null, null, txtMRP.TextBoxDecimal, txtPTR.TextBoxDecimal,
                 txtBarCode.Text.Trim(), true, true);
             Id = batchId;
@@ -107,21 +107,6 @@ namespace InventoryControls
             {
                 SaveAccountEvent(this, new SaveEventArgs { Id = batchId, Text = batchNumber, DialogAnswer = DialogResult.Yes });
             }
-        }
-
-        private static DateTime? ParseDate(RenneLia.CustomControls.ctlGistTextBox textBox)
-        {
-            DateTime date;
-            if (string.IsNullOrWhiteSpace(textBox.Text))
-            {
-                return null;
-            }
-            if (DateTime.TryParseExact(textBox.Text, SettingVariables.Business.DateFormat, null, System.Globalization.DateTimeStyles.None, out date)
-                || DateTime.TryParse(textBox.Text, out date))
-            {
-                return date;
-            }
-            return null;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

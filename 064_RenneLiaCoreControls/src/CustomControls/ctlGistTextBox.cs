@@ -185,14 +185,15 @@ namespace RenneLia.CustomControls
         }
 
         /// <summary>
-        /// An expiry date typed as month and year (MM/yy); the first day of that month.
+        /// An expiry date typed as month and year (MM/yy), the first day of that month, or as a full
+        /// date (a date cell's).
         /// </summary>
         public DateTime? TextBoxExpDateFormat
         {
             get
             {
                 DateTime value;
-                return DateTime.TryParseExact(Text.Trim(), new[] { "MM/yy", "M/yy", "MM/yyyy", "M/yyyy", "MMyy", "MM-yy", "MM-yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : (DateTime?)null;
+                return DateTime.TryParseExact(Text.Trim(), new[] { "MM/yy", "M/yy", "MM/yyyy", "M/yyyy", "MMyy", "MM-yy", "MM-yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out value) || TryParseDate(Text, out value) ? value : (DateTime?)null;
             }
             set
             {
