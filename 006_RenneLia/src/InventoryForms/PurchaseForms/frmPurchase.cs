@@ -91,6 +91,8 @@ namespace RenneLia.InventoryForms.Purchase
         public void LoadPurchase(Guid purchaseId)
         {
             purchaseControl.LoadPurchase(purchaseId);
+            // Print (F5) and delete (F7) act on the window's Id, as after a save.
+            this.Id = new IdValue { Id = purchaseId };
         }
 
         void purchaseControl_SavePurchaseEvent(object sender, RenneLia.EventArguments.SaveEventArgs e)

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using RenneLia.BAL.Inventory.Vouchers;
+using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.CoreControls.DialogControls;
@@ -63,7 +64,11 @@ namespace RenneLia.ReportForms.Invoices
                 return null;
             string amountFormat = SettingVariables.Business.AmountFormat ?? "0.00";
             var business = SettingVariables.Business.BusinessDetail ?? new BusinessDetail();
-            var items = challanBAL.GetCustomerChallanItemList(challanId) ?? new List<SalesOrderChallanItemEntity>();
+            // The items in the challan's order (Get reads its lines by serial number), with their products' code, HSN and unit.
+            var order = challan.DeliveryChallanLineItems.Select(l => l.Id).ToList();
+            var items = (challanBAL.GetCustomerChallanItemList(challanId) ?? new List<SalesOrderChallanItemEntity>()).OrderBy(o => order.IndexOf(o.Id)).ToList();
+            var productBAL = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            var products = items.Select(s => s.ProductId).Distinct().ToDictionary(p => p, p => productBAL.GetProduct(p));
             return new InvoiceEntity
             {
                 BusinessName = business.BusinessName,
@@ -88,9 +93,13 @@ namespace RenneLia.ReportForms.Invoices
                 ItemTaxTotal = challan.TaxTotal,
                 BillTotal = challan.GrandTotal,
                 ItemCount = items.Count,
-                InvoiceItems = items.Select(s => new InvoiceDetailEntity
+                InvoiceItems = items.Select((s, i) => new InvoiceDetailEntity
                 {
+                    SerialNumber = i + 1,
                     ProductName = s.ProductName,
+                    ProductCode = products[s.ProductId].Alias,
+                    HSNCode = products[s.ProductId].HSNCode,
+                    Unit = products[s.ProductId].SalesUnitName,
                     Quantity = s.Quantity,
                     StrQuantity = s.Quantity.ToString("0.##"),
                     Price = s.Rate,
