@@ -300,7 +300,7 @@ namespace RenneLia.InventoryForms.Purchase
             searchSingleEntry1.SearchingEvent -= new System.EventHandler<RenneLia.EventArguments.SearchEventArgs>(searchSingleEntry1_SearchingEvent);
             if (e.Id != null && e.Result == DialogResult.OK)
             {
-                purchaseControl.LoadPurchase(Guid.Parse(e.Id.Id.ToString()));
+                LoadPurchase(Guid.Parse(e.Id.Id.ToString()));
             }
             purchaseControl.Focus();
             searchSingleEntry1.Visible = false;
