@@ -247,8 +247,8 @@ namespace RenneLia.Tests
 
             Assert.Equal("MS-9-4", number);
             Assert.Equal("12-06-2026", date);
-            // The GSTR-2 returns sheet names the invoice returned against.
-            Assert.Equal("MS-9-4", Gstr2ReturnRow("PR-9-4")[3]);
+            // The GSTR-2 returns sheet names the invoice returned against and its date.
+            Assert.Equal(new[] { "MS-9-4", "12-Jun-2026" }, Gstr2ReturnRow("PR-9-4").Skip(3).Take(2).ToArray());
         }
     }
 }

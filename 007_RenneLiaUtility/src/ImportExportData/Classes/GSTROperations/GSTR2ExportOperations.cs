@@ -150,7 +150,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         excel.SetCellValue(row, 3, item.ReturnInvoiceDate.ToString("dd-MMM-yyyy"));
 
                         excel.SetCellValue(row, 4, item.RefundVoucherNumber);
-                        excel.SetCellValue(row, 5, item.ReturnInvoiceDate.ToString("dd-MMM-yyyy"));
+                        excel.SetCellValue(row, 5, (item.OriginalInvoiceDate ?? item.ReturnInvoiceDate).ToString("dd-MMM-yyyy"));
 
                         excel.SetCellValue(row, 6, item.IsPreGST ? "Y" : "N");    // Pre GST
                         excel.SetCellValue(row, 7, item.DocumentType);// Note type dr/Cr/Refund

@@ -26,6 +26,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
             public bool IsReverseCharge { get; set; }
             public short ReasonId { get; set; }
             public string OriginalNumber { get; set; }
+            public DateTime? OriginalDate { get; set; }
             public string HSNCode { get; set; }
             public string ProductName { get; set; }
             public string Unit { get; set; }
@@ -88,6 +89,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         IsInterstate = s.PurchaseReturn.IsInterstate.HasValue && s.PurchaseReturn.IsInterstate.Value,
                         ReasonId = s.PurchaseReturn.ReturnReasonId,
                         OriginalNumber = s.PurchaseReturn.OriginalInvoiceNo,
+                        OriginalDate = s.PurchaseReturn.OriginalInvoiceDate,
                         TaxPercentage = s.Tax ?? 0,
                         TaxableValue = s.TaxableValue,
                         IGST = s.IGSTTaxAmount ?? (s.PurchaseReturn.IsInterstate == true ? s.TaxAmount ?? 0 : 0),
@@ -146,6 +148,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
                         ReturnInvoiceNumber = s.First().Number,
                         ReturnInvoiceDate = s.First().Dated,
                         RefundVoucherNumber = s.First().OriginalNumber,
+                        OriginalInvoiceDate = s.First().OriginalDate,
                         DocumentType = "D",
                         ReasonOfReturn = s.First().ReasonId,
                         InvoiceValue = s.First().DocumentValue,

@@ -81,6 +81,7 @@ namespace RenneLia.Reports.Entities.TaxEntity
         public string ReturnInvoiceNumber { get; set; }
         public System.DateTime ReturnInvoiceDate { get; set; }
         public string RefundVoucherNumber { get; set; }
+        public System.DateTime? OriginalInvoiceDate { get; set; }
         public string DocumentType { get; set; }
         public short ReasonOfReturn { get; set; }
         public decimal InvoiceValue { get; set; }
