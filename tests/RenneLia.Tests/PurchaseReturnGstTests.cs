@@ -75,14 +75,7 @@ namespace RenneLia.Tests
         {
             int karnataka = new StateMasterBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
                 .GetStates((short)Enums.CountryIdEnum.India).First(s => s.StateName.Equals("Karnataka", StringComparison.OrdinalIgnoreCase)).StateId;
-            Guid groupId = new AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
-                .GetAccountGroupBySystemDefinedId(Enums.AccountGroupSystemIdEnum.SundryCreditors).GroupId;
-            return new AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddDebtorsCreditors(
-                groupId, name, name, (short)Enums.AccountTypeEnum.Creditor, (short)Enums.DivisionStatusTypeEnum.Active, (short)Enums.CurrenciesEnum.INR,
-                0, GlobalVariables.YearStartDate, Enums.AmountTypeEnum.Dr, 0, Enums.AmountTypeEnum.Dr, "9 MG Road", string.Empty, "Bengaluru", karnataka,
-                (short)Enums.CountryIdEnum.India, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, false, 0, 0, 0, true,
-                string.Empty, false, string.Empty, string.Empty, string.Empty, false, string.Empty, null, string.Empty, string.Empty, string.Empty, string.Empty,
-                string.Empty, "29AAACK7777K1Z2", null, false, string.Empty, string.Empty, false);
+            return StockTests.AddParty(name, Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor, karnataka, "29AAACK7777K1Z2");
         }
 
         /// <summary>

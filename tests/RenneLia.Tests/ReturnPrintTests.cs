@@ -35,20 +35,6 @@ namespace RenneLia.Tests
         }
 
         /// <summary>
-        /// A party in Pune, Maharashtra (state 27) with its GSTIN, as ctlAccount saves one.
-        /// </summary>
-        private static Guid AddParty(string name, Enums.AccountGroupSystemIdEnum group, Enums.AccountTypeEnum type, string gstin)
-        {
-            Guid groupId = new AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetAccountGroupBySystemDefinedId(group).GroupId;
-            return new AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddDebtorsCreditors(
-                groupId, name, name, (short)type, (short)Enums.DivisionStatusTypeEnum.Active, (short)Enums.CurrenciesEnum.INR,
-                0, GlobalVariables.YearStartDate, Enums.AmountTypeEnum.Dr, 0, Enums.AmountTypeEnum.Dr, "7 Mill Road", string.Empty, "Pune", 27,
-                (short)Enums.CountryIdEnum.India, string.Empty, string.Empty, string.Empty, "411001", string.Empty, string.Empty, false, 0, 0, 0, true,
-                string.Empty, false, string.Empty, string.Empty, string.Empty, false, string.Empty, null, string.Empty, string.Empty, string.Empty, string.Empty,
-                string.Empty, gstin, null, false, string.Empty, string.Empty, false);
-        }
-
-        /// <summary>
         /// A return of 8 at 100 taxed 18% within the state, with the entity and lines
         /// ctlPurchaseReturn.Save builds: the line's amount and the item total carry the tax, the
         /// taxable value does not; the tax goes half to CGST and half to SGST.
@@ -109,7 +95,7 @@ namespace RenneLia.Tests
         {
             Guid batchId, godownId;
             Guid productId = StockTests.AddProduct("Return Print Steel Valve", 20, 100, out batchId, out godownId);
-            Guid supplier = AddParty("Return Print Valve Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor, "27AAAPV1234F1Z5");
+            Guid supplier = StockTests.AddParty("Return Print Valve Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor, 27, "27AAAPV1234F1Z5");
             string state = new StateMasterBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetState(27).StateName;
 
             PurchaseReturnInvoiceEntity invoice = Printed(ReturnPurchase(supplier, productId, batchId, godownId));
@@ -120,7 +106,7 @@ namespace RenneLia.Tests
             Assert.Equal("Return Print Steel Valve", Assert.Single(invoice.InvoiceItems).ProductCode);
 
             // A bill of a buyer with a GSTIN, ticked and printed to one PDF from the many-invoices window.
-            Guid buyer = AddParty("Return Print Valve Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor, "27AAACB5678K1Z2");
+            Guid buyer = StockTests.AddParty("Return Print Valve Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor, 27, "27AAACB5678K1Z2");
             Guid salesId = StockTests.Sell(buyer, productId, batchId, godownId, 1, 150);
             string file = System.IO.Path.Combine(TestDatabase.Folder, "gstin-" + Guid.NewGuid().ToString("N") + ".pdf");
             Ui.InTabWindow(() =>

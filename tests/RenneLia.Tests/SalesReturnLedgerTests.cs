@@ -103,8 +103,8 @@ namespace RenneLia.Tests
         {
             int otherState = new StateMasterBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetStates((short)Enums.CountryIdEnum.India)
                 .First(s => s.StateId != SettingVariables.Business.StateId).StateId;
-            Guid registered = AddSupplier("Return Ledger Registered Supplier", otherState, Enums.DealerTaxTypeEnum.RegisteredDealer);
-            Guid unregistered = AddSupplier("Return Ledger Unregistered Supplier", otherState, Enums.DealerTaxTypeEnum.UnregisteredDealer);
+            Guid registered = StockTests.AddParty("Return Ledger Registered Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor, otherState, string.Empty, Enums.DealerTaxTypeEnum.RegisteredDealer);
+            Guid unregistered = StockTests.AddParty("Return Ledger Unregistered Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor, otherState, string.Empty, Enums.DealerTaxTypeEnum.UnregisteredDealer);
 
             var shown = new List<string>();
             Ui.Run(() =>
@@ -134,19 +134,5 @@ namespace RenneLia.Tests
             Assert.Equal("INVALID !! Interstate purchase from un-registered supplier.", shown[1]);
         }
 
-        /// <summary>
-        /// A creditor in the state with the dealer type, as ctlAccount saves one.
-        /// </summary>
-        private static Guid AddSupplier(string name, int stateId, Enums.DealerTaxTypeEnum dealerType)
-        {
-            Guid groupId = new AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
-                .GetAccountGroupBySystemDefinedId(Enums.AccountGroupSystemIdEnum.SundryCreditors).GroupId;
-            return new AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddDebtorsCreditors(
-                groupId, name, name, (short)Enums.AccountTypeEnum.Creditor, (short)Enums.DivisionStatusTypeEnum.Active, (short)Enums.CurrenciesEnum.INR,
-                0, GlobalVariables.YearStartDate, Enums.AmountTypeEnum.Dr, 0, Enums.AmountTypeEnum.Dr, "9 Market Road", string.Empty, "Bengaluru", stateId,
-                (short)Enums.CountryIdEnum.India, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, false, 0, 0, 0, true,
-                string.Empty, false, string.Empty, string.Empty, string.Empty, false, string.Empty, null, string.Empty, string.Empty, string.Empty, string.Empty,
-                string.Empty, string.Empty, (short)dealerType, false, string.Empty, string.Empty, false);
-        }
     }
 }

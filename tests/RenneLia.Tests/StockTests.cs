@@ -76,17 +76,17 @@ namespace RenneLia.Tests
             return productId;
         }
 
-        internal static Guid AddParty(string name, Enums.AccountGroupSystemIdEnum group, Enums.AccountTypeEnum type)
+        internal static Guid AddParty(string name, Enums.AccountGroupSystemIdEnum group, Enums.AccountTypeEnum type, int? stateId = null, string gstin = "", Enums.DealerTaxTypeEnum? dealerType = null)
         {
             // As ctlAccount saves a new debtor or creditor with no opening balance.
             Guid groupId = new AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
                 .GetAccountGroupBySystemDefinedId(group).GroupId;
             return new AccountOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddDebtorsCreditors(
                 groupId, name, name, (short)type, (short)Enums.DivisionStatusTypeEnum.Active, (short)Enums.CurrenciesEnum.INR,
-                0, GlobalVariables.YearStartDate, Enums.AmountTypeEnum.Dr, 0, Enums.AmountTypeEnum.Dr, "1 Mill Road", string.Empty, "Pune", null,
+                0, GlobalVariables.YearStartDate, Enums.AmountTypeEnum.Dr, 0, Enums.AmountTypeEnum.Dr, "1 Mill Road", string.Empty, "Pune", stateId,
                 (short)Enums.CountryIdEnum.India, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, false, 0, 0, 0, true,
                 string.Empty, false, string.Empty, string.Empty, string.Empty, false, string.Empty, null, string.Empty, string.Empty, string.Empty, string.Empty,
-                string.Empty, string.Empty, null, false, string.Empty, string.Empty, false);
+                string.Empty, gstin, (short?)dealerType, false, string.Empty, string.Empty, false);
         }
 
         private static short FirstVoucherType(Enums.VoucherTypeEnum parent)
