@@ -308,10 +308,13 @@ namespace RenneLia.BAL.Vouchers.ImportBAL
             decimal quantity = Math.Abs(item.SoldQuantity);
             decimal amount = Math.Abs(item.Amount);
             decimal taxAmount = Math.Abs(item.TaxAmount);
+            var batch = GetProductBatch(batchId);
             var lineItem = new SalesLineItemEntity
             {
                 BatchId = batchId,
-                ProductId = GetProductId(batchId),
+                ProductId = batch.ProductId,
+                UnitId = batch.Product.SalesUnitId,
+                PurchaseRate = batch.PurchaseRate,
                 GodownId = item.GodownId == Guid.Empty ? (Guid?)null : item.GodownId,
                 AdditionalDescription = item.Description,
                 Quantity = quantity,
@@ -504,11 +507,14 @@ namespace RenneLia.BAL.Vouchers.ImportBAL
             return batches[sku];
         }
 
-        private Guid GetProductId(Guid batchId)
+        /// <summary>
+        /// The batch with its product, whose purchase rate and sales unit the line carries as the sales screen's lines do.
+        /// </summary>
+        private RenneLia.DAL.ImportData.ImportEntities.ProductBatch GetProductBatch(Guid batchId)
         {
             using (InitDataEntity())
             {
-                return DataEntity.ProductBatches.Where(w => w.BatchId == batchId).Select(s => s.ProductId).FirstOrDefault();
+                return DataEntity.ProductBatches.Include("Product").Where(w => w.BatchId == batchId).FirstOrDefault();
             }
         }
 

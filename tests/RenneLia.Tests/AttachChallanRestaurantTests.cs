@@ -208,8 +208,8 @@ namespace RenneLia.Tests
         public void GenerateBillOpensTheSalesScreenWithTheOrderAndTheSavedBillClosesTheOrder()
         {
             Guid batchId, godownId;
-            StockTests.AddProduct("Bill Table Dal Makhani", 20, 60, out batchId, out godownId);
-            StockTests.AddProduct("Bill Table Butter Naan", 40, 15, out batchId, out godownId);
+            Guid dal = StockTests.AddProduct("Bill Table Dal Makhani", 20, 60, out batchId, out godownId);
+            Guid naan = StockTests.AddProduct("Bill Table Butter Naan", 40, 15, out batchId, out godownId);
             var tables = new OrderSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId);
             if (tables.GetRestaurantTableMaster().Count == 0)
                 tables.AddRestaurantTableMaster(new RestaurentTableEntity { TableName = "Bill Table 1" });
@@ -258,7 +258,10 @@ namespace RenneLia.Tests
 
             // The table may hold an earlier test's open order; this order's dishes come last.
             Assert.Equal(new[] { "Bill Table Dal Makhani x 2", "Bill Table Butter Naan x 4" }, billLines.Skip(billLines.Length - 2));
-            Assert.Equal(orderTotal, new SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetSale(Guid.Parse(saleId.ToString())).GrandTotal);
+            SaleEntity sale = new SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetSale(Guid.Parse(saleId.ToString()));
+            Assert.Equal(orderTotal, sale.GrandTotal);
+            // The bill's lines keep their batches' purchase rates, which the balance sheet's closing stock averages.
+            Assert.Equal(new[] { 60m, 15m }, new[] { dal, naan }.Select(p => sale.SalesLineItems.Single(l => l.ProductId == p).PurchaseRate));
             // The saved bill closes the order with its sale and frees the table.
             var orders = new SalesOrderOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             SalesOrderEntity billed = orders.Get(Guid.Parse(orderId.ToString()));

@@ -4,10 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RenneLia.BAL.Inventory.SalesBAL;
+using RenneLia.BAL.Master.InventoryMastersBAL;
+using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.BAL.UserBAL;
 using RenneLia.ExternalRecordImportEntity;
+using RenneLia.Master.InventoryMasterEntities;
 using RenneLia.OnlineStore.MWS.Forms;
 using RenneLia.Reports.BAL.InventoryReportsBL.VoucherReportsBL;
 using Xunit;
@@ -72,6 +75,27 @@ namespace RenneLia.Tests
 
             Assert.Equal(new[] { "Already imported", "Already imported" }, again.Select(r => r.Message));
             Assert.Equal(count, new SalesOperationsBAL(userId, database.BusinessId, yearId).GetSales((short)RenneLia.Enums.VoucherTypeEnum.Sales).Count);
+        }
+
+        [Fact]
+        public void AnImportedSalesLinesCarryTheirBatchsPurchaseRateAndTheProductsSalesUnit()
+        {
+            database.LogIn(new DateTime(2026, 11, 20));
+            // The bottle already in the books, bought at 400 and sold by the piece, its batch numbered by the report's SKU.
+            string sku = "SKU-RATE-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid unitId = new UnitOperationsBAL(userId, database.BusinessId, yearId).Add(new UnitEntity { UnitName = "Store Piece " + sku, BusinessId = database.BusinessId });
+            Guid batchId, godownId;
+            Guid productId = StockValueAndGstrTests.AddProduct("Store Rate Bottle " + sku, new ProductGroupOperationsBAL(userId, database.BusinessId, yearId).List().First().GroupId,
+                5, 400, 1000, out batchId, out godownId, unitId);
+            new ProductOperationsBAL(userId, database.BusinessId, yearId).AddUpdateBatch(productId, null, sku, null, null, null, null, 400, 1000, 0, 0, null, null, 1000, 0, string.Empty, true, true);
+            string first = "IN-MWS-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string csv = WriteReport(first, "IN-MWS-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            File.WriteAllText(csv, File.ReadAllText(csv).Replace("SKU-BOTTLE-MWS", sku));
+
+            VoucherImportResultEntity imported = Import(csv).Single(r => r.VoucherNumber == first);
+
+            var line = new SalesOperationsSqlHelperBAL(userId, database.BusinessId, yearId).GetSale(Guid.Parse(imported.VoucherId.ToString())).SalesLineItems.Single();
+            Assert.Equal(new object[] { productId, 400m, unitId }, new object[] { line.ProductId, line.PurchaseRate, line.UnitId });
         }
 
         /// <summary>

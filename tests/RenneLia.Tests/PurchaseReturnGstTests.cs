@@ -113,7 +113,7 @@ namespace RenneLia.Tests
         /// the supplier picked, the supplier's invoice number and date typed, the line entered, Save;
         /// the return's id.
         /// </summary>
-        private static Guid ReturnOne(string number, string supplier, string product, string originalNumber, DateTime originalDate)
+        internal static Guid ReturnOne(string number, string supplier, string product, string originalNumber, DateTime originalDate)
         {
             object id = null;
             Ui.Run(() =>

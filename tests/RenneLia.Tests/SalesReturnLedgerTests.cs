@@ -24,8 +24,8 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// A sales return entered on its screen posts its product ledger rows with the line amount, as
-    /// a sale does, and a purchase from a supplier of another state warns only when the supplier
+    /// A sales or purchase return entered on its screen posts its product ledger rows with the line
+    /// amount and the product's unit, as a sale does, and a purchase from a supplier of another state warns only when the supplier
     /// is unregistered.
     /// </summary>
     [Collection("program database")]
@@ -39,7 +39,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void ASalesReturnEnteredOnItsScreenShowsItsAmountInTheInventoryDayBookAsTheSaleDoes()
+        public void SalesAndPurchaseReturnsEnteredOnTheirScreensShowTheirAmountsInTheInventoryDayBookAsTheSaleDoes()
         {
             Guid unitId = new UnitOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
                 .Add(new UnitEntity { UnitName = "Return Ledger Jar", BusinessId = GlobalVariables.BusinessId });
@@ -48,6 +48,9 @@ namespace RenneLia.Tests
                 10, 300, 500, out batchId, out godownId, unitId);
             Guid customer = StockTests.AddParty("Return Ledger Honey Customer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
             StockTests.Sell(customer, productId, batchId, godownId, 3, 500);
+            // One jar sent back to its supplier on the purchase return screen, at its purchase rate.
+            StockTests.AddParty("Return Ledger Honey Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+            PurchaseReturnGstTests.ReturnOne("PRL-" + Guid.NewGuid().ToString("N").Substring(0, 6), "Return Ledger Honey Sup", "Return Ledger Honey", "HJ-1", Dated);
 
             List<InventoryDayBookEntity> rows = null;
             Ui.InTabWindow(() =>
@@ -87,14 +90,16 @@ namespace RenneLia.Tests
                 rows = dayBook.ReportListViewControl.OLVListControl.Items.OfType<OLVListItem>().Select(i => i.RowObject).OfType<InventoryDayBookEntity>().ToList();
             });
 
-            // The sale's row carries its 3 x 500, the return's its 2 x 500.
+            // The sale's row carries its 3 x 500, the sales return's its 2 x 500, the purchase return's its 1 x 300.
             Assert.Equal(1500m, rows.Single(r => r.OutwardQuantity == 3).Amount);
             Assert.Equal(1000m, rows.Single(r => r.InwardQuantity == 2).Amount);
-            // The return's ledger row has the product's unit, as the sale's has.
+            Assert.Equal(300m, rows.Single(r => r.OutwardQuantity == 1).Amount);
+            // The returns' ledger rows have the product's unit, as the sale's has.
             var returns = new SalesReturnOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             using (returns.InitDataEntity())
             {
                 Assert.Equal(unitId, returns.DataEntity.ProductLedgers.Single(w => w.ProductId == productId && w.InwardQuantity == 2).UnitId);
+                Assert.Equal(unitId, returns.DataEntity.ProductLedgers.Single(w => w.ProductId == productId && w.OutwardQuantity == 1).UnitId);
             }
         }
 

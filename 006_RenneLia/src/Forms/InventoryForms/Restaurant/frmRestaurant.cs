@@ -66,7 +66,9 @@ namespace RenneLia.Forms.InventoryForms.Restaurant
                 InvoiceDate = GlobalVariables.CurrentDate,
                 CustomerId = order.CustomerId,
                 SalesAccountId = SettingVariables.Sales.DefaultSalesAccountId,
-                SalesLineItems = order.SalesOrderLineItems.Select(s => new SalesLineItemEntity { BatchId = s.BatchId.Value, GodownId = s.GodownId, Quantity = s.Quantity, SalesRate = s.Amount / s.Quantity, Tax = s.Tax, TaxAmount = s.TaxAmount, LineItemAmount = s.NetAmount ?? s.Amount, ProductBatch = productBAL.GetProductBatch(s.BatchId.Value) }).ToList()
+                SalesLineItems = (from s in order.SalesOrderLineItems
+                                  let batch = productBAL.GetProductBatch(s.BatchId.Value)
+                                  select new SalesLineItemEntity { BatchId = s.BatchId.Value, GodownId = s.GodownId, Quantity = s.Quantity, PurchaseRate = batch.PurchaseRate, SalesRate = s.Amount / s.Quantity, Tax = s.Tax, TaxAmount = s.TaxAmount, LineItemAmount = s.NetAmount ?? s.Amount, ProductBatch = batch }).ToList()
             });
             billingOrder = order;
             // Once however often Generate Bill is pressed before the bill is saved.

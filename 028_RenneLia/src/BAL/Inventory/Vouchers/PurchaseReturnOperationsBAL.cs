@@ -363,7 +363,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             }
 
                             purchaseReturnLineItem.SerialNumber = lineItemSerialNumber;
-                            purchaseReturnLineItem.Amount = purchaseReturnLineItemEntity.Amount;
+                            purchaseReturnLineItem.Amount = purchaseReturnLineItemEntity.LineItemAmount;
                             purchaseReturnLineItem.TaxableValue = purchaseReturnLineItemEntity.TaxableValue;
                             purchaseReturnLineItem.BatchId = purchaseReturnLineItemEntity.BatchId;
                             purchaseReturnLineItem.Deal = purchaseReturnLineItemEntity.Deal;
@@ -390,7 +390,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                             productLedger = productLedgerOperationsBAL.AddUpdateProductLedger(productLedger, purchaseReturnLineItem.GodownId, purchaseReturn.VoucherTypeId,
                                 purchaseReturn.PurchaseRetId, purchaseReturn.ReturnDate, purchaseReturn.ReturnNumber, purchaseReturnLineItemEntity.ProductId,
                                 purchaseReturnLineItem.BatchId, null, purchaseReturnLineItem.BulkQuantity, purchaseReturnLineItem.Quantity + DataTypeConversion.FreeQuantityOnly(purchaseReturnLineItem.Deal),
-                                purchaseReturnLineItem.Rack, false, purchaseReturnLineItem.Deal, null, purchaseReturnLineItem.BulkPurchaseRate, purchaseReturnLineItem.PurchaseRate,
+                                purchaseReturnLineItem.Rack, false, purchaseReturnLineItem.Deal, DataEntity.Products.Where(w => w.ProductId == purchaseReturnLineItemEntity.ProductId).Select(w => w.PurchaseUnitId).FirstOrDefault(), purchaseReturnLineItem.BulkPurchaseRate, purchaseReturnLineItem.PurchaseRate,
                                 purchaseReturnLineItem.BulkSalesRate, purchaseReturnLineItem.SalesRate, purchaseReturnLineItem.MRP, purchaseReturnLineItem.Amount,
                                 purchaseReturnLineItem.Quantity != 0 ? purchaseReturnLineItem.Amount / purchaseReturnLineItem.Quantity : 0, purchaseReturn.Narration);
 
