@@ -5,7 +5,10 @@ using System.Windows.Forms;
 using InventoryControls.Purchase;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BAL.Inventory.Vouchers;
+using RenneLia.BAL.Master.InventoryMastersBAL;
+using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.Common;
+using RenneLia.Common.Settings;
 using RenneLia.CoreControls.UserControls;
 using RenneLia.CustomControls;
 using RenneLia.InventoryForms.Purchase;
@@ -186,6 +189,69 @@ namespace RenneLia.Tests
             Assert.Equal(280m, line.PurchaseRate);
             Assert.Equal(9m, StockTests.BatchStock(batchId, godownId));
             Assert.Equal(-1680m, SalesTests.Balance(supplier));
+        }
+
+        [Fact]
+        public void APurchaseLinePutIntoAPickedBatchAndGodownAddsItsStockThereAtTheBatchsRate()
+        {
+            // Batches on and several godowns (the next log-in reads the settings back); the towel
+            // keeps batches: CTA from its opening, CTZ added as Manage Batch adds one.
+            SettingVariables.Product.IsBatchAllowed = true;
+            SettingVariables.Product.BatchCaption = "Batch";
+            SettingVariables.Business.MultipleGodownAllowed = true;
+            Guid cta, mainGodown;
+            Guid productId = StockAndMisReportTests.AddBatchProduct("Entry Grid Cotton Towel", 5, 0, "CTA", Dated.AddYears(1), out cta, out mainGodown);
+            Guid ctz = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .AddUpdateBatch(productId, null, "CTZ", null, null, null, null, 14, 25, 0, 0, null, null, 30, 0, string.Empty, true, true);
+            Guid shop = new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .AddUpdateGodown(Guid.Empty, "Entry Grid Shop", "3 Market Road", string.Empty, string.Empty, "Pune", string.Empty, string.Empty, true);
+            Guid supplier = StockTests.AddParty("Entry Grid Towel Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+
+            // Two lines of the towel: the first put into CTZ in the shop through the line's popup,
+            // the second left in the popup's defaults.
+            string[] rates = new string[2];
+            object id = null;
+            Ui.Run(() =>
+            {
+                var form = new frmPurchase();
+                form.Show();
+                var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
+                Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
+                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
+                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
+                Ui.Press(txtInvoiceDate, Keys.Enter);
+                Ui.TypeInto(Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber"), "PB-TOWEL-1");
+                GstPostingTests.Pick(Ui.Field<ctlGistTextBox>(control, "txtSupplier"), "Entry Grid Towel Sup");
+                var balance = Ui.Field<Control>(control, "lblBalance");
+                Ui.WaitFor(() => balance.Text.StartsWith("Balance"));
+                Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+                var popup = Ui.Field<Control>(control, "purchaseLineItemControl");
+                GistGrid grid = Ui.Field<GistGrid>(control, "grid");
+                for (int line = 0; line < 2; line++)
+                {
+                    GstPostingTests.Pick(grid.Rows[line].Cells["Product"].CellObject, "Entry Grid Cotton");
+                    if (line == 0)
+                    {
+                        GstPostingTests.Pick(Ui.Field<ctlGistTextBox>(popup, "txtBatch"), "CTZ");
+                        GstPostingTests.Pick(Ui.Field<ctlGistTextBox>(popup, "txtGodown"), "Entry Grid Shop");
+                    }
+                    Ui.Field<Button>(popup, "btnDone").PerformClick();
+                    var quantity = grid.Rows[line].Cells["Quantity"].CellObject;
+                    Ui.TypeInto(quantity, line == 0 ? "10" : "3");
+                    Ui.Press(quantity, Keys.Enter);
+                    rates[line] = grid.Rows[line].Cells["Pur. Rate"].CellObject.Text;
+                }
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Ui.WaitFor(() => form.Id != null);
+                id = form.Id.Id;
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+
+            Assert.NotNull(id);
+            Assert.Equal(new[] { 14m, 10m }.Select(r => r.ToString(SettingVariables.Business.AmountFormat)), rates);
+            Assert.Equal(10m, StockTests.BatchStock(ctz, shop));
+            Assert.Equal(8m, StockTests.BatchStock(cta, mainGodown));
         }
     }
 }

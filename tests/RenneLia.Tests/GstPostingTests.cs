@@ -66,7 +66,7 @@ namespace RenneLia.Tests
             return id;
         }
 
-        private static void Pick(ctlGistTextBox box, string text)
+        internal static void Pick(ctlGistTextBox box, string text)
         {
             box.Focus();
             Ui.TypeInto(box, text);

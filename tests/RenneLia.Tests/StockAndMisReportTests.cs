@@ -63,7 +63,7 @@ namespace RenneLia.Tests
         /// A product with one batch and its opening stock, as ctlProduct saves it with a re-order
         /// level and a batch number and expiry date.
         /// </summary>
-        private static Guid AddBatchProduct(string name, decimal openingQuantity, decimal reorderLevel, string batchNumber, DateTime expiry, out Guid batchId, out Guid godownId)
+        internal static Guid AddBatchProduct(string name, decimal openingQuantity, decimal reorderLevel, string batchNumber, DateTime expiry, out Guid batchId, out Guid godownId)
         {
             godownId = new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetDefaultGodown().GodownId;
             Guid groupId = new ProductGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).List().First().GroupId;

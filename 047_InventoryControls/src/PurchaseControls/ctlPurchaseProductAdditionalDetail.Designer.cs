@@ -16,6 +16,12 @@ namespace InventoryControls.PurchaseControls
         private void InitializeComponent()
         {
             this.pnlExcise = new RenneLia.CustomControls.NormalPanel();
+            this.txtBatch = new RenneLia.CustomControls.ctlGistTextBox();
+            this.lblBatch = new RenneLia.CustomControls.NormalLabel();
+            this.listviewBatch = new RenneLia.CoreControls.UserControls.GistListViewWithActionBar();
+            this.txtGodown = new RenneLia.CustomControls.ctlGistTextBox();
+            this.lblGodown = new RenneLia.CustomControls.NormalLabel();
+            this.listviewGodown = new RenneLia.CoreControls.UserControls.GistListViewWithActionBar();
             this.btnDone = new RenneLia.CustomControls.SaveButton();
             this.txtDiscount2 = new RenneLia.CustomControls.ctlGistTextBox();
             this.lblDiscount2 = new RenneLia.CustomControls.NormalLabel();
@@ -40,14 +46,55 @@ namespace InventoryControls.PurchaseControls
             this.pnlExcise.SuspendLayout();
             this.SuspendLayout();
             // 
+            // txtBatch
+            // 
+            this.lblBatch.Location = new System.Drawing.Point(8, 11);
+            this.lblBatch.Name = "lblBatch";
+            this.lblBatch.Size = new System.Drawing.Size(120, 20);
+            this.lblBatch.Text = "Batch";
+            this.txtBatch.ListviewControl = this.listviewBatch;
+            this.txtBatch.ListviewOnFocus = true;
+            this.txtBatch.Location = new System.Drawing.Point(130, 8);
+            this.txtBatch.Name = "txtBatch";
+            this.txtBatch.Size = new System.Drawing.Size(140, 24);
+            this.listviewBatch.Location = new System.Drawing.Point(4, 64);
+            this.listviewBatch.Name = "listviewBatch";
+            this.listviewBatch.Size = new System.Drawing.Size(282, 150);
+            this.listviewBatch.TabStop = false;
+            this.listviewBatch.Visible = false;
+            this.Controls.Add(this.lblBatch);
+            this.Controls.Add(this.txtBatch);
+            this.Controls.Add(this.listviewBatch);
+            // 
+            // txtGodown
+            // 
+            this.lblGodown.Location = new System.Drawing.Point(8, 41);
+            this.lblGodown.Name = "lblGodown";
+            this.lblGodown.Size = new System.Drawing.Size(120, 20);
+            this.lblGodown.Text = "Godown";
+            this.txtGodown.Label = "Godown";
+            this.txtGodown.ListviewControl = this.listviewGodown;
+            this.txtGodown.ListviewOnFocus = true;
+            this.txtGodown.Location = new System.Drawing.Point(130, 38);
+            this.txtGodown.Name = "txtGodown";
+            this.txtGodown.Size = new System.Drawing.Size(140, 24);
+            this.listviewGodown.Location = new System.Drawing.Point(4, 64);
+            this.listviewGodown.Name = "listviewGodown";
+            this.listviewGodown.Size = new System.Drawing.Size(282, 150);
+            this.listviewGodown.TabStop = false;
+            this.listviewGodown.Visible = false;
+            this.Controls.Add(this.lblGodown);
+            this.Controls.Add(this.txtGodown);
+            this.Controls.Add(this.listviewGodown);
+            // 
             // txtDiscount2
             // 
-            this.lblDiscount2.Location = new System.Drawing.Point(8, 11);
+            this.lblDiscount2.Location = new System.Drawing.Point(8, 71);
             this.lblDiscount2.Name = "lblDiscount2";
             this.lblDiscount2.Size = new System.Drawing.Size(120, 20);
             this.lblDiscount2.Text = "Discount 2 %";
             this.txtDiscount2.IsNumericOnlyField = true;
-            this.txtDiscount2.Location = new System.Drawing.Point(130, 8);
+            this.txtDiscount2.Location = new System.Drawing.Point(130, 68);
             this.txtDiscount2.Name = "txtDiscount2";
             this.txtDiscount2.Size = new System.Drawing.Size(140, 24);
             this.Controls.Add(this.lblDiscount2);
@@ -55,12 +102,12 @@ namespace InventoryControls.PurchaseControls
             // 
             // txtDiscount3
             // 
-            this.lblDiscount3.Location = new System.Drawing.Point(8, 41);
+            this.lblDiscount3.Location = new System.Drawing.Point(8, 101);
             this.lblDiscount3.Name = "lblDiscount3";
             this.lblDiscount3.Size = new System.Drawing.Size(120, 20);
             this.lblDiscount3.Text = "Discount 3 %";
             this.txtDiscount3.IsNumericOnlyField = true;
-            this.txtDiscount3.Location = new System.Drawing.Point(130, 38);
+            this.txtDiscount3.Location = new System.Drawing.Point(130, 98);
             this.txtDiscount3.Name = "txtDiscount3";
             this.txtDiscount3.Size = new System.Drawing.Size(140, 24);
             this.Controls.Add(this.lblDiscount3);
@@ -68,12 +115,12 @@ namespace InventoryControls.PurchaseControls
             // 
             // txtSalesRate
             // 
-            this.lblSalesRate.Location = new System.Drawing.Point(8, 71);
+            this.lblSalesRate.Location = new System.Drawing.Point(8, 131);
             this.lblSalesRate.Name = "lblSalesRate";
             this.lblSalesRate.Size = new System.Drawing.Size(120, 20);
             this.lblSalesRate.Text = "Sales Rate";
             this.txtSalesRate.IsNumericOnlyField = true;
-            this.txtSalesRate.Location = new System.Drawing.Point(130, 68);
+            this.txtSalesRate.Location = new System.Drawing.Point(130, 128);
             this.txtSalesRate.Name = "txtSalesRate";
             this.txtSalesRate.Size = new System.Drawing.Size(140, 24);
             this.Controls.Add(this.lblSalesRate);
@@ -81,12 +128,12 @@ namespace InventoryControls.PurchaseControls
             // 
             // txtMRP
             // 
-            this.lblMRP.Location = new System.Drawing.Point(8, 101);
+            this.lblMRP.Location = new System.Drawing.Point(8, 161);
             this.lblMRP.Name = "lblMRP";
             this.lblMRP.Size = new System.Drawing.Size(120, 20);
             this.lblMRP.Text = "MRP";
             this.txtMRP.IsNumericOnlyField = true;
-            this.txtMRP.Location = new System.Drawing.Point(130, 98);
+            this.txtMRP.Location = new System.Drawing.Point(130, 158);
             this.txtMRP.Name = "txtMRP";
             this.txtMRP.Size = new System.Drawing.Size(140, 24);
             this.Controls.Add(this.lblMRP);
@@ -94,12 +141,12 @@ namespace InventoryControls.PurchaseControls
             // 
             // txtRack
             // 
-            this.lblRack.Location = new System.Drawing.Point(8, 131);
+            this.lblRack.Location = new System.Drawing.Point(8, 191);
             this.lblRack.Name = "lblRack";
             this.lblRack.Size = new System.Drawing.Size(120, 20);
             this.lblRack.Text = "Rack";
             this.txtRack.IsNumericOnlyField = false;
-            this.txtRack.Location = new System.Drawing.Point(130, 128);
+            this.txtRack.Location = new System.Drawing.Point(130, 188);
             this.txtRack.Name = "txtRack";
             this.txtRack.Size = new System.Drawing.Size(140, 24);
             this.Controls.Add(this.lblRack);
@@ -107,12 +154,12 @@ namespace InventoryControls.PurchaseControls
             // 
             // txtBags
             // 
-            this.lblBags.Location = new System.Drawing.Point(8, 161);
+            this.lblBags.Location = new System.Drawing.Point(8, 221);
             this.lblBags.Name = "lblBags";
             this.lblBags.Size = new System.Drawing.Size(120, 20);
             this.lblBags.Text = "Bags";
             this.txtBags.IsNumericOnlyField = true;
-            this.txtBags.Location = new System.Drawing.Point(130, 158);
+            this.txtBags.Location = new System.Drawing.Point(130, 218);
             this.txtBags.Name = "txtBags";
             this.txtBags.Size = new System.Drawing.Size(140, 24);
             this.Controls.Add(this.lblBags);
@@ -120,12 +167,12 @@ namespace InventoryControls.PurchaseControls
             // 
             // txtBardana
             // 
-            this.lblBardana.Location = new System.Drawing.Point(8, 191);
+            this.lblBardana.Location = new System.Drawing.Point(8, 251);
             this.lblBardana.Name = "lblBardana";
             this.lblBardana.Size = new System.Drawing.Size(120, 20);
             this.lblBardana.Text = "Bardana";
             this.txtBardana.IsNumericOnlyField = true;
-            this.txtBardana.Location = new System.Drawing.Point(130, 188);
+            this.txtBardana.Location = new System.Drawing.Point(130, 248);
             this.txtBardana.Name = "txtBardana";
             this.txtBardana.Size = new System.Drawing.Size(140, 24);
             this.Controls.Add(this.lblBardana);
@@ -172,13 +219,13 @@ namespace InventoryControls.PurchaseControls
             // 
             // pnlExcise
             // 
-            this.pnlExcise.Location = new System.Drawing.Point(0, 218);
+            this.pnlExcise.Location = new System.Drawing.Point(0, 278);
             this.pnlExcise.Name = "pnlExcise";
             this.pnlExcise.Size = new System.Drawing.Size(290, 94);
             // 
             // btnDone
             // 
-            this.btnDone.Location = new System.Drawing.Point(180, 316);
+            this.btnDone.Location = new System.Drawing.Point(180, 376);
             this.btnDone.Name = "btnDone";
             this.btnDone.Size = new System.Drawing.Size(90, 28);
             this.btnDone.Text = "Done";
@@ -190,11 +237,17 @@ namespace InventoryControls.PurchaseControls
             this.Controls.Add(this.pnlExcise);
             this.Controls.Add(this.btnDone);
             this.Name = "ctlPurchaseProductAdditionalDetail";
-            this.Size = new System.Drawing.Size(290, 352);
+            this.Size = new System.Drawing.Size(290, 412);
             this.pnlExcise.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
+        private RenneLia.CustomControls.ctlGistTextBox txtBatch;
+        private RenneLia.CustomControls.NormalLabel lblBatch;
+        private RenneLia.CoreControls.UserControls.GistListViewWithActionBar listviewBatch;
+        private RenneLia.CustomControls.ctlGistTextBox txtGodown;
+        private RenneLia.CustomControls.NormalLabel lblGodown;
+        private RenneLia.CoreControls.UserControls.GistListViewWithActionBar listviewGodown;
         private RenneLia.CustomControls.ctlGistTextBox txtDiscount2;
         private RenneLia.CustomControls.NormalLabel lblDiscount2;
         private RenneLia.CustomControls.ctlGistTextBox txtDiscount3;

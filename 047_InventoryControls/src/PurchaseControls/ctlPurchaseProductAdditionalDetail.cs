@@ -1,19 +1,32 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using InventoryControls.Purchase;
+using RenneLia.BAL.Master.InventoryMastersBAL;
+using RenneLia.BAL.Master.ProductBAL;
+using RenneLia.BAL.SqlHelper;
+using RenneLia.BusinessEntities;
+using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.EventArguments;
+using RenneLia.Master.InventoryMasterEntities;
 
 namespace InventoryControls.PurchaseControls
 {
     /// <summary>
-    /// Popup for the extra values of a purchase line that have no grid column: second and third
-    /// discount, sales rate, MRP, rack, bags / bardana and, on excise invoices, the excise
-    /// percentages.
+    /// Popup for the extra values of a purchase line that have no grid column: the batch and the
+    /// godown the stock goes to, second and third discount, sales rate, MRP, rack, bags / bardana
+    /// and, on excise invoices, the excise percentages.
     /// </summary>
     public partial class ctlPurchaseProductAdditionalDetail : InventoryControlBase
     {
         private PurchaseGridAdditionalInfo additionalInfo;
+
+        // The batch and godown the line goes to: the product's default batch and the default
+        // godown until others are picked from the lists.
+        private ProductBatchEntity productBatch;
+
+        private GodownEntity godown;
 
         /// <summary>
         /// Raised by Done with AdditionalInfo = the edited PurchaseGridAdditionalInfo.
@@ -23,6 +36,8 @@ namespace InventoryControls.PurchaseControls
         public ctlPurchaseProductAdditionalDetail()
         {
             InitializeComponent();
+            txtBatch.AfterSelect += (s, e) => ShowBatch(new ProductSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductBatch((Guid)e.Id), true);
+            txtGodown.AfterSelect += (s, e) => godown = new GodownEntity { GodownId = (Guid)e.Id, GodownName = e.Text };
         }
 
         public bool EnableDiscount2 { get; set; }
@@ -54,30 +69,72 @@ namespace InventoryControls.PurchaseControls
                 txtExcisePer.Text = additionalInfo.ExcisePer.ToString(amountFormat);
                 txtExciseCess1Per.Text = additionalInfo.ExciseCess1Per.ToString(amountFormat);
                 txtExciseCess2Per.Text = additionalInfo.ExciseCess2Per.ToString(amountFormat);
+                // The batch handed in is the product's default one; a newly chosen product also
+                // takes its sales rate and MRP, as a line without this popup does.
+                ShowBatch(new ProductSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductBatch(additionalInfo.BatchId), additionalInfo.OldSelectedProductId != additionalInfo.ProductId);
+                godown = new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetDefaultGodown();
+                txtGodown.Text = godown.GodownName;
+                txtGodown.SelectedId = godown.GodownId;
             }
         }
 
         /// <summary>
-        /// Enables the discounts the purchase formula uses and shows the excise boxes only on
-        /// excise invoices.
+        /// Shows the batch in its box and, with rates, its sales rate and MRP in theirs, where the
+        /// user may still change them.
+        /// </summary>
+        private void ShowBatch(ProductBatchEntity batch, bool rates)
+        {
+            productBatch = batch;
+            txtBatch.Text = batch.BatchNumber;
+            txtBatch.SelectedId = batch.BatchId;
+            if (rates)
+            {
+                txtSalesRate.Text = batch.SalesRate.ToString(SettingVariables.Business.AmountFormat);
+                txtMRP.Text = batch.MRP.ToString(SettingVariables.Business.AmountFormat);
+            }
+        }
+
+        /// <summary>
+        /// Enables the discounts the purchase formula uses, the batch pick when batches are on and
+        /// the product keeps them, the godown pick when several godowns are kept, and shows the
+        /// excise boxes only on excise invoices. AdditionalInfo must be set first.
         /// </summary>
         public void SetVisibility()
         {
             txtDiscount2.Enabled = EnableDiscount2;
             txtDiscount3.Enabled = EnableDiscount3;
             pnlExcise.Visible = IsExciseInvoice;
+            lblBatch.Text = SettingVariables.Product.BatchCaption;
+            txtBatch.Enabled = SettingVariables.Product.IsBatchAllowed && additionalInfo.ProductMaster.ProductOption.MaintainBatch;
+            txtGodown.Enabled = SettingVariables.Business.MultipleGodownAllowed;
+            if (txtBatch.Enabled)
+            {
+                // The product's active batches with their rates, as the stock journal lists them.
+                listviewBatch.Columns.Clear();
+                listviewBatch.Items.Clear();
+                listviewBatch.Columns.Add(SettingVariables.Product.BatchCaption, 64);
+                listviewBatch.Columns.Add("Pur. Rate", 66, HorizontalAlignment.Right);
+                listviewBatch.Columns.Add("Sales Rate", 72, HorizontalAlignment.Right);
+                listviewBatch.Columns.Add("MRP", 60, HorizontalAlignment.Right);
+                foreach (ProductBatchEntity batch in new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductActiveBatches(additionalInfo.ProductId))
+                {
+                    listviewBatch.Items.Add(new ListViewItem(new[] { batch.BatchNumber, batch.PurchaseRate.ToString(SettingVariables.Business.AmountFormat),
+                        batch.SalesRate.ToString(SettingVariables.Business.AmountFormat), batch.MRP.ToString(SettingVariables.Business.AmountFormat) }) { Tag = batch.BatchId });
+                }
+            }
+            if (txtGodown.Enabled)
+            {
+                txtGodown.BindGodown(new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).List(), false);
+            }
         }
 
+        /// <summary>
+        /// Focuses the first box open for input: the batch, the godown, the second discount, else
+        /// the sales rate.
+        /// </summary>
         public new void Focus()
         {
-            if (txtDiscount2.Enabled)
-            {
-                txtDiscount2.Focus();
-            }
-            else
-            {
-                txtSalesRate.Focus();
-            }
+            new Control[] { txtBatch, txtGodown, txtDiscount2, txtSalesRate }.First(c => c.Enabled).Focus();
         }
 
         private void btnDone_Click(object sender, EventArgs e)
@@ -86,6 +143,15 @@ namespace InventoryControls.PurchaseControls
             {
                 additionalInfo = new PurchaseGridAdditionalInfo();
             }
+            // The line goes to the batch and godown shown and takes the batch's purchase and bulk
+            // rates; its sales rate and MRP are those in the boxes.
+            additionalInfo.BatchId = productBatch.BatchId;
+            additionalInfo.BatchNumber = productBatch.BatchNumber;
+            additionalInfo.PurchaseRate = productBatch.PurchaseRate;
+            additionalInfo.BulkPurchaseRate = productBatch.BulkPurchaseRate;
+            additionalInfo.BulkSalesRate = productBatch.BulkSalesRate;
+            additionalInfo.GodownId = godown.GodownId;
+            additionalInfo.GodownName = godown.GodownName;
             additionalInfo.Discount2 = EnableDiscount2 ? txtDiscount2.TextBoxDecimal : 0;
             additionalInfo.Discount3 = EnableDiscount3 ? txtDiscount3.TextBoxDecimal : 0;
             additionalInfo.SalesRate = txtSalesRate.TextBoxDecimal;
