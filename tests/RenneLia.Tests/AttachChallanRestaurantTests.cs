@@ -262,6 +262,8 @@ namespace RenneLia.Tests
             Assert.Equal(orderTotal, sale.GrandTotal);
             // The bill's lines keep their batches' purchase rates, which the balance sheet's closing stock averages.
             Assert.Equal(new[] { 60m, 15m }, new[] { dal, naan }.Select(p => sale.SalesLineItems.Single(l => l.ProductId == p).PurchaseRate));
+            // And their taxable values, the order's amounts before tax (2 x 120, 4 x 30), which GSTR-1 counts.
+            Assert.Equal(new[] { 240m, 120m }, new[] { dal, naan }.Select(p => sale.SalesLineItems.Single(l => l.ProductId == p).TaxableValue));
             // The saved bill closes the order with its sale and frees the table.
             var orders = new SalesOrderOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             SalesOrderEntity billed = orders.Get(Guid.Parse(orderId.ToString()));

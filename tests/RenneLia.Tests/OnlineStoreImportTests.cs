@@ -78,7 +78,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void AnImportedSalesLinesCarryTheirBatchsPurchaseRateAndTheProductsSalesUnit()
+        public void AnImportedSalesLinesCarryTheirBatchsPurchaseRateEvenUnderANewSkuAndTheProductsSalesUnit()
         {
             database.LogIn(new DateTime(2026, 11, 20));
             // The bottle already in the books, bought at 400 and sold by the piece, its batch numbered by the report's SKU.
@@ -89,13 +89,19 @@ namespace RenneLia.Tests
                 5, 400, 1000, out batchId, out godownId, unitId);
             new ProductOperationsBAL(userId, database.BusinessId, yearId).AddUpdateBatch(productId, null, sku, null, null, null, null, 400, 1000, 0, 0, null, null, 1000, 0, string.Empty, true, true);
             string first = "IN-MWS-" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string csv = WriteReport(first, "IN-MWS-" + Guid.NewGuid().ToString("N").Substring(0, 6));
-            File.WriteAllText(csv, File.ReadAllText(csv).Replace("SKU-BOTTLE-MWS", sku));
+            string second = "IN-MWS-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string csv = WriteReport(first, second);
+            // The second order names the same bottle under an SKU of the store's own, which no batch carries yet.
+            File.WriteAllText(csv, File.ReadAllText(csv).Replace("SKU-BOTTLE-MWS", sku).Replace("Cotton Tote Bag", "Store Rate Bottle " + sku).Replace("SKU-TOTE-MWS", sku + "-AMZ"));
 
-            VoucherImportResultEntity imported = Import(csv).Single(r => r.VoucherNumber == first);
+            List<VoucherImportResultEntity> imported = Import(csv);
 
-            var line = new SalesOperationsSqlHelperBAL(userId, database.BusinessId, yearId).GetSale(Guid.Parse(imported.VoucherId.ToString())).SalesLineItems.Single();
+            var sales = new SalesOperationsSqlHelperBAL(userId, database.BusinessId, yearId);
+            var line = sales.GetSale(Guid.Parse(imported.Single(r => r.VoucherNumber == first).VoucherId.ToString())).SalesLineItems.Single();
             Assert.Equal(new object[] { productId, 400m, unitId }, new object[] { line.ProductId, line.PurchaseRate, line.UnitId });
+            // The batch made for the known product under the new SKU costs what its default batch does.
+            line = sales.GetSale(Guid.Parse(imported.Single(r => r.VoucherNumber == second).VoucherId.ToString())).SalesLineItems.Single();
+            Assert.Equal(new object[] { productId, 400m }, new object[] { line.ProductId, line.PurchaseRate });
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace RenneLia.Forms.InventoryForms.Restaurant
                 SalesAccountId = SettingVariables.Sales.DefaultSalesAccountId,
                 SalesLineItems = (from s in order.SalesOrderLineItems
                                   let batch = productBAL.GetProductBatch(s.BatchId.Value)
-                                  select new SalesLineItemEntity { BatchId = s.BatchId.Value, GodownId = s.GodownId, Quantity = s.Quantity, PurchaseRate = batch.PurchaseRate, SalesRate = s.Amount / s.Quantity, Tax = s.Tax, TaxAmount = s.TaxAmount, LineItemAmount = s.NetAmount ?? s.Amount, ProductBatch = batch }).ToList()
+                                  select new SalesLineItemEntity { BatchId = s.BatchId.Value, GodownId = s.GodownId, Quantity = s.Quantity, PurchaseRate = batch.PurchaseRate, SalesRate = s.Amount / s.Quantity, TaxableValue = s.Amount, Tax = s.Tax, TaxAmount = s.TaxAmount, LineItemAmount = s.NetAmount ?? s.Amount, ProductBatch = batch }).ToList()
             });
             billingOrder = order;
             // Once however often Generate Bill is pressed before the bill is saved.
