@@ -370,13 +370,22 @@ namespace RenneLia
             IEnumerable<ctlGistTextBox> boxes = container is ctlGistTextBox ? new[] { (ctlGistTextBox)container } : InputBoxes(container ?? this);
             foreach (ctlGistTextBox box in boxes)
             {
-                if (box.Visible && box.Enabled && box.ParentGrid == null && !box.IsValid(true))
+                if (box.Visible && box.Enabled && (box.ParentGrid == null || IsRowInUse(box)) && !box.IsValid(true))
                 {
                     box.SetFocus();
                     return false;
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// A grid cell's row is in use when its first cell (the product or account) is filled; the
+        /// grid's empty new row is not checked.
+        /// </summary>
+        private static bool IsRowInUse(ctlGistTextBox cell)
+        {
+            return cell.Parent.Controls.OfType<ctlGistTextBox>().First(c => c.ColumnIndex == 0).Text.Trim().Length > 0;
         }
 
         private static IEnumerable<ctlGistTextBox> InputBoxes(Control container)

@@ -192,6 +192,57 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void APurchaseWhoseLineQuantityIsLeftEmptyIsRefusedOnThatCellAndNothingIsSaved()
+        {
+            Guid batchId, godownId;
+            StockTests.AddProduct("Entry Grid Glass Jar", 2, 90, out batchId, out godownId);
+            Guid supplier = StockTests.AddParty("Entry Grid Jar Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+            string number = "PB-EMPTY-" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
+
+            object refusedId = null;
+            bool quantityFocused = false;
+            string message = null;
+            Ui.Run(() =>
+            {
+                var form = new frmPurchase();
+                form.Show();
+                var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
+                Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
+                var txtSupplier = Ui.Field<ctlGistTextBox>(control, "txtSupplier");
+                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
+                GridRow row = Ui.Field<GistGrid>(control, "grid").Rows[0];
+                var product = row.Cells["Product"].CellObject;
+
+                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
+                Ui.Press(txtInvoiceDate, Keys.Enter);
+                Ui.TypeInto(Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber"), number);
+                txtSupplier.Focus();
+                Ui.TypeInto(txtSupplier, "Entry Grid Jar Sup");
+                Ui.Press(txtSupplier, Keys.Enter);
+                Ui.WaitFor(() => Ui.Field<Control>(control, "lblBalance").Text.StartsWith("Balance"));
+                Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+                product.Focus();
+                Ui.TypeInto(product, "Entry Grid Glass");
+                Ui.Press(product, Keys.Enter);
+                row.Cells["Quantity"].CellObject.Text = string.Empty;
+
+                // Saved with the line's quantity never entered: the window stops on that cell.
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Application.DoEvents();
+                refusedId = form.Id;
+                quantityFocused = row.Cells["Quantity"].CellObject.Focused;
+                message = Ui.MessageShown(form);
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+
+            Assert.Null(refusedId);
+            Assert.True(quantityFocused);
+            Assert.Equal("Quantity is required.", message);
+            Assert.Empty(new PurchaseOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetVoucherEqualInvoiceNo(number));
+        }
+
+        [Fact]
         public void APurchaseLinePutIntoAPickedBatchAndGodownAddsItsStockThereAtTheBatchsRate()
         {
             // Batches on and several godowns (the next log-in reads the settings back); the towel

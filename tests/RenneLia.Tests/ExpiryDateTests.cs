@@ -64,6 +64,7 @@ namespace RenneLia.Tests
                 TypeAndEnter(row.Cells["Exp.Dt."].CellObject, "30-11-2026");
                 TypeAndEnter(row.Cells["Opening Stock"].CellObject, "6");
                 TypeAndEnter(row.Cells["Pur. Rate"].CellObject, "40");
+                TypeAndEnter(row.Cells["Sales Rate"].CellObject, "60");
                 TypeAndEnter(row.Cells["Opening Date"].CellObject, "15-04-2026");
                 control.SaveAccountEvent += (s, e) => id = e.Id;
                 Ui.Field<Button>(control, "btnSave").PerformClick();

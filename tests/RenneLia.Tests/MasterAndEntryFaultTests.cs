@@ -185,6 +185,10 @@ namespace RenneLia.Tests
                 }
                 Ui.Field<ctlGistTextBox>(control, "txtManufacturer").Text = "Lumen Works";
                 Ui.Field<ctlGistTextBox>(control, "txtManufacturer").SelectedId = maker;
+                // The opening row's rates, which the screen requires.
+                GridRow row = Ui.Field<GistGrid>(control, "batchGrid").Rows[0];
+                row.Cells["Pur. Rate"].CellObject.Text = "20";
+                row.Cells["Sales Rate"].CellObject.Text = "30";
                 control.SaveAccountEvent += (s, e) => id = e.Id;
                 Ui.Field<Button>(control, "btnSave").PerformClick();
                 Application.DoEvents();
