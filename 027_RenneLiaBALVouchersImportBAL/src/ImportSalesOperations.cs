@@ -461,7 +461,7 @@ namespace RenneLia.BAL.Vouchers.ImportBAL
                     decimal rate = Math.Abs(item.SalesRate);
                     var product = productsBal.GetProductNameEqual(productName);
                     Guid productId;
-                    decimal purchaseRate = 0;
+                    ProductBatchEntity defaultBatch = null;
                     if (product == null || product.Count == 0)
                     {
                         // Zero opening quantity and amount: the batch is recorded without stock.
@@ -500,11 +500,10 @@ namespace RenneLia.BAL.Vouchers.ImportBAL
                     else
                     {
                         productId = product[0].ProductId;
-                        // A known product's new batch costs what its default batch does.
-                        var defaultBatch = productsBal.GetProductDefaultBatch(productId);
-                        purchaseRate = defaultBatch == null ? 0 : defaultBatch.PurchaseRate;
+                        // A known product sells from its default batch, whose stock and rates it already has.
+                        defaultBatch = productsBal.GetProductDefaultBatch(productId);
                     }
-                    batches.Add(sku, productsBal.AddUpdateBatch(productId, null, sku, null, null, null, null, purchaseRate, rate, 0, rate, rate, rate, rate, 0, string.Empty, true, true));
+                    batches.Add(sku, defaultBatch?.BatchId ?? productsBal.AddUpdateBatch(productId, null, sku, null, null, null, null, 0, rate, 0, rate, rate, rate, rate, 0, string.Empty, true, true));
                 }
             }
             item.BatchId = batches[sku];

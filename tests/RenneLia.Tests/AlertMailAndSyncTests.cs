@@ -147,7 +147,7 @@ namespace RenneLia.Tests
             string file = Path.Combine(LocalWebServer.DataFolder, "SyncService_CreateUpdateAccounts.jsonl");
             if (!File.Exists(file))
                 return new string[0];
-            return File.ReadAllLines(file).SelectMany(l => JArray.Parse(l))
+            return LocalWebServer.FinishedLines(file).SelectMany(l => JArray.Parse(l))
                 .Where(a => (string)a["BusinessId"] == GlobalVariables.BusinessId.ToString()).Select(a => (string)a["AccountId"]).ToArray();
         }
     }

@@ -192,16 +192,17 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void APurchaseWhoseLineQuantityIsLeftEmptyIsRefusedOnThatCellAndNothingIsSaved()
+        public void APurchaseWhoseLineQuantityIsLeftEmptyIsRefusedOnThatCellAndSavesOnceItIsTyped()
         {
             Guid batchId, godownId;
-            StockTests.AddProduct("Entry Grid Glass Jar", 2, 90, out batchId, out godownId);
+            StockTests.AddProduct("Entry Grid Glass Jar-Small (1/2 L.)", 2, 90, out batchId, out godownId);
             Guid supplier = StockTests.AddParty("Entry Grid Jar Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
             string number = "PB-EMPTY-" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
 
             object refusedId = null;
             bool quantityFocused = false;
             string message = null;
+            object id = null;
             Ui.Run(() =>
             {
                 var form = new frmPurchase();
@@ -232,6 +233,13 @@ namespace RenneLia.Tests
                 refusedId = form.Id;
                 quantityFocused = row.Cells["Quantity"].CellObject.Focused;
                 message = Ui.MessageShown(form);
+                Assert.Empty(new PurchaseOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetVoucherEqualInvoiceNo(number));
+
+                // The quantity typed: the line, whose product name holds punctuation, saves.
+                Ui.TypeInto(row.Cells["Quantity"].CellObject, "2");
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Ui.WaitFor(() => form.Id != null);
+                id = form.Id.Id;
                 form.DonotConfirmForClose = true;
                 form.Close();
             });
@@ -239,7 +247,7 @@ namespace RenneLia.Tests
             Assert.Null(refusedId);
             Assert.True(quantityFocused);
             Assert.Equal("Quantity is required.", message);
-            Assert.Empty(new PurchaseOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetVoucherEqualInvoiceNo(number));
+            Assert.Equal(2m, new PurchaseOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetPurchase(Guid.Parse(id.ToString())).PurchaseLineItems.Single().Quantity);
         }
 
         [Fact]

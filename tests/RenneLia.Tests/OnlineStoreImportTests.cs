@@ -78,7 +78,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void AnImportedSalesLinesCarryTheirBatchsPurchaseRateEvenUnderANewSkuAndTheProductsSalesUnit()
+        public void AnImportedSalesLinesCarryTheirBatchsPurchaseRateAndTheProductsSalesUnitAndANewSkuSellsFromTheDefaultBatch()
         {
             database.LogIn(new DateTime(2026, 11, 20));
             // The bottle already in the books, bought at 400 and sold by the piece, its batch numbered by the report's SKU.
@@ -99,9 +99,9 @@ namespace RenneLia.Tests
             var sales = new SalesOperationsSqlHelperBAL(userId, database.BusinessId, yearId);
             var line = sales.GetSale(Guid.Parse(imported.Single(r => r.VoucherNumber == first).VoucherId.ToString())).SalesLineItems.Single();
             Assert.Equal(new object[] { productId, 400m, unitId }, new object[] { line.ProductId, line.PurchaseRate, line.UnitId });
-            // The batch made for the known product under the new SKU costs what its default batch does.
+            // The known product under the new SKU sells from its default batch, at what that batch cost.
             line = sales.GetSale(Guid.Parse(imported.Single(r => r.VoucherNumber == second).VoucherId.ToString())).SalesLineItems.Single();
-            Assert.Equal(new object[] { productId, 400m }, new object[] { line.ProductId, line.PurchaseRate });
+            Assert.Equal(new object[] { productId, batchId, 400m }, new object[] { line.ProductId, line.BatchId, line.PurchaseRate });
         }
 
         /// <summary>

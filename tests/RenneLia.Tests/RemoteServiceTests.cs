@@ -44,6 +44,15 @@ namespace RenneLia.Tests
             }
         }
 
+        /// <summary>
+        /// The lines of a server file that the server has finished writing (each ends in a newline).
+        /// </summary>
+        public static string[] FinishedLines(string file)
+        {
+            string text = File.ReadAllText(file);
+            return text.Substring(0, text.LastIndexOf('\n') + 1).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         private static bool Listening()
         {
             int port = new Uri(ConfigurationManager.AppSettings["QuickPayAPIURL"]).Port;
@@ -86,7 +95,7 @@ namespace RenneLia.Tests
         private static List<JToken> Posted(string path)
         {
             string file = Path.Combine(LocalWebServer.DataFolder, path + ".jsonl");
-            return File.ReadAllLines(file).Select(JToken.Parse).SelectMany(t => t is JArray ? t.Children().ToList() : new List<JToken> { t }).ToList();
+            return LocalWebServer.FinishedLines(file).Select(JToken.Parse).SelectMany(t => t is JArray ? t.Children().ToList() : new List<JToken> { t }).ToList();
         }
 
         [Fact]

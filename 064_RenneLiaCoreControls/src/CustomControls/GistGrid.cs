@@ -129,7 +129,7 @@ namespace RenneLia.CustomControls
 
         private ctlGistTextBox NewCell(GridColumn column, int columnIndex, int rowIndex)
         {
-            GridColumn.DataType type = column.ValueType;
+            GridColumn.DataType? type = column.ValueType;
             ctlGistTextBox box = new ctlGistTextBox
             {
                 Width = column.ColumnWidth,
@@ -320,7 +320,7 @@ namespace RenneLia.CustomControls
         public bool RequiredField { get; set; }
         public bool StopEnterKey { get; set; }
         public TextAlign TextAlignment { get; set; }
-        public DataType ValueType { get; set; }
+        public DataType? ValueType { get; set; }
     }
 
     /// <summary>
