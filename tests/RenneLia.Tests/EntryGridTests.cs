@@ -208,20 +208,10 @@ namespace RenneLia.Tests
                 var form = new frmPurchase();
                 form.Show();
                 var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
-                Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
-                var txtSupplier = Ui.Field<ctlGistTextBox>(control, "txtSupplier");
-                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
                 GridRow row = Ui.Field<GistGrid>(control, "grid").Rows[0];
                 var product = row.Cells["Product"].CellObject;
 
-                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
-                Ui.Press(txtInvoiceDate, Keys.Enter);
-                Ui.TypeInto(Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber"), number);
-                txtSupplier.Focus();
-                Ui.TypeInto(txtSupplier, "Entry Grid Jar Sup");
-                Ui.Press(txtSupplier, Keys.Enter);
-                Ui.WaitFor(() => Ui.Field<Control>(control, "lblBalance").Text.StartsWith("Balance"));
-                Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+                GstPostingTests.FillPurchaseHead(control, supplier, Dated, number, "Entry Grid Jar Sup");
                 product.Focus();
                 Ui.TypeInto(product, "Entry Grid Glass");
                 Ui.Press(product, Keys.Enter);
@@ -275,15 +265,7 @@ namespace RenneLia.Tests
                 var form = new frmPurchase();
                 form.Show();
                 var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
-                Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
-                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
-                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
-                Ui.Press(txtInvoiceDate, Keys.Enter);
-                Ui.TypeInto(Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber"), "PB-TOWEL-1");
-                GstPostingTests.Pick(Ui.Field<ctlGistTextBox>(control, "txtSupplier"), "Entry Grid Towel Sup");
-                var balance = Ui.Field<Control>(control, "lblBalance");
-                Ui.WaitFor(() => balance.Text.StartsWith("Balance"));
-                Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+                GstPostingTests.FillPurchaseHead(control, supplier, Dated, "PB-TOWEL-1", "Entry Grid Towel Sup");
                 var popup = Ui.Field<Control>(control, "purchaseLineItemControl");
                 GistGrid grid = Ui.Field<GistGrid>(control, "grid");
                 for (int line = 0; line < 2; line++)

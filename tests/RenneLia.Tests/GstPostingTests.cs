@@ -74,6 +74,22 @@ namespace RenneLia.Tests
         }
 
         /// <summary>
+        /// The purchase screen's head as a user fills it: the bill date and number, the supplier
+        /// picked from its list and the supplier's address accepted.
+        /// </summary>
+        internal static void FillPurchaseHead(ctlPurchase control, Guid supplier, DateTime date, string number, string supplierText)
+        {
+            Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
+            var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
+            Ui.TypeInto(txtInvoiceDate, date.ToString("dd-MM-yyyy"));
+            Ui.Press(txtInvoiceDate, Keys.Enter);
+            Ui.TypeInto(Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber"), number);
+            Pick(Ui.Field<ctlGistTextBox>(control, "txtSupplier"), supplierText);
+            Ui.WaitFor(() => Ui.Field<Control>(control, "lblBalance").Text.StartsWith("Balance"));
+            Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+        }
+
+        /// <summary>
         /// A product bought and sold at the given GST rate, with stock to sell, as the product
         /// window saves one.
         /// </summary>
@@ -158,16 +174,7 @@ namespace RenneLia.Tests
                 var form = new frmPurchase();
                 form.Show();
                 var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
-                Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
-                var txtSupplier = Ui.Field<ctlGistTextBox>(control, "txtSupplier");
-                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
-                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
-                Ui.Press(txtInvoiceDate, Keys.Enter);
-                Ui.TypeInto(Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber"), "AT-P-1");
-                Pick(txtSupplier, "Gst Nashik Sup");
-                var balance = Ui.Field<Control>(control, "lblBalance");
-                Ui.WaitFor(() => balance.Text.StartsWith("Balance"));
-                Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+                FillPurchaseHead(control, supplier, Dated, "AT-P-1", "Gst Nashik Sup");
                 var grid = Ui.Field<GistGrid>(control, "grid");
                 Line(grid.Rows[0], "Gst Steel", "Pur. Rate", 2, 500, 18);
                 Line(grid.Rows[1], "Gst Rice", "Pur. Rate", 4, 250, 5);

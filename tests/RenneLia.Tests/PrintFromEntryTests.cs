@@ -139,14 +139,7 @@ namespace RenneLia.Tests
             {
                 var form = (frmPurchase)WindowManager.OpenWindow(WindowManager.WindowInstances.Purchase, true);
                 var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
-                Ui.WaitFor(() => control.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
-                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(control, "txtInvoiceDate");
-                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
-                Ui.Press(txtInvoiceDate, Keys.Enter);
-                Ui.TypeInto(Ui.Field<ctlGistTextBox>(control, "txtInvoiceNumber"), "PRN-P-1");
-                Pick(Ui.Field<ctlGistTextBox>(control, "txtSupplier"), "Print Purchase Sup");
-                Ui.WaitFor(() => Ui.Field<Control>(control, "lblBalance").Text.StartsWith("Balance"));
-                Ui.Field<Button>(Ui.Field<Control>(control, "supplierDetailsControl"), "btnDone").PerformClick();
+                GstPostingTests.FillPurchaseHead(control, supplier, Dated, "PRN-P-1", "Print Purchase Sup");
                 Line(Ui.Field<GistGrid>(control, "grid").Rows[0], "Print Purchase Copper", "Pur. Rate", 5, 80);
                 using (CancelPrintDialogs())
                 {

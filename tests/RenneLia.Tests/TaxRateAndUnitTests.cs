@@ -184,14 +184,7 @@ namespace RenneLia.Tests
             {
                 var purchaseForm = (frmPurchase)WindowManager.OpenWindow(WindowManager.WindowInstances.Purchase, true);
                 var purchase = Ui.Field<ctlPurchase>(purchaseForm, "purchaseControl");
-                Ui.WaitFor(() => purchase.ListViewCtl.Items.Cast<ListViewItem>().Any(i => i.Tag != null && i.Tag.ToString() == supplier.ToString()));
-                var txtInvoiceDate = Ui.Field<ctlGistTextBox>(purchase, "txtInvoiceDate");
-                Ui.TypeInto(txtInvoiceDate, Dated.ToString("dd-MM-yyyy"));
-                Ui.Press(txtInvoiceDate, Keys.Enter);
-                Ui.TypeInto(Ui.Field<ctlGistTextBox>(purchase, "txtInvoiceNumber"), "UL-1");
-                Pick(Ui.Field<ctlGistTextBox>(purchase, "txtSupplier"), "Unit Line Sup");
-                Ui.WaitFor(() => Ui.Field<Control>(purchase, "lblBalance").Text.StartsWith("Balance"));
-                Ui.Field<Button>(Ui.Field<Control>(purchase, "supplierDetailsControl"), "btnDone").PerformClick();
+                GstPostingTests.FillPurchaseHead(purchase, supplier, Dated, "UL-1", "Unit Line Sup");
                 Line(Ui.Field<GistGrid>(purchase, "grid").Rows[0], "Unit Line Hon", "Pur. Rate", 6, 200);
                 Ui.Field<Button>(purchase, "btnSave").PerformClick();
                 Ui.WaitFor(() => purchaseForm.Id != null);
