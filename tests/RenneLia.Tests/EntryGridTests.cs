@@ -294,5 +294,40 @@ namespace RenneLia.Tests
             Assert.Equal(10m, StockTests.BatchStock(ctz, shop));
             Assert.Equal(8m, StockTests.BatchStock(cta, mainGodown));
         }
+
+        [Fact]
+        public void APurchaseOfAProductKeptBySerialNumbersStoresTheSerialsTypedInTheLinePopupWithItsLine()
+        {
+            GstPostingTests.TaxedProduct("Entry Grid LED Bulb 9W", 18, true);
+            Guid supplier = StockTests.AddParty("Entry Grid Bulb Supplier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+
+            object id = null;
+            Ui.Run(() =>
+            {
+                var form = new frmPurchase();
+                form.Show();
+                var control = Ui.Field<ctlPurchase>(form, "purchaseControl");
+                GstPostingTests.FillPurchaseHead(control, supplier, Dated, "PB-BULB-1", "Entry Grid Bulb Sup");
+                var popup = Ui.Field<Control>(control, "purchaseLineItemControl");
+                GistGrid grid = Ui.Field<GistGrid>(control, "grid");
+                GstPostingTests.Pick(grid.Rows[0].Cells["Product"].CellObject, "Entry Grid LED");
+                Ui.TypeInto(Ui.Field<System.Windows.Forms.TextBox>(Ui.Field<Control>(popup, "serialInput"), "txtSerialNumber"), "SN-501\nSN-502\nSN-503\n");
+                Ui.Field<Button>(popup, "btnDone").PerformClick();
+                var quantity = grid.Rows[0].Cells["Quantity"].CellObject;
+                Ui.TypeInto(quantity, "3");
+                Ui.Press(quantity, Keys.Enter);
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                Ui.WaitFor(() => form.Id != null);
+                id = form.Id.Id;
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+
+            Assert.NotNull(id);
+            var line = new PurchaseOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetPurchase(Guid.Parse(id.ToString())).PurchaseLineItems.Single();
+            var serials = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductBatchSerialList(line.BatchId, false);
+            Assert.Equal(new[] { "SN-501", "SN-502", "SN-503" }, serials.Select(s => s.SerialNumber).OrderBy(s => s));
+            Assert.All(serials, s => Assert.Equal(line.PurLineItemId, s.PurLineItemId));
+        }
     }
 }

@@ -91,9 +91,9 @@ namespace RenneLia.Tests
 
         /// <summary>
         /// A product bought and sold at the given GST rate, with stock to sell, as the product
-        /// window saves one.
+        /// window saves one; kept by serial numbers when asked.
         /// </summary>
-        private static Guid TaxedProduct(string name, decimal tax)
+        internal static Guid TaxedProduct(string name, decimal tax, bool enableSerialNumber = false)
         {
             Guid godownId = new RenneLia.BAL.Master.InventoryMastersBAL.GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetDefaultGodown().GodownId;
             Guid groupId = new ProductGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).List().First().GroupId;
@@ -111,7 +111,7 @@ namespace RenneLia.Tests
                 }
             };
             return new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddUpdateProduct(productId, name, name, null, null, null, null, groupId, string.Empty, string.Empty, 0, 0, true, true, null, null, null,
-                0, tax, tax, 0, false, false, false, false, false, 1, (short)Enums.ProductTaxTypeEnum.Taxable, (short)Enums.ProductTaxTypeEnum.Taxable, 0, true, true, 1000, null, 0, 0, 0, string.Empty, false, 0,
+                0, tax, tax, 0, false, false, false, false, false, 1, (short)Enums.ProductTaxTypeEnum.Taxable, (short)Enums.ProductTaxTypeEnum.Taxable, 0, true, true, 1000, null, 0, 0, 0, string.Empty, enableSerialNumber, 0,
                 opening, GlobalVariables.YearStartDate, new List<RenneLia.Master.InventoryMasterEntities.ProductAliasEntity>());
         }
 

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using InventoryControls.BatchControls;
 using InventoryControls.Purchase;
 using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.Master.ProductBAL;
@@ -28,6 +30,11 @@ namespace InventoryControls.PurchaseControls
 
         private GodownEntity godown;
 
+        // The line's serial numbers, one a line, for a product kept by serial numbers.
+        private ctlBatchSerialInput serialInput = new ctlBatchSerialInput(false) { Location = new System.Drawing.Point(290, 8), Size = new System.Drawing.Size(741, 364), Visible = false };
+
+        private bool enableSerialNumber;
+
         /// <summary>
         /// Raised by Done with AdditionalInfo = the edited PurchaseGridAdditionalInfo.
         /// </summary>
@@ -38,6 +45,9 @@ namespace InventoryControls.PurchaseControls
             InitializeComponent();
             txtBatch.AfterSelect += (s, e) => ShowBatch(new ProductSqlHelperBAL(GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductBatch((Guid)e.Id), true);
             txtGodown.AfterSelect += (s, e) => godown = new GodownEntity { GodownId = (Guid)e.Id, GodownName = e.Text };
+            Controls.Add(serialInput);
+            // The serial box empties itself when it first loads, so the line's serials go in again.
+            serialInput.Load += (s, e) => ShowSerials();
         }
 
         public bool EnableDiscount2 { get; set; }
@@ -107,6 +117,10 @@ namespace InventoryControls.PurchaseControls
             lblBatch.Text = SettingVariables.Product.BatchCaption;
             txtBatch.Enabled = SettingVariables.Product.IsBatchAllowed && additionalInfo.ProductMaster.ProductOption.MaintainBatch;
             txtGodown.Enabled = SettingVariables.Business.MultipleGodownAllowed;
+            enableSerialNumber = additionalInfo.ProductMaster.ProductOption.EnableSerialNumber;
+            serialInput.Visible = enableSerialNumber;
+            Width = enableSerialNumber ? serialInput.Right + 4 : 290;
+            ShowSerials();
             if (txtBatch.Enabled)
             {
                 // The product's active batches with their rates, as the stock journal lists them.
@@ -125,6 +139,14 @@ namespace InventoryControls.PurchaseControls
             if (txtGodown.Enabled)
             {
                 txtGodown.BindGodown(new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).List(), false);
+            }
+        }
+
+        private void ShowSerials()
+        {
+            if (enableSerialNumber)
+            {
+                serialInput.SetSerialNumbers(additionalInfo.SerialNumbers ?? new List<ProductBatchSerialEntity>(), productBatch.BatchId, additionalInfo.ProductId);
             }
         }
 
@@ -159,6 +181,10 @@ namespace InventoryControls.PurchaseControls
             additionalInfo.Rack = txtRack.Text;
             additionalInfo.Bags = (int)txtBags.TextBoxDecimal;
             additionalInfo.Bardana = txtBardana.TextBoxDecimal;
+            if (enableSerialNumber)
+            {
+                additionalInfo.SerialNumbers = serialInput.SerialNumbers;
+            }
             if (IsExciseInvoice)
             {
                 additionalInfo.ExcisePer = txtExcisePer.TextBoxDecimal;
