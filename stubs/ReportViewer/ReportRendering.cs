@@ -28,8 +28,6 @@ namespace Microsoft.Reporting.WinForms
 
         private const int DefaultRowsPerPage = 50;
 
-        private const int MaxColumnChars = 40;
-
         private ReportRendering()
         {
             Headings = new List<string>();
@@ -292,17 +290,20 @@ namespace Microsoft.Reporting.WinForms
         /// <summary>
         /// Lays the report out as pages of at most linesPerPage lines of at most width characters
         /// (for a fixed-pitch font): title and headings on every page, each table's caption and
-        /// column header repeated where it continues, and "Page n of m" on the last line.
+        /// column header repeated where it continues, and "Page n of m" on the last line. No value
+        /// is cut: a table whose rows do not fit the width shows each row as one "Caption: value"
+        /// line per filled cell, and a line longer than the width goes on over further lines.
         /// </summary>
         public List<List<string>> LayoutText(int width, int linesPerPage)
         {
             width = Math.Max(width, 20);
-            List<string> pageHeader = new List<string> { Clip(Title, width) };
-            pageHeader.AddRange(Headings.Select(h => Clip(h, width)));
+            List<string> pageHeader = Wrap(Title, width);
+            pageHeader.AddRange(Headings.SelectMany(h => Wrap(h, width)));
             pageHeader.Add(string.Empty);
             if (linesPerPage - pageHeader.Count - 2 < 5)
             {
-                pageHeader = new List<string> { Clip(Title, width), string.Empty };
+                pageHeader = Wrap(Title, width);
+                pageHeader.Add(string.Empty);
             }
             int bodyLines = Math.Max(linesPerPage - pageHeader.Count - 2, 1);
 
@@ -312,13 +313,18 @@ namespace Microsoft.Reporting.WinForms
             foreach (DataTable table in Tables)
             {
                 int[] widths = ColumnWidths(table, width);
-                List<string> tableHeader = new List<string>
+                List<string> tableHeader = Wrap(table.TableName, width);
+                if (widths != null)
                 {
-                    Clip(table.TableName, width),
-                    FormatRow(table.Columns.Cast<DataColumn>().Select(c => c.Caption).ToArray(), widths, table, false, width),
-                    Clip(string.Join("  ", widths.Select(w => new string('-', w))), width)
-                };
-                if (body.Count > 0 && body.Count + tableHeader.Count + 1 >= bodyLines)
+                    tableHeader.Add(FormatRow(table.Columns.Cast<DataColumn>().Select(c => c.Caption).ToArray(), widths, table, false));
+                    tableHeader.Add(string.Join("  ", widths.Select(w => new string('-', w))));
+                }
+                List<List<string>> rows = table.Rows.Cast<DataRow>().Select(row => widths != null
+                    ? new List<string> { FormatRow(row.ItemArray.Select(FormatValue).ToArray(), widths, table, true) }
+                    : FormatRecord(row, table, width)).ToList();
+                // The caption and column header stay with the first row, or as much of it as a page holds.
+                int firstRow = rows.Count == 0 ? 1 : Math.Max(Math.Min(rows[0].Count, bodyLines - tableHeader.Count), 1);
+                if (body.Count > 0 && body.Count + tableHeader.Count + firstRow >= bodyLines)
                 {
                     body = new List<string>();
                     bodies.Add(body);
@@ -332,14 +338,31 @@ namespace Microsoft.Reporting.WinForms
                 {
                     body.Add("(no rows)");
                 }
-                foreach (DataRow row in table.Rows)
+                for (int r = 0; r < rows.Count; r++)
                 {
-                    if (body.Count >= bodyLines)
+                    List<string> lines = rows[r];
+                    // Rows shown as "Caption: value" lines are set apart by a blank line on a page.
+                    int blank = widths == null && r > 0 ? 1 : 0;
+                    // A row that fits on a page starts a new page rather than being split.
+                    if (body.Count + blank + lines.Count > bodyLines && tableHeader.Count + lines.Count <= bodyLines)
                     {
                         body = new List<string>(tableHeader);
                         bodies.Add(body);
+                        blank = 0;
                     }
-                    body.Add(FormatRow(row.ItemArray.Select(FormatValue).ToArray(), widths, table, true, width));
+                    if (blank > 0)
+                    {
+                        lines.Insert(0, string.Empty);
+                    }
+                    foreach (string line in lines)
+                    {
+                        if (body.Count >= bodyLines)
+                        {
+                            body = new List<string>(tableHeader);
+                            bodies.Add(body);
+                        }
+                        body.Add(line);
+                    }
                 }
             }
 
@@ -358,6 +381,10 @@ namespace Microsoft.Reporting.WinForms
             return pages;
         }
 
+        /// <summary>
+        /// Each column as wide as its caption or longest value, or null when a row that wide does
+        /// not fit the width.
+        /// </summary>
         private static int[] ColumnWidths(DataTable table, int width)
         {
             int[] widths = new int[table.Columns.Count];
@@ -368,44 +395,63 @@ namespace Microsoft.Reporting.WinForms
                 {
                     longest = Math.Max(longest, FormatValue(row[i]).Length);
                 }
-                widths[i] = Math.Max(1, Math.Min(longest, MaxColumnChars));
+                widths[i] = Math.Max(1, longest);
             }
-            // Narrow the widest columns until the row fits, keeping each at least 4 wide.
-            while (widths.Sum() + 2 * Math.Max(widths.Length - 1, 0) > width)
-            {
-                int widest = Array.IndexOf(widths, widths.Max());
-                if (widths[widest] <= 4)
-                {
-                    break;
-                }
-                widths[widest]--;
-            }
-            return widths;
+            return widths.Sum() + 2 * Math.Max(widths.Length - 1, 0) > width ? null : widths;
         }
 
-        private static string FormatRow(string[] cells, int[] widths, DataTable table, bool alignNumbers, int width)
+        private static string FormatRow(string[] cells, int[] widths, DataTable table, bool alignNumbers)
         {
             StringBuilder line = new StringBuilder();
             for (int i = 0; i < widths.Length; i++)
             {
                 string cell = (cells[i] ?? string.Empty).Replace('\r', ' ').Replace('\n', ' ');
-                if (cell.Length > widths[i])
-                {
-                    cell = cell.Substring(0, Math.Max(widths[i] - 1, 0)) + "~";
-                }
                 if (i > 0)
                 {
                     line.Append("  ");
                 }
                 line.Append(alignNumbers && IsRightAligned(table.Columns[i]) ? cell.PadLeft(widths[i]) : cell.PadRight(widths[i]));
             }
-            return Clip(line.ToString().TrimEnd(), width);
+            return line.ToString().TrimEnd();
         }
 
-        private static string Clip(string text, int width)
+        /// <summary>
+        /// A row too wide for the page: one "Caption: value" line for each filled cell.
+        /// </summary>
+        private static List<string> FormatRecord(DataRow row, DataTable table, int width)
         {
-            text = text ?? string.Empty;
-            return text.Length <= width ? text : text.Substring(0, width);
+            List<string> lines = new List<string>();
+            foreach (DataColumn column in table.Columns)
+            {
+                string value = FormatValue(row[column]);
+                if (value.Length > 0)
+                {
+                    lines.AddRange(Wrap(column.Caption + ": " + value, width));
+                }
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// The text as lines of at most width characters, broken at a space where there is one,
+        /// each further line indented by two spaces.
+        /// </summary>
+        private static List<string> Wrap(string text, int width)
+        {
+            List<string> lines = new List<string>();
+            text = (text ?? string.Empty).Replace('\r', ' ').Replace('\n', ' ').TrimEnd();
+            while (text.Length > width)
+            {
+                int cut = text.LastIndexOf(' ', width);
+                if (cut <= 2)
+                {
+                    cut = width;
+                }
+                lines.Add(text.Substring(0, cut).TrimEnd());
+                text = "  " + text.Substring(cut).TrimStart();
+            }
+            lines.Add(text);
+            return lines;
         }
 
         /// <summary>

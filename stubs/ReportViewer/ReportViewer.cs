@@ -311,6 +311,12 @@ namespace Microsoft.Reporting.WinForms
             };
             document.PrintPage += (s, e) =>
             {
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    // Mono draws text on a printer's page 100/72 times too large and too far from
+                    // the corner (as if its units were points); scaled back, lines keep the margins.
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);
+                }
                 float lineHeight = font.GetHeight(e.Graphics);
                 if (pages == null)
                 {

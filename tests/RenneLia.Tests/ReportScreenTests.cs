@@ -25,7 +25,8 @@ namespace RenneLia.Tests
 {
     /// <summary>
     /// The rows the bulk-update and report screens show, in the stand-ins of their grids and
-    /// viewers: the bulk tax number grid, the sales list and the sales register's print preview.
+    /// viewers: the bulk tax number grid, the sales list and the sales register's print preview,
+    /// and the viewer's printed text.
     /// </summary>
     [Collection("program database")]
     public class ReportScreenTests
@@ -216,6 +217,31 @@ namespace RenneLia.Tests
             Dictionary<string, string> line = Assert.Single(lines, r => r["InvoiceNumber"] == number);
             Assert.Equal("Sales Register Item", line["ProductOrAccountName"]);
             Assert.Equal(3m, decimal.Parse(line["Quantity"]));
+        }
+
+        [Fact]
+        public void TheViewersPrintKeepsEveryValueOfADataSetWiderThanThePage()
+        {
+            List<string> printed = null;
+            Ui.Run(() =>
+            {
+                var table = new System.Data.DataTable("WideDataSet");
+                for (int i = 1; i <= 30; i++)
+                    table.Columns.Add("Field" + i);
+                table.Rows.Add(Enumerable.Range(1, 30).Select(i => (object)("Wide value " + i)).ToArray());
+                using (var viewer = new ReportViewer())
+                {
+                    viewer.LocalReport.DataSources.Add(new ReportDataSource("WideDataSet", table));
+                    viewer.RefreshReport();
+                    // The text the viewer prints (and exports as PDF), 160 characters by 52 lines.
+                    object rendering = Ui.Field<object>(viewer, "rendering");
+                    var pages = (List<List<string>>)rendering.GetType().GetMethod("LayoutText").Invoke(rendering, new object[] { 160, 52 });
+                    printed = pages.SelectMany(p => p).ToList();
+                }
+            });
+
+            Assert.Contains(printed, l => l.Contains("Wide value 30"));
+            Assert.All(printed, l => Assert.True(l.Length <= 160));
         }
     }
 }
