@@ -91,8 +91,12 @@ namespace RenneLia.ReportForms.Invoices
                 return;
             using (var dialog = new PrintDialog { Document = printDocument, UseEXDialog = true })
             {
-                if (dialog.ShowDialog() == DialogResult.OK)
-                    printDocument.Print();
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                // The preview control leaves its preview controller on the document (Mono); the
+                // pages go to the chosen printer through a standard one.
+                printDocument.PrintController = new StandardPrintController();
+                printDocument.Print();
             }
         }
 
