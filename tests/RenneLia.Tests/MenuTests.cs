@@ -93,6 +93,7 @@ namespace RenneLia.Tests
                             {
                                 form.Close();
                             }
+                            Ui.FreeClosedWindows();
                             opened++;
                         }
                         catch (Exception ex)

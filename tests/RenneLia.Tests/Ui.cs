@@ -28,11 +28,19 @@ namespace RenneLia.Tests
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("The window did not finish its work.");
-            // Free the window's fonts now: Mono's finalizer freeing them while the next window draws corrupts libgdiplus's heap.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            FreeClosedWindows();
             if (error != null)
                 throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Frees the closed windows' fonts now: Mono's finalizer freeing them while the next window
+        /// draws corrupts libgdiplus's heap.
+        /// </summary>
+        public static void FreeClosedWindows()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>
