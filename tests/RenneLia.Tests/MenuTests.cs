@@ -82,6 +82,7 @@ namespace RenneLia.Tests
                     {
                         try
                         {
+                            Ui.HoldFinalizers();
                             object screen = WindowManager.OpenWindow((WindowManager.WindowInstances)row.EnumValue.Value, true, true);
                             Application.DoEvents();
                             if (screen is BaseWindow window && !window.IsDisposed)

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -25,22 +26,74 @@ namespace RenneLia.Tests
                 catch (Exception ex) { error = ex; }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            HoldFinalizers();
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(3)))
-                throw new TimeoutException("The window did not finish its work.");
+            bool finished = thread.Join(TimeSpan.FromMinutes(3));
             FreeClosedWindows();
+            if (!finished)
+                throw new TimeoutException("The window did not finish its work.");
             if (error != null)
                 throw new Exception(error.Message, error);
         }
 
         /// <summary>
         /// Frees the closed windows' fonts now: Mono's finalizer freeing them while the next window
-        /// draws corrupts libgdiplus's heap.
+        /// draws corrupts libgdiplus's heap. Lets a held finalizer thread go first.
         /// </summary>
         public static void FreeClosedWindows()
         {
+            lock (finalizerGate)
+            {
+                finalizersHeld = false;
+                Monitor.PulseAll(finalizerGate);
+            }
             GC.Collect();
             GC.WaitForPendingFinalizers();
+        }
+
+        private static readonly object finalizerGate = new object();
+        private static bool finalizersHeld;
+        private static bool finalizerWaiting;
+
+        /// <summary>
+        /// Keeps Mono's one finalizer thread waiting in a finalizer of the tests' own until
+        /// FreeClosedWindows, so that no font is freed while a window makes or measures fonts.
+        /// </summary>
+        public static void HoldFinalizers()
+        {
+            lock (finalizerGate)
+                finalizersHeld = true;
+            while (true)
+            {
+                MakeFinalizerHold();
+                GC.Collect(0);
+                lock (finalizerGate)
+                {
+                    if (finalizerWaiting || Monitor.Wait(finalizerGate, 1000) && finalizerWaiting)
+                        return;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void MakeFinalizerHold()
+        {
+            new FinalizerHold();
+        }
+
+        private sealed class FinalizerHold
+        {
+            ~FinalizerHold()
+            {
+                lock (finalizerGate)
+                {
+                    finalizerWaiting = true;
+                    Monitor.PulseAll(finalizerGate);
+                    while (finalizersHeld)
+                        Monitor.Wait(finalizerGate);
+                    finalizerWaiting = false;
+                }
+            }
         }
 
         /// <summary>
