@@ -75,10 +75,14 @@ namespace RenneLia.Tests
             }
         }
 
+        /// <summary>
+        /// Makes three, as Mono's stack scan may keep the last one made alive for a while.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void MakeFinalizerHold()
         {
-            new FinalizerHold();
+            for (int i = 0; i < 3; i++)
+                new FinalizerHold();
         }
 
         private sealed class FinalizerHold
