@@ -82,7 +82,6 @@ namespace RenneLia.Tests
                     {
                         try
                         {
-                            Ui.HoldFinalizers();
                             object screen = WindowManager.OpenWindow((WindowManager.WindowInstances)row.EnumValue.Value, true, true);
                             Application.DoEvents();
                             if (screen is BaseWindow window && !window.IsDisposed)
@@ -94,7 +93,6 @@ namespace RenneLia.Tests
                             {
                                 form.Close();
                             }
-                            Ui.FreeClosedWindows();
                             opened++;
                         }
                         catch (Exception ex)

@@ -40,7 +40,7 @@ namespace RenneLia.Tests
         /// Frees the closed windows' fonts now: Mono's finalizer freeing them while the next window
         /// draws corrupts libgdiplus's heap. Lets a held finalizer thread go first.
         /// </summary>
-        public static void FreeClosedWindows()
+        private static void FreeClosedWindows()
         {
             lock (finalizerGate)
             {
@@ -59,7 +59,7 @@ namespace RenneLia.Tests
         /// Keeps Mono's one finalizer thread waiting in a finalizer of the tests' own until
         /// FreeClosedWindows, so that no font is freed while a window makes or measures fonts.
         /// </summary>
-        public static void HoldFinalizers()
+        private static void HoldFinalizers()
         {
             lock (finalizerGate)
                 finalizersHeld = true;
