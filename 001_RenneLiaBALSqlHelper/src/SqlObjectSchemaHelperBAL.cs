@@ -6,6 +6,7 @@ using RenneLia.DAL.SqlHelperDAL.Entities;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace RenneLia.BAL.SqlHelper
 {
@@ -108,7 +109,7 @@ namespace RenneLia.BAL.SqlHelper
 
         public DataSet GetQueryData(string query)
         {
-            if (string.IsNullOrEmpty(query) || query.ToUpper().Contains("DELETE FROM") || query.ToUpper().Contains("TRUNCATE"))
+            if (string.IsNullOrEmpty(query) || Regex.IsMatch(query, @"\b(DELETE|TRUNCATE|DROP|UPDATE|INSERT)\b", RegexOptions.IgnoreCase))
             {
                 return null;
             }
