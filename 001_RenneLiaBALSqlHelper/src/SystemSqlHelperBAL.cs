@@ -86,7 +86,7 @@ namespace RenneLia.BAL.SqlHelper
 
                 if (includeInActiveType != null)
                 {
-                    condition = string.Format(" WHERE IsActive=1 AND BusinessTypeId={0}", includeInActiveType.Value);
+                    condition = string.Format(" WHERE IsActive=1 OR BusinessTypeId={0}", includeInActiveType.Value);
                 }
                 else
                 {
