@@ -117,6 +117,8 @@ namespace RenneLia.MISUserControls.AccountMIS
         /// </summary>
         private void ShowDetail()
         {
+            if (buyerCategorizationSummaryMISEntity == null)
+                return;
             if (buyerCategorizationDetail == null)
             {
                 buyerCategorizationDetail = new ctlBuyerCategorizationDetail() { Visible = true };
