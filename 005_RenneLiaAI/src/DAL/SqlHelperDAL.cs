@@ -8,8 +8,7 @@ using System.Data.SqlServerCe;
 namespace RenneLia.AI.DAL
 {
     /// <summary>
-    /// Keeps one connection for its lifetime; call Dispose, or it is closed only when the finalizer
-    /// runs.
+    /// Keeps one connection for its lifetime; call Dispose to close it.
     /// </summary>
     public class SqlHelperDAL : IDisposable
     {
@@ -27,7 +26,13 @@ namespace RenneLia.AI.DAL
 
         ~SqlHelperDAL()
         {
-            DisposeConnection();
+            Dispose(false);
+        }
+
+        private void Dispose(bool disposing)
+        {
+            if (disposing)
+                DisposeConnection();
         }
 
         internal IDbConnection GetConnection()
@@ -139,7 +144,8 @@ namespace RenneLia.AI.DAL
 
         public void Dispose()
         {
-            this.DisposeConnection();
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
         }
     }
 }
