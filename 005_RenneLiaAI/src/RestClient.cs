@@ -77,13 +77,15 @@ namespace RenneLia.AI
                 // This overwrites ContentType, so the property has no effect on the request that
                 // is sent.
                 request.ContentType = "application/json; charset=utf-8";
-                request.ContentLength = byteArray.Length;
-
-                // The request stream is opened even when the body is zero bytes, so this path
-                // expects a verb that accepts a body.
-                Stream postStream = request.GetRequestStream();
-                postStream.Write(byteArray, 0, byteArray.Length);
-                postStream.Close();
+                // The request stream is opened even when the body is zero bytes, except for GET,
+                // which cannot carry a body.
+                if (Method != HttpVerb.GET)
+                {
+                    request.ContentLength = byteArray.Length;
+                    Stream postStream = request.GetRequestStream();
+                    postStream.Write(byteArray, 0, byteArray.Length);
+                    postStream.Close();
+                }
 
                 WebResponse response = request.GetResponse();
                 StreamReader streamReader = new StreamReader(response.GetResponseStream());
