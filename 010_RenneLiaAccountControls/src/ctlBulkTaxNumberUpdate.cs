@@ -29,6 +29,7 @@ namespace RenneLia.AccountControls
         ReadOnlyCollection<StateEntity> lstStates;
         ReadOnlyCollection<TaxDealerTypeEntity> lstDealerType;
         Form parentForm;
+        KeyEventBulkTaxUpdate keyController;
         public ctlBulkTaxNumberUpdate()
         {
             InitializeComponent();
@@ -171,9 +172,14 @@ namespace RenneLia.AccountControls
             mBoundList = new BoundList<MultipleTaxAccountEntity>(lstAccounts);
 
             // Passes parentForm so Escape can close it. parentForm is null until BindGrid has been
-            // called.
-            gridAccounts.Controller.AddController(new KeyEventBulkTaxUpdate(parentForm, gridAccounts, customListView1,lstStates,lstDealerType));
-            gridAccounts.Controller.AddController(new TaxValueChangedEvent());
+            // called. The controllers are added on the first load only, so a reload does not
+            // handle each key or edit again.
+            if (keyController == null)
+            {
+                keyController = new KeyEventBulkTaxUpdate(parentForm, gridAccounts, customListView1,lstStates,lstDealerType);
+                gridAccounts.Controller.AddController(keyController);
+                gridAccounts.Controller.AddController(new TaxValueChangedEvent());
+            }
 
             normalProgressBar1.Value = 100;
             normalProgressBar1.Visible = false;

@@ -39,6 +39,8 @@ namespace RenneLia.AccountControls
         ReadOnlyCollection<StateEntity> lstStates;
         ReadOnlyCollection<TaxDealerTypeEntity> lstDealerType;
         private Form parentForm;
+        private KeyEventBulkTaxUpdate keyController;
+        private TaxValueChangedEvent valueChangedController;
 
         private System.ComponentModel.IContainer components = null;
         private NormalPanel normalPanelHeader;
@@ -238,9 +240,15 @@ namespace RenneLia.AccountControls
 
             // The key controller receives the state and dealer-type lists loaded in the
             // background, so it must be added only after the load has completed.
-            this.gridAccounts.Controller.AddController(new KeyEventBulkTaxUpdate(parentForm, this.gridAccounts, this.customListView1, lstStates, lstDealerType));
+            if (keyController != null)
+                this.gridAccounts.Controller.RemoveController(keyController);
+            keyController = new KeyEventBulkTaxUpdate(parentForm, this.gridAccounts, this.customListView1, lstStates, lstDealerType);
+            this.gridAccounts.Controller.AddController(keyController);
 
-            this.gridAccounts.Controller.AddController(new TaxValueChangedEvent());
+            if (valueChangedController != null)
+                this.gridAccounts.Controller.RemoveController(valueChangedController);
+            valueChangedController = new TaxValueChangedEvent();
+            this.gridAccounts.Controller.AddController(valueChangedController);
 
             normalProgressBar1.Value = 100;
             normalProgressBar1.Visible = false;
