@@ -211,8 +211,8 @@ namespace RenneLia.AccountForms
         }
 
         /// <summary>
-        /// BindSearch runs on every search, so each call adds another subscription to both search
-        /// events and a handler can run once per earlier search.
+        /// BindSearch runs on every search and removes both search handlers before adding them,
+        /// so each stays attached once.
         /// </summary>
         protected override void Search()
         {
@@ -229,6 +229,8 @@ namespace RenneLia.AccountForms
 
         private void BindSearch()
         {
+            searchSingleEntry1.FormClosedCompleted -= new EventHandler<RenneLia.EventArguments.WindowCloseEventArgs>(searchSingleEntry1_FormClosedCompleted);
+            searchSingleEntry1.SearchingEvent -= new EventHandler<RenneLia.EventArguments.SearchEventArgs>(searchSingleEntry1_SearchingEvent);
             searchSingleEntry1.FormClosedCompleted += new EventHandler<RenneLia.EventArguments.WindowCloseEventArgs>(searchSingleEntry1_FormClosedCompleted);
             searchSingleEntry1.SearchingEvent += new EventHandler<RenneLia.EventArguments.SearchEventArgs>(searchSingleEntry1_SearchingEvent);
 

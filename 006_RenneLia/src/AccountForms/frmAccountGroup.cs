@@ -63,14 +63,16 @@ namespace RenneLia.AccountForms
             searchSingleEntry1.Left = this.Width - searchSingleEntry1.Width - 5;
             searchSingleEntry1.Top = this.Top + 77;
             searchSingleEntry1.SetFocus();
-            // BindSearch adds both handlers again on every Search call. FormClosed removes each
-            // handler only once.
+            // BindSearch removes and re-adds both handlers on every Search call, so each stays
+            // attached once. FormClosed removes each handler.
             BindSearch();
             base.Search();
         }
 
         void BindSearch()
         {
+            searchSingleEntry1.FormClosedCompleted -= searchSingleEntry1_FormClosedCompleted;
+            searchSingleEntry1.SearchingEvent -= searchSingleEntry1_SearchingEvent;
             searchSingleEntry1.FormClosedCompleted+= new EventHandler<WindowCloseEventArgs>(searchSingleEntry1_FormClosedCompleted);
             searchSingleEntry1.SearchingEvent+= new EventHandler<SearchEventArgs>(searchSingleEntry1_SearchingEvent);
             List<SearchField> list = new List<SearchField>();
