@@ -222,7 +222,7 @@ namespace RenneLia.AccountForms
             // Places the search panel against the right edge with a 5 pixel gap; with a 1255 wide
             // form and a 400 wide panel, Left is 850.
             searchSingleEntry1.Left = base.Width - searchSingleEntry1.Width - 5;
-            searchSingleEntry1.Top = base.Top + 77; ;
+            searchSingleEntry1.Top = 77; ;
             searchSingleEntry1.SetFocus();
             base.Search();
         }

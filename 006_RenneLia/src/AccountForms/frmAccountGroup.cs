@@ -61,7 +61,7 @@ namespace RenneLia.AccountForms
             // This keeps the panel 5 px from the form's right edge. For example, with a form width
             // of 1255 and a panel width of 300, Left = 950.
             searchSingleEntry1.Left = this.Width - searchSingleEntry1.Width - 5;
-            searchSingleEntry1.Top = this.Top + 77;
+            searchSingleEntry1.Top = 77;
             searchSingleEntry1.SetFocus();
             // BindSearch removes and re-adds both handlers on every Search call, so each stays
             // attached once. FormClosed removes each handler.

@@ -367,7 +367,7 @@ namespace RenneLia.AccountForms
             searchSingleEntry1.BringToFront();
             searchSingleEntry1.Visible = true;
             searchSingleEntry1.Left = this.Width - searchSingleEntry1.Width - 5;
-            searchSingleEntry1.Top = this.Top + 77;
+            searchSingleEntry1.Top = 77;
             searchSingleEntry1.SetFocus();
             base.Search();
         }

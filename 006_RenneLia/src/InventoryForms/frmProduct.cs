@@ -159,7 +159,7 @@ namespace RenneLia.InventoryForms
             // Right-aligns the panel inside the form with a 5 px gap; for example, 1882 - 600 - 5
             // = 1277.
             searchSingleEntry1.Left = Width - searchSingleEntry1.Width - 5;
-            searchSingleEntry1.Top = Top + 20;
+            searchSingleEntry1.Top = 20;
             searchSingleEntry1.SetFocus();
             base.Search();
         }

@@ -471,7 +471,7 @@ namespace RenneLia.InventoryForms.SalesForm
             this.searchSingleEntry1.BringToFront();
             this.searchSingleEntry1.Visible = true;
             this.searchSingleEntry1.Left = this.Width - searchSingleEntry1.Width - 5;
-            this.searchSingleEntry1.Top = this.Top + 32 + 45;
+            this.searchSingleEntry1.Top = 32 + 45;
             this.searchSingleEntry1.SetFocus();
             base.Search();
         }
