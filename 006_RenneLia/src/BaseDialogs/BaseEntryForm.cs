@@ -64,7 +64,7 @@ namespace RenneLia.BaseDialogs
 
             if (base.ActiveControl is RenneLia.CustomControls.ctlGistTextBox)
                 txt = base.ActiveControl as RenneLia.CustomControls.ctlGistTextBox;
-            else if (base.ActiveControl.HasChildren)
+            else if (base.ActiveControl != null && base.ActiveControl.HasChildren)
             {
                 foreach (Control item in base.ActiveControl.Controls)
                 {
@@ -243,9 +243,9 @@ namespace RenneLia.BaseDialogs
             DonotCloseOnEscape = true;
             globalSearchControl.Left = this.Width - globalSearchControl.Width;
             globalSearchControl.Top = 40;
-            // The height is measured from the form's own Top, so a form placed lower on screen
-            // gets a shorter panel; for example Height 600 and Top 100 gives 430.
-            globalSearchControl.Height = this.Height - this.Top - 70;
+            // The height is measured from the panel's own Top, so it does not depend on where the
+            // form sits on screen.
+            globalSearchControl.Height = this.Height - globalSearchControl.Top - 70;
             globalSearchControl.Visible = true;
             globalSearchControl.BringToFront();
 
@@ -258,6 +258,7 @@ namespace RenneLia.BaseDialogs
             globalSearchControl.Visible = false;
             if (previousActiveControl != null)
                 previousActiveControl.Focus();
+            DonotCloseOnEscape = normalPanelCalculator != null && normalPanelCalculator.Visible;
         }
 
 
@@ -381,8 +382,8 @@ namespace RenneLia.BaseDialogs
                 if (previousActiveControl != null)
                     previousActiveControl.Focus();
 
-                // Escape closes the form again only after the calculator hides; HideGlobalSearch
-                // never resets this flag.
+                // Escape closes the form again once the calculator hides; HideGlobalSearch
+                // resets this flag as well.
                 DonotCloseOnEscape = false;
             }
         }

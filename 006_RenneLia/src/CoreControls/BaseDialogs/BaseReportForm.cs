@@ -249,9 +249,9 @@ namespace RenneLia.CoreControls.BaseDialogs
             DonotCloseOnEscape = true;
             globalSearchControl.Left = Width - globalSearchControl.Width;
             globalSearchControl.Top = 40;
-            // Sized from the form's Top as well as its Height, so the panel height depends on
-            // where the form sits.
-            globalSearchControl.Height = Height - Top - 70;
+            // Sized from the panel's own Top, so the panel height does not depend on where the
+            // form sits.
+            globalSearchControl.Height = Height - globalSearchControl.Top - 70;
             globalSearchControl.Visible = true;
             globalSearchControl.BringToFront();
             globalSearchControl.SetFocus();
