@@ -44,6 +44,7 @@ namespace RenneLia.BaseDialogs
             this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerData_RunWorkerCompleted);
             this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BackgroundWorkerData_ProgressChanged);
             this.backgroundWorker1.WorkerSupportsCancellation = true;
+            this.backgroundWorker1.WorkerReportsProgress = true;
             // Any change to the date range starts a fresh background load.
             this.OnDateRangeChange += BaseListReport_OnDateRangeChange;
         }
@@ -116,10 +117,10 @@ namespace RenneLia.BaseDialogs
         private void BaseReport_Enter(object sender, EventArgs e)
         {
             lblCurrentDate.Text = GlobalVariables.CurrentDate.ToLongDateString();
-            // Only one view exists, so focus goes to whichever one this constructor built.
+            // At most one view exists, so focus goes to whichever one the constructor built.
             if (TreeListViewObject != null)
                 TreeListViewObject.Focus();
-            else
+            else if (this.ListViewObject != null)
                 this.ListViewObject.Focus();
         }
 
