@@ -133,8 +133,8 @@ namespace RenneLia.Business{
 			txtBusinessName.Text = this.BusinessName;
 			if(this.Id != null){
 				BusinessConfigurationEntity objBusiness = new BusinessOperationsBAL().GetBusiness(Guid.Parse(this.Id.Id.ToString()));
-				// ManageInventory is nullable. Calling .Value throws if no value is stored.
-				txtMantainInventory.TextBoxBoolean = objBusiness.ManageInventory.Value;
+				// ManageInventory is nullable. A missing stored value is read as false.
+				txtMantainInventory.TextBoxBoolean = objBusiness.ManageInventory.GetValueOrDefault();
                 txtBarCode.TextBoxBoolean = objBusiness.AllowBarcode;
                 txtMultipleDiscounts.TextBoxBoolean = objBusiness.MultipleDiscount;
                 txtMultipleGodowns.TextBoxBoolean = objBusiness.MultipleGodown;

@@ -361,8 +361,8 @@ namespace RenneLia.CompanyDialogs
                     // Assumes the stored tax type number maps to a BusinessTaxTypeEnum member.
                     // Otherwise the text is the bare number.
                     txtTaxType.Text = ((BusinessTaxTypeEnum)business.BusinessTaxType).ToString();
-                    // .Value throws when the saved ManageInventory is null.
-                    txtMantainInventory.TextBoxBoolean = business.ManageInventory.Value;
+                    // A missing stored ManageInventory is read as false.
+                    txtMantainInventory.TextBoxBoolean = business.ManageInventory.GetValueOrDefault();
                     txtDateFormat.Text = business.DateFormat;
                     txtAmountDecimalPlaces.TextBoxDecimal = business.AmountDecimalPlaces;
                     txtCompositionApplicable.TextBoxBoolean = business.ApplyCompositionGST;
