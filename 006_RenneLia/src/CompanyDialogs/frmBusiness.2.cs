@@ -551,9 +551,12 @@ namespace RenneLia.CompanyDialogs
             }
             else
             {
-                // Rethrowing here raises the error on the UI thread; the try/catch in
-                // btnSave_Click has already returned by then, so it does not handle this error.
-                throw e.Error;
+                // The try/catch in btnSave_Click has already returned by then, so the error is
+                // reported here.
+                progressBar1.Visible = false;
+                lblSaveMessage.Visible = false;
+                ShowMessage(btnSave, GistResource.ErrorTitle, string.Format(GistResource.ErrorInSave, "Business"), MessageBoxIcon.Error);
+                RenneLia.Classes.SyncServerLog.AddLogToServer("Business Name: " + txtBusinessName.Text + " Error: " + e.Error.ToString(), true);
             }
         }
 
