@@ -167,7 +167,7 @@ namespace RenneLia.Configurations
             if (databaseProvider == RegistryOperations.DatabaseProvider.SqlCompactDatabase)
             {
                 string directory = Path.GetDirectoryName(txtDatabaseName.Text);
-                if (!Directory.Exists(directory))
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                     Directory.CreateDirectory(directory);
                 if (!File.Exists(txtDatabaseName.Text))
                 {
@@ -176,6 +176,8 @@ namespace RenneLia.Configurations
             }
 
             lblProgressDetail.Text = ProgressLabelText;
+            if (txtAuthenticationType.SelectedId != null)
+                selectedAuthType = (RegistryOperations.AuthenticationType)short.Parse(txtAuthenticationType.SelectedId.ToString());
             // Sql Server is tested against "master" because the target database may not exist yet.
             // It is created later in CreateSqlDatabaseIfNotExist. Compact instead connects to the
             // .sdf path itself.
@@ -328,8 +330,8 @@ namespace RenneLia.Configurations
                     txtPassword.Enabled = true;
                     txtHostName.NextFocusControl = txtUserId;
                 }
-                // Updated only when an item is selected. Until then selectedAuthType keeps the
-                // enum's default value, and that value is what Save uses.
+                // Updated here when an item is selected. Save also reads SelectedId again before
+                // it tests the connection.
                 selectedAuthType = selecteAT;
             }
 
@@ -401,11 +403,12 @@ namespace RenneLia.Configurations
                     }
                     else
                     {
-                        // With the table present, nothing is created. A row must match
-                        // Application.ProductVersion, or the mismatch message is shown and the
+                        // With the table present, nothing is created. A row must match the
+                        // current three-part version, or the mismatch message is shown and the
                         // registry version is left unchanged.
                         command.CommandText = "select count(*) from VersionInstalled where Version=@version";
-                        command.Parameters.AddWithValue("@version", Application.ProductVersion);
+                        Version current = Assembly.GetExecutingAssembly().GetName().Version;
+                        command.Parameters.AddWithValue("@version", string.Format("{0}{1}{2}", current.Major, current.Minor, current.Build));
                         version = command.ExecuteScalar();
                         if (version == null || int.Parse(version.ToString()) == 0)
                         {
@@ -468,7 +471,8 @@ namespace RenneLia.Configurations
                     else
                     {
                         command.CommandText = "select count(*) from VersionInstalled where Version=@version";
-                        command.Parameters.AddWithValue("@version", Application.ProductVersion);
+                        Version current = Assembly.GetExecutingAssembly().GetName().Version;
+                        command.Parameters.AddWithValue("@version", string.Format("{0}{1}{2}", current.Major, current.Minor, current.Build));
                         version = command.ExecuteScalar();
                         if (version == null || int.Parse(version.ToString()) == 0)
                         {
