@@ -139,6 +139,11 @@ namespace RenneLia.Controls
 
         private void backgroundWorkerProduct_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                lstProductGlobalSearchEntity = new List<ProductGlobalSearchEntity>();
+                MessageBox.Show(e.Error.Message);
+            }
             // Column visibility and the batch caption are applied after every load, so changes to
             // the product settings show up on the next search without rebuilding the control.
             this.customObjectListViewProductControl.OLVListControl.SetObjects(lstProductGlobalSearchEntity);
@@ -162,6 +167,11 @@ namespace RenneLia.Controls
 
         private void backgroundWorkerAccount_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                lstAccountGlobalSearchEntity = new List<AccountGlobalSearchEntity>();
+                MessageBox.Show(e.Error.Message);
+            }
             this.customObjectListViewAccountControl.OLVListControl.SetObjects(lstAccountGlobalSearchEntity);
             customObjectListViewAccountControl.OLVListControl.Refresh();
             // Re-runs the account search with the latest accountName if text changed while the
