@@ -87,7 +87,7 @@ namespace RenneLia.Forms.OtherForms
                 lblSyncStatus.Text = "Sync failed.";
                 this.btnSync.Enabled = true;
                 this.btnClose.Enabled = true;
-                throw e.Error;
+                ShowMessage("Failed to sync data " + e.Error.Message);
             }
         }
 
@@ -283,7 +283,7 @@ namespace RenneLia.Forms.OtherForms
             else
             {
                 lblSyncStatus.Text = "Sync failed.";
-                throw e.Error;
+                ShowMessage("Failed to sync data " + e.Error.Message);
             }
             this.btnSync.Enabled = true;
             this.btnClose.Enabled = true;
