@@ -145,6 +145,13 @@ namespace RenneLia.Forms.ReportForms.FinancialReports.TaxReports
         /// </summary>
         protected override void LoadReportAsyncRecords_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A failed fetch leaves no usable entity, so the list is cleared instead of rebuilt.
+            if (e.Error != null)
+            {
+                ReportListViewControl.OLVListControl.SetObjects(null);
+                base.LoadReportAsyncRecords_Completed(sender, e);
+                return;
+            }
             
             // GenerateColumns rebuilds the column set from TaxColumnerEntity on every load. Every
             // header text and visibility change below must therefore be reapplied after it, not

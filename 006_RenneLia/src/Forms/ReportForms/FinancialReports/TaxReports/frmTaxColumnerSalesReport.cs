@@ -132,6 +132,12 @@ namespace RenneLia.Forms.ReportForms.FinancialReports.TaxReports {
         }
 
         protected override void LoadReportAsyncRecords_Completed(object sender, RunWorkerCompletedEventArgs e) {
+            // A failed fetch leaves no usable entity, so the list is cleared instead of rebuilt.
+            if (e.Error != null) {
+                ReportListViewControl.OLVListControl.SetObjects(null);
+                base.LoadReportAsyncRecords_Completed(sender, e);
+                return;
+            }
             // Columns are regenerated from the entity type on every load, so visibility and header
             // text set in earlier loads are discarded and must be set again below before
             // RebuildColumns.
