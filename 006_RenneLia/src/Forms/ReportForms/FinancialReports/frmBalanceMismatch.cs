@@ -62,6 +62,11 @@ namespace RenneLia.Forms.ReportForms.FinancialReports
         {
             // Skips binding on cancellation so a partial or stale list is not shown.
             if (e.Cancelled) { return; }
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Columns come from the entity type each time, so the "VoucherTypeName" column used
             // for grouping must stay a property of MismatchBalanceEntity.
             BrightIdeasSoftware.Generator.GenerateColumns(this.listControl.OLVListControl, typeof(RenneLia.Reports.Entities.AccountReportEntity.MismatchBalanceEntity));

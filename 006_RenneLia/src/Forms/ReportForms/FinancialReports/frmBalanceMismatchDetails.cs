@@ -75,6 +75,11 @@ namespace RenneLia.Forms.ReportForms.FinancialReports
         {
             // A cancelled load leaves lstBalance unreliable, so the list is left as it was.
             if (e.Cancelled) { return; }
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Columns are regenerated from the entity type on every load, so the "VoucherTypeName"
             // lookup below depends on that property existing on the entity.
             BrightIdeasSoftware.Generator.GenerateColumns(this.listControl.OLVListControl, typeof(RenneLia.Reports.Entities.AccountReportEntity.MismatchBalanceVoucherDetail));
