@@ -177,9 +177,9 @@ namespace RenneLia.Forms.ReportForms.ProductReports
             this.HideSelectList(this.ListViewObject.OLVListControl);
             if (e.SelectedItem != null)
             {
-                // A pick here changes groupName but does not rewrite lblGroupName; only
-                // LoadLedgerSummary sets that text.
+                // A pick here changes groupName and rewrites lblGroupName to match.
                 this.groupName = e.SelectedItem.Text;
+                lblGroupName.Text = string.Format("Group Name : {0}  [F6-Change Group]", this.groupName);
                 // Guid.Parse throws if the tag is not a Guid string.
                 this.groupId = Guid.Parse(e.Tag.ToString());
                 this.RefreshReport();
