@@ -51,6 +51,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
             // Null or empty gives "All Products  - [F6 - Change Product]"; "Widget" gives "Widget
             // - [F6 - Change Product]".
             this.productName = string.Format("{0} - [F6 - Change Product]", string.IsNullOrEmpty(productName) ? "All Products " : productName);
+            lblProductName.Text = this.productName;
             RefreshReport();
         }
 
@@ -152,6 +153,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
             if (e.SelectedItem != null)
             {
                 productName = e.SelectedItem.Text;
+                lblProductName.Text = productName;
                 // Tag must hold the product Guid as text; otherwise Guid.Parse throws
                 // FormatException.
                 productId = Guid.Parse(e.Tag.ToString());

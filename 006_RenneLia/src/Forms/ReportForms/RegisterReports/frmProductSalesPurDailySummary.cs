@@ -69,6 +69,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
             EndDate = endDate;
             this.productId = productId;
             this.productName = string.Format("{0} - [F6 - Change Product]", (string.IsNullOrEmpty(productName) ? "All Products " : productName));
+            lblProductName.Text = this.productName;
 
             // Dates and product are set before the refresh so the background load reads the new
             // filter.
@@ -180,6 +181,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
             if (e.SelectedItem != null)
             {
                 this.productName = e.SelectedItem.Text;
+                lblProductName.Text = this.productName;
                 // The selected item's Tag must hold the product Guid as text, otherwise Guid.Parse
                 // throws.
                 this.productId = Guid.Parse(e.Tag.ToString());

@@ -47,6 +47,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
             // A null or empty name falls back to "All Products ", e.g. "Widget" becomes "Widget -
             // [F6 - Change Product]".
             this.productName = String.Format("{0} - [F6 - Change Product]", String.IsNullOrEmpty(productName) ? "All Products " : productName);
+            lblProductName.Text = this.productName;
             RefreshReport();
         }
 
@@ -163,6 +164,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
             if (e.SelectedItem != null)
             {
                 productName = e.SelectedItem.Text;
+                lblProductName.Text = productName;
                 // e.Tag must hold a Guid string; a null Tag throws NullReferenceException and a
                 // malformed one throws FormatException.
                 productId = new Guid(e.Tag.ToString());
