@@ -206,9 +206,9 @@ namespace RenneLia.InventoryForms.PurchaseForms
             searchSingleEntry1.BringToFront();
             searchSingleEntry1.Visible = true;
             searchSingleEntry1.Left = this.Width - searchSingleEntry1.Width - 5;
-            // Vertical position follows the form's Top plus a fixed offset. Horizontally, the
+            // Vertical position is a fixed offset from the top of the client area. Horizontally, the
             // control is right-aligned with a 5-pixel margin.
-            searchSingleEntry1.Top = this.Top + 77;
+            searchSingleEntry1.Top = 77;
             searchSingleEntry1.SetFocus();
             base.Search();
         }
