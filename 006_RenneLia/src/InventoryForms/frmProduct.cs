@@ -274,7 +274,7 @@ namespace RenneLia.InventoryForms
                 if (e.Result == DialogResult.OK)
                 {
                     Guid entry = Guid.Parse(e.Id.Id.ToString());
-                    ctlproduct.LoadProduct(entry);
+                    LoadProduct(entry);
                 }
             }
             ctlproduct.Focus();
