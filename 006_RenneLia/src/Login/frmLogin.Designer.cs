@@ -264,7 +264,7 @@ namespace RenneLia.Login
             this.hintLabelPassword.Name = "hintLabelPassword";
             this.hintLabelPassword.Size = new System.Drawing.Size(415, 20);
             this.hintLabelPassword.TabIndex = 6;
-            this.hintLabelPassword.Text = "   User: admin, Password: admin@123                 --[Default]";
+            this.hintLabelPassword.Text = "   Enter your user name and password";
             // 
             // lblLoginTitle
             // 
