@@ -282,8 +282,9 @@ namespace RenneLia.Login
                         }
                         else
                         {
-                            intExisting = existingBusinessIds.Where(p => p.Value == config.BusinessId).Select(p => p.Key).FirstOrDefault();
-                            item = listViewCompany.Items[intExisting];
+                            item = listViewCompany.Items.Cast<ListViewItem>().FirstOrDefault(i => ((BusinessHelperEntity)i.Tag).BusinessId == config.BusinessId);
+                            if (item == null)
+                                continue;
                             var tag = item.Tag as BusinessHelperEntity;
                             tag.CompactDatabasePath = config.Path;
                             tag.IsExternal = config.IsExternal;
