@@ -419,7 +419,12 @@ namespace RenneLia.Menu
                         break;
                     case Keys.F4:
                         // F4 calls the initial database button handler, which hides that button.
-                        // It does not go through the role check in btnConfigureDatabase_Click.
+                        // It applies the same role check as btnConfigureDatabase_Click first.
+                        if (Convert.ToInt16(GlobalVariables.UserRole) != 0 && GlobalVariables.UserRole != Enums.Role.Administrator)
+                        {
+                            ShowMessage(btnMain, Resources.UnAuthoriseTitle, Resources.UnAuthorisedMsg, MessageBoxIcon.Information);
+                            break;
+                        }
                         btnInitDBConfigurations_Click(sender, e);
                         break;
                     case Keys.F5:
