@@ -489,7 +489,13 @@ namespace RenneLia.Menu
                     case Keys.F4:
 
                         // F4 goes through btnInitDBConfigurations_Click, which also hides the
-                        // initial Configure Database button.
+                        // initial Configure Database button. A logged-in user who is not the
+                        // admin is refused first.
+                        if (Convert.ToInt16(GlobalVariables.UserRole) != 0 && GlobalVariables.UserRole != Role.Admin)
+                        {
+                            ShowMessage(btnMain, Common.Resources.GistResource.UnAuthoriseTitle, Common.Resources.GistResource.UnAuthorisedMsg, MessageBoxIcon.Asterisk);
+                            break;
+                        }
                         btnInitDBConfigurations_Click(sender, e);
 
                         break;
