@@ -319,7 +319,7 @@ namespace RenneLia.ReportForms.FinancialReports
             // sources are sorted by it. Each side is numbered from 1.
             int sequence = 0;
 
-            foreach (BalanceSheetDisplayEntity item in lstLiability)
+            foreach (BalanceSheetDisplayEntity item in lstLiability ?? Enumerable.Empty<BalanceSheetDisplayEntity>())
             {
                 sequence++;
                 lstLiabilities.Add(new BalanceSheetReportCoreEntity()
@@ -334,7 +334,7 @@ namespace RenneLia.ReportForms.FinancialReports
 
             // The numbering restarts so the assets also number from 1.
             sequence = 0;
-            foreach (BalanceSheetDisplayEntity item in lstAsset)
+            foreach (BalanceSheetDisplayEntity item in lstAsset ?? Enumerable.Empty<BalanceSheetDisplayEntity>())
             {
                 sequence++;
                 lstAssets.Add(new BalanceSheetReportCoreEntity()
