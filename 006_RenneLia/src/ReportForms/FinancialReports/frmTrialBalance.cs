@@ -162,6 +162,12 @@ namespace RenneLia.ReportForms.FinancialReports
             // A cancelled load leaves the list and totals as they were.
             if (e.Cancelled)
                 return;
+            // A failed load keeps the list as it was and reports the error to the user.
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
            
             // Columns are regenerated from the entity type on every completed load, so the widths
             // and grouping below must be set again after each generation.
