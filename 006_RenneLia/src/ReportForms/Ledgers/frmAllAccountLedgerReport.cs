@@ -237,10 +237,10 @@ namespace RenneLia.ReportForms.Ledgers
                                 foreach (var product in products)
                                 {
                                     // The rate shown depends on the account type being reported;
-                                    // only the Sales type takes PurRate, every other type takes
-                                    // SalesRate.
-                                    rate = accountType == AccountTypeEnum.Sales ?
-                                        product.PurRate.ToString	(SettingVariables.Business.AmountFormat) :
+                                    // only the Creditor type, whose vouchers are purchases, takes
+                                    // PurRate, every other type takes SalesRate.
+                                    rate = accountType == AccountTypeEnum.Creditor ?
+                                        product.PurRate.ToString(SettingVariables.Business.AmountFormat) :
                                         product.SalesRate.ToString(SettingVariables.Business.AmountFormat);
 
                                     // The child copies its parent's SerialNumber, so the stable
@@ -300,7 +300,7 @@ namespace RenneLia.ReportForms.Ledgers
             accountLedgerListviewControl.OLVListControl.PrimarySortColumn = (BrightIdeasSoftware.OLVColumn)accountLedgerListviewControl.OLVListControl.Columns["AccountName"];
             accountLedgerListviewControl.OLVListControl.SecondarySortColumn = (BrightIdeasSoftware.OLVColumn)accountLedgerListviewControl.OLVListControl.Columns["Dated"];
             ((BrightIdeasSoftware.OLVColumn)accountLedgerListviewControl.OLVListControl.Columns["Balance"]).IsVisible = true;
-            accountLedgerListviewControl.OLVListControl.ShowGroups = true;
+            accountLedgerListviewControl.OLVListControl.ShowGroups = !includeInventory;
             accountLedgerListviewControl.OLVListControl.SetObjects(lstLedger);
 
             if (lstLedger != null)
