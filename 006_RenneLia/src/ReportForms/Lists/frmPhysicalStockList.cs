@@ -49,8 +49,8 @@
                     ListViewObject.Items.Clear();
                     ListViewObject.Columns.Clear();
                     ListViewObject.Columns.Add(new ColumnHeader() { Text = "Dated", Name = "Physical Date", Tag = RenneLia.CommonEntities.Enums.DataType.Date, Width = 100 });
-                    ListViewObject.Columns.Add(new ColumnHeader() { Text = "Voucher Number", Name = "Voucher Number", Tag = RenneLia.CommonEntities.Enums.DataType.Date, Width = 150 });
-                    ListViewObject.Columns.Add(new ColumnHeader() { Text = "Reference Number", Name = "Reference Number", Tag = RenneLia.CommonEntities.Enums.DataType.Date, Width = 150 });
+                    ListViewObject.Columns.Add(new ColumnHeader() { Text = "Voucher Number", Name = "Voucher Number", Tag = RenneLia.CommonEntities.Enums.DataType.InputString, Width = 150 });
+                    ListViewObject.Columns.Add(new ColumnHeader() { Text = "Reference Number", Name = "Reference Number", Tag = RenneLia.CommonEntities.Enums.DataType.InputString, Width = 150 });
                     // Narration takes half the form width at load time, e.g. a 1200-pixel form
                     // gives 600. It is not recomputed when the form is resized.
                     ListViewObject.Columns.Add(new ColumnHeader() { Text = "Narration", Name = "Narration", Tag = RenneLia.CommonEntities.Enums.DataType.InputString, Width = this.Width / 2 });

@@ -50,7 +50,7 @@
                     ListViewObject.Items.Clear();
                     ListViewObject.Columns.Clear();
                     ListViewObject.Columns.Add(new ColumnHeader() { Text = "Receive Date", Name = "ReturnDate", Tag = RenneLia.CommonEntities.Enums.DataType.Date, Width = 100 });
-                    ListViewObject.Columns.Add(new ColumnHeader() { Text = "Ref. No.", Name = "RefNo", Tag = RenneLia.CommonEntities.Enums.DataType.Date, Width =100 });
+                    ListViewObject.Columns.Add(new ColumnHeader() { Text = "Ref. No.", Name = "RefNo", Tag = RenneLia.CommonEntities.Enums.DataType.InputString, Width =100 });
                     // Customer takes a third of the form width at load, e.g. a 1200-pixel form
                     // gives 400.
                     ListViewObject.Columns.Add(new ColumnHeader() { Text = "Customer", Name = "Customer", Tag = RenneLia.CommonEntities.Enums.DataType.InputString, Width = this.Width / 3 });
