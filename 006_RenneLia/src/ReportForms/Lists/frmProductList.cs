@@ -595,10 +595,10 @@ namespace RenneLia.ReportForms.Lists
         /// </param>
         private void tsbMergeBatch_Click(object sender, EventArgs e)
         {
-            // The check uses SelectedItems, but the row is read from SelectedItem.
+            // The check uses SelectedItems, and the row is read from the first selected item.
             if (this.listControl.OLVListControl.SelectedItems != null && this.listControl.OLVListControl.SelectedItems.Count > 0)
             {
-                var productEntity = (ProductListEntity)this.listControl.OLVListControl.SelectedItem.RowObject;
+                var productEntity = (ProductListEntity)((OLVListItem)this.listControl.OLVListControl.SelectedItems[0]).RowObject;
 
                 if (this.mergeBatchControl == null)
                 {
