@@ -119,6 +119,11 @@ namespace RenneLia.ReportForms.Lists
 
         protected override void LoadReportAsyncRecords_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // Columns are generated from the entity type before sorting is set, because the sort
             // columns are looked up by name and only exist after this call.

@@ -135,6 +135,12 @@ namespace RenneLia.ReportForms.Lists
         /// </summary>
         protected override void LoadReportAsyncRecords_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             Generator.GenerateColumns(listControl.OLVListControl, typeof(SalesListEntity));
             listControl.OLVListControl.ShowGroups = true;
             // Grouping follows the primary sort column, which is what puts invoices into voucher
