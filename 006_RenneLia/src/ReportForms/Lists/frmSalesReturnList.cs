@@ -160,7 +160,13 @@ namespace RenneLia.ReportForms.Lists
 
         protected override void LoadReportAsyncRecords_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Columns are generated again from the entity type on every load. Grouping is then
+            if (e.Error != null)
+            {
+                ShowMessage(e.Error.Message);
+                return;
+            }
+
+            // Columns are generated again from the entity type on every successful load. Grouping is then
             // enabled and the objects are bound.
             Generator.GenerateColumns(listControl.OLVListControl, typeof(SalesReturnListEntity));
 
