@@ -135,12 +135,17 @@ namespace RenneLia.ReportForms.Lists
 
         protected override void LoadReportAsyncRecords_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, this.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Columns are generated from the entity's properties on every load, and then rebuilt,
             // so any column change in the entity appears here without editing the form.
             Generator.GenerateColumns(listControl.OLVListControl, typeof(StockJournalListEntity));
             listControl.OLVListControl.RebuildColumns();
-            // The completed handler binds whatever the worker left in the field. An empty result
-            // shows an empty list.
+            // When the worker succeeds, the completed handler binds whatever it left in the field.
+            // An empty result shows an empty list.
             listControl.OLVListControl.SetObjects(lstStockJournal);
             this.listControl.Focus();
         }
