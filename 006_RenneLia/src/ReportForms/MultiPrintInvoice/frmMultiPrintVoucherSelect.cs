@@ -349,7 +349,7 @@ namespace RenneLia.ReportForms.MultiPrintInvoice
                 AuthorizedByDesignation = SettingVariables.Business.BusinessOptions.AuthorizedByDesignation,
                 ApprovedByDesignation = SettingVariables.Business.BusinessOptions.ApprovedByDesignation,
                 PreAuthorizedByName = SettingVariables.Business.BusinessOptions.PreAuthorizedBy,
-                EnableEWaybill = SettingVariables.Business.BusinessTax.EnableEWayBill,
+                EnableEWaybill = SettingVariables.Business.BusinessTax != null && SettingVariables.Business.BusinessTax.EnableEWayBill,
                 EnableChargePerQty = SettingVariables.Sales.EnableItemChargePerQty,
                 EnableFixCharge = SettingVariables.Sales.EnableItemChargeFixAmount,
                 PrintPTR = SettingVariables.Product.EnablePTR,
