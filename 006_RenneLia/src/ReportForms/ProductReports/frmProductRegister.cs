@@ -228,7 +228,7 @@ namespace RenneLia.ReportForms.ProductReports
             }
             else if (e.Column.Name == "ExpDate")
             {
-                e.SubItem.Text = obj.Dated.ToString("MM/yy");
+                e.SubItem.Text = string.Format("{0:MM/yy}", obj.ExpDate);
             }
         }
 
