@@ -9,6 +9,7 @@ using RenneLia.BAL.SqlHelper;
 using RenneLia.Common;
 using Oranikle.ReportDesigner;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using RenneLia.Common.Resources;
 using RenneLia.EventArguments;
 
@@ -274,9 +275,9 @@ namespace RenneLia.ReportForms
                 if (File.Exists(rdlViewer.SourceFile))
                 {
                     string file = File.ReadAllText(rdlViewer.SourceFile);
-                    // Every occurrence of "Image" in the file text becomes "System.Drawing.Image",
-                    // including any that are already qualified, before the designer reads it.
-                    file = file.Replace("Image", "System.Drawing.Image");
+                    // Each standalone "Image" that is not an element name and not already qualified
+                    // becomes "System.Drawing.Image" before the designer reads it.
+                    file = Regex.Replace(file, @"(?<![\w.</])Image\b", "System.Drawing.Image");
                     File.WriteAllText(rdlViewer.SourceFile, file);
                 }
 
