@@ -1262,12 +1262,11 @@ namespace RenneLia
             if (!IsWindowsXPOS)
             {
                 // Tab mode. Each call builds a new TitleBarTab. The stored tab for the instance is
-                // replaced only when there was none, so with duplicateWindow the dictionary keeps
-                // the first tab while windowForms gets the new form.
+                // always replaced, so with duplicateWindow the dictionary holds the new tab just as
+                // windowForms gets the new form.
                 TitleBarTab tab = new TitleBarTab((TitleBarTabs)UIGlobalVariables.Window) { Content = (Form)form2, ShowCloseButton = true };
 
-                if (!windowTabs.ContainsKey(instance))
-                    windowTabs.Add(instance, tab);
+                windowTabs[instance] = tab;
 
                 // Check if i am already exist
                 if (!UIGlobalVariables.Window.Tabs.Contains(tab))
