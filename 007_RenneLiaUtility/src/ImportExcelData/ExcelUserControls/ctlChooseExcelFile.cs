@@ -53,7 +53,7 @@ namespace RenneLia.Utility.ImportExcelData.ExcelUserControls
 
         private void btnChhoseFile_Click(object sender, EventArgs e)
         {
-            openFileDialog1.Filter = "Excel (xlsx) | *.xlsx|Excel (xls)| *.xls";
+            openFileDialog1.Filter = "Excel (xlsx) | *.xlsx";
             DialogResult result = openFileDialog1.ShowDialog(this);
 
             if ((result != DialogResult.Cancel))
