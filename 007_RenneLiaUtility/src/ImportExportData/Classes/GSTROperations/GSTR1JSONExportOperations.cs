@@ -285,8 +285,8 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         SplyTy = atState.Key.IsInterstate ? "INTER" : "INTRA"
                     };
 
-                    // This row set is selected by state name alone.
-                    List<GSTR1_Advance_Entity> itms = sourceGSTR1Entity.Advance_Entity.Where(w => w.StateName == atState.Key.StateName).ToList();
+                    // This row set is selected by state name and interstate flag.
+                    List<GSTR1_Advance_Entity> itms = sourceGSTR1Entity.Advance_Entity.Where(w => w.StateName == atState.Key.StateName && w.IsInterstate == atState.Key.IsInterstate).ToList();
                     if (itms != null)
                     {
                         at.Itms = new List<ItmDetElement>();
@@ -334,7 +334,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         SplyTy = atState.Key.IsInterstate ? "INTER" : "INTRA"
                     };
 
-                    List<GSTR1_Advance_Adjusted_Entity> itms = sourceGSTR1Entity.Advance_Adjusted_Entity.Where(w => w.StateName == atState.Key.StateName).ToList();
+                    List<GSTR1_Advance_Adjusted_Entity> itms = sourceGSTR1Entity.Advance_Adjusted_Entity.Where(w => w.StateName == atState.Key.StateName && w.IsInterstate == atState.Key.IsInterstate).ToList();
                     if (itms != null)
                     {
                         at.Itms = new List<ItmDetElement>();
@@ -392,6 +392,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                                            inv.DocumentType,
                                            inv.InvoiceValue,
                                            inv.IsInterstate,
+                                           inv.IsPreGST,
                                            inv.StateName
                                        } into s
                                        select new GSTR1_CDNR_Entity()
@@ -405,6 +406,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                                            StateName = s.Key.StateName,
                                            OrigialInvoiceDate = s.Key.OrigialInvoiceDate,
                                            OriginalInvoiceNo = s.Key.OriginalInvoiceNo,
+                                           IsPreGST = s.Key.IsPreGST,
                                            InvoiceValue = s.Key.InvoiceValue
                                        };
 
@@ -413,8 +415,10 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         {
                             Cdnur cdnur = new Cdnur
                             {
-                                Idt = inv.ReturnInvoiceDate.ToString("dd-MM-yyyy"),
-                                Inum = inv.ReturnInvoiceNumber,
+                                Idt = inv.OrigialInvoiceDate?.ToString("dd-MM-yyyy"),
+                                Inum = inv.OriginalInvoiceNo,
+                                NtDt = inv.ReturnInvoiceDate.ToString("dd-MM-yyyy"),
+                                NtNum = inv.ReturnInvoiceNumber,
                                 Ntty = inv.DocumentType,                            
                                 Val = Math.Round(inv.InvoiceValue, 2),
                                 PGst = inv.IsPreGST ? "Y" : "N"
@@ -475,6 +479,8 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                                           cdnur.URType,
                                           cdnur.ReturnInvoiceNumber,
                                           cdnur.ReturnInvoiceDate,
+                                          cdnur.OriginalInvoiceNumber,
+                                          cdnur.OriginalInvoiceDate,
                                           cdnur.InvoiceValue,
                                           cdnur.DocumentType,
                                           cdnur.IsPreGST,                                     
@@ -484,12 +490,12 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                 {
                     Cdnur cdnrUnregistered = new Cdnur
                     {
-                        Idt = item.Key.ReturnInvoiceDate.ToString("dd-MM-yyyy"),
-                        Inum = item.Key.ReturnInvoiceNumber,
+                        Idt = item.Key.OriginalInvoiceDate?.ToString("dd-MM-yyyy"),
+                        Inum = item.Key.OriginalInvoiceNumber,
                         NtDt = item.Key.ReturnInvoiceDate.ToString("dd-MM-yyyy"),
                         NtNum = item.Key.ReturnInvoiceNumber,                       
                         Ntty = item.Key.DocumentType,                       
-                        Typ = "B2CL",
+                        Typ = item.Key.URType,
                            PGst = item.Key.IsPreGST ? "Y" : "N",                    
                         Val = item.Key.InvoiceValue
                     };
