@@ -101,7 +101,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         excel.SetCellValueNumeric(row, 11, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
                         excel.SetCellValueNumeric(row, 12, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
                         excel.SetCellValueNumeric(row, 13, item.CessAmount.ToString("0.00"));
-                        excel.SetCellValueNumeric(row, 14, "Ineligible");
+                        excel.SetCellValue(row, 14, "Ineligible");
                         // A state counts as missing when it is empty or holds the "-" placeholder.
                         if (string.IsNullOrEmpty(item.StateName) || item.StateName == "-")
                         {
@@ -205,7 +205,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         excel.SetCellValueNumeric(row, 14, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
                         excel.SetCellValueNumeric(row, 15, !item.IsInterstate ? (item.TaxPaidValue / 2).ToString("0.00") : "0.00");
                         excel.SetCellValueNumeric(row, 16, item.CessAmount.ToString("0.00"));
-                        excel.SetCellValueNumeric(row, 17, "Ineligible");
+                        excel.SetCellValue(row, 17, "Ineligible");
                         if (string.IsNullOrEmpty(item.StateName) || item.StateName == "-")
                         {
                             MissingCDNURState++;
