@@ -157,41 +157,41 @@ namespace RenneLia.Utility.ImportExportData.ExcelUserControls
             // already rejected rows that name a source header with "-" as destination.
             if (cmbField1.Text != "-")
             {
-                // The Excel header text is the key, so two rows naming the same header make Add
-                // throw ArgumentException.
-                fieldMapping.Add(cmbExcelField1.Text, new FieldIndexEntity { FieldName = cmbField1.Text });
+                // The Excel header text is the key, so when two rows name the same header the
+                // later row's destination is the one used.
+                fieldMapping[cmbExcelField1.Text] = new FieldIndexEntity { FieldName = cmbField1.Text };
             }
             if (cmbField2.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField2.Text, new FieldIndexEntity { FieldName = cmbField2.Text });
+                fieldMapping[cmbExcelField2.Text] = new FieldIndexEntity { FieldName = cmbField2.Text };
             }
             if (cmbField3.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField3.Text, new FieldIndexEntity { FieldName = cmbField3.Text });
+                fieldMapping[cmbExcelField3.Text] = new FieldIndexEntity { FieldName = cmbField3.Text };
             }
             if (cmbField4.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField4.Text, new FieldIndexEntity { FieldName = cmbField4.Text });
+                fieldMapping[cmbExcelField4.Text] = new FieldIndexEntity { FieldName = cmbField4.Text };
             }
             if (cmbField5.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField5.Text, new FieldIndexEntity { FieldName = cmbField5.Text });
+                fieldMapping[cmbExcelField5.Text] = new FieldIndexEntity { FieldName = cmbField5.Text };
             }
             if (cmbField6.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField6.Text, new FieldIndexEntity { FieldName = cmbField6.Text });
+                fieldMapping[cmbExcelField6.Text] = new FieldIndexEntity { FieldName = cmbField6.Text };
             }
             if (cmbField7.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField7.Text, new FieldIndexEntity { FieldName = cmbField7.Text });
+                fieldMapping[cmbExcelField7.Text] = new FieldIndexEntity { FieldName = cmbField7.Text };
             }
             if (cmbField8.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField8.Text, new FieldIndexEntity { FieldName = cmbField8.Text });
+                fieldMapping[cmbExcelField8.Text] = new FieldIndexEntity { FieldName = cmbField8.Text };
             }
             if (cmbFIeld9.Text != "-")
             {
-                fieldMapping.Add(cmbExcelField9.Text, new FieldIndexEntity { FieldName = cmbFIeld9.Text });
+                fieldMapping[cmbExcelField9.Text] = new FieldIndexEntity { FieldName = cmbFIeld9.Text };
             }
             ShowData();
             dataGridView1.Visible = true;
@@ -253,8 +253,8 @@ namespace RenneLia.Utility.ImportExportData.ExcelUserControls
         private void btnChooseFile_Click(object sender, EventArgs e)
         {
             openFileDialog1.FileName = string.Empty;
-            // There are two filter entries, so the dialog offers .xlsx and .xls separately.
-            openFileDialog1.Filter = "Excel (xlsx) | *.xlsx|Excel (xls)| *.xls";
+            // There is one filter entry, so the dialog offers only .xlsx workbooks.
+            openFileDialog1.Filter = "Excel (xlsx) | *.xlsx";
             if (openFileDialog1.ShowDialog(this) != DialogResult.Cancel)
             {
                 lblFilePath.Text = openFileDialog1.FileName;
