@@ -153,43 +153,44 @@ namespace RenneLia.Utility.ImportExportData.ExcelUserControls
                 return;
             }
             fieldMapping.Clear();
-            // A destination of "-" leaves the row out of the mapping. IsValidFieldMapping has
-            // already rejected rows that name a source header with "-" as destination.
-            if (cmbField1.Text != "-")
+            // A destination of "-" or a blank source header leaves the row out of the mapping.
+            // IsValidFieldMapping has already rejected rows that name a source header with "-" as
+            // destination.
+            if (cmbField1.Text != "-" && !string.IsNullOrEmpty(cmbExcelField1.Text))
             {
                 // The Excel header text is the key, so when two rows name the same header the
                 // later row's destination is the one used.
                 fieldMapping[cmbExcelField1.Text] = new FieldIndexEntity { FieldName = cmbField1.Text };
             }
-            if (cmbField2.Text != "-")
+            if (cmbField2.Text != "-" && !string.IsNullOrEmpty(cmbExcelField2.Text))
             {
                 fieldMapping[cmbExcelField2.Text] = new FieldIndexEntity { FieldName = cmbField2.Text };
             }
-            if (cmbField3.Text != "-")
+            if (cmbField3.Text != "-" && !string.IsNullOrEmpty(cmbExcelField3.Text))
             {
                 fieldMapping[cmbExcelField3.Text] = new FieldIndexEntity { FieldName = cmbField3.Text };
             }
-            if (cmbField4.Text != "-")
+            if (cmbField4.Text != "-" && !string.IsNullOrEmpty(cmbExcelField4.Text))
             {
                 fieldMapping[cmbExcelField4.Text] = new FieldIndexEntity { FieldName = cmbField4.Text };
             }
-            if (cmbField5.Text != "-")
+            if (cmbField5.Text != "-" && !string.IsNullOrEmpty(cmbExcelField5.Text))
             {
                 fieldMapping[cmbExcelField5.Text] = new FieldIndexEntity { FieldName = cmbField5.Text };
             }
-            if (cmbField6.Text != "-")
+            if (cmbField6.Text != "-" && !string.IsNullOrEmpty(cmbExcelField6.Text))
             {
                 fieldMapping[cmbExcelField6.Text] = new FieldIndexEntity { FieldName = cmbField6.Text };
             }
-            if (cmbField7.Text != "-")
+            if (cmbField7.Text != "-" && !string.IsNullOrEmpty(cmbExcelField7.Text))
             {
                 fieldMapping[cmbExcelField7.Text] = new FieldIndexEntity { FieldName = cmbField7.Text };
             }
-            if (cmbField8.Text != "-")
+            if (cmbField8.Text != "-" && !string.IsNullOrEmpty(cmbExcelField8.Text))
             {
                 fieldMapping[cmbExcelField8.Text] = new FieldIndexEntity { FieldName = cmbField8.Text };
             }
-            if (cmbFIeld9.Text != "-")
+            if (cmbFIeld9.Text != "-" && !string.IsNullOrEmpty(cmbExcelField9.Text))
             {
                 fieldMapping[cmbExcelField9.Text] = new FieldIndexEntity { FieldName = cmbFIeld9.Text };
             }

@@ -176,81 +176,81 @@ namespace RenneLia.Utility.ImportExportData.ExcelUserControls
             fieldMapping.Clear();
 
             // "-" is the destination text treated as "not mapped"; such slots are left out of the
-            // mapping. Keys are Excel header texts, so two slots naming the same Excel column make
-            // Add throw.
-            if (cmbField1.Text != "-")
+            // mapping. Keys are Excel header texts, so when two slots name the same Excel column the
+            // later slot's destination is the one used.
+            if (cmbField1.Text != "-" && !string.IsNullOrEmpty(cmbExcelField1.Text))
             {
                 // ColumnIndex 0 is only a placeholder. ShowData replaces it with the real column
                 // once it finds this header text in the header row.
-                fieldMapping.Add(cmbExcelField1.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField1.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField1.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbField2.Text != "-")
+            if (cmbField2.Text != "-" && !string.IsNullOrEmpty(cmbExcelField2.Text))
             {
-                fieldMapping.Add(cmbExcelField2.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField2.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField2.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbField3.Text != "-")
+            if (cmbField3.Text != "-" && !string.IsNullOrEmpty(cmbExcelField3.Text))
             {
-                fieldMapping.Add(cmbExcelField3.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField3.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField3.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbField4.Text != "-")
+            if (cmbField4.Text != "-" && !string.IsNullOrEmpty(cmbExcelField4.Text))
             {
-                fieldMapping.Add(cmbExcelField4.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField4.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField4.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbField5.Text != "-")
+            if (cmbField5.Text != "-" && !string.IsNullOrEmpty(cmbExcelField5.Text))
             {
-                fieldMapping.Add(cmbExcelField5.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField5.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField5.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbField6.Text != "-")
+            if (cmbField6.Text != "-" && !string.IsNullOrEmpty(cmbExcelField6.Text))
             {
-                fieldMapping.Add(cmbExcelField6.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField6.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField6.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbField7.Text != "-")
+            if (cmbField7.Text != "-" && !string.IsNullOrEmpty(cmbExcelField7.Text))
             {
-                fieldMapping.Add(cmbExcelField7.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField7.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField7.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbField8.Text != "-")
+            if (cmbField8.Text != "-" && !string.IsNullOrEmpty(cmbExcelField8.Text))
             {
-                fieldMapping.Add(cmbExcelField8.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField8.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbField8.Text,
                     ColumnIndex = 0
-                });
+                };
             }
-            if (cmbFIeld9.Text != "-")
+            if (cmbFIeld9.Text != "-" && !string.IsNullOrEmpty(cmbExcelField9.Text))
             {
-                fieldMapping.Add(cmbExcelField9.Text, new FieldIndexEntity()
+                fieldMapping[cmbExcelField9.Text] = new FieldIndexEntity()
                 {
                     FieldName = cmbFIeld9.Text,
                     ColumnIndex = 0
-                });
+                };
             }
            
             ShowData();
@@ -312,7 +312,7 @@ namespace RenneLia.Utility.ImportExportData.ExcelUserControls
         private void btnChooseFile_Click(object sender, EventArgs e)
         {
             this.openFileDialog1.FileName = string.Empty;
-            this.openFileDialog1.Filter = "Excel (xlsx) | *.xlsx|Excel (xls)| *.xls";
+            this.openFileDialog1.Filter = "Excel (xlsx) | *.xlsx";
             // Any result other than Cancel is taken as a chosen file.
             if (this.openFileDialog1.ShowDialog(this) != DialogResult.Cancel)
             {
@@ -626,6 +626,7 @@ namespace RenneLia.Utility.ImportExportData.ExcelUserControls
                     
                 }
                 // The grid shows the same list instance that is later passed to OnClose.
+                this.dataGridView1.DataSource = null;
                 this.dataGridView1.DataSource = lstData;
             }
         }
