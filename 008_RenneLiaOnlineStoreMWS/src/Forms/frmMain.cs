@@ -18,7 +18,7 @@ namespace RenneLia.OnlineStore.MWS.Forms
 
         /// <summary>
         /// Static, so the configuration loaded for one business stays in place across instances of
-        /// this form until another business with a saved file replaces it.
+        /// this form until another business is chosen.
         /// </summary>
         static MWSConfigurationEntity ConfigurationEntity;
         Guid businessId;
@@ -170,8 +170,8 @@ namespace RenneLia.OnlineStore.MWS.Forms
                 System.IO.Directory.CreateDirectory(ss.MWSPath);
             }
 
-            // When no file exists for the chosen business, the previous value of
-            // ConfigurationEntity is left as it was and the fetch button keeps its current state.
+            // When no file exists for the chosen business, ConfigurationEntity is cleared and the
+            // fetch button is disabled.
             if (System.IO.File.Exists($"{ss.MWSFilePath}_{businessId}.obj"))
             {
                 // Each business has its own configuration file, named from the base path plus the
@@ -185,6 +185,11 @@ namespace RenneLia.OnlineStore.MWS.Forms
                 // belongs to the business picked in the list.
                 ConfigurationEntity.BusinessId = this.businessId;
                 tsbSyncSalesOrder.Enabled = true;
+            }
+            else
+            {
+                ConfigurationEntity = null;
+                tsbSyncSalesOrder.Enabled = false;
             }
         }
         #endregion
