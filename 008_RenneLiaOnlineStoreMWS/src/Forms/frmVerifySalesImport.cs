@@ -152,9 +152,9 @@ namespace RenneLia.OnlineStore.MWS.Forms
                 comboBoxFBAVoucherType.DataSource = vItemsFbaType;
 
                 comboBoxSelfEasyShipVoucherType.SelectedIndex = selectVoucherType ? 1 : 0;
-                // The return voucher type preselects index 1 on its own rule. It does not depend
-                // on how many return types exist, unlike the other two voucher boxes.
-                comboBoxReturnVoucherType.SelectedIndex = vItemsReturn.Count < 1 ? 0 : 1;
+                // The return voucher type preselects index 1 whenever at least one return type
+                // exists, unlike the other two voucher boxes.
+                comboBoxReturnVoucherType.SelectedIndex = vItemsReturn.Count < 2 ? 0 : 1;
                 comboBoxFBAVoucherType.SelectedIndex = selectVoucherType ? 1 : 0;
             }
         }
@@ -186,6 +186,10 @@ namespace RenneLia.OnlineStore.MWS.Forms
 
             foreach (SaleImportEntity se in lstSalesAndReturn)
             {
+                if (se.CustomerDetail == null)
+                {
+                    se.CustomerDetail = new SaleImportCustomerEntity();
+                }
                 if (string.IsNullOrEmpty(se.CustomerDetail.CustomerName))
                 {
                     // The default name is set before names are collected, so every unnamed buyer
@@ -306,16 +310,16 @@ namespace RenneLia.OnlineStore.MWS.Forms
                         // A single product group applies to every line of every row.
                         sil.ProductGroupId = Guid.Parse(Convert.ToString(comboBoxProductGroup.SelectedValue));
                         // Shipment, Refund and Return lines take the godown from
-                        // comboBoxEasyShipGodown. All other types take comboBoxFBAGodown.
+                        // comboBoxFBAGodown. All other types take comboBoxEasyShipGodown.
                         if (se.TransactionType == TransactionTypeEnum.Shipment.ToString()
                             || se.TransactionType == TransactionTypeEnum.Refund.ToString()
                             || se.TransactionType == TransactionTypeEnum.Return.ToString())
                         {
-                            sil.GodownId = Guid.Parse(Convert.ToString(comboBoxEasyShipGodown.SelectedValue));
+                            sil.GodownId = Guid.Parse(Convert.ToString(comboBoxFBAGodown.SelectedValue));
                         }
                         else
                         {
-                            sil.GodownId= Guid.Parse(Convert.ToString(comboBoxFBAGodown.SelectedValue));
+                            sil.GodownId= Guid.Parse(Convert.ToString(comboBoxEasyShipGodown.SelectedValue));
                         }
                         // Same fraction-to-percent scaling as expenses, for example 0.05 becomes
                         // 5.
@@ -366,9 +370,8 @@ namespace RenneLia.OnlineStore.MWS.Forms
                     }
                     // Voucher numbers are not deduplicated, unlike batches and accounts.
                     lstSalesNumbers.Add(se.InvoiceNumber);
-                    // CustomerDetail can be null at this stage. The import click later
-                    // dereferences it without a check, relying on the default name having been
-                    // set.
+                    // CustomerDetail can be null at this stage. The import click later creates
+                    // it and sets the default name.
                     if (se.CustomerDetail != null)
                     {
                         lstBuyersNames.Add(se.CustomerDetail.CustomerName);
