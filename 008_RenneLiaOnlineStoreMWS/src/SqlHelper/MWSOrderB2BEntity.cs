@@ -7,7 +7,6 @@ namespace RenneLia.OnlineStore.MWS.SqlHelper
     /// </summary>
     [DelimitedRecord(",")]
     [IgnoreEmptyLines()]
-    [FixedLengthRecord()]
     [IgnoreFirst(1)]
     public class MWSOrderB2BEntity
     {
