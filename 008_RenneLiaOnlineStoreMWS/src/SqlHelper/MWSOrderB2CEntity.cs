@@ -8,7 +8,6 @@ namespace RenneLia.OnlineStore.MWS.SqlHelper
     /// </summary>
     [DelimitedRecord(",")]
     [IgnoreEmptyLines()]
-    [FixedLengthRecord()]
     [IgnoreFirst(1)]
     public class MWSOrderB2CEntity
     {
