@@ -43,10 +43,11 @@ namespace RenneLia.AccountControls
                     // edit mode.
                     if (!string.IsNullOrEmpty(editor.Control.Text) && ((RenneLia.CustomControls.ctlGistTextBox)editor.Control).IsValid(false))
                     {
-                        // Only columns 0, 2, 3, 4, 6 and 8 save straight away; confirming in
-                        // columns 1, 5 or 7 saves nothing here.
+                        // Only columns 0, 2, 3, 4, 6, 7 and 8 save straight away; confirming in
+                        // columns 1 or 5 saves nothing here.
                         if (sender.Position.Column == 0 || sender.Position.Column == 2 || sender.Position.Column == 3
-                            || sender.Position.Column == 4 || sender.Position.Column == 6 || sender.Position.Column == 8)
+                            || sender.Position.Column == 4 || sender.Position.Column == 6 || sender.Position.Column == 7
+                            || sender.Position.Column == 8)
                         {
                             // The save reads the first selected data row, so it relies on the
                             // edited row being selected when Return or Tab is pressed.
