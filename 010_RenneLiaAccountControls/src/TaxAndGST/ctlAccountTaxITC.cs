@@ -224,8 +224,8 @@ namespace RenneLia.AccountControls.TaxAndGST
             txtReverseCharge.Text = string.Empty;
             txtReverseCharge.SelectedId = null;
             txtTaxPercentage.Text = string.Empty;
-            // The tax type's SelectedId is not reset here, so TaxabilityType still returns the
-            // last selection after a clear.
+            // Clearing SelectedId makes the tax type getter fall back to its default.
+            txtTaxibility.SelectedId = null;
             txtTaxibility.Text = string.Empty;
 
             base.ClearInput(); 
