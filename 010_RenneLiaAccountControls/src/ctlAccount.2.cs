@@ -152,6 +152,8 @@ namespace RenneLia.AccountControls
             listviewCurrency.Visible = false;
         }
 
+        private EnumSpace.AccountTypeEnum? lstGroupAccountType;
+
         public void LoadGroups()
         {
             var accBAL = new RenneLia.BAL.Masters.AccountMastersBAL.AccountGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
@@ -209,6 +211,7 @@ namespace RenneLia.AccountControls
             // The groups are bound to the group picker here, so lstGroup has to be filled on every
             // branch before this call.
             txtGroupName.BindAccountGroup(lstGroup, false);
+            lstGroupAccountType = SelectedAccountType;
         }
 
         /// <summary>
@@ -354,10 +357,9 @@ namespace RenneLia.AccountControls
                     break;
             }
             ListViewCtl.BringToFront();
-            // Groups load only while the cached list is null or empty. The list is not reloaded
-            // when SelectedAccountType changes, so a list filled for one type stays bound after a
-            // switch to another type.
-            if (lstGroup == null || lstGroup.Count <= 0)
+            // Groups load while the cached list is null or empty, and again when
+            // SelectedAccountType differs from the type the list was loaded for.
+            if (lstGroup == null || lstGroup.Count <= 0 || lstGroupAccountType != SelectedAccountType)
             {
                 LoadGroups();
             }
