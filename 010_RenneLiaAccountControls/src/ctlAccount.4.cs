@@ -232,10 +232,9 @@ namespace RenneLia.AccountControls
                                                                 ? totalDebitOpening.Value : decimal.Zero).ToString(SettingVariables.Business.AmountFormat));
                 this.lblTotalCredit.Text = string.Format("{0} Cr", (totalCreditOpening.HasValue
                                                                 ? totalCreditOpening.Value : decimal.Zero).ToString(SettingVariables.Business.AmountFormat));
-                // Lifted decimal subtraction yields null if either total is null, so the net is
-                // then treated as zero even when the other side has a value. For example, debit
-                // 1500 and credit 2000 give -500, shown as "500 Cr".
-                decimal? _totalTotalBalance = (totalDebitOpening - totalCreditOpening);
+                // A null total counts as zero, so the net follows the other side's value. For
+                // example, debit 1500 and credit 2000 give -500, shown as "500 Cr".
+                decimal? _totalTotalBalance = ((totalDebitOpening ?? decimal.Zero) - (totalCreditOpening ?? decimal.Zero));
                 _totalTotalBalance = _totalTotalBalance.HasValue ? _totalTotalBalance.Value : decimal.Zero;
                 // Zero is shown as Dr; the sign picks the label and Math.Abs keeps the number
                 // unsigned.
