@@ -319,6 +319,7 @@ namespace RenneLia.AccountControls
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).ListviewControl = customListView;
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).RequiredField = false;
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).BindState(lstStates,true);
+                    ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).AfterSelect -= new EventHandler<ListAfterSelectEventArgs>(Control_AfterSelect);
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).AfterSelect += new EventHandler<ListAfterSelectEventArgs>(Control_AfterSelect);
                 }
                 else if (sender.Position.Column == 3)
@@ -326,6 +327,7 @@ namespace RenneLia.AccountControls
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).ListviewControl = customListView;
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).RequiredField = false;
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).BindDealerType(lstDealerType,true);
+                    ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).AfterSelect -= new EventHandler<ListAfterSelectEventArgs>(Control_AfterSelect);
                     ((RenneLia.CustomControls.ctlGistTextBox)txtEditState.Control).AfterSelect += new EventHandler<ListAfterSelectEventArgs>(Control_AfterSelect);
                 }
                 else if (sender.Position.Column == 4)
