@@ -190,7 +190,7 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                     {
                         // An adjustment not found by its Id gets a fresh Guid, so the incoming Id
                         // is dropped for new adjustments and a resend creates another row.
-                        VoucherBillAdjustment voucherBillAdjustment = DataEntity.VoucherBillAdjustments.Where(w => w.Id == voucherBillAdjustmentCustomEntity.Id).SingleOrDefault();
+                        VoucherBillAdjustment voucherBillAdjustment = DataEntity.VoucherBillAdjustments.Where(w => w.Id == voucherBillAdjustmentCustomEntity.Id && w.BusinessId == BusinessId).SingleOrDefault();
                         if (voucherBillAdjustment == null)
                         {
                             voucherBillAdjustment = new VoucherBillAdjustment();
@@ -401,8 +401,12 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
         public VoucherCustomEntity GetVoucher(Guid voucherId)
         {
             // Filters by business and year; when no voucher matches, the adapted entity is null
-            // and the cost-centre lookup below throws.
+            // and null is returned.
             VoucherCustomEntity voucherEntity = TypeAdapter.Adapt<Voucher, VoucherCustomEntity>(DataEntity.Vouchers.Where(w => w.VoucherId == voucherId && w.BusinessId.Equals(BusinessId) && w.YearId == YearId).ToList().FirstOrDefault());
+            if (voucherEntity == null)
+            {
+                return null;
+            }
 
             //get cost center transaction for voucher based on voucher and line items
             //mapping created in VoucherMapping, & CostCenterTransactionMapping

@@ -339,7 +339,7 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                         {
                             // A bill adjustment whose id is not found is inserted with a new Guid,
                             // not with the caller's id.
-                            VoucherBillAdjustment voucherBillAdjustment = DataEntity.VoucherBillAdjustments.SingleOrDefault(w => w.Id == voucherBillAdjustmentCustomEntity.Id);
+                            VoucherBillAdjustment voucherBillAdjustment = DataEntity.VoucherBillAdjustments.SingleOrDefault(w => w.Id == voucherBillAdjustmentCustomEntity.Id && w.BusinessId == this.BusinessId);
                             if (voucherBillAdjustment == null)
                             {
                                 voucherBillAdjustment = new VoucherBillAdjustment();
@@ -887,14 +887,17 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
         {
 
             // Loads a voucher of this business and year with each line's cost-centre rows
-            // attached. An id that does not match gives a null entity before the cost-centre
-            // lookup.
+            // attached. An id that does not match gives null.
             CostCenterTransactionOperationsBAL bal = new CostCenterTransactionOperationsBAL(this.UserId, this.BusinessId, YearId);
             using (InitDataEntity())
             {
                 // get voucher entity
                 VoucherCustomEntity Entity = TypeAdapter.Adapt<Voucher, VoucherCustomEntity>(DataEntity.Vouchers.Where(w =>
                             w.VoucherId == voucherId && w.BusinessId == this.BusinessId && w.YearId == this.YearId).ToList().FirstOrDefault());
+                if (Entity == null)
+                {
+                    return null;
+                }
 
                 // get cost center transactions
                 var costCenterTransactions = bal.GetCostCenterTransactions(Entity.VoucherId, Entity.VoucherTypeId);
