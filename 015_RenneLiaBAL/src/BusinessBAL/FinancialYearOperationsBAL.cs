@@ -40,9 +40,10 @@ namespace RenneLia.BAL.BusinessBAL
 
         public void SetSelectedYear(Guid yearId)
         {
-            // Sets IsSelected true for yearId and false on every other year in the set. Saving
-            // once afterwards writes all the flags together.
-            foreach (var ye in DataEntity.FinancialYears)
+            // Sets IsSelected true for yearId and false on every other year of the same business.
+            // Saving once afterwards writes all the flags together.
+            var yearBusinessId = DataEntity.FinancialYears.Where(w => w.YearId == yearId).Select(s => s.BusinessId).FirstOrDefault();
+            foreach (var ye in DataEntity.FinancialYears.Where(w => w.BusinessId == yearBusinessId))
             {
                 if (ye.YearId != yearId)
                 {
@@ -86,7 +87,7 @@ namespace RenneLia.BAL.BusinessBAL
         {
             // Picks the year with the latest end date. When several share it, the first one
             // returned is used.
-            DateTime tillDate = DataEntity.FinancialYears.Where(w => w.BusinessId == businessId).Max(m => m.YearEnd);
+            DateTime? tillDate = DataEntity.FinancialYears.Where(w => w.BusinessId == businessId).Max(m => (DateTime?)m.YearEnd);
             return FastMapper.TypeAdapter.Adapt<FinancialYear, FinancialYearEntity>(DataEntity.FinancialYears.Where(w => w.BusinessId == businessId && w.YearEnd == tillDate).FirstOrDefault());
 
         }
