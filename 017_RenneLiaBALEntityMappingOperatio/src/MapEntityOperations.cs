@@ -48,8 +48,8 @@ namespace RenneLia.BAL.EntityMappingOperations
             #endregion
             #region "Product Batch Opening"
             // Unset batch dates become DateTime.MinValue rather than null. ColorName and SizeName
-            // fall back to "" when no colour or size is linked, but QuantityFormat has no null
-            // check here, unlike the ProductBatch mapping.
+            // fall back to "" when no colour or size is linked, and QuantityFormat falls back to ""
+            // when no product option is set, as in the ProductBatch mapping.
             TypeAdapterConfig<ProductBatchOpening, ProductBatchOpeningEntity>.NewConfig()
                 .MapFrom(dst => dst.GodownName, src => src.Godown.GodownName)
                 .MapFrom(dst => dst.ProductId, src => src.ProductBatch.ProductId)
@@ -61,7 +61,7 @@ namespace RenneLia.BAL.EntityMappingOperations
                 .MapFrom(dst => dst.SizeName, src => src.ProductBatch.SizeMaster != null ? src.ProductBatch.SizeMaster.SizeName : "")
                 .MapFrom(dst => dst.SizeId, src => src.ProductBatch.SizeId)
                 .MapFrom(dst => dst.ColorId, src => src.ProductBatch.ColorId)
-                .MapFrom(dst => dst.QuantityFormat, src => src.ProductBatch.Product.ProductOption.QuantityFormat);
+                .MapFrom(dst => dst.QuantityFormat, src => src.ProductBatch.Product.ProductOption != null ? src.ProductBatch.Product.ProductOption.QuantityFormat : "");
             #endregion
             #region "Vouchers"
             // Each line item takes Dated and ManualNumber from its parent Voucher, which must be
