@@ -18,6 +18,8 @@ namespace RenneLia.BAL.GSTAPI.Integration
 
       public static GSTINAPIEntity AuthToken { get; set; }
 
+      private static Guid authTokenBusinessId;
+
         public GSTAPIOperationsBAL(Guid businessId, string apiBaseURL)
         {
             this.businessId = businessId;
@@ -63,6 +65,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
 
                             apiMasterEntity.AuthToken = authToken;
                             apiMasterEntity.TokenExpiry = tokenExpiry;
+                            authTokenBusinessId = this.businessId;
                             GSTAPIOperationsBAL.AuthToken = apiMasterEntity;
                         }
                     }
@@ -75,6 +78,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
                             DateTime tokenExpiry = DateTime.Now.AddHours(5.30);
                             apiMasterEntity.AuthToken = eWayAuthTokenValue;
                             apiMasterEntity.TokenExpiry = tokenExpiry;
+                            authTokenBusinessId = this.businessId;
                             GSTAPIOperationsBAL.AuthToken = apiMasterEntity;
                         }
                     }
@@ -94,7 +98,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
 
             GSTINAPIEntity token=null;
 
-            if (GSTAPIOperationsBAL.AuthToken != null && GSTAPIOperationsBAL.AuthToken.TokenExpiry!=null  && GSTAPIOperationsBAL.AuthToken.TokenExpiry.Value >= DateTime.Now)
+            if (GSTAPIOperationsBAL.AuthToken != null && GSTAPIOperationsBAL.AuthToken.TokenExpiry!=null  && GSTAPIOperationsBAL.AuthToken.TokenExpiry.Value >= DateTime.Now && authTokenBusinessId == this.businessId)
             {
                 token = GSTAPIOperationsBAL.AuthToken;
             }
@@ -202,7 +206,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
         public GSTEInvoiceResponseEntity CreateEwayBill(Guid saleId, APIEwayBillJSONEntity ewayBillEntity)
         {
             GSTINAPIEntity token = null;
-            if (GSTAPIOperationsBAL.AuthToken != null && GSTAPIOperationsBAL.AuthToken.TokenExpiry != null && GSTAPIOperationsBAL.AuthToken.TokenExpiry.Value >= DateTime.Now)
+            if (GSTAPIOperationsBAL.AuthToken != null && GSTAPIOperationsBAL.AuthToken.TokenExpiry != null && GSTAPIOperationsBAL.AuthToken.TokenExpiry.Value >= DateTime.Now && authTokenBusinessId == this.businessId)
             {
                 token = GSTAPIOperationsBAL.AuthToken;
             }
@@ -264,7 +268,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
 
                 string jsonString = @"{""Irn"": """+  einvoiceReturnEntity.Einvoice_Irn +@""",
    ""TransId"": """+ sale.EwayDetails.TransportId  + @""",
-    ""TransName"": """+ sale.EwayDetails.TransportName   + @""",
+    ""TransName"": """+ EscapeJsonValue(sale.EwayDetails.TransportName)   + @""",
     ""Distance"": "+ sale.EwayDetails.Distance.ToString("0")  + @",
     ""TransDocNo"": """+ sale.EwayDetails.TransportDocNumber +@""",
     ""TransDocDt"": """+ sale.EwayDetails.TransportDocDate.ToString("dd") + "/" + sale.EwayDetails.TransportDocDate.ToString("MM") + "/" + sale.EwayDetails.TransportDocDate.ToString("yyyy")  +@""",
@@ -434,6 +438,16 @@ namespace RenneLia.BAL.GSTAPI.Integration
             return value == null ? null : value.Replace("'", "''");
         }
 
+        private static string EscapeJsonValue(string value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            string quoted = Newtonsoft.Json.JsonConvert.ToString(value);
+            return quoted.Substring(1, quoted.Length - 2);
+        }
+
         public GSTEInvoiceResponseEntity GetSavedEInvoice(Guid salesId)
         {
             GSTEInvoiceResponseEntity invoiceReturnEntity = null;
@@ -491,7 +505,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
       ""SlNo"": """ + slno.ToString()
       + @""",
       ""IsServc"": ""N"",
-      ""PrdDesc"": """ + salesLineItemEntity.ProductName
+      ""PrdDesc"": """ + EscapeJsonValue(salesLineItemEntity.ProductName)
       + @""",
       ""HsnCd"": """ + salesLineItemEntity.HSNCode
       + @""",
@@ -535,7 +549,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
       + @""",
       ""AttribDtls"": [
         {
-          ""Nm"": """ + salesLineItemEntity.ProductName
+          ""Nm"": """ + EscapeJsonValue(salesLineItemEntity.ProductName)
           + @""",
           ""Val"": """ + (salesLineItemEntity.Quantity * salesLineItemEntity.Rate).ToString("0.00")
           + @"""
@@ -558,7 +572,7 @@ namespace RenneLia.BAL.GSTAPI.Integration
                     ewayExtraDetails = @", 
  ""EwbDtls"": {
     ""Transid"": """ + sale.EwayDetails.TransportId + @""",
-    ""Transname"": """ + sale.EwayDetails.TransportName + @""",
+    ""Transname"": """ + EscapeJsonValue(sale.EwayDetails.TransportName) + @""",
     ""Distance"": " + sale.EwayDetails.Distance.ToString("0") + @",
     ""Transdocno"": """ + sale.EwayDetails.TransportDocNumber + @""",
     ""TransdocDt"": """ + sale.EwayDetails.TransportDocDate.ToString("dd") + "/" + sale.EwayDetails.TransportDocDate.ToString("MM") + "/" + sale.EwayDetails.TransportDocDate.ToString("yyyy") + @""",
@@ -584,11 +598,11 @@ namespace RenneLia.BAL.GSTAPI.Integration
   },
   ""SellerDtls"": {
     ""Gstin"": """ + businessGSTIN + @""",
-    ""LglNm"": """ + businessConfigurationEntity.BusinessName + @""",
-    ""TrdNm"": """ + businessConfigurationEntity.BusinessName + @""",
-    ""Addr1"": """ + businessConfigurationEntity.Address1 + @""",
-    ""Addr2"": """ + businessConfigurationEntity.Address2 + @""",
-    ""Loc"": """ + businessConfigurationEntity.City + @""",
+    ""LglNm"": """ + EscapeJsonValue(businessConfigurationEntity.BusinessName) + @""",
+    ""TrdNm"": """ + EscapeJsonValue(businessConfigurationEntity.BusinessName) + @""",
+    ""Addr1"": """ + EscapeJsonValue(businessConfigurationEntity.Address1) + @""",
+    ""Addr2"": """ + EscapeJsonValue(businessConfigurationEntity.Address2) + @""",
+    ""Loc"": """ + EscapeJsonValue(businessConfigurationEntity.City) + @""",
     ""Pin"": " + businessConfigurationEntity.PinZipCode + @",
     ""Stcd"": """ + businessConfigurationEntity.StrStateCode + @""",
     ""Ph"": """ + businessConfigurationEntity.Phone1 + @""",
@@ -596,12 +610,12 @@ namespace RenneLia.BAL.GSTAPI.Integration
   },
   ""BuyerDtls"": {
     ""Gstin"": """ + sale.TaxNumber + @""",
-    ""LglNm"": """ + sale.CustomerName + @""",
-    ""TrdNm"": """ + sale.CustomerName + @""",
+    ""LglNm"": """ + EscapeJsonValue(sale.CustomerName) + @""",
+    ""TrdNm"": """ + EscapeJsonValue(sale.CustomerName) + @""",
     ""Pos"": """ + sale.StateCode + @""",
-    ""Addr1"": """ + sale.Address1 + @""",
-    ""Addr2"": """ + sale.Address2 + @""",
-    ""Loc"": """ + sale.City + @""",
+    ""Addr1"": """ + EscapeJsonValue(sale.Address1) + @""",
+    ""Addr2"": """ + EscapeJsonValue(sale.Address2) + @""",
+    ""Loc"": """ + EscapeJsonValue(sale.City) + @""",
     ""Pin"": " + sale.PinCode  + @",
     ""Stcd"": """ + sale.StateCode + @""",
     ""Ph"": """ + sale.Phone + @""",
