@@ -45,10 +45,10 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                 }
                 else
                 {
-                    // On this path voucher.SequenceNumber is left unset; the caller's values only
-                    // feed VoucherNumber below.
+                    // On this path the caller's values are stored as they are.
                     manualNumber = voucherEntity.ManualNumber;
                     newSequenceNumber = voucherEntity.SequenceNumber;
+                    voucher.SequenceNumber = newSequenceNumber;
 
                 }
                 voucher.BusinessId = this.BusinessId;
@@ -62,9 +62,9 @@ namespace RenneLia.BAL.Inventory.SalesBAL
             }
             voucher.VoucherTypeId = voucherEntity.VoucherTypeId;
             voucher.Dated = voucherEntity.Dated;
-            // The caller's ManualNumber is assigned here for every save, so a number generated
-            // above is replaced by the incoming value, even when that value is empty.
-            voucher.ManualNumber = voucherEntity.ManualNumber;
+            // The caller's ManualNumber is assigned here when supplied; an empty value keeps the
+            // number already held by the voucher.
+            voucher.ManualNumber = string.IsNullOrEmpty(voucherEntity.ManualNumber) ? voucher.ManualNumber : voucherEntity.ManualNumber;
             voucher.IsStatutoryEntry = voucherEntity.IsStatutoryEntry;
             voucher.StatutoryEntryType = voucherEntity.StatutoryEntryType;
             voucher.Narration = voucherEntity.Narration;
@@ -113,7 +113,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                 // Only unlinked advances (AdjustedSalesId null) that the incoming line no longer
                 // lists are removed; advances already tied to a sales voucher stay even if the
                 // caller omits them.
-                List<TaxAdvanceAdjustment> taxAdvAdjusts = objLineItem.TaxAdvanceAdjustments1.Where(w => w.AdjustedSalesId == null && !lineItem.TaxAdvanceAdjustments.Select(s => s.AdvanceId).Contains(w.AdvanceId)).ToList();
+                List<TaxAdvanceAdjustment> taxAdvAdjusts = objLineItem.TaxAdvanceAdjustments1.Where(w => w.AdjustedSalesId == null && (lineItem.TaxAdvanceAdjustments == null || !lineItem.TaxAdvanceAdjustments.Select(s => s.AdvanceId).Contains(w.AdvanceId))).ToList();
                 if (taxAdvAdjusts != null)
                 {
                     foreach (TaxAdvanceAdjustment item in taxAdvAdjusts)
@@ -122,7 +122,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                     }
                 }
 
-                List<VoucherBillAdjustment> billAdjusts = objLineItem.VoucherBillAdjustments.Where(w => !lineItem.VoucherBillAdjustments.Select(s => s.Id).Contains(w.Id)).ToList();
+                List<VoucherBillAdjustment> billAdjusts = objLineItem.VoucherBillAdjustments.Where(w => lineItem.VoucherBillAdjustments == null || !lineItem.VoucherBillAdjustments.Select(s => s.Id).Contains(w.Id)).ToList();
                 if (billAdjusts != null)
                 {
                     foreach (VoucherBillAdjustment item in billAdjusts)
