@@ -49,6 +49,10 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                             var salesArraya =
                                 DataEntity.AccountLedgers.SingleOrDefault(
                                     w => w.LedgerId == amountLineItem.LedgerId && w.YearId == YearId);
+                            if (salesArraya != null && oldEntityItems.Contains(salesArraya))
+                            {
+                                salesArraya = null;
+                            }
                             if (salesArraya == null)
                             {
                                 salesArraya = new AccountLedger {BusinessId = BusinessId, CreatedOn = DateTime.Now, CreatedBy = UserId};
