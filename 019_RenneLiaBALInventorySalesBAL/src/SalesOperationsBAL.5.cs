@@ -171,8 +171,9 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         }
                     }
                     // Advance adjustments whose AdvanceId is not in the incoming list are deleted
-                    // on an edit. This dereferences advanceAdjustmentListEntities, so on an edit
-                    // that list must not be null.
+                    // on an edit. A null list leaves the stored adjustments untouched.
+                    if (salesSaveEntity.advanceAdjustmentListEntities != null)
+                    {
                     var removeadvancelist = sale.TaxAdvanceAdjustments.Where(w => !salesSaveEntity.advanceAdjustmentListEntities.Select(s => s.AdvanceId).Contains(w.AdvanceId)).ToList();
                     if (removeadvancelist != null)
                     {
@@ -180,6 +181,7 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                         {
                             DataEntity.TaxAdvanceAdjustments.Remove(stax);
                         }
+                    }
                     }
                 }
                 // E-way bill details are written only when a transport account is set. The sale's
@@ -246,20 +248,20 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                     {
                         foreach (SalesLineItem l in removelist)
                         {
-                            // Batch serials are released, set not out and unlinked, only when the
-                            // removed line also has a scheme line item. Product ledger rows of a
+                            // Batch serials of a removed line are released, set not out and
+                            // unlinked. Product ledger rows of a
                             // removed line are deleted on their own so no stock movement stays
                             // without its line.
+                            if (l.ProductBatchSerials != null)
+                            {
+                                foreach (ProductBatchSerial ps in l.ProductBatchSerials.ToList())
+                                {
+                                    ps.IsOut = false;
+                                    ps.SalesLineItemId = null;
+                                }
+                            }
                             if (l.SalesSchemeLineItem != null)
                             {
-                                if (l.ProductBatchSerials != null)
-                                {
-                                    foreach (ProductBatchSerial ps in l.ProductBatchSerials)
-                                    {
-                                        ps.IsOut = false;
-                                        ps.SalesLineItemId = null;
-                                    }
-                                }
                                 DataEntity.SalesSchemeLineItems.Remove(l.SalesSchemeLineItem);
                             }
                             if (l.ProductLedgers != null && l.ProductLedgers.Count > 0)
