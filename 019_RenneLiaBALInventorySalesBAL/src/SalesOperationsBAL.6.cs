@@ -245,8 +245,6 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                             Discount1Amount = s.Discount1Amount,
                             Discount2 = s.Discount2,
                             Discount2Amount = s.Discount2Amount,
-                            Discount3 = s.Discount2Amount,
-                            Discount3Amount = s.Discount2Amount,
                             DiscountAccountId = s.DiscountAccountId,
                             ExciseAmount = s.ExciseAmount,
                             ExciseCess1Amount = s.ExciseCess1Amount,

@@ -804,8 +804,6 @@ namespace RenneLia.BAL.Inventory.SalesBAL
                                     Discount1Amount = GetDecimalWithNull(dataReader, "Discount1Amount"),
                                     Discount2 = GetDecimalWithNull(dataReader, "Discount2"),
                                     Discount2Amount = GetDecimalWithNull(dataReader, "Discount2Amount"),
-                                    Discount3 = GetDecimalWithNull(dataReader, "Discount2Amount"),
-                                    Discount3Amount = GetDecimalWithNull(dataReader, "Discount2Amount"),
                                     DiscountAccountId = GetGuidWithNull(dataReader, "DiscountAccountId"),
                                     ExciseAmount = GetDecimalWithNull(dataReader, "ExciseAmount"),
                                     ExciseCess1Amount = GetDecimalWithNull(dataReader, "ExciseCess1Amount"),
