@@ -208,7 +208,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
 
                 // The thread is started with the ids of every line item touched, whether or not it
                 // was marked repaired; the alert method skips items without a repaired quantity.
-                var threalAlert = new Thread(AddRepaireCompletedAlertMessage);
+                var threalAlert = new Thread(new RepaireOperationsBAL(UserId, BusinessId, YearId).AddRepaireCompletedAlertMessage);
 
                 threalAlert.Start(lstIds);
 
@@ -349,7 +349,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
                 // for the messages to be queued.
                 if (repaireEntity.SendAlert)
                 {
-                    var thread = new Thread(AddAlertRepaireReceiveMessage);
+                    var thread = new Thread(new RepaireOperationsBAL(UserId, BusinessId, YearId).AddAlertRepaireReceiveMessage);
                     thread.Start(objEntity.RepaireId);
                 }
 
@@ -550,18 +550,18 @@ namespace RenneLia.BAL.Inventory.Vouchers
                         var templateEntity = DataEntity.Templates.Where(w => w.TemplateId == 5).FirstOrDefault();
                         if (templateEntity != null)
                         {
-                            // The text builder is shared across items, so each message holds every
-                            // repaired item processed so far, and messages are queued again for
-                            // every item; three items for one buyer give three messages per alert
-                            // type, with one, two and three lines.
+                            // The text builder is cleared for each item, so every repaired item is
+                            // queued as its own message per alert type, holding only that item's
+                            // line.
                             foreach (RepaireLineItem item in lstRepaireLineItems)
                             {
                                 if (item.RepaireQuantity != null && item.RepaireQuantity.HasValue)
                                 {
                                     // The buyer is looked up again for each item, so items from
-                                    // different vouchers go to their own buyers but still carry
-                                    // the lines built up from earlier items.
+                                    // different vouchers go to their own buyers and carry only
+                                    // their own line.
                                     var account = (DataEntity.Repaires.Where(w => w.RepaireId == item.RepaireId)).SingleOrDefault().Account;
+                                    sb.Clear();
                                     var productBatch = DataEntity.ProductBatches.Where(w => w.BatchId == item.BatchId).SingleOrDefault();
                                     sb.Append(productBatch.Product.ProductName);
                                     sb.AppendFormat(" Qty:{0}", item.RepaireQuantity.Value.ToString(productBatch.Product.ProductOption.QuantityFormat));
