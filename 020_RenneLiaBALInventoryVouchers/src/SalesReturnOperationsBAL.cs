@@ -167,14 +167,14 @@ namespace RenneLia.BAL.Inventory.Vouchers
                 voucherEntity.VoucherLineItems = new List<VoucherLineItemCustomEntity>();
                 VoucherLineItemCustomEntity voucherLineItemCustomEntity;
 
-                //Dr Account = Customer a/c
+                //Cr Account = Customer a/c
                 voucherLineItemCustomEntity = new VoucherLineItemCustomEntity();
                 voucherLineItemCustomEntity.AccountId = salesReturnDb.CustomerId;
-                // The customer is debited with the grand total, including tax and round-off. The
+                // The customer is credited with the grand total, including tax and round-off. The
                 // other lines are expected to balance against this amount.
                 voucherLineItemCustomEntity.Amount = salesReturnDb.GrandTotal; // Grand Total  
                 voucherLineItemCustomEntity.BusinessId = this.BusinessId;
-                voucherLineItemCustomEntity.DrCr = Enums.AmountTypeEnum.Dr.ToString();
+                voucherLineItemCustomEntity.DrCr = Enums.AmountTypeEnum.Cr.ToString();
                 voucherLineItemCustomEntity.Id = Guid.NewGuid();
                 voucherLineItemCustomEntity.Narration = salesReturnDb.Narration;
                 voucherLineItemCustomEntity.ParticularAccountId = salesReturnDb.SalesReturnAccountId;
@@ -185,16 +185,16 @@ namespace RenneLia.BAL.Inventory.Vouchers
                 voucherLineItemCustomEntity.SerialNumber = -1;
                 voucherEntity.VoucherLineItems.Add(voucherLineItemCustomEntity);
 
-                //CrAccount- SalesReturn a/c
+                //DrAccount- SalesReturn a/c
                 voucherLineItemCustomEntity = new VoucherLineItemCustomEntity();
                 voucherLineItemCustomEntity.AccountId = salesReturnDb.SalesReturnAccountId;
-                // Credit to the sales return account: line total minus line-level tax, because tax
+                // Debit to the sales return account: line total minus line-level tax, because tax
                 // is debited to each tax account separately. Line discounts are added back only
-                // when a discount account is set, since they are then debited on their own line.
+                // when a discount account is set, since they are then credited on their own line.
                 // Example: line total 1000 with 50 tax and 30 discount gives 1000 - 50 + 30 = 980.
                 voucherLineItemCustomEntity.Amount = salesReturnDb.LineItemTotal - (salesReturnEntity.LineItemTaxAmount) + (salesReturnDb.DiscountAccountId != null? salesReturnEntity.LineItemDiscountAmount : 0);
                 voucherLineItemCustomEntity.BusinessId = this.BusinessId;
-                voucherLineItemCustomEntity.DrCr = Enums.AmountTypeEnum.Cr.ToString();
+                voucherLineItemCustomEntity.DrCr = Enums.AmountTypeEnum.Dr.ToString();
                 voucherLineItemCustomEntity.Id = Guid.NewGuid();
                 voucherLineItemCustomEntity.Narration = salesReturnDb.Narration;
                 voucherLineItemCustomEntity.ParticularAccountId = salesReturnDb.CustomerId;
@@ -208,12 +208,12 @@ namespace RenneLia.BAL.Inventory.Vouchers
                 {
                     voucherLineItemCustomEntity = new VoucherLineItemCustomEntity();
                     voucherLineItemCustomEntity.AccountId = salesReturnDb.DiscountAccountId.Value;
-                    // Bill discount and line discounts are merged into one debit. Example: bill
-                    // discount 20 plus line discount 30 gives a debit of 50. When BillDiscount is
+                    // Bill discount and line discounts are merged into one credit. Example: bill
+                    // discount 20 plus line discount 30 gives a credit of 50. When BillDiscount is
                     // null, only the line discount is posted.
                     voucherLineItemCustomEntity.Amount = salesReturnDb.BillDiscount.HasValue ? salesReturnDb.BillDiscount.Value + salesReturnEntity.LineItemDiscountAmount : salesReturnEntity.LineItemDiscountAmount;
                     voucherLineItemCustomEntity.BusinessId = this.BusinessId;
-                    voucherLineItemCustomEntity.DrCr = Enums.AmountTypeEnum.Dr.ToString();
+                    voucherLineItemCustomEntity.DrCr = Enums.AmountTypeEnum.Cr.ToString();
                     voucherLineItemCustomEntity.Id = Guid.NewGuid();
                     voucherLineItemCustomEntity.Narration = salesReturnDb.Narration;
                     voucherLineItemCustomEntity.ParticularAccountId = salesReturnDb.SalesReturnAccountId;
@@ -231,10 +231,10 @@ namespace RenneLia.BAL.Inventory.Vouchers
                     voucherLineItemCustomEntity.AccountId = salesReturnDb.RoundOffAccountId.Value;
                     voucherLineItemCustomEntity.Amount = Math.Abs(salesReturnDb.RoundOffAmount.Value);
                     voucherLineItemCustomEntity.BusinessId = this.BusinessId;
-                    // A positive round-off is credited and a negative one is debited. The amount
+                    // A positive round-off is debited and a negative one is credited. The amount
                     // is always posted as a positive value, so the sign is carried by DrCr alone.
-                    // Example: -0.40 becomes 0.40 Dr.
-                    voucherLineItemCustomEntity.DrCr = salesReturnDb.RoundOffAmount.Value > 0 ? Enums.AmountTypeEnum.Cr.ToString() : Enums.AmountTypeEnum.Dr.ToString();
+                    // Example: -0.40 becomes 0.40 Cr.
+                    voucherLineItemCustomEntity.DrCr = salesReturnDb.RoundOffAmount.Value > 0 ? Enums.AmountTypeEnum.Dr.ToString() : Enums.AmountTypeEnum.Cr.ToString();
                     voucherLineItemCustomEntity.Id = Guid.NewGuid();
                     voucherLineItemCustomEntity.Narration = salesReturnDb.Narration;
                     voucherLineItemCustomEntity.ParticularAccountId = salesReturnDb.SalesReturnAccountId;
