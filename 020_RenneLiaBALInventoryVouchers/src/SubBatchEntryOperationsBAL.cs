@@ -106,7 +106,9 @@ namespace RenneLia.BAL.Inventory.Vouchers
                     {
                         // A sub-batch with the same number under the same batch is reused, so two
                         // entries with one number share one sub-batch.
-                        var subBatch = DataEntity.SubBatches.Where(w => w.SubBatchNumber == item.SubBatchNumber
+                        var subBatch = DataEntity.SubBatches.Local.Where(w => w.SubBatchNumber == item.SubBatchNumber
+                            && w.BatchId == batchId).FirstOrDefault()
+                            ?? DataEntity.SubBatches.Where(w => w.SubBatchNumber == item.SubBatchNumber
                             && w.BatchId == batchId).FirstOrDefault();
                         if (subBatch == null)
                         {
