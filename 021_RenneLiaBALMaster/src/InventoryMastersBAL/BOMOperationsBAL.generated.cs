@@ -400,7 +400,6 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                                 DataEntity.BOMProducts.Remove(bp);
                             }
                         }
-                    }
                     foreach (var item in entity.BOMProducts)
                     {
                         // A line is matched on both its id and this recipe's id, so an id
@@ -426,12 +425,14 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                         bomProduct.Quantity = item.Quantity;
                         bomProduct.UnitId = item.UnitId;
                     }
+                    }
                     // Header changes, removed lines, added lines and edited lines are all
                     // committed in this one save.
                     SaveChanges(MethodBase.GetCurrentMethod());
+                    result = true;
                 }
             }
-            // The returned flag is not changed anywhere in this method.
+            // The returned flag is true only when the record was found and saved.
             return result;
         }
     }
