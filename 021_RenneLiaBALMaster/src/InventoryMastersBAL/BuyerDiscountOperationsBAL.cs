@@ -117,13 +117,13 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
 
         /// <summary>
         /// Unlike Get, BusinessId here comes from the current context, not from the row. The rows
-        /// are not filtered by business, and the result is sorted by account name.
+        /// are filtered to the current business, and the result is sorted by account name.
         /// </summary>
         public ReadOnlyCollection<BuyerDiscountEntity> List()
         {
             using (base.InitDataEntity())
             {
-                var q = DataEntity.BuyerDiscounts.Select(s => new BuyerDiscountEntity
+                var q = DataEntity.BuyerDiscounts.Where(w => w.BusinessId == this.BusinessId).Select(s => new BuyerDiscountEntity
                 {
                     AccountName = s.Account.AccountName,
                     AccountId = s.AccountId,
@@ -234,7 +234,8 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                     {
                         // Product rows are matched by product id only, so the group-level flag is
                         // not part of the lookup.
-                        objBuyerProductDiscount = DataEntity.BuyerProductDiscounts.Where(w => w.AccountId == buyerId && w.ProductId == item.ProductId).FirstOrDefault();
+                        objBuyerProductDiscount = DataEntity.BuyerProductDiscounts.Local.FirstOrDefault(w => w.AccountId == buyerId && w.ProductId == item.ProductId)
+                            ?? DataEntity.BuyerProductDiscounts.Where(w => w.AccountId == buyerId && w.ProductId == item.ProductId).FirstOrDefault();
                     }
 
                     if (objBuyerProductDiscount == null)
