@@ -58,8 +58,8 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
             {
                 using (InitDataEntity())
                 {
-                    // The lookup is by CounterId alone, not filtered by BusinessId.
-                    Counter counterEntity = DataEntity.Counters.Where(w => w.CounterId == id).SingleOrDefault();
+                    // The lookup is by CounterId, filtered by BusinessId.
+                    Counter counterEntity = DataEntity.Counters.Where(w => w.BusinessId == BusinessId && w.CounterId == id).SingleOrDefault();
                     // If no counter matches, the exception from removing null, like any exception
                     // from saving, is caught below. It becomes a Failed result.
                     DataEntity.Counters.Remove(counterEntity);
@@ -111,7 +111,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
             {
                 // Only AllowCashCollection and CounterName are copied. Login and machine details
                 // are left as they are, and so is the owning business.
-                Counter counterEntity = DataEntity.Counters.Where(w => w.CounterId == entity.CounterId).SingleOrDefault();
+                Counter counterEntity = DataEntity.Counters.Where(w => w.BusinessId == BusinessId && w.CounterId == entity.CounterId).SingleOrDefault();
                 counterEntity.AllowCashCollection = entity.AllowCashCollection;
                 counterEntity.CounterName = entity.CounterName;
                 SaveChanges(MethodBase.GetCurrentMethod());
