@@ -220,7 +220,7 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
         }
 
         /// <summary>
-        /// Removes the scheme and its line items in one save. Any exception, including one from the
+        /// Removes the scheme, its line items and its bill slabs in one save. Any exception, including one from the
         /// save, is returned as an Error result carrying the exception message instead of being
         /// thrown. A missing id gives NotFound.
         /// </summary>
@@ -241,6 +241,14 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                             foreach (var item in schemeMaster.SchemeLineItems.ToList())
                             {
                                 DataEntity.SchemeLineItems.Remove(item);
+                            }
+                        }
+
+                        if (schemeMaster.SchemeBillDiscounts != null)
+                        {
+                            foreach (var billDiscount in schemeMaster.SchemeBillDiscounts.ToList())
+                            {
+                                DataEntity.SchemeBillDiscounts.Remove(billDiscount);
                             }
                         }
 
