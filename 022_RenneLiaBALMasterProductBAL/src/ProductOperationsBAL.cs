@@ -574,9 +574,10 @@ namespace RenneLia.BAL.Master.ProductBAL
                     // when the quantity is zero to avoid a division error. For example, Amount 250
                     // and quantity 10 give 25. The product id is passed both as the product and as
                     // the transaction reference.
-                    plOperationBAL.AddUpdateProductLedger(addPL, updatePO.GodownId, voucherTypeId, productId, item.OpeningDate.Value, OpeningNarration, productId,
+                    addPL = plOperationBAL.AddUpdateProductLedger(addPL, updatePO.GodownId, voucherTypeId, productId, item.OpeningDate.Value, OpeningNarration, productId,
                                                                                 updatePO.BatchId, null, updatePO.OpeningQuantity, updatePO.Rack, true, updatePO.Deal, null, updatePO.PurchaseRate,
                                                                                 updatePO.SalesRate, updatePO.MRP, updatePO.Amount, updatePO.OpeningQuantity != decimal.Zero ? updatePO.Amount / updatePO.OpeningQuantity : decimal.Zero, OpeningNarration, false);
+                    addPL.YearId = updatePO.YearId;
                 }
             }
             if (saveToDB)

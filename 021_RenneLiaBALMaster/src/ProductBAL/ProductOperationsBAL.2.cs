@@ -232,6 +232,7 @@ namespace RenneLia.BAL.Master.ProductBAL {
                                         ? 0
                                         : DataEntity.ProductBatchOpenings.Max(m => m.SerialNumber);
                     int cnt = 0;
+                    if (productOpening.BatchOpening != null)
                     foreach (var item in productOpening.BatchOpening) {
                         cnt++;
 
@@ -307,7 +308,7 @@ namespace RenneLia.BAL.Master.ProductBAL {
                                 && w.BatchId == productBatchOpening.BatchId && w.VoucherTypeId == VoucherTypeId)
                                 .FirstOrDefault();
 
-                        this.AddUpdateProductLedger(
+                        ledger = this.AddUpdateProductLedger(
                             ledger,
                             productBatchOpening.GodownId,
                             VoucherTypeId,
@@ -334,6 +335,7 @@ namespace RenneLia.BAL.Master.ProductBAL {
                                 : decimal.Zero,
                             OpeningNarration,
                             false);
+                        ledger.YearId = productBatchOpening.YearId;
                     }
                 }
 
