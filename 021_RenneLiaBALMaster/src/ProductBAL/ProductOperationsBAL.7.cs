@@ -43,6 +43,10 @@ namespace RenneLia.BAL.Master.ProductBAL
                 // The lookup matches on the id alone, with no BusinessId filter. The BusinessId
                 // copied below comes from the stored row.
                 var prod = DataEntity.Products.Where(w => w.ProductId == productId).SingleOrDefault();
+                if (prod == null)
+                {
+                    return null;
+                }
                 // Unit1 supplies the purchase unit name and Unit the sales unit name. Either one
                 // falls back to an empty string when its related unit is missing, so callers never
                 // receive a null unit name.
