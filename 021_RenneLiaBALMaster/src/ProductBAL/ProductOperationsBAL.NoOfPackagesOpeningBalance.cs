@@ -48,6 +48,7 @@ namespace RenneLia.BAL.Master.ProductBAL
                     var accountId = DataEntity.Accounts.FirstOrDefault(w => w.SystemDefinedId == (int)SystemDefinedAccounts.OpeningStockAC && w.BusinessId == BusinessId).AccountId;
                     var productId = string.Empty;
                     decimal totalOpening = 0;
+                    var removedOpening = new Dictionary<string, decimal>();
                     //ProductId,ProtductName,OpeningDate,Opening
                     foreach (var item in pBatch)
                     {
@@ -80,11 +81,12 @@ namespace RenneLia.BAL.Master.ProductBAL
                                             if (duplicateBatch != null)
                                             {
                                                 DataEntity.ProductBatches.Remove(duplicateBatch);
+                                                removedOpening[productId] = (removedOpening.ContainsKey(productId) ? removedOpening[productId] : 0) + btch.Amount;
                                             }
-                                            // Ends the scan once every opening in the set has been
-                                            // counted as unused, so the loop never removes more
-                                            // than openings.Count() batches.
-                                            if (count1 >= openings.Count()) break;
+                                            // Ends the scan once every opening in the set but one has
+                                            // been counted as unused, so the loop never removes more
+                                            // than openings.Count() - 1 batches.
+                                            if (count1 >= openings.Count() - 1) break;
                                         }
                                     }
                                 }
@@ -119,12 +121,13 @@ namespace RenneLia.BAL.Master.ProductBAL
                     var openingStockAC = DataEntity.Accounts.Where(w => w.SystemDefinedId == (int)SystemDefinedAccounts.OpeningStockAC && w.BusinessId == BusinessId).FirstOrDefault().AccountId;
                     foreach(var item in pBatch)
                     {
-                        totalOpening += item.Opening;
+                        var opening = item.Opening - (removedOpening.ContainsKey(Convert.ToString(item.ProductId)) ? removedOpening[Convert.ToString(item.ProductId)] : 0);
+                        totalOpening += opening;
                         // Products whose openings all lack a date are added to totalOpening but
                         // not posted.
                         if (item.OpeningDate.HasValue)
                         {
-                            AddUpdateProductOpeningBalanceToAccountLedger(DataEntity, item.ProductId, item.ProductName, item.Opening, item.OpeningDate.Value, openingStockAC);
+                            AddUpdateProductOpeningBalanceToAccountLedger(DataEntity, item.ProductId, item.ProductName, opening, item.OpeningDate.Value, openingStockAC);
                         }
                     }
                     
