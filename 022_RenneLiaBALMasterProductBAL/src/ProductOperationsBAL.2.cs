@@ -87,9 +87,9 @@ namespace RenneLia.BAL.Master.ProductBAL
         }
         public ProductBatchEntity GetProductBatchByBarCode(string barcode)
         {
-            // This barcode lookup has no business filter, so it can return a batch that belongs to
-            // any business. The first row matched wins, and no ordering is applied.
-            ProductBatch by = DataEntity.ProductBatches.Where(w => w.BarCode == barcode).FirstOrDefault();
+            // This barcode lookup covers only batches of the current business's products. The
+            // first row matched wins, and no ordering is applied.
+            ProductBatch by = DataEntity.ProductBatches.Where(w => w.Product.BusinessId == BusinessId && w.BarCode == barcode).FirstOrDefault();
             return TypeAdapter.Adapt<ProductBatch, ProductBatchEntity>(by);
         }
         /// <summary>
