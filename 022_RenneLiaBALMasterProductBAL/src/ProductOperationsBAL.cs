@@ -435,10 +435,10 @@ namespace RenneLia.BAL.Master.ProductBAL
             ProductBatch addBatch = null;
             if (batchId.HasValue && batchId != Guid.Empty)
             {
-                // An id was supplied, but a batch of the same product that carries the same number
-                // is also matched. Editing a batch can therefore land on a different batch that
-                // shares the number.
-                addBatch = DataEntity.ProductBatches.Where(w => w.ProductId == productId && (w.BatchId == batchId || w.BatchNumber == batchNumber)).FirstOrDefault();
+                // An id was supplied, so the batch of the same product with that id is matched.
+                // Only when no such batch exists is it matched by number, color and size.
+                addBatch = DataEntity.ProductBatches.Where(w => w.ProductId == productId && w.BatchId == batchId).FirstOrDefault()
+                    ?? GetInternalProductBatchByNumber(batchNumber, productId, colorId, sizeId);
             }
             else
             {
@@ -526,13 +526,19 @@ namespace RenneLia.BAL.Master.ProductBAL
                     {
                         foreach (ProductBatchOpening batchOpening in lstBatchOpening)
                         {
+                            Guid openingYearId = batchOpening.YearId;
+                            Guid openingBatchId = batchOpening.BatchId;
+                            foreach (ProductLedger openingLedger in DataEntity.ProductLedgers.Where(w => w.BusinessId == BusinessId && w.YearId == openingYearId
+                                                                  && w.BatchId == openingBatchId && w.VoucherTypeId == voucherTypeId).ToList())
+                            {
+                                DataEntity.ProductLedgers.Remove(openingLedger);
+                            }
                             DataEntity.ProductBatchOpenings.Remove(batchOpening);
                         }
                     }
                 }
-                // This loop reads productOpening.BatchOpening without the null check used above,
-                // so a non-null productOpening must carry a non-null BatchOpening list.
-                foreach (ProductBatchOpeningEntity item in productOpening.BatchOpening)
+                // A null BatchOpening list is treated as an empty list by this loop.
+                foreach (ProductBatchOpeningEntity item in productOpening.BatchOpening ?? Enumerable.Empty<ProductBatchOpeningEntity>())
                 {
                     // When the entity carries an empty YearId, the current year is used both for
                     // this lookup and for the stored YearId, so an existing opening for this batch

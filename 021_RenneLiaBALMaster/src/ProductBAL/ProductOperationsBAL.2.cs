@@ -101,16 +101,17 @@ namespace RenneLia.BAL.Master.ProductBAL {
             using (InitDataEntity()) {
                 ProductBatch productBatch = null;
                 if (batchId != null && batchId != Guid.Empty) {
-                    // A batch matches on its id, or on the same batch number within this product.
-                    // The number "-" is excluded from number matching, so batches numbered "-"
-                    // match on id alone.
+                    // A batch matches on its id first; only when no batch of this product has
+                    // that id does it match on the same batch number within this product. The
+                    // number "-" is excluded from number matching, so batches numbered "-" match
+                    // on id alone.
                     productBatch =
-                        DataEntity.ProductBatches.Where(
+                        DataEntity.ProductBatches.Where(w => w.ProductId == productId && w.BatchId == batchId).FirstOrDefault()
+                        ?? DataEntity.ProductBatches.Where(
                             w =>
                             w.ProductId == productId
-                            && (w.BatchId == batchId
-                                || (w.BatchNumber != "-"
-                                    && w.BatchNumber == batchNumber))).FirstOrDefault();
+                            && w.BatchNumber != "-"
+                            && w.BatchNumber == batchNumber).FirstOrDefault();
                 }
                 else {
                     // When no batch id is supplied, the batch is looked up by number, colour and
@@ -215,12 +216,21 @@ namespace RenneLia.BAL.Master.ProductBAL {
                         var lstBatchGuid = productOpening.BatchOpening.Select(s => s.BatchId).ToList();
                         // Openings of this product whose batch is missing from the submitted list
                         // are removed. Sending an empty list removes all of them; sending a null
-                        // list removes none.
+                        // list removes none. A removed opening of the current year takes its
+                        // opening ledger row with it.
                         var lstBatchjunk =
                             DataEntity.ProductBatchOpenings.Where(
                                 w => w.ProductBatch.ProductId == productId && (!lstBatchGuid.Contains(w.BatchId))).ToList();
                         if (lstBatchjunk != null) {
                             foreach (var by in lstBatchjunk) {
+                                if (by.YearId == this.YearId) {
+                                    var junkBatchId = by.BatchId;
+                                    foreach (var junkLedger in DataEntity.ProductLedgers.Where(
+                                        w => w.BusinessId == this.BusinessId && w.YearId == this.YearId
+                                        && w.BatchId == junkBatchId && w.VoucherTypeId == VoucherTypeId).ToList()) {
+                                        DataEntity.ProductLedgers.Remove(junkLedger);
+                                    }
+                                }
                                 DataEntity.ProductBatchOpenings.Remove(by);
                             }
                         }
