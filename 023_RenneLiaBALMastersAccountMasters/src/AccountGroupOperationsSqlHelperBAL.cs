@@ -66,7 +66,7 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                 AccountGroupEntity objGroup = null;
                 StringBuilder sbQuery = new StringBuilder();
 
-                string selectClause = "SELECT AG.[GroupId] ,AG.[BusinessId] ,AG.[GroupName] , PG.GroupName AS ParentGroupName,AG.GroupId AS ParentGroupid ,PG.BusinessId AS ParentBusinessId ,AG.[IsMainHead] ,AG.[SystemDefinedId] ,AG.[AllowSubGroup] ,AG.[CreatedOn] ,AG.[UpdatedOn] ,AG.[CreatedBy] ,AG.[UpdatedBy]  FROM [AccountGroups] AG ";
+                string selectClause = "SELECT AG.[GroupId] ,AG.[BusinessId] ,AG.[GroupName] , PG.GroupName AS ParentGroupName,PG.GroupId AS ParentGroupid ,PG.BusinessId AS ParentBusinessId ,AG.[IsMainHead] ,AG.[SystemDefinedId] ,AG.[AllowSubGroup] ,AG.[CreatedOn] ,AG.[UpdatedOn] ,AG.[CreatedBy] ,AG.[UpdatedBy]  FROM [AccountGroups] AG ";
                 // Because this is an inner join, a group whose parent row is not in the same
                 // business is left out of the result.
                 string fromClause = " INNER JOIN AccountGroups PG ON AG.ParentGroupid=PG.GroupId AND PG.BusinessId=@BusinessId";
@@ -140,7 +140,7 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
                 AccountGroupEntity objGroup = null;
                 StringBuilder sbQuery = new StringBuilder();
 
-                string selectClause = "SELECT AG.[GroupId] ,AG.[BusinessId] ,AG.[GroupName] , PG.GroupName AS ParentGroupName,AG.GroupId AS ParentGroupid ,PG.BusinessId AS ParentBusinessId ,AG.[IsMainHead] ,AG.[SystemDefinedId] ,AG.[AllowSubGroup] ,AG.[CreatedOn] ,AG.[UpdatedOn] ,AG.[CreatedBy] ,AG.[UpdatedBy]  FROM [AccountGroups] AG ";
+                string selectClause = "SELECT AG.[GroupId] ,AG.[BusinessId] ,AG.[GroupName] , PG.GroupName AS ParentGroupName,PG.GroupId AS ParentGroupid ,PG.BusinessId AS ParentBusinessId ,AG.[IsMainHead] ,AG.[SystemDefinedId] ,AG.[AllowSubGroup] ,AG.[CreatedOn] ,AG.[UpdatedOn] ,AG.[CreatedBy] ,AG.[UpdatedBy]  FROM [AccountGroups] AG ";
                 string fromClause = " INNER JOIN AccountGroups PG ON AG.ParentGroupid=PG.GroupId AND PG.BusinessId=@BusinessId";
                 string whereClause = " WHERE AG.BusinessId=@BusinessId AND AG.ParentGroupid=@ParentGroupid";
                 string orderClause = " ORDER BY AG.GroupName";
