@@ -87,13 +87,13 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
 
         /// <summary>
         /// Pass the record's own id when editing so it is not counted against itself; pass an id
-        /// matching no row when adding. The match spans all businesses, not only the current one.
+        /// matching no row when adding. The match covers only the current business.
         /// </summary>
         public bool IsDuplicate(Guid id, string name)
         {
             using (InitDataEntity())
             {
-                var duplicateList = DataEntity.CostCategories.Where(w => w.CategoryName == name && w.CategoryId != id).FirstOrDefault();
+                var duplicateList = DataEntity.CostCategories.Where(w => w.BusinessId == BusinessId && w.CategoryName == name && w.CategoryId != id).FirstOrDefault();
                 return duplicateList == null ? false : true;
             }
         }

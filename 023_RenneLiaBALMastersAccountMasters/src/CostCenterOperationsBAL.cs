@@ -140,9 +140,9 @@ namespace RenneLia.BAL.Masters.AccountMastersBAL
         {
             using (InitDataEntity())
             {
-                // Same duplicate rule as for categories: the name is compared across all
-                // businesses and the record's own id is excluded.
-                var duplicateList = DataEntity.CostCenterMasters.Where(w => w.CostCenterName == name && w.CostCenterId != id).FirstOrDefault();
+                // Same duplicate rule as for categories: the name is compared within the current
+                // business and the record's own id is excluded.
+                var duplicateList = DataEntity.CostCenterMasters.Where(w => w.BusinessId == BusinessId && w.CostCenterName == name && w.CostCenterId != id).FirstOrDefault();
                 return duplicateList == null ? false : true;
             }
         }
