@@ -374,22 +374,25 @@ namespace RenneLia.BAL.Inventory.Vouchers
 
                             if (template != null)
                             {                                
-                                foreach (RepaireLineItem item in lstRepireItems)
+                                foreach (var repaireGroup in lstRepireItems.GroupBy(g => g.RepaireId))
                                 {
+                                    // The product list is built per repair, so each buyer gets
+                                    // one round of messages listing only that repair's lines.
+                                    sbProductNames.Clear();
+                                    foreach (RepaireLineItem item in repaireGroup)
+                                    {
                                     // Lines with no RepaireQuantity are left out of the message.
                                     if(item.RepaireQuantity != null)
                                     {
-                                        // Each line's recipient is the account on its own parent
-                                        // repair, so lines from different repairs can go to
-                                        // different buyers.
-                                        Account account = DataEntity.Repaires.Where(w => w.RepaireId == item.RepaireId).SingleOrDefault().Account;
                                         ProductBatch productBatch = DataEntity.ProductBatches.Where(w => w.BatchId == item.BatchId).SingleOrDefault();
-                                        // The product list grows as the loop runs, so each
-                                        // repaired line adds its product to the text and then
-                                        // queues its own messages. Line n's message lists lines 1
-                                        // to n. With three repaired lines there are three rounds
-                                        // of messages, and the last one lists all three products.
                                         sbProductNames.AppendLine(string.Format("{0} Qty:{1}", productBatch.Product.ProductName, item.RepaireQuantity.Value.ToString(productBatch.Product.ProductOption.QuantityFormat)));
+                                    }
+                                    }
+
+                                    if (sbProductNames.Length > 0)
+                                    {
+                                        // The recipient is the account on the parent repair.
+                                        Account account = DataEntity.Repaires.Where(w => w.RepaireId == repaireGroup.Key).SingleOrDefault().Account;
 
                                         strMessage = string.Format(template.TemplateBody, sbProductNames.ToString());
 
