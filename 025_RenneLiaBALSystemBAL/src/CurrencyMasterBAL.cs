@@ -151,9 +151,9 @@ namespace RenneLia.BAL.SystemBAL
                 if (_currency == null)
                 {
                     // The new id is one past the current highest id, for example 41 when the
-                    // highest is 40. Max throws on an empty table, and two concurrent inserts can
-                    // compute the same id.
-                    id = this.DataEntity.Currencies.Max(m => m.CurrencyId); id++;
+                    // highest is 40. An empty table starts the ids at 1, and two concurrent
+                    // inserts can compute the same id.
+                    id = this.DataEntity.Currencies.Max(m => (short?)m.CurrencyId) ?? 0; id++;
 
                     _currency = new DAL.SystemData.SystemEntities.Currency
                     {

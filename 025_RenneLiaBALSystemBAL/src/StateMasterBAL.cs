@@ -127,8 +127,8 @@ namespace RenneLia.BAL.SystemBAL
                 if (stateEntity.StateId == 0)
                 {
                     // The new id is one past the current highest id, for example 121 when the
-                    // highest is 120. Max throws on an empty table.
-                    var id = this.DataEntity.States.Max(m => m.StateId);
+                    // highest is 120. An empty table starts the ids at 1.
+                    var id = this.DataEntity.States.Max(m => (int?)m.StateId) ?? 0;
 
                     _state = new DAL.SystemData.SystemEntities.State
                     {
