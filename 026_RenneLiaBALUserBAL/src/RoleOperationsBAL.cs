@@ -139,7 +139,7 @@ namespace RenneLia.BAL.UserBAL
             using (InitDataEntity())
             {
                 bool isDeleted = false;
-                UserRole userRole = DataEntity.UserRoles.Where(w => w.User.UId == userId && w.Role.RoleId == roleId).SingleOrDefault();
+                UserRole userRole = DataEntity.UserRoles.Where(w => w.BusinessId == BusinessId && w.User.UId == userId && w.Role.RoleId == roleId).SingleOrDefault();
                 if (userRole != null)
                 {
                     DataEntity.UserRoles.Remove(userRole);
