@@ -227,16 +227,16 @@ namespace RenneLia.BAL.UserBAL
                     user.DOB = entity.DOB;
                     user.EmailId = entity.EmailId;
                     user.FirstName = entity.FirstName;
-                    user.IsActive = true;
+                    user.IsActive = entity.IsActive;
                     user.LastName = entity.LastName;
                     user.LoginId = entity.LoginId;
                     user.Password = entity.Password;
                     user.UpdatedOn = DateTime.Now;
                     user.UpdatedBy = UserId;
                     RoleOperationsBAL roleBAL = new RoleOperationsBAL(DataEntity, UserId, BusinessId, YearId);
-                    if (user.UserRoles != null)
+                    if (user.UserRoles != null && entity.RoleIds != null)
                     {
-                        foreach (var item in user.UserRoles.Where(w => !(entity.RoleIds.Contains(w.RoleId))).ToList())
+                        foreach (var item in user.UserRoles.Where(w => w.BusinessId == BusinessId && !(entity.RoleIds.Contains(w.RoleId))).ToList())
                         {
                             roleBAL.DeleteUserRole(user.UId, item.RoleId);
                         }
