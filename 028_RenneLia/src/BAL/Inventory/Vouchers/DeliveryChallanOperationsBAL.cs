@@ -182,8 +182,8 @@ namespace RenneLia.BAL.Inventory.Vouchers
 				if (deliveryChallan.DeliveryChallanLineItems != null)
 				{
 					// Only lines that are missing from the submitted list and have no linked sales
-					// line item are removed. The test is for a null collection, not an empty one.
-					var deleteList = deliveryChallan.DeliveryChallanLineItems.Where(w => !(lineItemdetail.Select(s => s.Id).Contains(w.Id)) && w.SalesLineItems == null).ToList();
+					// line item are removed. A null or an empty collection both count as no link.
+					var deleteList = deliveryChallan.DeliveryChallanLineItems.Where(w => !(lineItemdetail.Select(s => s.Id).Contains(w.Id)) && (w.SalesLineItems == null || !w.SalesLineItems.Any())).ToList();
 
 					if (deleteList != null)
 					{
@@ -557,7 +557,7 @@ namespace RenneLia.BAL.Inventory.Vouchers
 						IsChallan = true,
 
 						BulkQuantity = s.BulkQuantity,
-						BulkRate = s.BulkQuantity,
+						BulkRate = s.BulkSalesRate,
 					}).OrderBy(o => o.ProductName).ToList();
 
 				return salesOrderChallanItemList;
