@@ -235,10 +235,10 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                 }
 
                 // These header fields are copied on both insert and update, so on an update the
-                // incoming values replace the stored ones.
+                // incoming values replace the stored ones. An empty manual number keeps the current one.
                 voucherData.VoucherTypeId = voucherEntity.VoucherTypeId;
                 voucherData.Dated = voucherEntity.Dated;
-                voucherData.ManualNumber = voucherEntity.ManualNumber;
+                voucherData.ManualNumber = string.IsNullOrEmpty(voucherEntity.ManualNumber) ? voucherData.ManualNumber : voucherEntity.ManualNumber;
                 voucherData.IsStatutoryEntry = voucherEntity.IsStatutoryEntry;
                 voucherData.StatutoryEntryType = voucherEntity.StatutoryEntryType;
                 voucherData.Narration = voucherEntity.Narration;
@@ -252,8 +252,8 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                 bool isAddLineItem = false;
                 foreach (VoucherLineItemCustomEntity lineItem in voucherEntity.VoucherLineItems)
                 {
-                    VoucherLineItem voucherLineItem = voucherData.VoucherLineItems.Where(w => w.Id == lineItem.Id ||
-                        lineItem.Id == Guid.Empty).FirstOrDefault();
+                    VoucherLineItem voucherLineItem = voucherData.VoucherLineItems.Where(w => w.Id == lineItem.Id &&
+                        lineItem.Id != Guid.Empty).FirstOrDefault();
 
                     if (voucherLineItem == null)
                     {
@@ -264,6 +264,7 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                         };
 
                         voucherLineItem.VoucherId = voucherData.VoucherId;
+                        lineItem.Id = voucherLineItem.Id;
                         DataEntity.VoucherLineItems.Add(voucherLineItem);
                     }
                     else
@@ -410,7 +411,7 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
                     {
                         if (item.TaxAdvanceAdjustments != null)
                         {
-                            foreach (TaxAdvanceAdjustment deletedTaxAdvAdj in item.TaxAdvanceAdjustments)
+                            foreach (TaxAdvanceAdjustment deletedTaxAdvAdj in item.TaxAdvanceAdjustments.ToList())
                             {
                                 DataEntity.TaxAdvanceAdjustments.Remove(deletedTaxAdvAdj);
                             }
@@ -418,7 +419,7 @@ namespace RenneLia.BusinessLayer.FinancialManagement.Vouchers
 
                         if (item.VoucherBillAdjustments != null)
                         {
-                            foreach (var billAdj in item.VoucherBillAdjustments)
+                            foreach (var billAdj in item.VoucherBillAdjustments.ToList())
                             {
                                 DataEntity.VoucherBillAdjustments.Remove(billAdj);
                             }
