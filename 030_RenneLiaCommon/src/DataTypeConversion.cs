@@ -59,7 +59,7 @@ namespace RenneLia.Common
         {
             Bitmap bm = default(Bitmap);
 
-            using (var mStream = new MemoryStream())
+            var mStream = new MemoryStream();
             {
                 byte[] pData = blob;
                 mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
@@ -86,7 +86,7 @@ namespace RenneLia.Common
                 index = deal.IndexOf("+");
                 free = decimal.Parse(deal.Substring(index, deal.Length - index));
 
-                var dealQuantity = (free + paid) != decimal.Zero ? quantity / (free + paid) : quantity;
+                var dealQuantity = (free + paid) != decimal.Zero ? quantity / (free + paid) * free : quantity;
                 quantity = quantity - dealQuantity;
             }
 

@@ -31,9 +31,9 @@ namespace RenneLia.SalesUserControls
             if (SettingVariables.Business.EnableScheme && scheme != null && scheme.BuyXXQuantity1 > 0 && scheme.GetXQuantity1 > 0)
             {
                 // With a buy-X-get-Y scheme, the free share is taken out of the billed quantity.
-                // For example, buy 10 get 2 on a quantity of 12 gives 12 / (10 + 2) = 1, so 11
-                // units are charged.
-                decimal temp = quatity / (scheme.BuyXXQuantity1 + scheme.GetXQuantity1);
+                // For example, buy 10 get 2 on a quantity of 12 gives 12 / (10 + 2) * 2 = 2, so
+                // 10 units are charged.
+                decimal temp = quatity / (scheme.BuyXXQuantity1 + scheme.GetXQuantity1) * scheme.GetXQuantity1;
                 quatity -= temp;
             }
             decimal discount2 = 0;

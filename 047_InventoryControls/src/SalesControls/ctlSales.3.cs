@@ -143,7 +143,7 @@ namespace InventoryControls.SalesControls
                     {
                         // Same reduction as the deal, applied to the already reduced quantity when
                         // both deal and scheme are active. Example: 12 with buy 5 get 1 gives 10.
-                        decimal dealQuantity = quantity / (schemeAdditionalInfo.BuyXXQuantity1 + schemeAdditionalInfo.GetXQuantity1);
+                        decimal dealQuantity = quantity / (schemeAdditionalInfo.BuyXXQuantity1 + schemeAdditionalInfo.GetXQuantity1) * schemeAdditionalInfo.GetXQuantity1;
                         quantity = quantity - dealQuantity;
                     }
                 }
