@@ -218,6 +218,10 @@ namespace RenneLia.Common
             if (bool.Parse(System.Configuration.ConfigurationManager.AppSettings["DontUseSystemRegistry"]))
             {
                 DatabaseRegistryConfigurationEntity registryConfigurationEntity = GetDatabaseRegistryObject();
+                if (registryConfigurationEntity == null)
+                {
+                    registryConfigurationEntity = new DatabaseRegistryConfigurationEntity();
+                }
                 registryConfigurationEntity.Version = version;
                 SaveDatabaseRegistryObject(registryConfigurationEntity);
 
