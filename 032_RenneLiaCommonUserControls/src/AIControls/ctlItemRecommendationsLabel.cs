@@ -39,7 +39,7 @@ namespace RenneLia.CommonUserControls.AIControls
         private void CtlItemRecommendations_Click(object sender, EventArgs e)
         {
             // After a failed load the list may be partial or empty, so the pop-up is not offered.
-            if (isErrorResult)
+            if (isErrorResult || (backgroundWorker != null && backgroundWorker.IsBusy))
                 return;
 
             parentForm = FindForm();
@@ -124,7 +124,7 @@ namespace RenneLia.CommonUserControls.AIControls
                                 // that run finishes with the earlier account id and host read
                                 // before it.
                                 if (!backgroundWorker.IsBusy)
-                                    backgroundWorker.RunWorkerAsync();
+                                    backgroundWorker.RunWorkerAsync(Tuple.Create(this.accountId, hostName));
                             }
                         }
                     }
@@ -161,9 +161,12 @@ namespace RenneLia.CommonUserControls.AIControls
             // A new list is created on every run, so results from an earlier account never mix in;
             // the UI thread reads it only after completion.
             lstItemRecommendations = new List<ItemRecommendationsEntity>();
+            var runArgs = (Tuple<Guid, string>)e.Argument;
+            var runAccountId = runArgs.Item1;
+            var runHostName = runArgs.Item2;
             // The business id is sent without hyphens, while the account id keeps the default Guid
             // format with hyphens.
-            var url = string.Format("{0}{1}/{2}/{3}", hostName, "SimilarItemRecommendations", GlobalVariables.BusinessId.ToString().Replace("-", string.Empty), accountId);
+            var url = string.Format("{0}{1}/{2}/{3}", runHostName, "SimilarItemRecommendations", GlobalVariables.BusinessId.ToString().Replace("-", string.Empty), runAccountId);
             int index = 0;
             using (WebClient wc = new WebClient())
             {
@@ -207,7 +210,7 @@ namespace RenneLia.CommonUserControls.AIControls
                 }
             }
             
-            url = string.Format("{0}{1}/{2}/{3}", hostName, "PopularityItemRecommendations", GlobalVariables.BusinessId.ToString().Replace("-", string.Empty), accountId);
+            url = string.Format("{0}{1}/{2}/{3}", runHostName, "PopularityItemRecommendations", GlobalVariables.BusinessId.ToString().Replace("-", string.Empty), runAccountId);
             using (WebClient wc = new WebClient())
             {
                 var result = wc.DownloadString(url);
