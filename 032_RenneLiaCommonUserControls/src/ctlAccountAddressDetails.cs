@@ -410,6 +410,7 @@ namespace RenneLia.CommonUserControls
             AccountAddressEntity.ShipPhone2 = txtShipPhone.Text;
             AccountAddressEntity.ShipPinCode = txtShipPinCode.Text;
             AccountAddressEntity.SeperateShipAddress = txtSeperateShipAddress.TextBoxBoolean;
+            AccountAddressEntity.ShipStateName = txtShipState.Text;
             if (txtShipState.SelectedId != null && !string.IsNullOrEmpty(Convert.ToString(txtShipState.SelectedId)))
                 AccountAddressEntity.ShipStateId = int.Parse(txtShipState.SelectedId.ToString());
             else
