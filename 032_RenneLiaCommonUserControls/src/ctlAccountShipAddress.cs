@@ -82,8 +82,7 @@ namespace RenneLia.CommonUserControls
 
             shipAddressEntity = accountOperationsBAL.GetShipAddress(accountId);
 
-            // When the account has no ship address yet, the fields keep their current values,
-            // which are blank after ClearInput in the Load handler.
+            // When the account has no ship address yet, the fields are cleared.
             if (shipAddressEntity != null)
             {
                 this.txtIsDefault.TextBoxBoolean = shipAddressEntity.IsDefault;
@@ -98,6 +97,10 @@ namespace RenneLia.CommonUserControls
                 this.txtShipPinCode.Text = shipAddressEntity.PinCode;
                 this.txtShipState.Text = shipAddressEntity.StateName;
                 txtShipState.SelectedId = shipAddressEntity.StateId;
+            }
+            else
+            {
+                ClearInput();
             }
 
             txtShipDisplayName.SetFocus();
@@ -115,6 +118,7 @@ namespace RenneLia.CommonUserControls
             this.txtShipPhone.Text = string.Empty;
             this.txtShipPinCode.Text = string.Empty;
             this.txtShipState.Text = string.Empty;
+            this.txtShipState.SelectedId = null;
 
             txtShipDisplayName.SetFocus();
 
