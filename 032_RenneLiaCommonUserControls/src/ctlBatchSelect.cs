@@ -226,7 +226,14 @@ namespace RenneLia.CommonUserControls
                 {
                     if (productBatch.MfgDate != null)
                     {
-                        item.SubItems.Add(new ListViewItem.ListViewSubItem { Text = productBatch.MfgDate.Value.ToString("MM/yy"), Name = "MfgDate" });
+                        if (string.IsNullOrEmpty(item.Text))
+                        {
+                            item.Text = productBatch.MfgDate.Value.ToString("MM/yy");
+                        }
+                        else
+                        {
+                            item.SubItems.Add(new ListViewItem.ListViewSubItem { Text = productBatch.MfgDate.Value.ToString("MM/yy"), Name = "MfgDate" });
+                        }
                         item.SubItems.Add(new ListViewItem.ListViewSubItem
                         {
                             Text = productBatch.MfgDate == null ? string.Empty : productBatch.MfgDate.Value.ToString(),
@@ -236,7 +243,14 @@ namespace RenneLia.CommonUserControls
                     else
                     {
                         // Two blanks stand in for the Mfg. Date and HiddenMfgDate columns.
-                        item.SubItems.Add(string.Empty);
+                        if (string.IsNullOrEmpty(item.Text))
+                        {
+                            item.Text = "-";
+                        }
+                        else
+                        {
+                            item.SubItems.Add(string.Empty);
+                        }
                         item.SubItems.Add(string.Empty);
                     }
                 }

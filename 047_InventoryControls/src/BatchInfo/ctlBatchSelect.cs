@@ -218,11 +218,18 @@ namespace InventoryControls.BatchInfo
                         {
                             if (batch.MfgDate != null)
                             {
-                                lvi.SubItems.Add(new ListViewItem.ListViewSubItem()
-                                                     {
-                                                         Text = ((DateTime) batch.MfgDate).ToString("MM/yy"),
-                                                         Name = "MfgDate"
-                                                     });
+                                if (string.IsNullOrEmpty(lvi.Text))
+                                {
+                                    lvi.Text = ((DateTime) batch.MfgDate).ToString("MM/yy");
+                                }
+                                else
+                                {
+                                    lvi.SubItems.Add(new ListViewItem.ListViewSubItem()
+                                                         {
+                                                             Text = ((DateTime) batch.MfgDate).ToString("MM/yy"),
+                                                             Name = "MfgDate"
+                                                         });
+                                }
                                 lvi.SubItems.Add(new ListViewItem.ListViewSubItem()
                                 {
                                     Text = batch.MfgDate == null ? string.Empty : batch.MfgDate.Value.ToString(),
@@ -233,7 +240,14 @@ namespace InventoryControls.BatchInfo
                             {
                                 // Two placeholders keep the Mfg. Date and HiddenMfgDate columns
                                 // aligned for rows without a manufacture date.
-                                lvi.SubItems.Add(string.Empty);
+                                if (string.IsNullOrEmpty(lvi.Text))
+                                {
+                                    lvi.Text = "-";
+                                }
+                                else
+                                {
+                                    lvi.SubItems.Add(string.Empty);
+                                }
                                 lvi.SubItems.Add(string.Empty);
                             }
                         }
