@@ -77,6 +77,7 @@ namespace RenneLia.CommonUserControls
         public override void ClearInput()
         {
             _gistGrid.ClearRows();
+            AddGridEmptyRow();
             base.ClearInput();
         }
 
