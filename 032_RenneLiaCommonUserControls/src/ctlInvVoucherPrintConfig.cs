@@ -355,7 +355,7 @@ namespace RenneLia.CommonUserControls
             // 20.
             systemOperationBAL.UpdatePaperWidthHeightMargin(pageSize, numericUpDownWidth.Value,
                  numericUpDownHeight.Value, (int)nudLeftMargin.Value, 20, (int)nudTopMargin.Value);
-            if (ControlCloseEvent != null)
+            if (SaveAccountEvent != null)
             {
                 this.SaveAccountEvent(sender, new SaveEventArgs
                 {
