@@ -101,6 +101,7 @@ namespace RenneLia.CommonUserControls
             if (this.grid.Rows.Count == 0)
                 AddGridEmptyRow();
 
+            this.CalculateAmount();
             btnDone.Focus();
         }
 
@@ -297,7 +298,7 @@ namespace RenneLia.CommonUserControls
                     Height = this.grid.Height
                 };
                 this.listviewAdvanceReceive.Top = this.grid.Top;
-                this.listviewAdvanceReceive.Left = this.Left + 200;
+                this.listviewAdvanceReceive.Left = 200;
                 // The list view is placed 200 pixels in from the control's left edge and stretched
                 // to the grid's right edge.
                 this.listviewAdvanceReceive.Width = this.grid.Width - this.listviewAdvanceReceive.Left;
