@@ -128,7 +128,8 @@ namespace InventoryControls.MasterControls
             // Hides the footer first so a failed or skipped load never leaves actions for a
             // previous group on screen.
             normalPanelFooter.Visible = false;
-            if (string.IsNullOrEmpty(txtGroupName.Text))
+            Guid groupId;
+            if (string.IsNullOrEmpty(txtGroupName.Text) || !Guid.TryParse(Convert.ToString(txtGroupName.SelectedId), out groupId))
             {
                 txtGroupName.SetFocus();
                 return;
@@ -139,8 +140,8 @@ namespace InventoryControls.MasterControls
         void LoadProducts()
         {
             // SelectedId must hold text that Guid.Parse accepts, otherwise this throws.
-            // btnLoad_Click checks only that the group text is non-empty, not that a group was
-            // picked.
+            // btnLoad_Click checks that the group text is non-empty and that SelectedId parses
+            // before calling this.
             lstProducts = productSqlHelperBAL.GetProductMultipleUpdateEntity(Guid.Parse(txtGroupName.SelectedId.ToString()));
             BindGrid(ParentForm);
 
