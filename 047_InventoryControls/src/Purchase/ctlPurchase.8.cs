@@ -147,6 +147,7 @@ namespace InventoryControls.Purchase
                                 {
                                     row = grid.Rows[grid.Rows.Count - 1];
                                 }
+                                int rowIndex = grid.Rows.Count - 1;
 
                                 if (RenneLia.Common.Settings.SettingVariables.Product.IsBatchAllowed)
                                 {
@@ -257,10 +258,9 @@ namespace InventoryControls.Purchase
                                 info.BatchId = batchId;
                                 info.GodownId = (Guid)purGodownId;
                                 row.AdditionalInfo = info;
-                                // currProduct doubles as the grid row index, which holds only
-                                // while imported lines start at row 0 with no earlier lines
-                                // present.
-                                CalculateLineItemTotal(currProduct);
+                                // rowIndex is the grid index of the row filled for this product,
+                                // so earlier lines in the grid are not recalculated instead.
+                                CalculateLineItemTotal(rowIndex);
                                 currProduct++;
                             }
                         }
