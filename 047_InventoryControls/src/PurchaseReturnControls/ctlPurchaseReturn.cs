@@ -731,7 +731,10 @@ namespace InventoryControls.PurchaseReturnControls
 
                         // Stock is fetched in the background so the grid does not wait on the
                         // query.
-                        ShowBatchStock(e.Control, e.RowId, productBatch.BatchId);
+                        if (productBatch != null)
+                        {
+                            ShowBatchStock(e.Control, e.RowId, productBatch.BatchId);
+                        }
                         var godownOperationsBAL = new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId,
                                                                           GlobalVariables.YearId);
                         var godown = godownOperationsBAL.GetDefaultGodown();
@@ -1584,6 +1587,8 @@ namespace InventoryControls.PurchaseReturnControls
                     // A reason id of 0 falls back to the default reason.
                     txtReturnType.Text = purRetEntity.ReturnReasonId != 0 ? ((Enums.ReturnTypeEnum)purRetEntity.ReturnReasonId).ToString()
                                                                             : Enums.ReturnTypeEnum.INWARD_DEFECTIVE.ToString();
+                    txtReturnType.SelectedId = purRetEntity.ReturnReasonId != 0 ? (short)purRetEntity.ReturnReasonId
+                                                                                : (short)Enums.ReturnTypeEnum.INWARD_DEFECTIVE;
                     txtNarration.Text = purRetEntity.Narration;
                     txtOriginalInvoiceNo.Text = purRetEntity.OriginalInvoiceNo;
                     if(purRetEntity.OriginalInvoiceDate.HasValue)
