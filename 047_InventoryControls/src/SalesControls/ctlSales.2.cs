@@ -165,7 +165,7 @@ namespace InventoryControls.SalesControls
                 // This runs whether or not a default batch was found, so the stock hint and
                 // default godown are set even when the rate was kept from an earlier pick on the
                 // same row.
-                ShowBatchStock(control, RowId, batch.BatchId);
+                ShowBatchStock(control, RowId, batchEntity.BatchId);
                 batchEntity.GodownId = (new RenneLia.BAL.Master.InventoryMastersBAL.GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId,
                                                                 GlobalVariables.YearId)).GetDefaultGodown().GodownId;
                 CalculateItemAmount(RowId);
