@@ -1102,7 +1102,7 @@ namespace InventoryControls.PurchaseReturnControls
 
 
             lblPurReturnNetAmount.Text = "Net Total : " + PurchaseReturnNetTotal.ToString(SettingVariables.Business.AmountFormat);
-            lblItemCount.Text = string.Format("Item Count: {0}", count - 1);
+            lblItemCount.Text = string.Format("Item Count: {0}", count);
 
             // Save reads this field and PurchaseReturnNetTotal, so both must be up to date before
             // Save runs.

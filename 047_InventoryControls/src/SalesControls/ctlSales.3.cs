@@ -367,8 +367,8 @@ namespace InventoryControls.SalesControls
             // 1000 + 50 - 20 + 0.40 = 1030.40.
             salesNetTotal = totalLineItemAmount + expenceTotal - txtSalesDiscount.TextBoxDecimal + txtSalesRoundOff.TextBoxDecimal;
             lblSalesNetAmount.Text = salesNetTotal.ToString(SettingVariables.Business.AmountFormat);
-            // Shows the counted rows minus one.
-            lblItemCount.Text = string.Format("Item Count: {0}", count - 1);
+            // Shows the counted rows.
+            lblItemCount.Text = string.Format("Item Count: {0}", count);
             lineItemTotal = totalLineItemAmount;
         }
 

@@ -1013,7 +1013,7 @@ namespace InventoryControls.SalesReturnControls
             // accepts negative values, so it can lower the total too.
             salesReturnNetTotal = lineItemTotalTemp - txtDiscount.TextBoxDecimal + txtRoundOff.TextBoxDecimal;
             lblPurReturnNetAmount.Text = string.Format("Net Total: {0}", salesReturnNetTotal.ToString(SettingVariables.Business.AmountFormat));
-            lblItemCount.Text = string.Format("Item Count: {0}", productCount - 1);
+            lblItemCount.Text = string.Format("Item Count: {0}", productCount);
             // The item total is stored for Save, which sends it as LineItemTotal next to
             // GrandTotal.
             lineItemTotal = lineItemTotalTemp;
