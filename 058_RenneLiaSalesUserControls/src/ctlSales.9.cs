@@ -469,7 +469,9 @@ namespace RenneLia.SalesUserControls
         private void lblScheme_Click(object sender, EventArgs e)
         {
             var schemeOperationsBAL = new SchemeOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
-            var scheme = schemeOperationsBAL.GetOnBillSchemeList(txtInvoiceDate.TextBoxDate.Value, salesNetTotal);
+            var scheme = txtInvoiceDate.TextBoxDate.HasValue
+                             ? schemeOperationsBAL.GetOnBillSchemeList(txtInvoiceDate.TextBoxDate.Value, salesNetTotal)
+                             : null;
             if (scheme != null && scheme.Count > 0)
             {
                 // The discount is cleared and the net recalculated first, so the percentage is

@@ -529,7 +529,9 @@ namespace InventoryControls.SalesControls
         {
             var schemeOperations = new SchemeOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId,
                                                            GlobalVariables.YearId);
-            var lstBillSchemes = schemeOperations.GetOnBillSchemeList(txtInvoiceDate.TextBoxDate.Value, salesNetTotal);
+            var lstBillSchemes = txtInvoiceDate.TextBoxDate.HasValue
+                                     ? schemeOperations.GetOnBillSchemeList(txtInvoiceDate.TextBoxDate.Value, salesNetTotal)
+                                     : null;
 
             if (lstBillSchemes != null && lstBillSchemes.Count > 0)
             {
