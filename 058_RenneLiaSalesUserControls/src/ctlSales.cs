@@ -297,9 +297,10 @@ namespace RenneLia.SalesUserControls
                 backgroundWorkerProductStock.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
                     backgroundWorkerProductStock_RunWorkerCompleted);
 
-                // Only DoWork is wired for the buyer-discount worker, so nothing runs on the UI
-                // thread when it finishes.
+                // When the buyer-discount worker finishes, a buyer chosen while it ran gets its
+                // own load.
                 backgroundWorkerBuyerDiscount.DoWork += new DoWorkEventHandler(backgroundWorkerBuyerDiscount_DoWork);
+                backgroundWorkerBuyerDiscount.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorkerBuyerDiscount_RunWorkerCompleted);
 
                 // The counter lookup starts at once from the constructor, only when counter-wise
                 // sales are allowed; otherwise backgroundWorkerCounter stays null.
@@ -522,11 +523,26 @@ namespace RenneLia.SalesUserControls
             // worker splits on '$', which a Guid's string form never contains. Guid.Empty here
             // means "no product", giving e.g. "<buyerId>$00000000-0000-0000-0000-000000000000".
             string buyerProductIds = buyerId.ToString() + "$" + productId.ToString();
-            // If a discount load is already running, this request is dropped rather than queued,
-            // so a quick change of buyer may keep the earlier buyer's discount.
+            // If a discount load is already running, this request is dropped rather than queued;
+            // the completion handler then loads the buyer selected by that time.
             if (!backgroundWorkerBuyerDiscount.IsBusy)
             {
+                discountBuyerId = buyerId;
                 backgroundWorkerBuyerDiscount.RunWorkerAsync(buyerProductIds);
+            }
+        }
+
+        private Guid discountBuyerId;
+
+        private void backgroundWorkerBuyerDiscount_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // The buyer was changed while the earlier buyer's discount was loading, so that
+            // discount is dropped and the current buyer's is loaded.
+            if (txtCustomer.SelectedId != null && !string.IsNullOrEmpty(txtCustomer.SelectedId.ToString()) &&
+                Guid.Parse(txtCustomer.SelectedId.ToString()) != discountBuyerId)
+            {
+                buyerDiscountEntity = null;
+                RunBuyerDiscountBackGroundWorker(Guid.Parse(txtCustomer.SelectedId.ToString()), Guid.Empty);
             }
         }
 
@@ -542,7 +558,7 @@ namespace RenneLia.SalesUserControls
                 if (buyerProductIdsList.Length > 0)
                 {
                     // This runs on the worker thread, so LoadBuyerDiscount must not touch controls
-                    // directly; no RunWorkerCompleted handler is attached to this worker.
+                    // directly.
                     LoadBuyerDiscount(Guid.Parse(buyerProductIdsList[0]), Guid.Parse(buyerProductIdsList[1]));
                 }
             }            

@@ -80,11 +80,12 @@ namespace InventoryControls.SalesControls
                 backgroundWorkerBuyerDiscount = new BackgroundWorker();
                 backgroundWorkerProductStock = new BackgroundWorker();
                 // Handlers are attached before any RunWorkerAsync call, so the first run already
-                // has its handlers. The buyer discount worker gets DoWork only, so its result or
-                // error is never handled here.
+                // has its handlers. The buyer discount worker's completion handler starts a new
+                // load when the buyer changed during a run.
                 backgroundWorkerProductStock.DoWork += new DoWorkEventHandler(backgroundWorkerProductStock_DoWork);
                 backgroundWorkerProductStock.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorkerProductStock_RunWorkerCompleted);
                 backgroundWorkerBuyerDiscount.DoWork += new DoWorkEventHandler(backgroundWorkerBuyerDiscount_DoWork);
+                backgroundWorkerBuyerDiscount.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorkerBuyerDiscount_RunWorkerCompleted);
                 this.Controls.Add(listViewBuyer);
                 this.Controls.Add(listViewSalesAccount);
                 this.Controls.Add(listviewVoucherType);
@@ -141,12 +142,24 @@ namespace InventoryControls.SalesControls
             // Clear the previous buyer's discount first, so lines entered after a buyer change
             // never pick up the old buyer's discount.
             buyerDiscountEntity = null;
+            requestedBuyerId = txtBuyer.SelectedId;
             // Only a non-empty selected id starts a run. If the worker is still busy with an
-            // earlier buyer, no run is started for this one, but the cached discount has already
-            // been cleared on the line above.
+            // earlier buyer, the run for this one is started when the earlier run completes.
             if (txtBuyer.SelectedId != null && !string.IsNullOrEmpty(txtBuyer.SelectedId.ToString()) && !backgroundWorkerBuyerDiscount.IsBusy)
             {
+                runningBuyerId = txtBuyer.SelectedId;
                 backgroundWorkerBuyerDiscount.RunWorkerAsync(txtBuyer.SelectedId);
+            }
+        }
+
+        private volatile object requestedBuyerId;
+        private object runningBuyerId;
+
+        private void backgroundWorkerBuyerDiscount_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (!object.Equals(runningBuyerId, requestedBuyerId))
+            {
+                RunBuyerDiscountBackGroundWorker();
             }
         }
 
@@ -154,11 +167,15 @@ namespace InventoryControls.SalesControls
         {
             if (e.Argument != null && !string.IsNullOrEmpty(e.Argument.ToString()))
             {
-                // This runs on a worker thread with no completion handler wired, so
+                // This runs on a worker thread, so
                 // LoadBuyerDiscount must not touch controls. The argument is the buyer's
                 // SelectedId turned into a string. A value that is not a Guid makes Guid.Parse
                 // throw FormatException.
                 LoadBuyerDiscount(Guid.Parse(e.Argument.ToString()));
+                if (!object.Equals(e.Argument, requestedBuyerId))
+                {
+                    buyerDiscountEntity = null;
+                }
             }
         }
 
