@@ -138,8 +138,8 @@ namespace InventoryControls.SalesControls
 
         /// <summary>
         /// Runs on the UI thread once the DoWork account lookups finish. On success every picker is
-        /// bound from the lists loaded there. On failure the error is rethrown here, so HideWait is
-        /// never reached and the wait indicator stays up.
+        /// bound from the lists loaded there. On failure the wait indicator is hidden and the error
+        /// is rethrown here, so its message is shown as the program's other errors are.
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -158,6 +158,8 @@ namespace InventoryControls.SalesControls
             }
             else 
             {
+                if (ParentForm != null)
+                    ((BaseWindow)(object)ParentForm).HideWait();
                 throw e.Error;
             }
             // ParentForm can be null by the time the worker completes, so HideWait is called only
@@ -169,8 +171,8 @@ namespace InventoryControls.SalesControls
         }
 
         /// <summary>
-        /// The wait indicator shown here is hidden in RunWorkerCompleted, but only after a
-        /// successful load.
+        /// The wait indicator shown here is hidden in RunWorkerCompleted, whether or not the
+        /// load succeeded.
         /// </summary>
         private void ctlSalesConfig_Load(object sender, EventArgs e)
         {
