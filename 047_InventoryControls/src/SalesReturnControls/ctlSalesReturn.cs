@@ -71,6 +71,7 @@ namespace InventoryControls.SalesReturnControls
         GistListViewWithActionBar listviewReturnType;
         ctlAccountAddressDetails salesBuyerDetailsControl;
         PurSalesAccountAddressEntity salesAccountAddressEntity;
+        Guid oldBuyerId = Guid.Empty;
         bool isInterstate = false;
         decimal buyerBalance;
         ReadOnlyCollection<ProductEntity> lstProduct;
@@ -637,8 +638,9 @@ namespace InventoryControls.SalesReturnControls
                                 txtQuantity.Text = "0";
                         }
                     }
-                    // This line reads defaultBatch.BatchId even when no default batch was found.
-                    ShowBatchStock(e.Control, e.RowId, defaultBatch.BatchId);
+                    // The stock hint is shown only when a default batch was found.
+                    if (defaultBatch != null)
+                        ShowBatchStock(e.Control, e.RowId, defaultBatch.BatchId);
 
                     GodownOperationsBAL godownOperationsBAL = new GodownOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
                     GodownEntity godownEntity = godownOperationsBAL.GetDefaultGodown();
@@ -717,11 +719,12 @@ namespace InventoryControls.SalesReturnControls
                     if (accountMailingAddress.State != null)
                         isInterstate = accountMailingAddress.State.StateId != SettingVariables.Business.StateId;
 
-                    // The address entity is created only the first time. A later buyer change
-                    // keeps the address already captured, though isInterstate is still recomputed
-                    // above.
-                    if (salesAccountAddressEntity == null)
+                    // The address entity is rebuilt when the buyer changes or none exists yet, so it
+                    // carries the selected buyer's details and edits from the address popup survive
+                    // re-selecting the same buyer.
+                    if (oldBuyerId != selectedBuyerId || salesAccountAddressEntity == null)
                     {
+                        oldBuyerId = selectedBuyerId;
                         salesAccountAddressEntity = new PurSalesAccountAddressEntity();
                         salesAccountAddressEntity.CashName = txtBuyer.Text;
                         if (accountMailingAddress != null)
@@ -1428,12 +1431,15 @@ namespace InventoryControls.SalesReturnControls
                     txtRoundOff.Text = (salesReturnEntity.RoundOffAmount.HasValue ? salesReturnEntity.RoundOffAmount.Value : 0).ToString(SettingVariables.Business.AmountFormat);
                     // A return reason of 0 shows as LaterReturn.
                     txtReturnType.Text = (ReturnTypeEnum)salesReturnEntity.ReturnReasonId != 0 ? ((ReturnTypeEnum)salesReturnEntity.ReturnReasonId).ToString() : ReturnTypeEnum.LaterReturn.ToString();
+                    if ((ReturnTypeEnum)salesReturnEntity.ReturnReasonId != 0)
+                        txtReturnType.SelectedId = salesReturnEntity.ReturnReasonId;
                     txtNarration.Text = salesReturnEntity.Narration;
                     txtOriginalInvoiceNo.Text = salesReturnEntity.OriginalInvoiceNo;
                     if (salesReturnEntity.OriginalInvoiceDate.HasValue)
                         txtOriginalInvoiceDate.Text = salesReturnEntity.OriginalInvoiceDate.Value.ToString(SettingVariables.Business.DateFormat);
 
                     salesAccountAddressEntity = salesReturnEntity.SalesReturnAccountAddress;
+                    oldBuyerId = salesReturnEntity.CustomerId;
                     SetLocalIntrastateSales();
 
                     if (salesReturnEntity.SalesReturnLineItems != null)
