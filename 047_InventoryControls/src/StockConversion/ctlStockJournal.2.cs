@@ -159,9 +159,9 @@ namespace InventoryControls.StockConversion
             // the label text.
             sourceNetTotal = sourceTotalAmount;
 
-            // The count shown is one less than the rows counted. For example, three rows with
-            // products display "Item Count: 2".
-            this.lblSourceItemCount.Text = string.Format("Item Count: {0}", validRowCount - 1);
+            // The count shown is the number of rows counted. For example, three rows with
+            // products display "Item Count: 3".
+            this.lblSourceItemCount.Text = string.Format("Item Count: {0}", validRowCount);
 
         }
 
@@ -655,8 +655,8 @@ namespace InventoryControls.StockConversion
         }
 
         /// <summary>
-        /// This mirrors CalculateSourceNetAmount for the destination grid, including showing the
-        /// count minus one.
+        /// This mirrors CalculateSourceNetAmount for the destination grid, including how the
+        /// count is shown.
         /// </summary>
         private void CalculateDestNetAmount()
         {
@@ -678,7 +678,7 @@ namespace InventoryControls.StockConversion
 
             destNetTotal = sourceTotalAmount;
 
-            this.lblDestItemCount.Text = string.Format("Item Count: {0}", validRowCount - 1);
+            this.lblDestItemCount.Text = string.Format("Item Count: {0}", validRowCount);
 
         }
 
