@@ -399,7 +399,7 @@ namespace InventoryControls.StockConversion
                         if (SettingVariables.Product.ShowUnitConversation)
                         {
                             var txtBulkQty = (CustomControls.ctlGistTextBox)gridRow.Cells["Bulk Qty"].CellObject;
-                            var txtBulkRate = (CustomControls.ctlGistTextBox)gridRow.Cells["Rate"].CellObject;
+                            var txtBulkRate = (CustomControls.ctlGistTextBox)gridRow.Cells["Bulk Rate"].CellObject;
                             destinationItem.BulkQuantity = txtBulkQty.TextBoxDecimal;
                             destinationItem.BulkCostPrice = txtBulkRate.TextBoxDecimal;
                             destinationItem.BulkSalesRate = txtBulkRate.TextBoxDecimal;
@@ -459,7 +459,7 @@ namespace InventoryControls.StockConversion
                         if (SettingVariables.Product.ShowUnitConversation)
                         {
                             var txtBulkQty = (CustomControls.ctlGistTextBox)gridRow.Cells["Bulk Qty"].CellObject;
-                            var txtBulkRate = (CustomControls.ctlGistTextBox)gridRow.Cells["Rate"].CellObject;
+                            var txtBulkRate = (CustomControls.ctlGistTextBox)gridRow.Cells["Bulk Rate"].CellObject;
                             destinationItem.BulkQuantity = txtBulkQty.TextBoxDecimal;
                             destinationItem.BulkCostPrice = txtBulkRate.TextBoxDecimal;
                             destinationItem.BulkSalesRate = txtBulkRate.TextBoxDecimal;
@@ -649,7 +649,7 @@ namespace InventoryControls.StockConversion
         /// <param name="e"></param>
         private void txtVoucherType_AfterSelect(object sender, RenneLia.EventArguments.ListAfterSelectEventArgs e)
         {
-            if (txtVoucherType.SelectedId != null)
+            if (e.Id != null && !string.IsNullOrEmpty(e.Id.ToString()))
             {
                 // The selected id is parsed as a short to get the voucher type.
                 SelectedVoucherTypeEnum = (Enums.VoucherTypeEnum)short.Parse(e.Id.ToString());
