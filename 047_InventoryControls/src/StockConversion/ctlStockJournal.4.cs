@@ -457,7 +457,7 @@ namespace InventoryControls.StockConversion
 
             //bind godown fields
 
-            Enums.StockJournalTypeEnum st = (Enums.StockJournalTypeEnum)short.Parse(txtType.SelectedId.ToString());
+            Enums.StockJournalTypeEnum? st = txtType.SelectedId != null ? (Enums.StockJournalTypeEnum?)short.Parse(txtType.SelectedId.ToString()) : null;
             if (st == Enums.StockJournalTypeEnum.InternalTransfer || st == Enums.StockJournalTypeEnum.InternalTransferWithBOM)
             {
                 this.txtFromGodown.Text = fromGodown;
