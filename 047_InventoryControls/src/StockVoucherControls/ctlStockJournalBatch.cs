@@ -319,6 +319,10 @@ namespace InventoryControls.StockVoucherControls
                 // required field, so an enabled batch box is expected to carry a selected id here.
                 this.AdditionalInfo.BatchId = Guid.Parse(this.txtBatchNumber.SelectedId.ToString());
                 this.AdditionalInfo.BatchNumber = this.txtBatchNumber.Text;
+                if (this.productBatch != null && this.productBatch.BatchId != this.AdditionalInfo.BatchId)
+                {
+                    this.productBatch = null;
+                }
             }
             else
             {
@@ -328,8 +332,9 @@ namespace InventoryControls.StockVoucherControls
             }
 
             // productBatch is set only by picking a list entry or by the default-batch branch
-            // above, so rates are copied from whatever batch was last resolved; when none was
-            // resolved the rates already on AdditionalInfo stay as they were.
+            // above, and is dropped when it is not this line's batch, so rates are copied only
+            // from this line's resolved batch; otherwise the rates already on AdditionalInfo stay
+            // as they were.
             if (this.productBatch != null)
             {
                 this.AdditionalInfo.PurchaseRate = this.productBatch.PurchaseRate;
