@@ -88,8 +88,9 @@ namespace InventoryControls
 
                 var value = (stock * purchseRate) + (bulkOpeningStock * bulkPurchaseRate);
                 // A zero result leaves the opening value cell as it was, so an amount typed by
-                // hand or loaded from the database is not wiped.
-                if (value != 0)
+                // hand or loaded from the database is not wiped, unless the stock or rate just
+                // edited was itself changed to zero.
+                if ((value != 0) || (e.IsValueChanged && e.TextBoxControl.TextBoxDecimal == 0))
                 {
                     ((ctlGistTextBox)batchGrid.Rows[e.RowIndex].Cells[OpeningValueColumnName].CellObject).Text = value.ToString(SettingVariables.Business.AmountFormat);
                 }
