@@ -133,6 +133,7 @@ namespace RenneLia.OrderControls
 
         private void btnNew_Click(object sender, EventArgs e)
         {
+            this.Id = null;
             this.pnlBody.Visible = true;
             this.txtTypeName.SetFocus();
 
@@ -165,8 +166,7 @@ namespace RenneLia.OrderControls
             OrderTypeEntity orderType = new OrderTypeEntity();
 
             // An empty Id leaves TypeId at its default, so AddUpdate receives a type with no id,
-            // as when btnNew was used; a loaded Id carries over, so New after Show keeps the shown
-            // type's Id.
+            // as when btnNew was used; btnNew clears any Id loaded by Show or an earlier save.
             if (this.Id != null && !string.IsNullOrEmpty(Convert.ToString(this.Id)))
             {
                 orderType.TypeId = short.Parse(Convert.ToString(this.Id));
