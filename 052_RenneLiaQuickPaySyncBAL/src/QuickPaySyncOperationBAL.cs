@@ -36,9 +36,8 @@ namespace RenneLia.QuickPaySyncBAL
             // The context exists only for the query, so it must finish before disposal.
             using (InitDataEntity())
             {
-               // Throws NullReferenceException when there are no configurations, because
-               // FirstOrDefault returns null.
-               return DataEntity.BusinessConfigurations.OrderBy(o => o.CreatedOn).FirstOrDefault().BusinessId;
+               // Returns Guid.Empty when there are no configurations.
+               return DataEntity.BusinessConfigurations.OrderBy(o => o.CreatedOn).Select(o => o.BusinessId).FirstOrDefault();
             }
         }
 
