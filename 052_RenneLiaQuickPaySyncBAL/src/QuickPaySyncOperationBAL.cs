@@ -169,6 +169,8 @@ namespace RenneLia.QuickPaySyncBAL
                     OrderNumber = s.OrderNumber,
                     ChallanNumber = s.ChallanNumber,
                     InvoiceDate = s.InvoiceDate,
+                    OrderDate = s.OrderDate,
+                    ChallanDate = s.ChallanDate,
                     CustomerId = s.CustomerId,
                     SalesAccountId = s.SalesAccountId,
                     DiscountAccountId = s.DiscountAccountId,

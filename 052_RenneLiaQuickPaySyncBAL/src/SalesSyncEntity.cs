@@ -45,17 +45,16 @@ namespace RenneLia.QuickPaySyncBAL
 		public DateTime InvoiceDate { get; set; }
 
         /// <summary>
-        /// Getter only, so deserialising never sets this and it always serialises as null, which is
-        /// then left out.
+        /// When null, this is left out of the JSON.
         /// </summary>
         [JsonProperty("orderDate", NullValueHandling = NullValueHandling.Ignore)]
-		public DateTime? OrderDate { get; }
+		public DateTime? OrderDate { get; set; }
 
         /// <summary>
-        /// Getter only, like OrderDate: always null, so it never appears in the JSON.
+        /// Like OrderDate: when null, it does not appear in the JSON.
         /// </summary>
         [JsonProperty("challanDate", NullValueHandling = NullValueHandling.Ignore)]
-		public DateTime? ChallanDate { get; }
+		public DateTime? ChallanDate { get; set; }
 
         [JsonProperty("customerId")]
 		public Guid CustomerId { get; set; }
