@@ -136,10 +136,10 @@ namespace RenneLia.BAL.Reports
 
                 var diffEntity = new TrialBalanceReportEntity();
                 diffEntity.GroupName = string.Format("xx---- {0}", OpeningDiffText);
-                // The difference keeps its sign here. Net 500 gives DebitAmount 500. Net -200
-                // gives CreditAmount -200.
-                diffEntity.CreditAmount = OpeningDiff < 0 ? OpeningDiff : 0;
-                diffEntity.DebitAmount = OpeningDiff >= 0 ? OpeningDiff : 0;
+                // A positive difference goes to CreditAmount here. Net 500 gives CreditAmount 500.
+                // Net -200 gives DebitAmount 200.
+                diffEntity.CreditAmount = OpeningDiff >= 0 ? Math.Abs(OpeningDiff) : 0;
+                diffEntity.DebitAmount = OpeningDiff < 0 ? Math.Abs(OpeningDiff) : 0;
 
                 retVal.Add(diffEntity);
 
