@@ -22,7 +22,7 @@ namespace RenneLia.Reports.BAL.TaxReports
             // grouping sums every tax line of that voucher for the account. Dated, type and number
             // sit in the key because they are fixed per voucher. No matching lines gives an empty
             // list.
-            var result = DataEntity.VoucherTaxAssessableValues.Where(w => w.TaxAccountId == taxAccountId).Join(DataEntity.Vouchers.Where(w => w.BusinessId == this.BusinessId && w.YearId == this.YearId), t => t.VoucherId, v => v.VoucherId, (t, v) => new {
+            var result = DataEntity.VoucherTaxAssessableValues.Where(w => w.TaxAccountId == taxAccountId).Join(DataEntity.Vouchers.Where(w => w.BusinessId == this.BusinessId && w.YearId == this.YearId && w.Dated >= startDate && w.Dated <= tillDate), t => t.VoucherId, v => v.VoucherId, (t, v) => new {
                 AssessValue = t.AssessableValue, v.Dated, v.VoucherTypeId, t.VoucherId, t.TaxValue, v.VoucherNumber
             }).GroupBy(g => new
             {
