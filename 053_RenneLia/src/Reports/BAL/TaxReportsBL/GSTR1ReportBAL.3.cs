@@ -78,9 +78,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
         public List<GSTR1_B2CS_Entity> GetGSTR1_B2CS_Sales_Report(GSTR1_B2CS_Entity gSTR1_B2CS_Entity)
         {
             // Row selection counts SalesId values, not invoices. It picks rows at or below 250000
-            // that have a GSTIN and a non-negative TotalSaleAmount, and these rows are copied one
-            // to one. All other rows are handled below.
-            var remainToB2CSList = GetGSTR1_Salesremain_To_B2CS(gSTR1_B2CS_Entity).Where(w => w.TaxableValue <= 250000 && !string.IsNullOrEmpty(w.GSTIN) && w.TotalSaleAmount >= 0).Select(s => s.SalesId).ToList();
+            // that have a GSTIN, no cess and a non-negative TotalSaleAmount, and these rows are
+            // copied one to one. All other rows are handled below.
+            var remainToB2CSList = GetGSTR1_Salesremain_To_B2CS(gSTR1_B2CS_Entity).Where(w => w.TaxableValue <= 250000 && !(w.CessAmount > 0) && !string.IsNullOrEmpty(w.GSTIN) && w.TotalSaleAmount >= 0).Select(s => s.SalesId).ToList();
 
             // This calls the source query a second time. Both calls must return the same rows, or
             // the ID list above will not match.
@@ -100,9 +100,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL
             }).ToList();
 
             // This holds every row whose SalesId was not picked above, whatever its value or
-            // GSTIN. The two passes below add only rows with a tax rate of exactly zero or above
-            // zero.
-            var remainb2cssales = GetGSTR1_Salesremain_To_B2CS(gSTR1_B2CS_Entity).Where(w => !remainToB2CSList.Contains(w.SalesId)).ToList();
+            // GSTIN, except rows with a GSTIN and cess, which the B2B report takes. The two passes
+            // below add only rows with a tax rate of exactly zero or above zero.
+            var remainb2cssales = GetGSTR1_Salesremain_To_B2CS(gSTR1_B2CS_Entity).Where(w => !remainToB2CSList.Contains(w.SalesId) && !(w.CessAmount > 0 && !string.IsNullOrEmpty(w.GSTIN))).ToList();
 
             // This is the first pass, over zero-rate rows only, grouped by invoice date and
             // number. An invoice with no zero-rate rows produces an empty list and is skipped.
