@@ -41,8 +41,8 @@ namespace RenneLia.Reports.OnScreen.BAL.ProductReports
                     OutwardQty = (h.p.UnitConversionRate > 1) ? (pl.BulkOutwardQuantity + pl.OutwardQuantity / h.p.UnitConversionRate) : ((pl.BulkOutwardQuantity * h.p.UnitConversionRate) + pl.OutwardQuantity)
                 });
                 // Stock nets inward against outward across every ledger row of a batch.
-                // ExpDate.Value requires every listed batch to carry an expiry date.
-                var result = ledger_Join_Result.GroupBy(g => new { g.ProductName, g.QuantityFormat, g.ProductCode, g.GroupName, g.ProductId, g.BatchNumber, g.ExpDate }).Select(s => new ProductBatchStockList { BatchNumber = s.Key.BatchNumber, ExpDate = s.Key.ExpDate.Value, ProductId = s.Key.ProductId, ProductName = s.Key.ProductName, ProductCode = s.Key.ProductCode, QuantityFormat = s.Key.QuantityFormat, GroupName = s.Key.GroupName, Stock = s.Sum(m => m.InwardQty - m.OutwardQty), }).OrderBy(o => o.GroupName).ThenBy(t => t.ProductName);
+                // A batch with no expiry date recorded is listed with a blank expiry date.
+                var result = ledger_Join_Result.GroupBy(g => new { g.ProductName, g.QuantityFormat, g.ProductCode, g.GroupName, g.ProductId, g.BatchNumber, g.ExpDate }).Select(s => new ProductBatchStockList { BatchNumber = s.Key.BatchNumber, ExpDate = s.Key.ExpDate, ProductId = s.Key.ProductId, ProductName = s.Key.ProductName, ProductCode = s.Key.ProductCode, QuantityFormat = s.Key.QuantityFormat, GroupName = s.Key.GroupName, Stock = s.Sum(m => m.InwardQty - m.OutwardQty), }).OrderBy(o => o.GroupName).ThenBy(t => t.ProductName);
                 return new ReadOnlyCollection<ProductBatchStockList>(result.ToList());
             }
         }
