@@ -1339,7 +1339,7 @@ namespace RenneLia.Reports.Core
                     {
                         size = g.MeasureString(invoiceItemEntity.AdditionalDescription, this.invoiceFont);
 
-                        XRect rect = new XRect { X = this.productNameMargin + 5, Y = this.currentY + productNameLines, Height = 0, Width = this.productNameWidth - 12 };
+                        XRect rect = new XRect { X = this.productNameMargin + 5, Y = this.currentY + productNameLines, Height = size.Height, Width = this.productNameWidth - 12 };
                         g.DrawString(invoiceItemEntity.AdditionalDescription, this.smallFont, this.blackBrush, rect);
                         printingSubstringLength = (int)rect.Height;
                         productDescriptionLines = (int)rect.Height / this.invoiceFontHeight;
@@ -1362,19 +1362,19 @@ namespace RenneLia.Reports.Core
                 {
                     ////Add end text to the current page.
                     printFooter = true;
-                    // Page footer first, then the next page (drawn recursively, including all its
-                    // items), then this page's report footer. As a result, the report footer for
-                    // the last item runs inside the innermost call.
+                    // Page footer first, then this page's report footer, then the next page
+                    // (drawn recursively, including all its items).
                     this.SetPageFooter(isLastItem);
+
+                    // On a page that is not the last, `false` is passed, so only the footer text
+                    // is drawn.
+                    this.SetReportFooter(isLastItem);
                     if (!isLastItem)
                     {
                         this.AddPage();
                         this.PrintDocument_PrintPage();
                     }
 
-                    // On a page that is not the last, `false` is passed, so only the page-fit
-                    // check and the footer text are drawn.
-                    this.SetReportFooter(isLastItem);
                     this.countLines = 0;
                     // The loop stops because the recursive call has already printed the remaining
                     // items.
@@ -1509,10 +1509,10 @@ namespace RenneLia.Reports.Core
             // This is a rough estimate of 40 points per tax row (40 when there is no breakup), not
             // a measurement. For example, 3 rates reserve 120 points.
             int tableHeight = (this.invoiceEntity.TaxBreakup != null ? this.invoiceEntity.TaxBreakup.Count * 40 : 40);
-            // The overflow page is forced only once per document. Returning here skips both the
-            // summary and the footer text for this call; the new page's own SetBody pass prints
-            // them.
-            if ((this.currentY + tableHeight) > this.invoiceHeight && !this.taxBreakupPrinted)
+            // The overflow page is forced only once per document, and only for the summary.
+            // Returning here skips both the summary and the footer text for this call; the new
+            // page's own SetBody pass prints them.
+            if (printNetAmount && (this.currentY + tableHeight) > this.invoiceHeight && !this.taxBreakupPrinted)
             {
                 this.taxBreakupPrinted = true;
                 this.AddPage();
