@@ -1044,9 +1044,9 @@ namespace RenneLia.Reports.Core
                 if (config.PrintProductAdditionalDescription && !String.IsNullOrEmpty(ili.AdditionalDescription))
                 {
                     var strate = g.MeasureString(ili.AdditionalDescription, invoiceFont);
-                    var rect = new XRect() { X = productNameMargin + 5, Y = currentY + productNameExtra, Height = 0, Width = productNameWidth - 12 };
+                    var rect = new XRect() { X = productNameMargin + 5, Y = currentY + productNameExtra, Height = Math.Ceiling(strate.Width / (productNameWidth - 12)) * strate.Height, Width = productNameWidth - 12 };
 
-                    g.DrawString(ili.AdditionalDescription, smallFont, blackBrush, rect);
+                    new XTextFormatter(g).DrawString(ili.AdditionalDescription, smallFont, blackBrush, rect);
                     newNameHeight = (int)rect.Height;
                     // Wrapped description lines count as extra body lines, which brings the page
                     // break earlier.
@@ -1073,7 +1073,8 @@ namespace RenneLia.Reports.Core
                         AddPage();
                         PrintDocument_PrintPage();
                     }
-                    SetReportFooter(printTotal);
+                    else
+                        SetReportFooter(printTotal);
                     countLines = 0;
                     break;
                 }
@@ -1456,7 +1457,7 @@ namespace RenneLia.Reports.Core
                         g.DrawLine(XPens.Black, (col / 2) + 100, yline, col / 2 + 100, y);
                     }
                     // currentY advances past the breakup table only when the table was drawn. The
-                    // summary branch below moves only y.
+                    // summary branch below sets currentY from y after its value lines.
                     if (y > yEnd)
                     {
                         currentY = y;
@@ -1490,6 +1491,7 @@ namespace RenneLia.Reports.Core
                     {
                         g.DrawString("Tax Value: " + totalTax.ToString(config.AmountFormat), invoiceBoldFont, blackBrush, leftMargin, y);
                     }
+                    currentY = y;
                 }
 
 
