@@ -237,7 +237,8 @@ namespace RenneLia.Reports.Core
             if (!string.IsNullOrEmpty(invoiceEntity.HeaderText))
             {
                 // The header text box starts one line down, is 100 high and half the invoice width
-                // wide. Text beyond that box is not shown.
+                // wide. Text beyond that box is not shown. The next rows start below the height
+                // the text takes inside the box.
                 currentY += smallFontHeight + AddY;
                 RectangleF hcustomerHeadeText = new RectangleF();
                 hcustomerHeadeText.X = leftMargin;
@@ -245,6 +246,7 @@ namespace RenneLia.Reports.Core
                 hcustomerHeadeText.Height = 100;
                 hcustomerHeadeText.Width = invoiceWidth / 2;
                 g.DrawString(invoiceEntity.HeaderText, smallFont, blackBrush, hcustomerHeadeText);
+                currentY += (int)g.MeasureString(invoiceEntity.HeaderText, smallFont, hcustomerHeadeText.Size).Height;
             }
             // For left-aligned headers the customer block is measured against the business name
             // row. Otherwise it is measured against the current position.
@@ -467,7 +469,7 @@ namespace RenneLia.Reports.Core
                     temprectangle.Width = productNameWidth;
 
                     g.DrawString(lineItem.ProductName, invoiceBoldFont, blackBrush, temprectangle);
-                    productNameHeight = (int)g.MeasureString(lineItem.ProductName, invoiceBoldFont).Height;
+                    productNameHeight = (int)g.MeasureString(lineItem.ProductName, invoiceBoldFont, productNameWidth).Height;
                 }
                 if (config.PrintProductHSNCode)
                     g.DrawString(lineItem.HSNCode, smallFont, blackBrush, hsnCodeMargin, currentY);
@@ -596,7 +598,7 @@ namespace RenneLia.Reports.Core
             // The taxBreakupPrinted flag makes this deferral happen at most once per print run. On
             // the extra page lineItemCurrentPosition already equals the item count, so SetBody
             // prints no rows and comes straight back here with lastPage true.
-            if (currentY + estimatedHeight > invoiceHeight && !taxBreakupPrinted)
+            if (printNetAmount && currentY + estimatedHeight > invoiceHeight && !taxBreakupPrinted)
             {
                 taxBreakupPrinted = true;
                 e.HasMorePages = true;
