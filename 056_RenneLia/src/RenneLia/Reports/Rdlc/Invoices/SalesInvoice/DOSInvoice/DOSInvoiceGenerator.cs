@@ -90,8 +90,7 @@ namespace RenneLia.Reports.Rdlc.Invoices.SalesInvoice.DOSInvoice
                         productName = productName.Substring(0, this.particularsClm.Length - 1);
                     }
                     // The expiry date is filled only when batch is also enabled. The row below
-                    // adds the expiry column whenever IsExpDateEnabled is set, so with batch off
-                    // it prints whatever expDate held before (initially empty).
+                    // adds the expiry column only in that case too, matching the item header.
                     if (invoiceSetting.IsBatchEnabled)
                     {
                         batchNo = saleItem.BatchNumber.PadRight(this.batchClm.Length);
@@ -145,7 +144,7 @@ namespace RenneLia.Reports.Rdlc.Invoices.SalesInvoice.DOSInvoice
 
                     sb.AppendLine(this.CenterText(productName + "|" + productCode +
                         (invoiceSetting.IsBatchEnabled ? "|" + batchNo : string.Empty) +
-                        (invoiceSetting.IsExpDateEnabled ? "|" + expDate : string.Empty) +
+                        (invoiceSetting.IsBatchEnabled && invoiceSetting.IsExpDateEnabled ? "|" + expDate : string.Empty) +
                         "|" + quantityStr +
                         (invoiceSetting.IsDealEnabled ? "|" + dealStr : string.Empty) +
                         "|" + price + "|" + amount));
