@@ -290,6 +290,7 @@ namespace ReportBuilder.Repository
                 string _fieldName = string.Empty;
                 int _calcY = 0;
                 object _tempGroupValue = null;
+                int _pageFirstRow = currentRowIndex;
                 // PrintPage runs once per page, so the loop resumes at currentRowIndex. That field
                 // is left pointing at the first row not yet printed when the previous page broke
                 // off.
@@ -304,17 +305,17 @@ namespace ReportBuilder.Repository
                         value = Convert.ToString(_dataTable.Rows[r][_item.FieldName]);
                         if (fieldGroup.ContainsKey(_item.FieldName))
                         {
-                            // The group value is seeded from the very first row only. On later
-                            // pages _tempGroupValue starts as null again, so the comparison below
-                            // runs against null and flags a group change on the page's first row.
+                            // The group value is seeded from the very first row only. Each GroupBy
+                            // field keeps its own last value in fieldGroup, which carries over from
+                            // one page to the next.
                             if (currentRowIndex == 0 && _tempGroupValue == null)
                             {
-                                _tempGroupValue = value;
+                                fieldGroup[_item.FieldName] = value;
                             }
                             // A change of value in a GroupBy column ends the previous group. It
                             // sets printgrandtotal so the group's aggregates are drawn before this
                             // row, and it restarts that field's group total.
-                            if (Convert.ToString(_tempGroupValue) != value && currentRowIndex != 0)
+                            if (Convert.ToString(fieldGroup[_item.FieldName]) != value && currentRowIndex != 0)
                             {
                                 _tempGroupValue = value;
                                 printgrandtotal = true;
@@ -396,21 +397,21 @@ namespace ReportBuilder.Repository
                                     // The dictionaries start at 0, so on the first row the value
                                     // replaces that 0 rather than being compared with it. Without
                                     // this, positive data would always report a minimum of 0.
-                                    if (fieldGroupTotal[_item.FieldName] > _temp || currentRowIndex == 0)
+                                    if (fieldGroupTotal[_item.FieldName] > _temp || currentRowIndex == 0 || (printgrandtotal && _fieldName == _item.FieldName))
                                     {
                                         fieldGroupTotal[_item.FieldName] = _temp;
                                     }
                                 }
                                 if (ShowfieldTotal.ContainsKey(_item.FieldName))
                                 {
-                                    if (ShowfieldTotal[_item.FieldName] > _temp || currentRowIndex == 0)
+                                    if (ShowfieldTotal[_item.FieldName] > _temp || currentRowIndex == 0 || printgrandtotal)
                                     {
                                         ShowfieldTotal[_item.FieldName] = _temp;
                                     }
                                 }
                                 if (fieldPageTotal.ContainsKey(_item.FieldName))
                                 {
-                                    if (fieldPageTotal[_item.FieldName] > _temp || currentRowIndex == 0)
+                                    if (fieldPageTotal[_item.FieldName] > _temp || currentRowIndex == 0 || r == _pageFirstRow)
                                     {
                                         fieldPageTotal[_item.FieldName] = _temp;
                                     }
@@ -489,12 +490,13 @@ namespace ReportBuilder.Repository
                         g.DrawString(value, _item.IsBold ? reportBoldFont : reportFont, blackBrush, rectangle);
                         x += _item.Width;
 
-                        if (!printgrandtotal && currentRowIndex != 0)
+                        if (currentRowIndex == _dataTable.Rows.Count - 1)
                         {
-                            // On the last row of the table, when no group break has just been
-                            // drawn, the closing aggregate is printed one line below that row.
+                            // On the last row of the table the closing aggregate is printed one
+                            // line below that row, also when a group break was drawn above it.
                             if (currentRowIndex == _dataTable.Rows.Count - 1 && _item.ShowTotal && _item.AggregationTypeEnum != GrounByTypeEnum.None)
                             {
+                                int _groupY = _calcY;
                                 _calcY = currentY + reportFontHeight;
                                 RectangleF _tempRectangle1 = rectangle;
                                 float _tempx = _tempRectangle1.X - _item.Width / 2;
@@ -512,6 +514,7 @@ namespace ReportBuilder.Repository
                                 // This reset mirrors the group-break path, so the shown total
                                 // always starts from zero after it has been printed.
                                 ShowfieldTotal[_item.FieldName] = 0;
+                                _calcY = _groupY;
                             }
                         }
                     }
@@ -554,7 +557,7 @@ namespace ReportBuilder.Repository
                     break;
                 case DataTypeEnum.Sequence:
                     // An empty format string gives the default integer text.
-                    s = !string.IsNullOrEmpty(value) ? Int32.Parse(value).ToString("") : value;
+                    s = !string.IsNullOrEmpty(value) ? Int64.Parse(value).ToString("") : value;
                     break;
                 default:
                     break;
@@ -609,10 +612,12 @@ namespace ReportBuilder.Repository
                         int _x = GetX(_item.AggregationTypeEnum.ToString() + ": " + Convert.ToString(fieldPageTotal[_item.FieldName]), reportFont, _dynamicX, _item.IsRightAlign ? AlignmentEnum.Right : AlignmentEnum.Left, _item.Width);
 
                         DataTable _dataTable = reportTemplateEntity.ReportData.Tables[0];
-                        // The page total is formatted with the column's own type. A Sequence
-                        // column holding a Sum or Count is parsed as Int32, so a decimal total
-                        // there cannot be parsed.
-                        string _value = GetFormatedValue(GetDataType(_dataTable.Columns[_item.FieldName]), Convert.ToString(fieldPageTotal[_item.FieldName]));
+                        // The page total is formatted with the column's own type, except that a
+                        // date column's total is formatted as a number. A Sequence column holding
+                        // a Sum or Count is parsed as Int64, so a decimal total there cannot be
+                        // parsed.
+                        DataTypeEnum _type = GetDataType(_dataTable.Columns[_item.FieldName]);
+                        string _value = GetFormatedValue(_type == DataTypeEnum.Date ? DataTypeEnum.Number : _type, Convert.ToString(fieldPageTotal[_item.FieldName]));
                         rectangle = new RectangleF();
                         rectangle.X = _x;
                         rectangle.Y = currentY;
