@@ -263,6 +263,7 @@ namespace RenneLia.RestaurantControls
             // place.
             salesOrderEntity.RestaurantStatus = salesOrderEntity.RestaurantStatus == 0 ? (short)RestaurantTableStatus.LiveOrder : salesOrderEntity.RestaurantStatus;
             this.SetTableStatus(salesOrderEntity.TableName, (RestaurantTableStatus) salesOrderEntity.RestaurantStatus);
+            this.saveButton1.Enabled = this.saveButton1.Enabled && (salesOrderEntity.SalesId == null || salesOrderEntity.RestaurantStatus == (short)RestaurantTableStatus.Cancelled);
 
             this.CalculateNetAmount();
             if (this.SetFocusToProductSearchEvent != null)
@@ -381,8 +382,7 @@ namespace RenneLia.RestaurantControls
         /// </summary>
         public void CalculateNetAmount()
         {
-            // With no items nothing is reset, so the three totals and their labels keep whatever
-            // they held before.
+            // With no items the three totals and their labels are reset to zero.
             if (this.listViewProducts.Items.Count > 0)
             {
                 this.orderValue = 0;
@@ -400,6 +400,15 @@ namespace RenneLia.RestaurantControls
                     // example, a basic of 100 and a net of 105 add 5 to the tax total.
                     this.taxTotal = this.taxTotal + (decimal.Parse(item.SubItems[5].Text) - decimal.Parse(item.SubItems[3].Text));
                 }
+                this.lblOrderValue.Text = string.Format("Order Value: {0}", orderValue.ToString(SettingVariables.Business.AmountFormat));
+                this.lblTaxTotal.Text = string.Format("Tax Total: {0}", this.taxTotal.ToString(SettingVariables.Business.AmountFormat));
+                this.lblOrderTotal.Text = string.Format("Order Net Value: {0}", this.netAmountTotal.ToString(SettingVariables.Business.AmountFormat));
+            }
+            else
+            {
+                this.orderValue = 0;
+                this.taxTotal = 0;
+                this.netAmountTotal = 0;
                 this.lblOrderValue.Text = string.Format("Order Value: {0}", orderValue.ToString(SettingVariables.Business.AmountFormat));
                 this.lblTaxTotal.Text = string.Format("Tax Total: {0}", this.taxTotal.ToString(SettingVariables.Business.AmountFormat));
                 this.lblOrderTotal.Text = string.Format("Order Net Value: {0}", this.netAmountTotal.ToString(SettingVariables.Business.AmountFormat));
@@ -569,6 +578,7 @@ namespace RenneLia.RestaurantControls
                 var selectedItem = this.listViewProducts.SelectedItems[0];
                 this.listViewProducts.Items.Remove(selectedItem);
 
+                this.CalculateNetAmount();
                 this.SaveOrder();
             }
 
@@ -635,9 +645,9 @@ namespace RenneLia.RestaurantControls
 
         private void lblAdvanceBooking_Click(object sender, EventArgs e)
         {
-            // The date and time are checked separately. The time picker value is compared with the
-            // full current date and time.
-            if ((this.txtDate.TextBoxDate < DateTime.Now.Date) || (this.txtTime.Value < DateTime.Now))
+            // The date is checked alone, and the date with the picker's time of day is compared
+            // with the full current date and time.
+            if ((this.txtDate.TextBoxDate < DateTime.Now.Date) || (this.txtDate.TextBoxDate.HasValue && this.txtDate.TextBoxDate.Value.Date.Add(this.txtTime.Value.TimeOfDay) < DateTime.Now))
             {
                 this.ShowMessage(this.txtDate, "Invalid date or time", "Advance booking can't be in back date and time!!", MessageBoxIcon.Error);
                 return;   
@@ -645,8 +655,14 @@ namespace RenneLia.RestaurantControls
 
             // The status is set before saving so that Booked is what gets stored. ClearInput
             // afterwards frees the panel for a new order.
+            RestaurantTableStatus initialStatus = this.tableStatus;
             this.SetTableStatus(Convert.ToString(this.lblTableName.Tag), RestaurantTableStatus.Booked);
-            this.SaveOrder();
+            if (!this.SaveOrder())
+            {
+                this.SetTableStatus(Convert.ToString(this.lblTableName.Tag), initialStatus);
+                this.ShowMessage("Can't save this time");
+                return;
+            }
             this.ClearInput();
 
             this.ShowMessage("Advance booking saved!!");
