@@ -283,8 +283,9 @@ namespace RenneLia.SalesUserControls
             // The list is added to the parent form, not to this 36-pixel-high bar, so it can drop
             // below the text box. ParentForm must be set by the time a fetch completes.
             this.ParentForm.Controls.Add(listViewProducts);
-            listViewProducts.Top = txtSearchText.Top + txtSearchText.Height + 2;
-            listViewProducts.Left = txtSearchText.Left;
+            var searchTextLocation = this.ParentForm.PointToClient(txtSearchText.Parent.PointToScreen(txtSearchText.Location));
+            listViewProducts.Top = searchTextLocation.Y + txtSearchText.Height + 2;
+            listViewProducts.Left = searchTextLocation.X;
             listViewProducts.Height = 200;
             listViewProducts.Width = txtSearchText.Width;
             listViewProducts.Columns.Clear();
