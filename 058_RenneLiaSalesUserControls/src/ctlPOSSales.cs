@@ -546,9 +546,15 @@ namespace RenneLia.SalesUserControls
 
             // These calls run first because decimal.Parse is used on both boxes further down. Each
             // validator rewrites an empty or unparseable box to a formatted zero. A negative value
-            // clears the box instead, and the later Parse would then throw.
-            ValidateBillDiscount();
-            ValidateTenderAmount();
+            // clears the box instead, so it is then set to a formatted zero here.
+            if (ValidateBillDiscount() == false)
+            {
+                txtBillDiscount.Text = decimal.Zero.ToString(Common.Settings.SettingVariables.Business.AmountFormat);
+            }
+            if (ValidateTenderAmount() == false)
+            {
+                txtTenderAmount.Text = decimal.Zero.ToString(Common.Settings.SettingVariables.Business.AmountFormat);
+            }
 
             foreach (var listViewItem in gistListViewSelectedProducts.Items)
             {
@@ -767,7 +773,7 @@ namespace RenneLia.SalesUserControls
                     LineItemAmount = product.TotalAmount,
                     TaxAmount = product.TaxAmount,
                     Tax = product.TaxPercentage,
-                    TaxableValue = product.Quantity * product.SalesRate,
+                    TaxableValue = product.BasicAmount - product.DiscountAmount,
                     ProductBatchSerials = productSerials,
                     GodownId = configSqlHelperEntiry.GodownId,
                     SerialNumber = lineCount
