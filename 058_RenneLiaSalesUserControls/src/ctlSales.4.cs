@@ -104,7 +104,7 @@ namespace RenneLia.SalesUserControls {
                         ctlGistTextBox mrpFloatControl = (ctlGistTextBox)grid.Rows[e.RowIndex].Cells[MRPGridColumn].CellObject;
                         if (SettingVariables.Sales.ShowTaxColumn) {
                             // The tax cell is read only when the tax column is shown. Otherwise
-                            // the value stays zero, and the derived rate below comes out as zero.
+                            // the value stays zero, and the derived rate below equals the net amount.
                             quantity = ((ctlGistTextBox)grid.Rows[e.RowIndex].Cells[TaxGridColumn].CellObject).TextBoxDecimal;
                         }
                         // With unit conversion on, the derived rate goes into the bulk rate cell
@@ -116,22 +116,24 @@ namespace RenneLia.SalesUserControls {
                             decimal DiscountPer = discountFloatControl.TextBoxDecimal;
                             decimal mrp = mrpFloatControl.TextBoxDecimal;
                             decimal netAmount = 0;
-                            // The discount percent is rounded to a whole number and put after "1."
-                            // to form the divisor. For example, 12 gives "1.12", so an MRP of 112
-                            // yields a net amount of 100.
-                            netAmount = DiscountPer > decimal.Zero ? (mrp / decimal.Parse(string.Format("1.{0}", Math.Round(DiscountPer, 0).ToString().Replace("0.", string.Empty)))) : decimal.Zero;
-                            // The tax value is divided by 100 and its leading "0." is dropped to
-                            // form the divisor. For example, 12 gives 0.12, then "1.12", so a net
-                            // amount of 100 gives a rate of about 89.286. If the tax is zero, the
-                            // rate is zero.
-                            decimal totalRate = quantity > decimal.Zero ? (netAmount / decimal.Parse(string.Format("1.{0}", (quantity / 100).ToString().Replace("0.", string.Empty)))) : decimal.Zero;
+                            // The discount percent is rounded to a whole number and added to 1 as
+                            // a fraction to form the divisor. For example, 12 gives 1.12, so an MRP
+                            // of 112 yields a net amount of 100.
+                            netAmount = DiscountPer > decimal.Zero ? (mrp / (1 + Math.Round(DiscountPer, 0) / 100)) : decimal.Zero;
+                            // The tax value is divided by 100 and added to 1 to form the divisor.
+                            // For example, 12 gives 0.12, then 1.12, so a net amount of 100 gives
+                            // a rate of about 89.286. If the tax is zero, the rate is the net
+                            // amount.
+                            decimal totalRate = quantity > decimal.Zero ? (netAmount / (1 + quantity / 100)) : netAmount;
                             // The text shows three decimals, while ActualValue keeps the full
                             // unrounded rate for later calculations.
                             grossFloatControl.Text = totalRate.ToString("0.000");
                             grossFloatControl.ActualValue = totalRate;
 
-                            // adInfo is set only in the quantity branch above, so here it is
-                            // non-null only when that branch ran for this row.
+                            // adInfo is taken from the row when the quantity branch above did not
+                            // set it.
+                            if (adInfo == null)
+                                adInfo = grid.Rows[e.RowIndex].AdditionalInfo as SelectedBatchAddionalInfo;
                             if (adInfo != null)
                                 adInfo.Discount2Percent = DiscountPer;
                         }
