@@ -19,6 +19,7 @@ namespace RenneLia.SalesUserControls {
         private Guid productId;
         private Guid customerId;
         private SalesHistoryLineItemEntity salesHistoryLineItem;
+        private bool restartPending;
         private InventoryControls.SalesControls.ctlProductPurchaseSalesHistory productPurchaseSalesHistoryControl;
         #endregion
 
@@ -67,11 +68,12 @@ namespace RenneLia.SalesUserControls {
             lblSize.Text = string.Empty;
             lblTax.Text = string.Empty;
             pbLoadProductHistory.Visible = true;
-            // Only one fetch runs at a time. While one is busy, no fetch is started for this call
-            // and the title reports that details cannot be loaded.
+            // Only one fetch runs at a time. While one is busy, the title reports that details cannot
+            // be loaded yet and a new fetch starts when the running one completes.
             if (!backgroundWorker.IsBusy)
                 backgroundWorker.RunWorkerAsync();
             else {
+                restartPending = true;
                 lblTitle.Text=".....not able to load details....";
                 backgroundWorker.CancelAsync();
             }
@@ -81,6 +83,11 @@ namespace RenneLia.SalesUserControls {
         /// Runs on the thread that created the worker, so the labels can be set here directly.
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (restartPending) {
+                restartPending = false;
+                backgroundWorker.RunWorkerAsync();
+                return;
+            }
             pbLoadProductHistory.Visible = false;
             // A null result, an exception raised in DoWork (surfaced as e.Error) or a cancelled
             // run all end in "History Does Not Exist".
