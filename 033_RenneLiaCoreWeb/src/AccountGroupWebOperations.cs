@@ -17,12 +17,12 @@ namespace RenneLia.Core.Web
         
         /// <summary>
         /// A null date returns every group of the business; otherwise only groups with UpdatedOn
-        /// strictly after that date.
+        /// or CreatedOn strictly after that date.
         /// </summary>
         public List<AccountGroupEntity> GetUpdatedAccountGroups(DateTime? updateAfterDate)
         {
             if (updateAfterDate.HasValue)
-                return TypeAdapter.Adapt<List<AccountGroup>, List<AccountGroupEntity>>(DataEntity.AccountGroups.Where(w => w.BusinessId == BusinessId && w.UpdatedOn > updateAfterDate).ToList());
+                return TypeAdapter.Adapt<List<AccountGroup>, List<AccountGroupEntity>>(DataEntity.AccountGroups.Where(w => w.BusinessId == BusinessId && (w.UpdatedOn > updateAfterDate || w.CreatedOn > updateAfterDate)).ToList());
             else
                 return TypeAdapter.Adapt<List<AccountGroup>, List<AccountGroupEntity>>(DataEntity.AccountGroups.Where(w => w.BusinessId == BusinessId).ToList());
         }

@@ -21,12 +21,12 @@ namespace RenneLia.Core.Web
 
         /// <summary>
         /// A null date returns every account of the business; otherwise only those with UpdatedOn
-        /// strictly after it, so a row updated exactly at that instant is not returned.
+        /// or CreatedOn strictly after it, so a row updated exactly at that instant is not returned.
         /// </summary>
         public List<AccountEntity> GetUpdatedAccounts(DateTime? updateAfterDate)
         {
             if (updateAfterDate.HasValue)
-                return TypeAdapter.Adapt<List<Account>, List<AccountEntity>>(DataEntity.Accounts.Where(w => w.BusinessId == BusinessId && w.UpdatedOn > updateAfterDate).ToList());
+                return TypeAdapter.Adapt<List<Account>, List<AccountEntity>>(DataEntity.Accounts.Where(w => w.BusinessId == BusinessId && (w.UpdatedOn > updateAfterDate || w.CreatedOn > updateAfterDate)).ToList());
             else
                 return TypeAdapter.Adapt<List<Account>, List<AccountEntity>>(DataEntity.Accounts.Where(w => w.BusinessId == BusinessId).ToList());
         }

@@ -19,8 +19,8 @@ namespace RenneLia.Core.Web
 
 
         /// <summary>
-        /// A null date returns every group of the business; otherwise only groups updated strictly
-        /// after the date are returned.
+        /// A null date returns every group of the business; otherwise only groups created or
+        /// updated strictly after the date are returned.
         /// </summary>
         public List<AccountGroupEntity> GetUpdatedAccountGroups(DateTime? updateAfterDate)
         {
@@ -28,9 +28,8 @@ namespace RenneLia.Core.Web
             {
                 if (updateAfterDate != null)
                 {
-                   // Rows with a null UpdatedOn never match this filter, so groups that were
-                   // created but never updated are not sent.
-                   return DataEntity.AccountGroups.Where(w => w.BusinessId == BusinessId && w.UpdatedOn > updateAfterDate).ToList().Adapt<List<DAL.AccMasterData.AccMasterEntities.AccountGroup>, List<AccountGroupEntity>>();
+                   // Rows with a null UpdatedOn are matched on CreatedOn.
+                   return DataEntity.AccountGroups.Where(w => w.BusinessId == BusinessId && (w.UpdatedOn > updateAfterDate || w.CreatedOn > updateAfterDate)).ToList().Adapt<List<DAL.AccMasterData.AccMasterEntities.AccountGroup>, List<AccountGroupEntity>>();
                 }
                 else
                 {

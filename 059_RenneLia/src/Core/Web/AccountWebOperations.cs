@@ -14,7 +14,7 @@ namespace RenneLia.Core.Web
 
         #region "Public Methods"
         /// <summary>
-        /// A null date returns every account of the business; otherwise only accounts updated
+        /// A null date returns every account of the business; otherwise only accounts created or updated
         /// strictly after the date are returned.
         /// </summary>
         public List<AccountEntity> GetUpdatedAccounts(DateTime? updateAfterDate)
@@ -23,8 +23,8 @@ namespace RenneLia.Core.Web
             {
                 if (updateAfterDate != null)
                 {
-                    // Rows with a null UpdatedOn fail the comparison and are left out.
-                    return DataEntity.Accounts.Where(w => w.BusinessId == BusinessId && w.UpdatedOn > updateAfterDate).ToList().Adapt<List<DAL.AccMasterData.AccMasterEntities.Account>, List<AccountEntity>>();
+                    // Rows with a null UpdatedOn are matched on CreatedOn.
+                    return DataEntity.Accounts.Where(w => w.BusinessId == BusinessId && (w.UpdatedOn > updateAfterDate || w.CreatedOn > updateAfterDate)).ToList().Adapt<List<DAL.AccMasterData.AccMasterEntities.Account>, List<AccountEntity>>();
                 }
                 else
                 {
@@ -50,7 +50,7 @@ namespace RenneLia.Core.Web
                     // a cut-off of 10 March 09:00 becomes 9 March 09:00, so some entries may be
                     // sent twice.
                     updateAfterDate = updateAfterDate.Value.AddDays(-1);
-                    // Unlike the account query, this filter also matches on CreatedOn, and it is
+                    // Like the account query, this filter also matches on CreatedOn, and it is
                     // limited to the current year.
                     return DataEntity.AccountLedgers.Where(w => w.BusinessId == BusinessId && w.YearId==YearId && 
                         (w.UpdatedOn >= updateAfterDate || w.CreatedOn>=updateAfterDate)).Select(s => new AccountLedgerSyncEntity()
