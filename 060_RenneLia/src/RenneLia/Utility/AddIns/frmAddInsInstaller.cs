@@ -37,7 +37,7 @@ namespace RenneLia.Utility.AddIns
             {
                 Directory.CreateDirectory(this.localFile);
             }
-            this.localFile = Path.Combine(this.localFile, this.listViewItemSelectedItem.SubItems["FileName"].Text);
+            this.localFile = Path.Combine(this.localFile, Path.GetFileName(this.listViewItemSelectedItem.SubItems["FileName"].Text));
             this.downloadedFileName = Convert.ToString(this.listViewItemSelectedItem.SubItems["FileName"].Text);
             var loctionExecutable = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             this.extractFolder = Path.Combine(loctionExecutable, "Plugins", Path.GetFileNameWithoutExtension(this.localFile));
@@ -58,6 +58,8 @@ namespace RenneLia.Utility.AddIns
                     &&
                     MessageBox.Show("A downloaded version of Add-Ins already exist. Do you want to download a fresh copy?", "Overwrite Add-Ins", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                 {
+                    this.pnlProgress.Visible = false;
+                    btnDownloadAndInstall.Enabled = true;
                     this.CompleteActionAfterDownload();
                 }
                 else if (this.listViewItemSelectedItem.Tag != null)
@@ -69,6 +71,11 @@ namespace RenneLia.Utility.AddIns
                         webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(WebClient_DownloadProgressChanged);
                         webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(WebClient_DownloadFileCompleted);
                     }
+                }
+                else
+                {
+                    this.pnlProgress.Visible = false;
+                    btnDownloadAndInstall.Enabled = true;
                 }
             }
         }
