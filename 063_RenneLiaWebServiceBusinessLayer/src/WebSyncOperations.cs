@@ -280,11 +280,10 @@ namespace RenneLia.Web.ServiceBusinessLayer
 
                                 serializer.WriteObject(_Stream, webEntities);
 
-                                // UploadDataAsync returns before the send completes, so batches
-                                // can overlap, their order is not guaranteed and failures are not
-                                // seen here; the using block disposes the client right after the
-                                // call.
-                                client.UploadDataAsync(new Uri(string.Format("{0}{1}", serviceUrl, MethodConstants.CreateUpdateAccount)),
+                                // UploadData blocks until the send completes, so batches go in
+                                // order and an HTTP error is raised to the caller as a
+                                // WebException.
+                                client.UploadData(new Uri(string.Format("{0}{1}", serviceUrl, MethodConstants.CreateUpdateAccount)),
                                     GistWebClient.Method.POST.ToString(),
                                      _Stream.ToArray());
                             }
@@ -323,7 +322,7 @@ namespace RenneLia.Web.ServiceBusinessLayer
                     AccountId = s.Key.AccountId,
                     BusinessId = s.Key.BusinessId,
                     YearId = s.Key.YearId,
-                    Dated = DateTime.Now,
+                    Dated = s.Key.Dated,
                     DebitAmount = s.Sum(m => m.DebitAmount),
                     CreditAmount=s.Sum(m=>m.CreditAmount)
                 }).ToList();
@@ -349,9 +348,8 @@ namespace RenneLia.Web.ServiceBusinessLayer
 
                                 serializer.WriteObject(_Stream, webEntities);
                                 
-                                // Fire-and-forget, as in SyncAccount: completion and errors are
-                                // not observed.
-                                client.UploadDataAsync(new Uri(string.Format("{0}{1}", serviceUrl, MethodConstants.CreateUpdateAccountLedgerSum)),
+                                // Blocking, as in SyncAccount: errors are raised to the caller.
+                                client.UploadData(new Uri(string.Format("{0}{1}", serviceUrl, MethodConstants.CreateUpdateAccountLedgerSum)),
                                     GistWebClient.Method.POST.ToString(),
                                      _Stream.ToArray());
                             }
