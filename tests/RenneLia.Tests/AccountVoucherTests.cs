@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using RenneLia.AccountControls;
 using RenneLia.AccountForms;
+using RenneLia.BAL.CommonOperations;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.SqlHelper;
 using RenneLia.BAL.UserBAL;
@@ -214,6 +215,47 @@ namespace RenneLia.Tests
             Assert.DoesNotContain(bal.GetVouchers(Enums.VoucherTypeEnum.Journal), v => v.ManualNumber == "VJ-UNEQUAL");
             decimal opening;
             Assert.All(LedgerOnReport(first, out opening), r => Assert.Equal((short)Enums.VoucherTypeEnum.OpeningAccount, r.VoucherTypeId));
+        }
+
+        [Fact]
+        public void ASavedJournalAlteredWithNewLinesPostsEachLineToTheLedger()
+        {
+            Guid first = AddSupplier("Vouchers Added Line Dr");
+            Guid second = AddSupplier("Vouchers Added Line Cr");
+            var bal = new VoucherOperationsBAL(Enums.EstimateTypeEnum.AccountVouchers, GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            var voucher = new VoucherCustomEntity
+            {
+                VoucherTypeId = (short)Enums.VoucherTypeEnum.Journal,
+                ParentVchTypeId = (short)Enums.VoucherTypeEnum.Journal,
+                Dated = Dated,
+                ManualNumber = "VJ-ADDED",
+                VoucherNumber = "VJ-ADDED",
+                TotalAmount = 500m,
+                BusinessId = GlobalVariables.BusinessId,
+                YearId = GlobalVariables.YearId,
+                UserId = GlobalVariables.UserId,
+                DateFormat = "dd-MM-yyyy",
+                AmountFormat = "0.00",
+                VoucherLineItems = new List<VoucherLineItemCustomEntity>
+                {
+                    Line(first, second, 500m, Enums.AmountTypeEnum.Debit, 1),
+                    Line(second, first, 500m, Enums.AmountTypeEnum.Credit, 2)
+                }
+            };
+            voucher.VoucherId = bal.AddUpdateVoucher(voucher);
+
+            // Saved again with two new lines that have no id yet, for the BAL to give them one.
+            voucher.VoucherLineItems.Add(Line(first, second, 100m, Enums.AmountTypeEnum.Debit, 3));
+            voucher.VoucherLineItems.Add(Line(second, first, 100m, Enums.AmountTypeEnum.Credit, 4));
+            voucher.VoucherLineItems[2].Id = voucher.VoucherLineItems[3].Id = Guid.Empty;
+            bal.AddUpdateVoucher(voucher);
+
+            // Each of the four lines is posted under its own id.
+            var lineIds = bal.GetVoucher(voucher.VoucherId).VoucherLineItems.Select(l => l.Id).OrderBy(i => i).ToList();
+            var postedIds = new AccountLedgerOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetAllAccountLedger()
+                .Where(l => l.VoucherId == voucher.VoucherId).Select(l => l.TransactionId).OrderBy(i => i).ToList();
+            Assert.Equal(4, lineIds.Distinct().Count());
+            Assert.Equal(lineIds, postedIds);
         }
 
         private static VoucherLineItemCustomEntity Line(Guid account, Guid particular, decimal amount, Enums.AmountTypeEnum side, long serial)

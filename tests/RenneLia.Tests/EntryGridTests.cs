@@ -192,6 +192,13 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void ADealOfTenPlusTwoBillsTenOfTwelve()
+        {
+            // As the purchase and return grids take the free units of a line's deal out of its quantity.
+            Assert.Equal(10m, DataTypeConversion.QuantityWithoutDeal(12m, "10+2"));
+        }
+
+        [Fact]
         public void APurchaseWhoseLineQuantityIsLeftEmptyIsRefusedOnThatCellAndSavesOnceItIsTyped()
         {
             Guid batchId, godownId;

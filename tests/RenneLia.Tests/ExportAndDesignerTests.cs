@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Oranikle.ReportDesigner;
+using RenneLia.BAL.SqlHelper;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
 using RenneLia.Forms.ReportForms.CustomReports;
@@ -116,6 +117,15 @@ namespace RenneLia.Tests
                 var shown = Ui.Field<ListBox>(reports, "lstReports");
                 Assert.Contains("TE Buyers By City", shown.Items.Cast<object>().Select(shown.GetItemText));
             });
+        }
+
+        [Fact]
+        public void TheReportBuilderRunsNoQueryThatDropsOrChangesData()
+        {
+            var schema = new SqlObjectSchemaHelperBAL();
+            Assert.Null(schema.GetQueryData("DROP TABLE ChatUser"));
+            Assert.Null(schema.GetQueryData("update Accounts set AccountName = 'TE Overwritten'"));
+            Assert.Empty(schema.GetQueryData("SELECT AccountName FROM Accounts WHERE AccountName = 'TE Overwritten'").Tables[0].Rows);
         }
 
         [Fact]

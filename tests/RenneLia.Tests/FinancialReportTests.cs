@@ -7,6 +7,7 @@ using BrightIdeasSoftware;
 using RenneLia.BAL.Inventory.SalesBAL;
 using RenneLia.BAL.Inventory.Vouchers;
 using RenneLia.BAL.Masters.AccountMastersBAL;
+using RenneLia.BAL.Reports;
 using RenneLia.BAL.SystemBAL;
 using RenneLia.BusinessLayer.FinancialManagement.Vouchers;
 using RenneLia.Common;
@@ -235,6 +236,10 @@ namespace RenneLia.Tests
             Assert.Equal(rows.Sum(r => r.Key.Debit), rows.Sum(r => r.Key.Credit));
             Assert.Equal(Amount(rows.Sum(r => r.Key.Debit)), debitTotal);
             Assert.Equal(debitTotal, creditTotal);
+            // The trial balance by account, which its Print prints, agrees as well.
+            var printed = new TrialBalanceReportBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetTrialBalanceByAccount(GlobalVariables.YearStartDate, GlobalVariables.YearEndDate);
+            Assert.Equal(printed.Sum(r => r.DebitAmount), printed.Sum(r => r.CreditAmount));
             Assert.Equal("Current Assets", rows.Single(r => r.Key.GroupName.Trim() == "Sundry Debtors").Value["ParentGroupName"]);
             Assert.Equal("Current Liabilities", rows.Single(r => r.Key.GroupName.Trim() == "Sundry Creditors").Value["ParentGroupName"]);
 

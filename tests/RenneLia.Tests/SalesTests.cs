@@ -84,5 +84,24 @@ namespace RenneLia.Tests
             Assert.Equal(1500m, Balance(customer));
             Assert.Equal(14m, StockTests.BatchStock(batchId, godownId));
         }
+
+        [Fact]
+        public void ASaleSavedAgainKeepsThePostingOfItsExpense()
+        {
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Sales Mango Jam 200g", 10, 80, out batchId, out godownId);
+            Guid customer = StockTests.AddParty("Sales Jam Customer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            Guid carrier = StockTests.AddParty("Sales Jam Carrier", Enums.AccountGroupSystemIdEnum.SundryCreditors, Enums.AccountTypeEnum.Creditor);
+            // A freight of 100 charged on the bill, kept under its id as the loaded bill keeps it.
+            SalesSaveEntity sale = StockTests.SaleOf(customer, productId, batchId, godownId, 2, 200);
+            sale.salesExpenceList.Add(new PurchaseSalesExpenceEntity { Id = Guid.NewGuid(), AccountId = carrier, Amount = 100 });
+            sale.expensesTotal = 100;
+            sale.grandTotal += 100;
+
+            sale.salesId = new SalesOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddUpdateSales(sale);
+            new SalesOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddUpdateSales(sale);
+
+            Assert.Equal(-100m, Balance(carrier));
+        }
     }
 }
