@@ -1,9 +1,0 @@
-namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
-{
-    using RenneLia.BusinessLayer;
-
-    public partial class TaxComputationReportBAL : ReportBaseClass
-    {
-    }
-
-}
