@@ -19,7 +19,7 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// Issue 25: the export to Excel on the export window, the report designer and the custom
+    /// The export to Excel on the export window, the report designer and the custom
     /// report viewer, and the lists of the report builder and the custom reports.
     /// </summary>
     [Collection("program database")]

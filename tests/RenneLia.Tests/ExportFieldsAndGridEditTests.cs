@@ -19,7 +19,7 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// Issue 34, points 4 and 5: buyers exported to Excel carry alias, phone, e-mail and opening
+    /// Buyers exported to Excel carry alias, phone, e-mail and opening
     /// balance into another company's import; values typed in the Multiple Account grid and confirmed
     /// with Return reach the database.
     /// </summary>

@@ -18,7 +18,7 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// Plain slips (issue 35): the year list deletes a year only on Yes, the order settings keep
+    /// Plain slips: the year list deletes a year only on Yes, the order settings keep
     /// their default terms, and the database this program made is taken back as its own version.
     /// </summary>
     [Collection("program database")]

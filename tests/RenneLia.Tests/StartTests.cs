@@ -13,7 +13,7 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// The program's start (issues 15, 20): what Program.Main does up to Application.Run, on the
+    /// The program's start: what Program.Main does up to Application.Run, on the
     /// configured database with its company, reaches the home screen in the tab window, which
     /// opens the login window; after the login the home screen's menu is enabled and F2 opens the
     /// main menu.

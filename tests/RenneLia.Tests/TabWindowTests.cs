@@ -7,7 +7,7 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// The tab window hosts each screen as a tab (issue 22): a screen that fills its list when the
+    /// The tab window hosts each screen as a tab: a screen that fills its list when the
     /// focus enters it shows its rows once its tab opens.
     /// </summary>
     [Collection("program database")]

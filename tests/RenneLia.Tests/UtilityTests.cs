@@ -16,7 +16,7 @@ using Xunit;
 namespace RenneLia.Tests
 {
     /// <summary>
-    /// The utility jobs (issue 14) on the program database: backup and restore, and the import of
+    /// The utility jobs on the program database: backup and restore, and the import of
     /// buyers from a workbook, through the classes their windows call.
     /// </summary>
     [Collection("program database")]
