@@ -6,14 +6,14 @@
 #   local-web-services.sh start   builds the server if missing, starts it, waits until it answers
 #   local-web-services.sh stop    stops the server this script started
 #
-# Settings (environment, with defaults): WEB_SERVICES_CONFIG=006_RenneLia/App.config (the addresses),
-# AI_CONFIG=005_RenneLiaAI/App.config (AIHost and AIUserId of the recommendations, on port 80: needs root),
+# Settings (environment, with defaults): WEB_SERVICES_CONFIG=RenneLia/App.config (the addresses),
+# AI_CONFIG=RenneLia.AI/App.config (AIHost and AIUserId of the recommendations, on port 80: needs root),
 # WEB_SERVICES_STATE=${TMPDIR:-/tmp}/local-web-services (pid file, log, and the posts in data/),
 # MAIL_SERVER_PORT=2525 (the alert e-mails' SMTP receiver on 127.0.0.1; its mails in data/mail/).
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
-CONFIG="${WEB_SERVICES_CONFIG:-$HERE/../../006_RenneLia/App.config}"
-export AI_CONFIG="${AI_CONFIG:-$HERE/../../005_RenneLiaAI/App.config}"
+CONFIG="${WEB_SERVICES_CONFIG:-$HERE/../../RenneLia/App.config}"
+export AI_CONFIG="${AI_CONFIG:-$HERE/../../RenneLia.AI/App.config}"
 STATE="${WEB_SERVICES_STATE:-${TMPDIR:-/tmp}/local-web-services}"
 EXE="$HERE/bin/Debug/net48/LocalWebServices.exe"
 
