@@ -190,25 +190,9 @@ namespace RenneLia.Tests
 
             // And the BAL refuses it when handed one.
             var bal = new VoucherOperationsBAL(Enums.EstimateTypeEnum.AccountVouchers, GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
-            var voucher = new VoucherCustomEntity
-            {
-                VoucherTypeId = (short)Enums.VoucherTypeEnum.Journal,
-                ParentVchTypeId = (short)Enums.VoucherTypeEnum.Journal,
-                Dated = Dated,
-                ManualNumber = "VJ-UNEQUAL",
-                VoucherNumber = "VJ-UNEQUAL",
-                TotalAmount = 500m,
-                BusinessId = GlobalVariables.BusinessId,
-                YearId = GlobalVariables.YearId,
-                UserId = GlobalVariables.UserId,
-                DateFormat = "dd-MM-yyyy",
-                AmountFormat = "0.00",
-                VoucherLineItems = new List<VoucherLineItemCustomEntity>
-                {
-                    Line(first, second, 500m, Enums.AmountTypeEnum.Debit, 1),
-                    Line(second, first, 400m, Enums.AmountTypeEnum.Credit, 2)
-                }
-            };
+            var voucher = Journal("VJ-UNEQUAL",
+                Line(first, second, 500m, Enums.AmountTypeEnum.Debit, 1),
+                Line(second, first, 400m, Enums.AmountTypeEnum.Credit, 2));
             Exception refused = Assert.ThrowsAny<Exception>(() => bal.AddUpdateVoucher(voucher));
             Assert.Contains("not matching", refused.Message);
 
@@ -223,25 +207,9 @@ namespace RenneLia.Tests
             Guid first = AddSupplier("Vouchers Added Line Dr");
             Guid second = AddSupplier("Vouchers Added Line Cr");
             var bal = new VoucherOperationsBAL(Enums.EstimateTypeEnum.AccountVouchers, GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
-            var voucher = new VoucherCustomEntity
-            {
-                VoucherTypeId = (short)Enums.VoucherTypeEnum.Journal,
-                ParentVchTypeId = (short)Enums.VoucherTypeEnum.Journal,
-                Dated = Dated,
-                ManualNumber = "VJ-ADDED",
-                VoucherNumber = "VJ-ADDED",
-                TotalAmount = 500m,
-                BusinessId = GlobalVariables.BusinessId,
-                YearId = GlobalVariables.YearId,
-                UserId = GlobalVariables.UserId,
-                DateFormat = "dd-MM-yyyy",
-                AmountFormat = "0.00",
-                VoucherLineItems = new List<VoucherLineItemCustomEntity>
-                {
-                    Line(first, second, 500m, Enums.AmountTypeEnum.Debit, 1),
-                    Line(second, first, 500m, Enums.AmountTypeEnum.Credit, 2)
-                }
-            };
+            var voucher = Journal("VJ-ADDED",
+                Line(first, second, 500m, Enums.AmountTypeEnum.Debit, 1),
+                Line(second, first, 500m, Enums.AmountTypeEnum.Credit, 2));
             voucher.VoucherId = bal.AddUpdateVoucher(voucher);
 
             // Saved again with two new lines that have no id yet, for the BAL to give them one.
@@ -256,6 +224,28 @@ namespace RenneLia.Tests
                 .Where(l => l.VoucherId == voucher.VoucherId).Select(l => l.TransactionId).OrderBy(i => i).ToList();
             Assert.Equal(4, lineIds.Distinct().Count());
             Assert.Equal(lineIds, postedIds);
+        }
+
+        /// <summary>
+        /// A journal of 500 with the given number and lines, as the BAL takes it.
+        /// </summary>
+        private static VoucherCustomEntity Journal(string number, params VoucherLineItemCustomEntity[] lines)
+        {
+            return new VoucherCustomEntity
+            {
+                VoucherTypeId = (short)Enums.VoucherTypeEnum.Journal,
+                ParentVchTypeId = (short)Enums.VoucherTypeEnum.Journal,
+                Dated = Dated,
+                ManualNumber = number,
+                VoucherNumber = number,
+                TotalAmount = 500m,
+                BusinessId = GlobalVariables.BusinessId,
+                YearId = GlobalVariables.YearId,
+                UserId = GlobalVariables.UserId,
+                DateFormat = "dd-MM-yyyy",
+                AmountFormat = "0.00",
+                VoucherLineItems = lines.ToList()
+            };
         }
 
         private static VoucherLineItemCustomEntity Line(Guid account, Guid particular, decimal amount, Enums.AmountTypeEnum side, long serial)
