@@ -382,37 +382,25 @@ namespace RenneLia.RestaurantControls
         /// </summary>
         public void CalculateNetAmount()
         {
-            // With no items the three totals and their labels are reset to zero.
-            if (this.listViewProducts.Items.Count > 0)
+            // With no items the three totals and their labels show zero.
+            this.orderValue = 0;
+            this.taxTotal = 0;
+            this.netAmountTotal = 0;
+            foreach (ListViewItem item in this.listViewProducts.Items)
             {
-                this.orderValue = 0;
-                this.taxTotal = 0;
-                this.netAmountTotal = 0;
-                foreach (ListViewItem item in this.listViewProducts.Items)
-                {
-                    // Cell 3 is "Basic Amt." and cell 5 is "Net Amount". Cell 0 is the product
-                    // text, so these indices follow the column order set in BindListView. The
-                    // displayed text is parsed back, so the totals use the values as rounded by
-                    // AmountFormat.
-                    this.orderValue = this.orderValue + decimal.Parse(item.SubItems[3].Text);
-                    this.netAmountTotal = this.netAmountTotal + decimal.Parse(item.SubItems[5].Text);
-                    // Tax per line is taken as net minus basic rather than read from a cell. For
-                    // example, a basic of 100 and a net of 105 add 5 to the tax total.
-                    this.taxTotal = this.taxTotal + (decimal.Parse(item.SubItems[5].Text) - decimal.Parse(item.SubItems[3].Text));
-                }
-                this.lblOrderValue.Text = string.Format("Order Value: {0}", orderValue.ToString(SettingVariables.Business.AmountFormat));
-                this.lblTaxTotal.Text = string.Format("Tax Total: {0}", this.taxTotal.ToString(SettingVariables.Business.AmountFormat));
-                this.lblOrderTotal.Text = string.Format("Order Net Value: {0}", this.netAmountTotal.ToString(SettingVariables.Business.AmountFormat));
+                // Cell 3 is "Basic Amt." and cell 5 is "Net Amount". Cell 0 is the product
+                // text, so these indices follow the column order set in BindListView. The
+                // displayed text is parsed back, so the totals use the values as rounded by
+                // AmountFormat.
+                this.orderValue = this.orderValue + decimal.Parse(item.SubItems[3].Text);
+                this.netAmountTotal = this.netAmountTotal + decimal.Parse(item.SubItems[5].Text);
+                // Tax per line is taken as net minus basic rather than read from a cell. For
+                // example, a basic of 100 and a net of 105 add 5 to the tax total.
+                this.taxTotal = this.taxTotal + (decimal.Parse(item.SubItems[5].Text) - decimal.Parse(item.SubItems[3].Text));
             }
-            else
-            {
-                this.orderValue = 0;
-                this.taxTotal = 0;
-                this.netAmountTotal = 0;
-                this.lblOrderValue.Text = string.Format("Order Value: {0}", orderValue.ToString(SettingVariables.Business.AmountFormat));
-                this.lblTaxTotal.Text = string.Format("Tax Total: {0}", this.taxTotal.ToString(SettingVariables.Business.AmountFormat));
-                this.lblOrderTotal.Text = string.Format("Order Net Value: {0}", this.netAmountTotal.ToString(SettingVariables.Business.AmountFormat));
-            }
+            this.lblOrderValue.Text = string.Format("Order Value: {0}", orderValue.ToString(SettingVariables.Business.AmountFormat));
+            this.lblTaxTotal.Text = string.Format("Tax Total: {0}", this.taxTotal.ToString(SettingVariables.Business.AmountFormat));
+            this.lblOrderTotal.Text = string.Format("Order Net Value: {0}", this.netAmountTotal.ToString(SettingVariables.Business.AmountFormat));
         }
 
         /// <summary>

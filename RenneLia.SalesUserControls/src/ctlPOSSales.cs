@@ -200,7 +200,7 @@ namespace RenneLia.SalesUserControls
             }
             else
             {
-                txtBillDiscount.Text = string.Empty;
+                txtBillDiscount.Text = decimal.Zero.ToString(Common.Settings.SettingVariables.Business.AmountFormat);
                 return false;
             }
         }
@@ -216,7 +216,7 @@ namespace RenneLia.SalesUserControls
             }
             else
             {
-                txtTenderAmount.Text = string.Empty;
+                txtTenderAmount.Text = decimal.Zero.ToString(Common.Settings.SettingVariables.Business.AmountFormat);
                 return false;
             }
         }
@@ -545,16 +545,9 @@ namespace RenneLia.SalesUserControls
             itemDiscountTotal = 0;
 
             // These calls run first because decimal.Parse is used on both boxes further down. Each
-            // validator rewrites an empty or unparseable box to a formatted zero. A negative value
-            // clears the box instead, so it is then set to a formatted zero here.
-            if (ValidateBillDiscount() == false)
-            {
-                txtBillDiscount.Text = decimal.Zero.ToString(Common.Settings.SettingVariables.Business.AmountFormat);
-            }
-            if (ValidateTenderAmount() == false)
-            {
-                txtTenderAmount.Text = decimal.Zero.ToString(Common.Settings.SettingVariables.Business.AmountFormat);
-            }
+            // validator rewrites an empty, unparseable or negative box to a formatted zero.
+            ValidateBillDiscount();
+            ValidateTenderAmount();
 
             foreach (var listViewItem in gistListViewSelectedProducts.Items)
             {

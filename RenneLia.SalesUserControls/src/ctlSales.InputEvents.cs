@@ -130,10 +130,8 @@ namespace RenneLia.SalesUserControls {
                             grossFloatControl.Text = totalRate.ToString("0.000");
                             grossFloatControl.ActualValue = totalRate;
 
-                            // adInfo is taken from the row when the quantity branch above did not
-                            // set it.
-                            if (adInfo == null)
-                                adInfo = grid.Rows[e.RowIndex].AdditionalInfo as SelectedBatchAddionalInfo;
+                            // adInfo is taken from the row, as only the quantity branch above sets it.
+                            adInfo = grid.Rows[e.RowIndex].AdditionalInfo as SelectedBatchAddionalInfo;
                             if (adInfo != null)
                                 adInfo.Discount2Percent = DiscountPer;
                         }

@@ -147,7 +147,6 @@ namespace InventoryControls.Purchase
                                 {
                                     row = grid.Rows[grid.Rows.Count - 1];
                                 }
-                                int rowIndex = grid.Rows.Count - 1;
 
                                 if (RenneLia.Common.Settings.SettingVariables.Product.IsBatchAllowed)
                                 {
@@ -258,9 +257,9 @@ namespace InventoryControls.Purchase
                                 info.BatchId = batchId;
                                 info.GodownId = (Guid)purGodownId;
                                 row.AdditionalInfo = info;
-                                // rowIndex is the grid index of the row filled for this product,
-                                // so earlier lines in the grid are not recalculated instead.
-                                CalculateLineItemTotal(rowIndex);
+                                // The row filled for this product is recalculated by its own grid
+                                // index, so earlier lines in the grid are not recalculated instead.
+                                CalculateLineItemTotal(row.RowIndex);
                                 currProduct++;
                             }
                         }

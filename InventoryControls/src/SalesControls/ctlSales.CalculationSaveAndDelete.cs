@@ -127,10 +127,10 @@ namespace InventoryControls.SalesControls
 
                 if (!string.IsNullOrEmpty(dealObject.Text) && dealObject.DealPart1 != 0 && dealObject.DealPart2 != 0)
                 {
-                    // A deal of P1+P2 removes quantity/(P1+P2) from the charged quantity. Example:
-                    // quantity 12 with a 5+1 deal charges 12 - 12/6 = 10. Both parts must be
-                    // non-zero, which also keeps the divisor away from zero.
-                    decimal dealQuantity = quantity / (dealObject.DealPart1 + dealObject.DealPart2);
+                    // A deal of P1+P2 removes quantity*P2/(P1+P2) from the charged quantity.
+                    // Example: quantity 12 with a 10+2 deal charges 12 - 12/12*2 = 10. Both parts
+                    // must be non-zero, which also keeps the divisor away from zero.
+                    decimal dealQuantity = quantity / (dealObject.DealPart1 + dealObject.DealPart2) * dealObject.DealPart2;
                     quantity = quantity - dealQuantity;
                 }
             }

@@ -24,17 +24,6 @@ namespace RenneLia.AI.DAL
             DatabaseConnection = CommonReg.GetConnectionFromRegistry();
         }
 
-        ~SqlHelperDAL()
-        {
-            Dispose(false);
-        }
-
-        private void Dispose(bool disposing)
-        {
-            if (disposing)
-                DisposeConnection();
-        }
-
         internal IDbConnection GetConnection()
         {
             return this.connection;
@@ -144,8 +133,7 @@ namespace RenneLia.AI.DAL
 
         public void Dispose()
         {
-            this.Dispose(true);
-            GC.SuppressFinalize(this);
+            this.DisposeConnection();
         }
     }
 }

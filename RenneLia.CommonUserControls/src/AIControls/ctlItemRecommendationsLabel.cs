@@ -19,8 +19,6 @@ namespace RenneLia.CommonUserControls.AIControls
     {
         private Form parentForm;
         private BackgroundWorker backgroundWorker;
-        private Guid accountId;
-        private string hostName;
         private string userId;
         private string password;
         private DateTime uploadDate;
@@ -87,7 +85,6 @@ namespace RenneLia.CommonUserControls.AIControls
 
         public void LoadRecommendations(Guid accountId)
         {
-            this.accountId = accountId;
             settingFound = false;
             var systemSettings = new SystemSettings();
             var folderPath = Path.Combine(systemSettings.MLSettingPath);
@@ -110,7 +107,7 @@ namespace RenneLia.CommonUserControls.AIControls
                         if (configurationSettings != null && configurationSettings.Tables != null && configurationSettings.Tables.Count > 0 && configurationSettings.Tables[0].Rows.Count > 0)
                         {
                             var row = configurationSettings.Tables[0].Rows[0];
-                            hostName = string.Format("http://{0}/recommendations/", Convert.ToString(row["AIHost"]));
+                            var hostName = string.Format("http://{0}/recommendations/", Convert.ToString(row["AIHost"]));
                             userId = Convert.ToString(row["AIUserId"]);
                             password = Convert.ToString(row["AIUserPassword"]);
                             // Throws if UploadDate is missing or not a parsable date.
@@ -124,7 +121,7 @@ namespace RenneLia.CommonUserControls.AIControls
                                 // that run finishes with the earlier account id and host read
                                 // before it.
                                 if (!backgroundWorker.IsBusy)
-                                    backgroundWorker.RunWorkerAsync(Tuple.Create(this.accountId, hostName));
+                                    backgroundWorker.RunWorkerAsync(Tuple.Create(accountId, hostName));
                             }
                         }
                     }

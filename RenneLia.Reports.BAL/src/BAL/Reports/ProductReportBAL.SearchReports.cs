@@ -141,7 +141,7 @@ namespace RenneLia.BAL.Reports
                                 ProductName = prd.Key.ProductName,
                                 AccountName = item.Key.AccountName,
                                 ProductId = prd.Key.ProductId,
-                                Quantity = report.Where(w => w.AccountName == item.Key.AccountName && w.AccountId == item.Key.AccountId && w.ProductId == prd.Key.ProductId).Sum(m => m.Quantity)
+                                Quantity = item.Where(w => w.ProductId == prd.Key.ProductId).Sum(m => m.Quantity)
                             });
                         }
                     }

@@ -289,7 +289,6 @@ namespace ReportBuilder.Repository
                 bool printgrandtotal = false;
                 string _fieldName = string.Empty;
                 int _calcY = 0;
-                object _tempGroupValue = null;
                 int _pageFirstRow = currentRowIndex;
                 // PrintPage runs once per page, so the loop resumes at currentRowIndex. That field
                 // is left pointing at the first row not yet printed when the previous page broke
@@ -305,19 +304,13 @@ namespace ReportBuilder.Repository
                         value = Convert.ToString(_dataTable.Rows[r][_item.FieldName]);
                         if (fieldGroup.ContainsKey(_item.FieldName))
                         {
-                            // The group value is seeded from the very first row only. Each GroupBy
-                            // field keeps its own last value in fieldGroup, which carries over from
-                            // one page to the next.
-                            if (currentRowIndex == 0 && _tempGroupValue == null)
-                            {
-                                fieldGroup[_item.FieldName] = value;
-                            }
+                            // Each GroupBy field keeps its own last value in fieldGroup, which
+                            // carries over from one page to the next.
                             // A change of value in a GroupBy column ends the previous group. It
                             // sets printgrandtotal so the group's aggregates are drawn before this
                             // row, and it restarts that field's group total.
                             if (Convert.ToString(fieldGroup[_item.FieldName]) != value && currentRowIndex != 0)
                             {
-                                _tempGroupValue = value;
                                 printgrandtotal = true;
                                 _fieldName = _item.FieldName;
                                 fieldGroupTotal[_item.FieldName] = 0;
@@ -494,27 +487,25 @@ namespace ReportBuilder.Repository
                         {
                             // On the last row of the table the closing aggregate is printed one
                             // line below that row, also when a group break was drawn above it.
-                            if (currentRowIndex == _dataTable.Rows.Count - 1 && _item.ShowTotal && _item.AggregationTypeEnum != GrounByTypeEnum.None)
+                            if (_item.ShowTotal && _item.AggregationTypeEnum != GrounByTypeEnum.None)
                             {
-                                int _groupY = _calcY;
-                                _calcY = currentY + reportFontHeight;
+                                int _totalY = currentY + reportFontHeight;
                                 RectangleF _tempRectangle1 = rectangle;
                                 float _tempx = _tempRectangle1.X - _item.Width / 2;
-                                g.DrawLine(linePen, _tempx, _calcY, _tempx + _item.Width, _calcY);
+                                g.DrawLine(linePen, _tempx, _totalY, _tempx + _item.Width, _totalY);
                                 rectangle = new RectangleF();
                                 rectangle.X = _tempx;
-                                rectangle.Y = _calcY;
+                                rectangle.Y = _totalY;
                                 rectangle.Height = reportFontHeight;
                                 rectangle.Width = _item.Width;
                                 RectangleF _tempRectangle2 = rectangle;
                                 decimal decimalvalue = 0;
                                 decimal.TryParse(Convert.ToString(ShowfieldTotal[_item.FieldName]), out decimalvalue);
                                 g.DrawString(_item.AggregationTypeEnum.ToString() + ": " + decimalvalue.ToString("0.00"), reportBoldFont, blackBrush, _tempRectangle2);
-                                g.DrawLine(linePen, _tempx, _calcY + reportBoldFontHeight, _tempx + _item.Width, _calcY + reportBoldFontHeight);
+                                g.DrawLine(linePen, _tempx, _totalY + reportBoldFontHeight, _tempx + _item.Width, _totalY + reportBoldFontHeight);
                                 // This reset mirrors the group-break path, so the shown total
                                 // always starts from zero after it has been printed.
                                 ShowfieldTotal[_item.FieldName] = 0;
-                                _calcY = _groupY;
                             }
                         }
                     }

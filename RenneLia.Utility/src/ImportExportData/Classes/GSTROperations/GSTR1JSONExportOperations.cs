@@ -285,8 +285,8 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         SplyTy = atState.Key.IsInterstate ? "INTER" : "INTRA"
                     };
 
-                    // This row set is selected by state name and interstate flag.
-                    List<GSTR1_Advance_Entity> itms = sourceGSTR1Entity.Advance_Entity.Where(w => w.StateName == atState.Key.StateName && w.IsInterstate == atState.Key.IsInterstate).ToList();
+                    // The group's own rows: those of this state and interstate flag.
+                    List<GSTR1_Advance_Entity> itms = atState.ToList();
                     if (itms != null)
                     {
                         at.Itms = new List<ItmDetElement>();
@@ -334,7 +334,7 @@ namespace RenneLia.Utility.ImportExportData.Classes.GSTROperations
                         SplyTy = atState.Key.IsInterstate ? "INTER" : "INTRA"
                     };
 
-                    List<GSTR1_Advance_Adjusted_Entity> itms = sourceGSTR1Entity.Advance_Adjusted_Entity.Where(w => w.StateName == atState.Key.StateName && w.IsInterstate == atState.Key.IsInterstate).ToList();
+                    List<GSTR1_Advance_Adjusted_Entity> itms = atState.ToList();
                     if (itms != null)
                     {
                         at.Itms = new List<ItmDetElement>();
