@@ -161,6 +161,36 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void AYearSelectedFromTheListOfAnotherCompanyMakesThatCompanyTheWorkingOne()
+        {
+            Guid businessId = AddCompany("Hyear Other Traders", new DateTime(2026, 4, 1));
+            try
+            {
+                // As the login window opens the list, for the company picked there while the
+                // fixture's company is still the working one.
+                Ui.Run(() =>
+                {
+                    var list = new frmListFinancialYear();
+                    list.Show();
+                    list.BindList(businessId, "Hyear Other Traders");
+                    var years = Ui.Field<ctlGistTextBox>(list, "txtFinancialYear");
+                    var row = years.ListDataRows.Single();
+                    years.Text = row.Values["Year"];
+                    years.SelectedId = row.Values["YearId"];
+                    Ui.Field<Button>(list, "btnSelect").PerformClick();
+                    Assert.True(list.IsDisposed);
+                });
+                Assert.Equal(businessId, new CompanySqlHelperBAL().GetSelectedCompanies().Item1);
+                Assert.Equal(businessId, GlobalVariables.BusinessId);
+                Assert.StartsWith("Hyear Other Traders", GlobalVariables.BusinessName);
+            }
+            finally
+            {
+                database.LogIn(Dated);
+            }
+        }
+
+        [Fact]
         public void TheChangedPasswordLogsInAndTheOldOneIsRefused()
         {
             Guid businessId = AddCompany("Hyear Password Traders", new DateTime(2026, 4, 1));

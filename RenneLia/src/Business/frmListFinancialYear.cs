@@ -113,12 +113,13 @@ namespace RenneLia.Business
             {
                 // The selected company and year are stored through the SQL helper before the
                 // global variables are reset. The new year's id, start, end and closed flag come
-                // from the fetched entity. Business id, country and name are passed back from the
-                // current settings unchanged.
+                // from the fetched entity. Business id, country and name are those of the business
+                // the list is bound to, as now stored as the selected one.
                 new CompanySqlHelperBAL().SetSelectedCompany(selectedBusinessId, Guid.Parse(Id.Id.ToString()));
-                ResetGlobalVariableForBusinessAndYear(SettingVariables.Business.BusinessId,
-                                                        SettingVariables.Business.CountryId
-                                                        ,SettingVariables.Business.BusinessDetail.BusinessName
+                var selectedBusiness = new CompanySqlHelperBAL().GetSelectedCompanies();
+                ResetGlobalVariableForBusinessAndYear(selectedBusinessId,
+                                                        selectedBusiness.Item3
+                                                        ,selectedBusiness.Item2
                                                         ,selectedFinancialYear.YearId
                                                         ,selectedFinancialYear.YearStart
                                                         ,selectedFinancialYear.YearEnd
