@@ -136,6 +136,7 @@ namespace RenneLia.Forms.ReportForms.FinancialReports.TaxReports
             Text = "Tax Computation HSN Wise";
             Title = "Tax Computation HSN Wise";
             WindowState = FormWindowState.Maximized;
+            FormClosed += new FormClosedEventHandler(frmTaxComputationTaxPerSummary_FormClosed);
             Controls.SetChildIndex(pnlHeaderTitle, 0);
             Controls.SetChildIndex(normalPanelFooter, 0);
             Controls.SetChildIndex(normalPanelBody, 0);
