@@ -236,6 +236,28 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void TheGroupStockSummaryCountsNoStockBoughtAfterItsEndDate()
+        {
+            // A purchase dated after the working date, the report's end date, as when the user
+            // works on an earlier day than the last bill.
+            string name = "StockMis Group " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid groupId = new ProductGroupOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).Add(new ProductGroupEntity { GroupName = name });
+            Guid batchId, godownId;
+            Guid productId = StockValueAndGstrTests.AddProduct(name + " Kettle", groupId, 5, 40, 60, out batchId, out godownId);
+            Purchase(Cash, productId, batchId, godownId, 10, 40, "SMS-P-G", Dated.AddDays(3));
+
+            RenneLia.Reports.ListView.Entities.ProductGroupSummaryReportEntity group = null;
+            Ui.InTabWindow(() =>
+            {
+                var summary = OpenReport<frmProductGroupStockSummary>(WindowManager.WindowInstances.ProductStockGroupSummary);
+                group = Rows<RenneLia.Reports.ListView.Entities.ProductGroupSummaryReportEntity>(summary.ReportListViewControl).Single(r => r.GroupId == groupId);
+            });
+
+            // The opening 5 only, as the group's daily summary over the same dates ends.
+            Assert.Equal(new[] { 5m, 5m }, new[] { group.InwardStock, group.ClosingStock });
+        }
+
+        [Fact]
         public void TheProductRegisterListsTheSalesOfTheProductAndThePurchaseDetailTheProductsBought()
         {
             Guid batchId, godownId;

@@ -45,18 +45,19 @@ namespace RenneLia.Forms.ReportForms.ProductReports
             productGroupReportBAL = new ProductGroupReportBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
             ReportListViewControl.DoubleClickEventArgs +=new EventHandler<ReportListviewDoubleClickEventArgs>(ReportListViewControl_DoubleClickEventArgs);
             ReportListViewControl.FormatCellEventArgs +=new EventHandler<FormatCellEventArgs>(listControl_FormatCellEventArgs);
-            // Loads as soon as the form is built, over the financial year set just above.
+            // Loads as soon as the form is built, over the dates the financial year filter set just
+            // above gives: the year up to the working date.
             RefreshReport();
         }
 
         void listControl_FormatCellEventArgs(object sender, FormatCellEventArgs e)
         {
             ProductGroupSummaryReportEntity item = (ProductGroupSummaryReportEntity)((FormatRowEventArgs)e).Model;
-            // Closing stock here is only inward minus outward for the group; it is computed at
-            // display time and never stored on the entity.
+            // Closing stock is the group's stock on the end date, the stock before the start date
+            // included, so it is not only inward minus outward of the dates.
             if (((System.Windows.Forms.ColumnHeader)e.Column).Name == "ClosingStock")
             {
-                ((System.Windows.Forms.ListViewItem.ListViewSubItem)e.SubItem).Text = (item.InwardStock - item.OutwardStock).ToString(SettingVariables.Business.AmountFormat);
+                ((System.Windows.Forms.ListViewItem.ListViewSubItem)e.SubItem).Text = item.ClosingStock.ToString(SettingVariables.Business.AmountFormat);
                 return;
             }
             else
@@ -74,15 +75,15 @@ namespace RenneLia.Forms.ReportForms.ProductReports
                 else if (((System.Windows.Forms.ColumnHeader)e.Column).Name == "ClosingStockPurchaseValue")
                 {
                     // Stock values are worked out while the cell is drawn and written back to the
-                    // entity, so they hold only once that column has been drawn. Example: inward
-                    // 100, outward 40, purchase rate 2.5 gives 150.
-                    item.ClosingStockPurchaseValue = (item.InwardStock - item.OutwardStock) * item.PurchaseRate;
+                    // entity, so they hold only once that column has been drawn. Example: closing
+                    // stock 60, purchase rate 2.5 gives 150.
+                    item.ClosingStockPurchaseValue = item.ClosingStock * item.PurchaseRate;
                     ((System.Windows.Forms.ListViewItem.ListViewSubItem)e.SubItem).Text = item.ClosingStockPurchaseValue.ToString(SettingVariables.Business.AmountFormat);
                     return;
                 }
                 else if (((System.Windows.Forms.ColumnHeader)e.Column).Name == "ClosingStockSalesValue")
                 {
-                    item.ClosingStockSalesValue = (item.InwardStock - item.OutwardStock) * item.SalesRate;
+                    item.ClosingStockSalesValue = item.ClosingStock * item.SalesRate;
                     ((System.Windows.Forms.ListViewItem.ListViewSubItem)e.SubItem).Text = item.ClosingStockSalesValue.ToString(SettingVariables.Business.AmountFormat);
                     return;
                 }
@@ -115,8 +116,8 @@ namespace RenneLia.Forms.ReportForms.ProductReports
 
         protected override void DoLoadReportAsyncRecords(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // Takes no date arguments, so the dates chosen on this form do not filter this list.
-            lstGroupSummary = productGroupReportBAL.GetGroupStockSummary();
+            // Over this report's dates, the ones the daily drill-down is opened with.
+            lstGroupSummary = productGroupReportBAL.GetGroupStockSummary(StartDate, EndDate);
             base.DoLoadReportAsyncRecords(sender, e);
         }
 

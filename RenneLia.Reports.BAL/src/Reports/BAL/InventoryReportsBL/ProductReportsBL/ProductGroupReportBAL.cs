@@ -52,15 +52,17 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
         }
 
         /// <summary>
-        /// One row per product group with its inward, outward and closing stock for the year, the
-        /// closing stock valued as the stock summary values it; the rates are that value per unit.
+        /// One row per product group with its inward and outward stock from the start to the end
+        /// date and its closing stock on the end date (the stock before the start included), as the
+        /// group's daily summary gives them for the same dates; the closing stock is valued as the
+        /// stock summary values it, and the rates are that value per unit.
         /// </summary>
-        public List<ProductGroupSummaryReportEntity> GetGroupStockSummary()
+        public List<ProductGroupSummaryReportEntity> GetGroupStockSummary(DateTime startDate, DateTime endDate)
         {
-            var stock = new ProductReportBAL(UserId, BusinessId, YearId).GetSummarisedProductStock().ToLookup(k => k.ProductGroupId);
+            var stock = new ProductReportBAL(UserId, BusinessId, YearId).GetSummarisedProductStock(null, startDate, endDate).ToLookup(k => k.ProductGroupId);
             using (InitDataEntity())
             {
-                return GetRows(null, null).GroupBy(g => new { g.GroupId, g.GroupName })
+                return GetRows(null, endDate).GroupBy(g => new { g.GroupId, g.GroupName })
                     .Select(s =>
                     {
                         var closing = s.Sum(m => m.Inward - m.Outward);
@@ -70,14 +72,14 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
                         {
                             GroupId = s.Key.GroupId,
                             GroupName = s.Key.GroupName,
-                            InwardStock = s.Sum(m => m.Inward),
-                            OutwardStock = s.Sum(m => m.Outward),
+                            InwardStock = s.Where(w => w.Dated >= startDate).Sum(m => m.Inward),
+                            OutwardStock = s.Where(w => w.Dated >= startDate).Sum(m => m.Outward),
                             ClosingStock = closing,
                             PurchaseRate = closing != 0 ? purchaseValue / closing : 0,
                             SalesRate = closing != 0 ? salesValue / closing : 0,
                             ClosingStockPurchaseValue = purchaseValue,
                             ClosingStockSalesValue = salesValue,
-                            VoucherAmount = s.Sum(m => m.Amount)
+                            VoucherAmount = s.Where(w => w.Dated >= startDate).Sum(m => m.Amount)
                         };
                     }).OrderBy(o => o.GroupName).ToList();
             }
