@@ -212,7 +212,7 @@ namespace RenneLia.Forms.ReportForms.RegisterReports
         private void frmAccountRegister_FormClosedCompleted(object sender, WindowCloseEventArgs e)
         {
             // When the form closes, the window manager is told which window instance has closed.
-            WindowManager.WindowClosed(WindowManager.WindowInstances.Sales_Register_WOItems);
+            WindowManager.WindowClosed(WindowManager.WindowInstances.SalesReturn_RegisterWOItem);
         }
 
         #endregion PUBLIC METHODS
