@@ -368,7 +368,7 @@ namespace RenneLia.CommonUserControls
                     }
                     if (item.SubItems.ContainsKey("HiddenMfgDate") && !string.IsNullOrEmpty(item.SubItems["HiddenMfgDate"].Text))
                     {
-                        selectedSalesBatchAddionalInfo.ExpDate = DateTime.Parse(item.SubItems["HiddenMfgDate"].Text);
+                        selectedSalesBatchAddionalInfo.MfgDate = DateTime.Parse(item.SubItems["HiddenMfgDate"].Text);
                     }
                     // Without multiple godowns there is no GodownId subitem, so the business's
                     // default godown is used.

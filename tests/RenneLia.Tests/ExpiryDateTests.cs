@@ -6,6 +6,7 @@ using RenneLia.BAL.Master.InventoryMastersBAL;
 using RenneLia.BAL.Master.ProductBAL;
 using RenneLia.Common;
 using RenneLia.Common.Settings;
+using RenneLia.CommonUserControls;
 using RenneLia.CustomControls;
 using RenneLia.InventoryForms;
 using RenneLia.Master.InventoryMasterEntities;
@@ -104,6 +105,38 @@ namespace RenneLia.Tests
             });
             ProductBatchEntity batch = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).GetProductAllBatches(productId).Single(b => b.BatchNumber == "EXB-1");
             Assert.Equal(new DateTime(2026, 11, 1), batch.ExpDate);
+        }
+
+        [Fact]
+        public void ABatchPickedWithItsMfgDateShownKeepsItsExpiryDate()
+        {
+            // The business keeps batches with expiry dates and shows their manufacturing dates.
+            SettingVariables.Product.IsBatchAllowed = true;
+            SettingVariables.Product.IsExpiryDateAllowed = true;
+            SettingVariables.Product.ShowMfd = true;
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Expiry Pick Tonic", 5, 30, out batchId, out godownId);
+            var products = new ProductOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            products.AddUpdateBatch(productId, batchId, "EXP-1", new DateTime(2027, 3, 31), new DateTime(2026, 3, 1), null, null, 30, 60, 30, 60, null, null, 0, 0, string.Empty, true, true);
+            ProductEntity product = products.GetProduct(productId);
+            product.ProductOption.MaintainBatch = true;
+            product.ProductOption.ShowExpiry = true;
+            SelectedBatchAddionalInfo picked = null;
+            Ui.Run(() =>
+            {
+                var form = new BaseWindow();
+                var control = new ctlBatchSelect();
+                form.Controls.Add(control);
+                form.Show();
+                control.LoadBatch(product, 0, new SelectedBatchAddionalInfo(), false);
+                control.SelectBatchEvent += (s, e) => picked = (SelectedBatchAddionalInfo)e.AdditionalInfo;
+                Ui.Field<ListView>(control, "customListView1").Items[0].Selected = true;
+                Ui.Field<Button>(control, "btnDone").PerformClick();
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+            Assert.Equal(new DateTime(2027, 3, 31), picked.ExpDate);
+            Assert.Equal(new DateTime(2026, 3, 1), picked.MfgDate);
         }
     }
 }

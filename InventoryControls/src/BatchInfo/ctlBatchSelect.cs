@@ -424,7 +424,7 @@ namespace InventoryControls.BatchInfo
                         }
                         if (lvi.SubItems.ContainsKey("HiddenMfgDate") && !string.IsNullOrEmpty(lvi.SubItems["HiddenMfgDate"].Text))
                         {
-                            batchAdditionalInfo.ExpDate = DateTime.Parse(lvi.SubItems["HiddenMfgDate"].Text);
+                            batchAdditionalInfo.MfgDate = DateTime.Parse(lvi.SubItems["HiddenMfgDate"].Text);
                         }
                         if (lvi.SubItems.ContainsKey("GodownId") && !string.IsNullOrEmpty(lvi.SubItems["GodownId"].Text))
                         {
