@@ -738,6 +738,12 @@ namespace InventoryControls.MasterControls
                     }
                 }
 
+                // Nothing is filled while no product is chosen in the cell.
+                if (ctlRawProductName.SelectedId == null || string.IsNullOrEmpty(Convert.ToString(ctlRawProductName.SelectedId)))
+                {
+                    return;
+                }
+
                 // GetProduct
                 ProductEntity product = this.productOperationsBAL.GetProduct(Guid.Parse(ctlRawProductName.SelectedId.ToString()));
 
@@ -1047,6 +1053,12 @@ namespace InventoryControls.MasterControls
                             return;
                         }
                     }
+                }
+
+                // Nothing is filled while no product is chosen in the cell.
+                if (ctlByProductName.SelectedId == null || string.IsNullOrEmpty(Convert.ToString(ctlByProductName.SelectedId)))
+                {
+                    return;
                 }
 
                 // GetProduct
