@@ -43,9 +43,9 @@ namespace RenneLia.CommonUserControls
         void gistGrid_AfterSelect(object sender, ListAfterSelectEventArgs e)
         {
             // Picking the end-of-list entry leaves the panel and moves to the NextControl set when
-            // the panel was entered.
+            // the panel was entered, if one was set.
             if (String.Compare(e.Text, GistListViewWithActionBar.EndOfListItem,
-                StringComparison.InvariantCultureIgnoreCase) == 0)
+                StringComparison.InvariantCultureIgnoreCase) == 0 && _gistGrid.NextControl != null)
             {
                 _gistGrid.NextControl.Focus();
             }
@@ -242,9 +242,13 @@ namespace RenneLia.CommonUserControls
         {
             _gistGrid.Focus();
             // The panel hands focus back to the parent grid's next row, in the column given to the
-            // constructor. That row must exist when the panel is entered.
-            var firstGridCell = _parentGrid.Rows[_parentGridRowIndex + 1].Cells[_focusColumnName];
-            _gistGrid.NextControl = firstGridCell.CellObject as ctlGistTextBox;
+            // constructor. That row must exist when the panel is entered. A panel made without a
+            // parent grid has no such row to hand focus to.
+            if (_parentGrid != null)
+            {
+                var firstGridCell = _parentGrid.Rows[_parentGridRowIndex + 1].Cells[_focusColumnName];
+                _gistGrid.NextControl = firstGridCell.CellObject as ctlGistTextBox;
+            }
         }
 
         private void BindList()
