@@ -249,6 +249,25 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void AReloadedBillOfMaterialsKeepsItsLineUnit()
+        {
+            Guid batchId, godownId;
+            Guid finished = StockTests.AddProduct(Unique("Bom Shelf "), 0, 700, out batchId, out godownId);
+            Guid raw = StockTests.AddProduct(Unique("Bom Screw "), 100, 2, out batchId, out godownId);
+            string unitName = Unique("Box ");
+            Guid box = new UnitOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).Add(new UnitEntity { UnitName = unitName });
+            var boms = new BOMOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            Guid id = boms.Add(new BOMMasterEntity
+            {
+                BOMName = Unique("Shelf recipe "), FinishProductId = finished, GodownId = godownId, IsActive = true, Quantity = 1,
+                BOMProducts = new List<BOMProductEntity> { new BOMProductEntity { ProductId = raw, GodownId = godownId, Quantity = 2, UnitId = box } }
+            });
+            BOMProductEntity line = Assert.Single(boms.Get(id).BOMProducts);
+            Assert.Equal(box, line.UnitId);
+            Assert.Equal(unitName, line.UnitName);
+        }
+
+        [Fact]
         public void ABatchEnteredFromTheMenuIsSavedForItsProduct()
         {
             string name = Unique("Batch Syrup ");

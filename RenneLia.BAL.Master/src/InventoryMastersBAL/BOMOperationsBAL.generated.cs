@@ -139,6 +139,8 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                     record.BOMProducts = (from bp in DataEntity.BOMProducts.Where(w => w.BOMId == record.BOMId)
                                           join p in DataEntity.Products on bp.ProductId equals p.ProductId
                                           join g in DataEntity.Godowns on bp.GodownId equals g.GodownId
+                                          join u in DataEntity.Units on bp.UnitId equals u.UnitId into lineUnits
+                                          from u in lineUnits.DefaultIfEmpty()
                                           select new
                                                  {
                                                          // The query first projects into an anonymous type
@@ -152,10 +154,10 @@ namespace RenneLia.BAL.Master.InventoryMastersBAL
                                                          ProductId = bp.ProductId,
                                                          Quantity = bp.Quantity,
                                                          SequenceNumber = bp.SequenceNumber,
-                                                         UnitId = p.SalesUnitId.HasValue ? p.SalesUnitId.Value : Guid.Empty,
+                                                         UnitId = bp.UnitId,
                                                          GodownName = g.GodownName,
                                                          ProductName = p.ProductName,
-                                                         UnitName = p != null ? p.Unit.UnitName : "",
+                                                         UnitName = u != null ? u.UnitName : "",
                                                          QuantityFormat = p.ProductOption != null ? p.ProductOption.QuantityFormat : "0"
                                                  })
                                          .ToList().Select(item => new BOMProductEntity
