@@ -357,6 +357,35 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void TheHsnSummaryTakesABillsNetAmountOnceForTwoLinesOfOneProduct()
+        {
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Hsnsum Clay Pot", 10, 400, out batchId, out godownId);
+            Guid buyer = AddRegisteredParty("Hsnsum Clay Pot Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor, "27AAACB5678K1Z3");
+            // Two lines of two pots at 500 with 18% GST within the state: one bill of 2360.
+            SalesSaveEntity sale = StockTests.SaleOf(buyer, productId, batchId, godownId, 2, 500);
+            sale.invoiceDate = Dated;
+            sale.lineItemTotal = 2000;
+            sale.totalTaxAmount = 360;
+            sale.grandTotal = 2360;
+            sale.taxBreakup = new Dictionary<Guid, decimal> { { TaxAccount("Output CGST"), 180 }, { TaxAccount("Output SGST"), 180 } };
+            sale.lstSalesLineitem[0].Tax = 18;
+            sale.lstSalesLineitem[0].TaxAmount = 180;
+            sale.lstSalesLineitem.Add(new SalesLineItemEntity
+            {
+                ProductId = productId, SerialNumber = 2, BatchId = batchId, GodownId = godownId, Quantity = 2, SalesRate = 500,
+                LineItemAmount = 1000, TaxableValue = 1000, Tax = 18, TaxAmount = 180
+            });
+            new SalesOperationsSqlHelperBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddSales(sale);
+
+            TaxComputationHSNEntity row = new RenneLia.Reports.BAL.TaxReportsBL.TaxComputation.TaxComputationReportBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .GetTaxComputationSalesHSNSummary(MonthStart, MonthEnd).Single(r => r.ProductId == productId);
+            Assert.Equal(2000m, row.AssessValue);
+            Assert.Equal(360m, row.TaxAmount);
+            Assert.Equal(2360m, row.BillNetAmount);
+        }
+
+        [Fact]
         public void TheTaxComputationShowsTheMonthsTaxDownToTheInvoice()
         {
             TaxComputationMonthEntity before = null, after = null;

@@ -30,9 +30,10 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                         TaxAmount = sl.TaxAmount.HasValue ? sl.TaxAmount.Value : 0,
                         TaxPercentage = sl.Tax.HasValue ? sl.Tax.Value : 0,
                         NetAmount = sl.Sale.GrandTotal,
+                        sl.SalesId,
                         IsInterstate = (sl.Sale.IsIntrastateSales.HasValue ? sl.Sale.IsIntrastateSales.Value : false),
 
-                    }).GroupBy(g => new { g.HSNCode, g.ProductName, g.ProductId, g.TaxType, g.TaxPercentage, g.IsInterstate }).
+                    }).GroupBy(g => new { g.HSNCode, g.ProductName, g.ProductId, g.TaxType, g.TaxPercentage, g.IsInterstate, g.SalesId, g.NetAmount }).
                     Select(s => new TaxComputationHSNEntity
                     {
                         HSNCode = s.Key.HSNCode,
@@ -43,7 +44,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                         TaxPercentage = s.Key.TaxPercentage,
                         AssessValue = s.Sum(m => m.AssessValue),
                         TaxAmount = s.Sum(m => m.TaxAmount),
-                        BillNetAmount = s.Sum(m => m.NetAmount),
+                        BillNetAmount = s.Key.NetAmount,
                     }).ToList();
 
                 var salesReturns = DataEntity.SalesReturnLineItems.Where(w => w.SalesReturn.YearId == YearId && w.SalesReturn.BusinessId == BusinessId && w.SalesReturn.InvoiceDate >= startDate && w.SalesReturn.InvoiceDate <= endDate).Select(sl =>
@@ -57,8 +58,9 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                         TaxAmount = sl.TaxAmount.HasValue ? sl.TaxAmount.Value : 0,
                         TaxPercentage = sl.Tax.HasValue ? sl.Tax.Value : 0,
                         NetAmount = sl.SalesReturn.GrandTotal,
+                        sl.SalesReturnId,
                         IsInterstate = (sl.SalesReturn.IsInterstate.HasValue ? sl.SalesReturn.IsInterstate.Value : false),
-                    }).GroupBy(g => new { g.HSNCode, g.ProductName, g.ProductId, g.TaxType, g.TaxPercentage, g.IsInterstate }).
+                    }).GroupBy(g => new { g.HSNCode, g.ProductName, g.ProductId, g.TaxType, g.TaxPercentage, g.IsInterstate, g.SalesReturnId, g.NetAmount }).
                     Select(s => new TaxComputationHSNEntity
                     {
                         HSNCode = s.Key.HSNCode,
@@ -69,7 +71,7 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                         TaxPercentage = s.Key.TaxPercentage,
                         AssessValue = s.Sum(m => m.AssessValue) * -1,
                         TaxAmount = s.Sum(m => m.TaxAmount) * -1,
-                        BillNetAmount = s.Sum(m => m.NetAmount) * -1,
+                        BillNetAmount = s.Key.NetAmount * -1,
                     }).ToList();
 
                 if(sales !=null)
@@ -82,9 +84,10 @@ namespace RenneLia.Reports.BAL.TaxReportsBL.TaxComputation
                     taxList.AddRange(salesReturns);
                 }
 
-                // Sales and returns are regrouped on the same six-part key so that a return
-                // offsets the sale of the same product, tax code, rate and interstate flag. For
-                // example, sale tax 100 and return tax 40 give one row with tax 60.
+                // The per-bill rows of sales and returns, each bill's grand total taken once, are
+                // regrouped on the same six-part key so that a return offsets the sale of the same
+                // product, tax code, rate and interstate flag. For example, sale tax 100 and return
+                // tax 40 give one row with tax 60.
                 taxList = taxList.GroupBy(g => new { g.HSNCode, g.ProductName, g.ProductId, g.TaxType, g.TaxPercentage, g.IsInterstate }).
                     Select(s => new TaxComputationHSNEntity
                     {
