@@ -178,6 +178,36 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void NewSalesClearsTheBillBeingScanned()
+        {
+            Guid batchId, godownId;
+            StockTests.AddProduct("Pos New Sale Honey Jar", 10, 90, out batchId, out godownId);
+
+            int linesBefore = -1, linesAfter = -1;
+            Ui.Run(() =>
+            {
+                Ui.OpenTabWindow();
+                var form = (frmPOSSales)WindowManager.OpenWindow(WindowManager.WindowInstances.POSSales, true);
+                var control = Ui.Field<ctlPOSSales>(form, "salesPOSControl");
+                Ui.WaitFor(() => !Ui.Field<System.ComponentModel.BackgroundWorker>(control, "backgroundWorkerDefaultValues").IsBusy);
+                Application.DoEvents();
+                var code = Ui.Field<Control>(control, "txtProductCode");
+                var lines = Ui.Field<ListView>(control, "gistListViewSelectedProducts");
+                code.Text = "Pos New Sale Honey";
+                Ui.Press(code, Keys.Enter);
+                linesBefore = lines.Items.Count;
+
+                Ui.Field<ToolStripButton>(form, "btnNewSale").PerformClick();
+                Application.DoEvents();
+                linesAfter = lines.Items.Count;
+                UIGlobalVariables.Window.Close();
+            });
+
+            Assert.Equal(1, linesBefore);
+            Assert.Equal(0, linesAfter);
+        }
+
+        [Fact]
         public void ABillLeftUnpaidIsListedAtTheCounterAndCollected()
         {
             Guid batchId, godownId;

@@ -112,6 +112,11 @@ namespace RenneLia.InventoryForms.SalesForm
         {
             WindowManager.OpenWindow(WindowManager.WindowInstances.RegenrateSalesBillNumber);
         }
+
+        private void btnNewSale_Click(object sender, EventArgs e)
+        {
+            this.salesPOSControl.ClearInput();
+        }
         protected override void List()
         {
             WindowManager.OpenWindow(WindowManager.WindowInstances.Sales_Inventory_List);
@@ -226,6 +231,7 @@ namespace RenneLia.InventoryForms.SalesForm
             this.btnNewSale.Name = "btnNewSale";
             this.btnNewSale.Size = new System.Drawing.Size(68, 22);
             this.btnNewSale.Text = "New Sales";
+            this.btnNewSale.Click += new System.EventHandler(this.btnNewSale_Click);
             // 
             // toolStripSeparator1
             // 
