@@ -186,6 +186,7 @@ namespace RenneLia.ReportForms.Invoices
                     MRP = p.MRP,
                     Unit = p.Unit,
                     LineItemTotal = p.Amount,
+                    StrLineItemTotal = p.Amount.ToString(amountFormat),
                     QuantityFormat = p.QuantityFormat,
                     TaxPercentage = p.TaxPercentage,
                     TaxAmount = p.TaxAmount,
