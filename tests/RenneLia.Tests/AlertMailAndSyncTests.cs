@@ -105,6 +105,38 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void AnInvoiceEmailedFromTheSalesScreenIsReportedAsInitiated()
+        {
+            Guid batchId, godownId;
+            Guid productId = StockTests.AddProduct("Alert Mail Brass Bell", 10, 120, out batchId, out godownId);
+            Guid customer = StockTests.AddParty("Alert Mail Bell Buyer", Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            Guid salesId = StockTests.Sell(customer, productId, batchId, godownId, 1, 150);
+
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var settings = new frmAlertConfig();
+                settings.Show();
+                Ui.Field<Control>(settings, "txtEmailHost").Text = "127.0.0.1";
+                Ui.Field<Control>(settings, "txtEmailPort").Text = "2525";
+                Ui.Field<Control>(settings, "txtEmailUserId").Text = "alerts@shreetraders.test";
+                Ui.Field<Control>(settings, "txtEmailSenderName").Text = "Shree Traders";
+                Ui.Field<Button>(settings, "btnSave").PerformClick();
+
+                // The saved bill on the sales screen, sent by e-mail to the address typed for it.
+                var form = new frmSales();
+                form.Show();
+                form.Id = new IdValue { Id = salesId };
+                Ui.Field<EventHandler<EventArguments.PrintEventArgs>>(form, "EmailClickEvent")(form, new EventArguments.PrintEventArgs { Id = "bell.buyer@example.test" });
+                shown = Ui.MessageShown(form);
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+
+            Assert.Equal("Email initiated.", shown);
+        }
+
+        [Fact]
         public void AnAccountImportedFromASheetGoesWithTheNextWebSync()
         {
             var sync = new WebSyncOperations(ConfigurationManager.AppSettings["SyncServiceEndPoint"]);

@@ -136,11 +136,11 @@ namespace RenneLia.InventoryForms.SalesForm
                     sendAlert.SendEmail(out success);
                     if (success)
                     {
-                        this.ShowMessage(ctlSales1, "Email", "Sending email failed.", MessageBoxIcon.Error);
+                        this.ShowMessage(ctlSales1, "Email", "Email initiated.", MessageBoxIcon.Information);
                     }
                     else
                     {
-                        this.ShowMessage(ctlSales1, "Email", "Email initiated.", MessageBoxIcon.Information);
+                        this.ShowMessage(ctlSales1, "Email", "Sending email failed.", MessageBoxIcon.Error);
                     }
                 }
             }
