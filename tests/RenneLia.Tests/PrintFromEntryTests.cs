@@ -6,8 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using InventoryControls.Purchase;
+using RenneLia.BAL.BusinessConfigBAL;
 using RenneLia.BAL.Masters.AccountMastersBAL;
 using RenneLia.BAL.OrderVouchers;
+using RenneLia.BAL.SystemBAL;
+using RenneLia.BusinessEntities;
 using RenneLia.Common;
 using RenneLia.CoreControls.ReportControls;
 using RenneLia.CoreControls.UserControls;
@@ -263,6 +266,29 @@ namespace RenneLia.Tests
             Assert.Contains("Print Order Supplier", shown);
             Assert.Contains("Print Order Steel Pipe", shown);
             Assert.Contains("450", shown);
+        }
+
+        [Fact]
+        public void AVoucherTypeKeepsItsParentsPrintPromptAfterASiblingWithNoLayoutWasRead()
+        {
+            var system = new SystemOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            system.SaveVoucherType(0, (short)Enums.VoucherTypeEnum.Stock_Journal, "Print Cache Journal Plain", "PCP", string.Empty, 1, false, null, false, null, null, null, false);
+            system.SaveVoucherType(0, (short)Enums.VoucherTypeEnum.Stock_Journal, "Print Cache Journal Laid Out", "PCL", string.Empty, 1, false, null, false, null, null, null, false);
+            var types = system.GetVoucherTypes(Enums.VoucherTypeEnum.Stock_Journal);
+            short plain = types.Single(t => t.VoucherTypeName == "Print Cache Journal Plain").VoucherTypeId;
+            short laidOut = types.Single(t => t.VoucherTypeName == "Print Cache Journal Laid Out").VoucherTypeId;
+            // The stock journals ask before printing; only the second type has a layout of its own.
+            new PrintConfigurationOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddUpdatePrintConfiguration(
+                new PrintConfigurationEntity { ParentVoucherTypeId = (short)Enums.VoucherTypeEnum.Stock_Journal, PrintConfirmationType = 2 },
+                new PrintVoucherConfigurationEntity { VoucherTypeId = laidOut, BodyLines = 30, HeaderExtraNote = "Laid out journal" }, false, false);
+            clsVoucherPrintConfirmation.ClearCache();
+
+            clsVoucherPrintConfirmation.GetVoucherPrintConfiguration(Enums.VoucherTypeEnum.Stock_Journal, plain);
+            clsVoucherPrintConfirmation.GetVoucherPrintConfiguration(Enums.VoucherTypeEnum.Stock_Journal, laidOut);
+            var again = clsVoucherPrintConfirmation.GetVoucherPrintConfiguration(Enums.VoucherTypeEnum.Stock_Journal, laidOut);
+
+            Assert.Equal(2, again.Item1.PrintConfirmationType);
+            Assert.Equal("Laid out journal", again.Item2.HeaderExtraNote);
         }
     }
 }
