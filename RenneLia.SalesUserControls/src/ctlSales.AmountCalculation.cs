@@ -312,13 +312,12 @@ namespace RenneLia.SalesUserControls
                     decimal quantity = ((ctlGistTextBox)row.Cells[QuantityGridColumn].CellObject).TextBoxDecimal;
                     totalRate = ((ctlGistTextBox)row.Cells[SalesRateGridColumn].CellObject).TextBoxDecimal;
 
-                    // With tax and discount on the total bill, line tax and discount come from the
-                    // stored batch info. The column Tags below may add to the same totals when
-                    // those columns are shown.
+                    // With tax and discount on the total bill, the line discount comes from the
+                    // stored batch info, as its column is hidden. The line tax is added once below,
+                    // from the tax column's Tag or else from the same stored batch info.
                     if (SettingVariables.Sales.TaxDiscOnTotalBill)
                     {
                         totalTaxPercentage = batchAdditionalInfo.TaxPercent.HasValue ? batchAdditionalInfo.TaxPercent.Value : 0;
-                        lineItemTaxTotal += batchAdditionalInfo.TaxAmount.HasValue ? batchAdditionalInfo.TaxAmount.Value : 0;
                         lineItemDiscountTotal += batchAdditionalInfo.Discount1Amount.HasValue ? batchAdditionalInfo.Discount1Amount.Value : 0;
                     }
 

@@ -192,6 +192,52 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void WithTaxOnTheTotalBillALinesTaxIsCountedOnceInTheBillsTax()
+        {
+            Guid batchId, godownId;
+            StockTests.AddProduct("Entry Grid Wall Clock", 10, 200, out batchId, out godownId);
+            bool[] before = { SettingVariables.Sales.TaxDiscOnTotalBill, SettingVariables.Sales.ShowTaxColumn, SettingVariables.Sales.ShowDiscountColumn };
+            decimal taxTotal = 0;
+            string amount = null;
+            try
+            {
+                // As the sales settings keep it: the bill's tax and discount hide the line columns.
+                SettingVariables.Sales.TaxDiscOnTotalBill = true;
+                SettingVariables.Sales.ShowTaxColumn = SettingVariables.Sales.ShowDiscountColumn = false;
+                Ui.Run(() =>
+                {
+                    var form = new frmSales();
+                    form.Show();
+                    var control = Ui.Field<ctlSales>(form, "ctlSales1");
+                    GridRow row = Ui.Field<GistGrid>(control, "grid").Rows[0];
+                    var product = row.Cells["Product"].CellObject;
+                    product.Focus();
+                    Ui.TypeInto(product, "Entry Grid Wall");
+                    Ui.Press(product, Keys.Enter);
+                    Ui.TypeInto(row.Cells["Quantity"].CellObject, "4");
+                    Ui.Press(row.Cells["Quantity"].CellObject, Keys.Enter);
+                    // 10% tax on the total bill, as its popup hands it back.
+                    typeof(ctlSales).GetMethod("DiscTaxOnBillControl_SaveEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control,
+                        new object[] { null, new RenneLia.EventArguments.SaveEventArgs { AdditionalInfo = new DiscTaxOnBillEntity { TaxPercentage = 10 } } });
+                    amount = row.Cells["Amount"].CellObject.Text;
+                    taxTotal = Ui.Field<decimal>(control, "lineItemTaxTotal");
+                    form.DonotConfirmForClose = true;
+                    form.Close();
+                });
+            }
+            finally
+            {
+                SettingVariables.Sales.TaxDiscOnTotalBill = before[0];
+                SettingVariables.Sales.ShowTaxColumn = before[1];
+                SettingVariables.Sales.ShowDiscountColumn = before[2];
+            }
+
+            // 4 at the batch's rate of 400, with 10% tax.
+            Assert.Equal(1760m.ToString(SettingVariables.Business.AmountFormat), amount);
+            Assert.Equal(160m, taxTotal);
+        }
+
+        [Fact]
         public void ADealOfTenPlusTwoBillsTenOfTwelve()
         {
             // As the purchase and return grids take the free units of a line's deal out of its quantity.
