@@ -705,7 +705,7 @@ namespace RenneLia.OrderControls
 
             if (SaveOrderEvent != null)
             {
-                SaveOrderEvent(this, new SaveEventArgs { Id = guidId, Form = (RenneLia.BaseWindow)ParentForm, DialogAnswer = DialogResult.OK });
+                SaveOrderEvent(this, new SaveEventArgs { Id = Id, Form = (RenneLia.BaseWindow)ParentForm, DialogAnswer = DialogResult.OK });
             }
             base.Save();
         }

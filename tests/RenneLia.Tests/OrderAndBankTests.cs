@@ -262,6 +262,43 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void ASalesOrderSaveHandsItsSubscribersTheIdOfTheStoredOrder()
+        {
+            Guid batchId, godownId;
+            string name = Unique("Order Table Fan ");
+            Guid product = StockTests.AddProduct(name, 10, 900, out batchId, out godownId);
+            Guid customer = StockTests.AddParty(Unique("Order Table Fan Customer "), Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+
+            object id = null, handed = null;
+            Ui.Run(() =>
+            {
+                Ui.OpenTabWindow();
+                var form = (frmSalesOrder)WindowManager.OpenWindow(WindowManager.WindowInstances.SalesOrder, true);
+                var control = Ui.Field<ctlSalesOrder>(form, "SalesOrderControl");
+                control.SaveOrderEvent += (s, e) => handed = e.Id;
+                var customerBox = Ui.Field<ctlGistTextBox>(control, "txtCustomer");
+                customerBox.Text = "Order Table Fan Customer";
+                customerBox.SelectedId = customer;
+                Ui.Field<ctlGistTextBox>(control, "txtOrderNumber").Text = Unique("SO-");
+                GridRow row = Ui.Field<GistGrid>(control, "grid").Rows[0];
+                row.Cells["Product"].CellObject.Text = name;
+                row.Cells["Product"].CellObject.SelectedId = product;
+                row.Cells["Quantity"].CellObject.Focus();
+                row.Cells["Quantity"].CellObject.Text = "2";
+                row.Cells["Rate"].CellObject.Focus();
+                row.Cells["Rate"].CellObject.Text = "900";
+                row.Cells["Narration"].CellObject.Focus();
+                Application.DoEvents();
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                id = form.Id != null ? form.Id.Id : null;
+                UIGlobalVariables.Window.Close();
+            });
+
+            Assert.NotNull(id);
+            Assert.Equal(id.ToString(), Convert.ToString(handed));
+        }
+
+        [Fact]
         public void AfterADeliveryChallanIsSavedTheWindowOffersTheNextNumber()
         {
             Guid batchId, godownId;
