@@ -547,13 +547,18 @@ namespace RenneLia.OrderControls
                 txtStatus.SelectedId = order.StatusId;
                 txtCustomer.Text = order.CustomerName;
                 txtCustomer.SelectedId = order.CustomerId;
-                txtTerms.Text = order.Terms;
                 txtOrderType.Text = order.OrderTypeName;
                 txtOrderType.SelectedId = order.OrderTypeId;
                 if (order.OrderTypeId.HasValue)
                 {
+                    // As on picking the type: the grid gets the type's columns (Tax% only when it
+                    // has ShowTax set) and the labels its visibility, before the lines are added.
                     selectedOrderType = orderConfigOperationsBAL.GetOrderType(short.Parse(Convert.ToString(txtOrderType.SelectedId)));
+                    BindGrid(false);
+                    ShowHideObjects();
                 }
+                // Set after ShowHideObjects, which fills in the type's default terms.
+                txtTerms.Text = order.Terms;
                 foreach (SalesOrderLineItemEntity li in order.SalesOrderLineItems.OrderBy(o => o.SequenceNumber))
                 {
                     var gridRow = AddEmptyRow();

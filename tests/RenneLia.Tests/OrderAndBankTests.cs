@@ -299,6 +299,32 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void AReopenedSalesOrderOfATypeShowingTaxShowsItsLinesTax()
+        {
+            Guid batchId, godownId;
+            Guid product = StockTests.AddProduct(Unique("Order Heater "), 5, 100, out batchId, out godownId);
+            Guid customer = StockTests.AddParty(Unique("Order Heater Customer "), Enums.AccountGroupSystemIdEnum.SundryDebtors, Enums.AccountTypeEnum.Debtor);
+            short type = new OrderConfigOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId)
+                .AddUpdate(new OrderTypeEntity { TypeName = Unique("Taxed Order "), ShowTax = true, PrintLayoutType = 1 });
+            Guid orderId = new SalesOrderOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId).AddUpdate(
+                new SalesOrderEntity { OrderDate = Dated, OrderNumber = Unique("SO-"), StatusId = (short)Enums.OrderStatusEnum.Pending, CustomerId = customer, OrderTypeId = type, OrderValue = 224, TaxTotal = 24 },
+                new List<SalesOrderLineItemEntity> { new SalesOrderLineItemEntity { ProductId = product, SequenceNumber = 1, Quantity = 2, Rate = 100, Tax = 12, Amount = 224 } });
+
+            string shownTax = null;
+            Ui.Run(() =>
+            {
+                var form = new frmSalesOrder();
+                form.Show();
+                form.LoadOrder(orderId);
+                GridRow row = Ui.Field<GistGrid>(Ui.Field<ctlSalesOrder>(form, "SalesOrderControl"), "grid").Rows[0];
+                shownTax = row.Cells.ContainsKey("Tax%") ? row.Cells["Tax%"].CellObject.Text : null;
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+            Assert.Equal(12m.ToString(SettingVariables.Business.AmountFormat), shownTax);
+        }
+
+        [Fact]
         public void AfterADeliveryChallanIsSavedTheWindowOffersTheNextNumber()
         {
             Guid batchId, godownId;
