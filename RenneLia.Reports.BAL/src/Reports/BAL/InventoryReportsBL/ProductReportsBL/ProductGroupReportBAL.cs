@@ -66,20 +66,21 @@ namespace RenneLia.Reports.BAL.InventoryReportsBL.ProductReportsBL
                     .Select(s =>
                     {
                         var closing = s.Sum(m => m.Inward - m.Outward);
+                        var moved = s.Where(w => w.Dated >= startDate).ToList();
                         var purchaseValue = stock[s.Key.GroupId].Sum(m => m.StockPurchaseValue);
                         var salesValue = stock[s.Key.GroupId].Sum(m => m.StockSalesValue);
                         return new ProductGroupSummaryReportEntity
                         {
                             GroupId = s.Key.GroupId,
                             GroupName = s.Key.GroupName,
-                            InwardStock = s.Where(w => w.Dated >= startDate).Sum(m => m.Inward),
-                            OutwardStock = s.Where(w => w.Dated >= startDate).Sum(m => m.Outward),
+                            InwardStock = moved.Sum(m => m.Inward),
+                            OutwardStock = moved.Sum(m => m.Outward),
                             ClosingStock = closing,
                             PurchaseRate = closing != 0 ? purchaseValue / closing : 0,
                             SalesRate = closing != 0 ? salesValue / closing : 0,
                             ClosingStockPurchaseValue = purchaseValue,
                             ClosingStockSalesValue = salesValue,
-                            VoucherAmount = s.Where(w => w.Dated >= startDate).Sum(m => m.Amount)
+                            VoucherAmount = moved.Sum(m => m.Amount)
                         };
                     }).OrderBy(o => o.GroupName).ToList();
             }
