@@ -219,25 +219,13 @@ namespace RenneLia.Tests
             Assert.Equal(3m, decimal.Parse(line["Quantity"]));
         }
 
-        /// <summary>
-        /// Opens a report screen from the menu, a new one even when an earlier test's is still
-        /// stored, and waits until its rows have loaded.
-        /// </summary>
-        private static Form OpenReport(WindowManager.WindowInstances instance)
-        {
-            var report = (Form)WindowManager.OpenWindow(instance, true, false, null, true);
-            Application.DoEvents();
-            Ui.WaitFor(() => !Ui.Field<NormalProgressBar>(report, "normalProgressBar1").Visible);
-            return report;
-        }
-
         [Fact]
         public void ClosingTheSalesReturnRegisterWithoutItemsLeavesTheOpenSalesRegisterWithoutItemsInPlace()
         {
             Ui.InTabWindow(() =>
             {
-                Form sales = OpenReport(WindowManager.WindowInstances.Sales_Register_WOItems);
-                OpenReport(WindowManager.WindowInstances.SalesReturn_RegisterWOItem).Close();
+                Form sales = StockAndMisReportTests.OpenReport<RenneLia.Forms.ReportForms.RegisterReports.frmSalesRegisterWOItem>(WindowManager.WindowInstances.Sales_Register_WOItems);
+                StockAndMisReportTests.OpenReport<RenneLia.Forms.ReportForms.RegisterReports.frmSalesReturnRegisterWOItem>(WindowManager.WindowInstances.SalesReturn_RegisterWOItem).Close();
                 // The menu brings the open sales register forward instead of a second one.
                 Assert.Same(sales, WindowManager.OpenWindow(WindowManager.WindowInstances.Sales_Register_WOItems, true, false));
             });

@@ -155,7 +155,7 @@ namespace RenneLia.Tests
         /// <summary>
         /// Opens a report screen from the menu and waits until its rows have loaded.
         /// </summary>
-        private static T OpenReport<T>(WindowManager.WindowInstances instance) where T : BaseReportForm
+        internal static T OpenReport<T>(WindowManager.WindowInstances instance) where T : BaseReportForm
         {
             var report = Open<T>(instance);
             Application.DoEvents();
