@@ -268,6 +268,38 @@ namespace RenneLia.Tests
         }
 
         [Fact]
+        public void AReopenedRecipeSavesItsByProductLineUnderItsId()
+        {
+            Guid batchId, godownId;
+            Guid finished = StockTests.AddProduct(Unique("Bom Juice "), 0, 50, out batchId, out godownId);
+            Guid raw = StockTests.AddProduct(Unique("Bom Orange "), 100, 5, out batchId, out godownId);
+            Guid pulp = StockTests.AddProduct(Unique("Bom Pulp "), 0, 1, out batchId, out godownId);
+            var boms = new BOMOperationsBAL(GlobalVariables.UserId, GlobalVariables.BusinessId, GlobalVariables.YearId);
+            Guid id = boms.Add(new BOMMasterEntity
+            {
+                BOMName = Unique("Juice recipe "), FinishProductId = finished, GodownId = godownId, IsActive = true, Quantity = 1,
+                BOMProducts = new List<BOMProductEntity>
+                {
+                    new BOMProductEntity { ProductId = raw, GodownId = godownId, Quantity = 4 },
+                    new BOMProductEntity { ProductId = pulp, GodownId = godownId, Quantity = 1, IsByProduct = true }
+                }
+            });
+            Guid byProductLineId = boms.Get(id).BOMProducts.Single(l => l.IsByProduct).Id;
+            Ui.InTabWindow(() =>
+            {
+                var form = (frmBOMMaster)WindowManager.OpenWindow(WindowManager.WindowInstances.BOMMaster, true, false);
+                var control = Ui.Field<ctlBOM>(form, "ctlBOMControl");
+                Ui.WaitFor(() => control.Visible);
+                Application.DoEvents();
+                form.LoadBOM(id);
+                Ui.Field<Button>(control, "btnSave").PerformClick();
+                form.DonotConfirmForClose = true;
+                form.Close();
+            });
+            Assert.Equal(byProductLineId, boms.Get(id).BOMProducts.Single(l => l.IsByProduct).Id);
+        }
+
+        [Fact]
         public void ABatchEnteredFromTheMenuIsSavedForItsProduct()
         {
             string name = Unique("Batch Syrup ");

@@ -1262,10 +1262,9 @@ namespace InventoryControls.MasterControls
                 {
                     bomProductEntity = new BOMProductEntity();
                     bomProductEntity.IsByProduct = true;
-                    // By-product lines take their id from the row's Tag, not from RowId as the raw
-                    // lines do. Cloning clears both, so a cloned recipe carries no old ids in
-                    // either place.
-                    object rowId = dr.Tag;
+                    // By-product lines, like the raw lines, take their id from RowId, where LoadBOM
+                    // stores it. Cloning clears it, so a cloned recipe carries no old ids.
+                    object rowId = dr.RowId;
                     if (rowId != null && !string.IsNullOrEmpty(rowId.ToString()))
                     {
                         bomProductEntity.Id = Guid.Parse(rowId.ToString());
