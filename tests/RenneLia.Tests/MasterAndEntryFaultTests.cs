@@ -268,7 +268,7 @@ namespace RenneLia.Tests
         }
 
         [Fact]
-        public void AReopenedRecipeSavesItsByProductLineUnderItsId()
+        public void AReopenedRecipeSavesItsByProductLineUnderItsIdAndLeavesAByProductRowToEnter()
         {
             Guid batchId, godownId;
             Guid finished = StockTests.AddProduct(Unique("Bom Juice "), 0, 50, out batchId, out godownId);
@@ -285,6 +285,7 @@ namespace RenneLia.Tests
                 }
             });
             Guid byProductLineId = boms.Get(id).BOMProducts.Single(l => l.IsByProduct).Id;
+            int byProductRows = -1;
             Ui.InTabWindow(() =>
             {
                 var form = (frmBOMMaster)WindowManager.OpenWindow(WindowManager.WindowInstances.BOMMaster, true, false);
@@ -292,11 +293,14 @@ namespace RenneLia.Tests
                 Ui.WaitFor(() => control.Visible);
                 Application.DoEvents();
                 form.LoadBOM(id);
+                // A confirmed save clears the screen for the next recipe.
                 Ui.Field<Button>(control, "btnSave").PerformClick();
+                byProductRows = Ui.Field<GistGrid>(control, "byProductGrid").Rows.Count(r => !r.IsDeleted);
                 form.DonotConfirmForClose = true;
                 form.Close();
             });
             Assert.Equal(byProductLineId, boms.Get(id).BOMProducts.Single(l => l.IsByProduct).Id);
+            Assert.Equal(1, byProductRows);
         }
 
         [Fact]

@@ -412,9 +412,9 @@ namespace InventoryControls.MasterControls
             lblUnitName.Text = string.Empty;
             lblTotalAmount.Text = "Total: 0.00";
             rawMaterialGrid.ClearRows();
-            BindByProductGrid();
-            byProductGrid.ClearRows();
             BindRawMaterialGrid();
+            byProductGrid.ClearRows();
+            BindByProductGrid();
             txtBOMName.SetFocus();
 
             base.ClearInput();
