@@ -524,7 +524,7 @@ namespace RenneLia.Reports.Core
                     this.currentY += this.smallFontHeight + AddY;
                     XRect rowTax = new XRect { X = this.leftMargin, Y = this.currentY, Height = 0, Width = this.invoiceWidth / 2 };
                     g.DrawString(this.invoiceEntity.HeaderText, this.smallFont, this.blackBrush, rowTax);
-                    this.currentY += (int)rowTax.Height / 2;
+                    this.currentY += this.smallFontHeight + AddY;
                 }
 
                 // A left-aligned header leaves the right half free, so the right column starts

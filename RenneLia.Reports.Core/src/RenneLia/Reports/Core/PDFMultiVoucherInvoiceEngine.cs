@@ -322,9 +322,8 @@ namespace RenneLia.Reports.Core
 
 
                     g.DrawString(invoiceEntity.HeaderText, smallFont, blackBrush, rect);
-                    // The rect is created with Height 0 and is not reassigned after drawing, so
-                    // this advance is based on that rect value.
-                    currentY += (int)rect.Height / 2;
+                    // The text is drawn on one line, so the next rows start one line below it.
+                    currentY += smallFontHeight + AddY;
                 }
                 // With left alignment the right-hand block starts level with the business name;
                 // otherwise it starts below the header text.
